@@ -1,0 +1,1190 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using std;
+
+internal partial class Module1
+{
+    internal static unsafe sbyte* hrj(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+    {
+        // memmove allows overlapping ranges; the return value is the end of the copied data in the
+        // destination.
+        int count = (int)((nint)_Last - (nint)_First);
+        memmove((void*)_Dest, (void*)_First, (uint)count);
+        return (sbyte*)(count + (nint)_Dest);
+    }
+
+    internal static unsafe sbyte* hro(sbyte* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe _Scalar_ptr_iterator_tag hrp(sbyte** a, sbyte** b)
+    {
+        _Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe sbyte** hrq(sbyte** _First, sbyte** _Last, sbyte** _Dest, xp* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    {
+        // Count in bytes: the pointer span is rounded down to whole 4-byte slots, for example a
+        // 10-byte span copies 8 bytes.
+        uint count = (uint)(((nint)_Last - (nint)_First) >> 2) * 4;
+        return (sbyte**)((nint)memmove((void*)_Dest, (void*)_First, (uint)count) + (int)count);
+    }
+
+    internal static unsafe sbyte** hrr(sbyte** a)
+    {
+        return null;
+    }
+
+    internal static unsafe void hra(sbyte** _First, sbyte** _Last, xp* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    /// <summary>
+    /// When the store fails, the finally block frees the target, so a half-built element is never
+    /// left behind.
+    /// </summary>
+    internal static unsafe void hrt(sbyte* _Ptr, sbyte* _Val)
+    {
+        sbyte* _Ptr2 = _Ptr;
+        void* ptr = (void*)_Ptr;
+        bool success = false;
+        try
+        {
+            if (!(_Ptr == null))
+            {
+                *_Ptr = *_Val;
+            }
+            success = true;
+        }
+        finally
+        {
+            if (!success)
+            {
+                delete(_Ptr2, ptr);
+            }
+        }
+    }
+
+    internal static unsafe wz* hru(wz* a, sbyte* _Right)
+    {
+        *(int*)a = (int)_Right;
+        return a;
+    }
+
+    internal static unsafe sbyte* hrv(wz* a)
+    {
+        return *(sbyte**)a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hrw(xi* a, xi* _Right)
+    {
+        return *(uint*)((nint)a + 8) == *(uint*)((nint)_Right + 8)
+            ? false
+            : true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hrx(xi* a, xi* _Right)
+    {
+        return *(uint*)((nint)a + 8) == *(uint*)((nint)_Right + 8);
+    }
+
+    internal static unsafe _Scalar_ptr_iterator_tag hry(sbyte* a, sbyte* b)
+    {
+        _Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe sbyte* hrj(sbyte* _First, sbyte* _Last, sbyte* _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+        int count = (int)((nint)_Last - (nint)_First);
+        memmove((void*)_Dest, (void*)_First, (uint)count);
+        return (sbyte*)(count + (nint)_Dest);
+    }
+
+    internal static unsafe void hsb(xc _First, xc _Mid, xc _Last, random_access_iterator_tag __unnamed003)
+    {
+        hst(_First, _Mid, _Last, 0, 0);
+    }
+
+    internal static unsafe void hsd(xh* _Where, int _Off)
+    {
+        *(uint*)((nint)_Where + 8) = *(uint*)((nint)_Where + 8) + (uint)_Off;
+    }
+
+    /// <summary>
+    /// Fills _Count pointer slots with the same value; a count of 0 writes nothing.
+    /// </summary>
+    internal static unsafe void hsf(sbyte** _Dest, uint _Count, sbyte** _Val)
+    {
+        if (0u < _Count)
+        {
+            do
+            {
+                *(sbyte**)_Dest = *(sbyte**)_Val;
+                _Count = _Count - 1u;
+                _Dest = (sbyte**)((nint)_Dest + 4);
+            }
+            while (_Count > 0u);
+        }
+    }
+
+    internal static unsafe xc* hsi(xc* a)
+    {
+        *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 1;
+        return a;
+    }
+
+    internal static unsafe xc* hsj(xc* a)
+    {
+        *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + -1;
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hsk(xu* a, xu* _Right)
+    {
+        return *(uint*)((nint)a + 4) == *(uint*)((nint)_Right + 4)
+            ? false
+            : true;
+    }
+
+    internal static unsafe fj* hsg(fj* a, uint _Off, uint _N0, fj* _Right)
+    {
+        return hsg(a, _Off, _N0, _Right, 0u, uint.MaxValue);
+    }
+
+    internal static unsafe xc* hsl(xc* a, uint _Off, _Container_base12* _Pdeque)
+    {
+        *(_Container_base12**)a = _Pdeque;
+        *(uint*)((nint)a + 4) = _Off;
+        return a;
+    }
+
+    internal static unsafe xu* hsm(xu* a)
+    {
+        *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 1;
+        return a;
+    }
+
+    internal static unsafe xu* hsn(xu* a)
+    {
+        *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + -1;
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hso(xu* a, xu* _Right)
+    {
+        return *(uint*)((nint)a + 4) == *(uint*)((nint)_Right + 4);
+    }
+
+    internal static unsafe xu* hsp(xu* a, uint _Off, _Container_base12* _Pdeque)
+    {
+        *(_Container_base12**)a = _Pdeque;
+        *(uint*)((nint)a + 4) = _Off;
+        return a;
+    }
+
+    internal static unsafe int* hsr(xc a)
+    {
+        return null;
+    }
+
+    internal static unsafe sbyte* hss(xc a)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Adds the index distance between two positions to *_Off; the unsigned difference wraps when
+    /// _Last comes before _First, which makes the result negative once cast.
+    /// </summary>
+    internal static unsafe void hsu(xh* _First, xh* _Last, int* _Off, random_access_iterator_tag __unnamed003)
+    {
+        uint _First2 = *(uint*)((nint)_First + 8);
+        uint that = *(uint*)((nint)_Last + 8);
+        uint count = that - _First2;
+        *_Off = (int)((uint)(*_Off) + count);
+    }
+
+    internal static unsafe void hsv(xh* _Where, int _Off, random_access_iterator_tag __unnamed002)
+    {
+        *(uint*)((nint)_Where + 8) = *(uint*)((nint)_Where + 8) + (uint)_Off;
+    }
+
+    /// <summary>
+    /// Position difference from the index at offset 8; the unsigned result cast to int gives
+    /// negative values when a comes first.
+    /// </summary>
+    internal static unsafe int hsx(xh* a, xi* _Right)
+    {
+        uint _First = *(uint*)((nint)a + 8);
+        uint that = *(uint*)((nint)_Right + 8);
+        uint result = _First - that;
+        return (int)result;
+    }
+
+    internal static unsafe int hta(xc* a, xu* _Right)
+    {
+        uint _First = *(uint*)((nint)a + 4);
+        uint that = *(uint*)((nint)_Right + 4);
+        uint result = _First - that;
+        return (int)result;
+    }
+
+    internal static unsafe xc* htb(xc* a, int _Off)
+    {
+        *(uint*)((nint)a + 4) = *(uint*)((nint)a + 4) + (uint)_Off;
+        return a;
+    }
+
+    internal static unsafe int htd(xu* a, xu* _Right)
+    {
+        uint _First = *(uint*)((nint)a + 4);
+        uint that = *(uint*)((nint)_Right + 4);
+        uint result = _First - that;
+        return (int)result;
+    }
+
+    internal static unsafe xu* hte(xu* a, int _Off)
+    {
+        *(uint*)((nint)a + 4) = *(uint*)((nint)a + 4) + (uint)_Off;
+        return a;
+    }
+
+    internal static unsafe xh* htg(xh* a)
+    {
+        *(int*)((nint)a + 8) = *(int*)((nint)a + 8) + 1;
+        return a;
+    }
+
+    internal static unsafe xi* hth(xi* a)
+    {
+        *(int*)((nint)a + 8) = *(int*)((nint)a + 8) + 1;
+        return a;
+    }
+
+    internal static unsafe void htj(xh* _First, xh* _Last, uint* _Off, random_access_iterator_tag __unnamed003)
+    {
+        uint _First2 = *(uint*)((nint)_First + 8);
+        uint that = *(uint*)((nint)_Last + 8);
+        uint count = that - _First2;
+        *(uint*)_Off = *(uint*)_Off + count;
+    }
+
+    internal static unsafe void htl(sbyte* a)
+    {
+    }
+
+    internal static unsafe int htm(ap* a, ap* _Right)
+    {
+        return *(int*)a - *(int*)_Right;
+    }
+
+    internal static unsafe _Iterator_base12* hto(_Iterator_base12* a)
+    {
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        return a;
+    }
+
+    internal static unsafe _Container_proxy* htp(_Container_proxy* a)
+    {
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Takes the proxy from the parent only when a parent is given; with null the iterator keeps
+    /// its value.
+    /// </summary>
+    internal static unsafe void htq(_Iterator_base12* a, _Container_base12* _Parent)
+    {
+        if (_Parent != null)
+        {
+            *(int*)a = *(int*)_Parent;
+        }
+    }
+
+    internal static unsafe void hts(_Iterator_base12* a)
+    {
+    }
+
+    /// <summary>
+    /// Returns a pointer one past the last char, that is the data start plus the size at offset 16.
+    /// </summary>
+    internal static unsafe wz* htt(fj* a, wz* b)
+    {
+        sbyte* ptr;
+        // Inline string layout: a capacity at offset 20 of 16 or more means the text lives on the
+        // heap behind the pointer at offset 0; otherwise the chars are stored inside the object.
+        // Size is held at offset 16.
+        if (16u <= *(uint*)((nint)a + 20))
+        {
+            ptr = *(sbyte**)a;
+        }
+        else
+        {
+            ptr = (sbyte*)a;
+        }
+        *(int*)b = (int)((nint)(*(uint*)((nint)a + 16)) + (nint)ptr);
+        return b;
+    }
+
+    internal static unsafe ap* htu(ap* a, sbyte* _Parg, _Container_base0* _Pstring)
+    {
+        *(sbyte**)a = _Parg;
+        return a;
+    }
+
+    internal static unsafe wz* htv(wz* a, sbyte* _Parg, _Container_base0* _Pstring)
+    {
+        *(sbyte**)a = _Parg;
+        return a;
+    }
+
+    /// <summary>
+    /// Returns a pointer to the first char, using the same inline-or-heap rule.
+    /// </summary>
+    internal static unsafe wz* htw(fj* a, wz* b)
+    {
+        sbyte* ptr;
+        if (16u <= *(uint*)((nint)a + 20))
+        {
+            ptr = *(sbyte**)a;
+        }
+        else
+        {
+            ptr = (sbyte*)a;
+        }
+        *(sbyte**)b = ptr;
+        return b;
+    }
+
+    /// <summary>
+    /// Length of a zero-terminated string without the terminator; an empty string gives 0.
+    /// </summary>
+    internal static unsafe uint htx(sbyte* s)
+    {
+        sbyte* ptr = s;
+        if (*s != 0)
+        {
+            do
+            {
+                ptr++;
+            }
+            while (*ptr != 0);
+        }
+        return (uint)(int)((nint)ptr - (nint)s);
+    }
+
+    internal static unsafe sbyte* hty(ap* a)
+    {
+        return *(sbyte**)a;
+    }
+
+    internal static unsafe sbyte* htz(wz* a)
+    {
+        return *(sbyte**)a;
+    }
+
+    internal static unsafe void hua(ap* a, ap* b)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hub(ap* a, ap* _Right)
+    {
+        return *(int*)a == *(int*)_Right;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool huc(ap* a, ap* _Right)
+    {
+        return *(int*)a == *(int*)_Right
+            ? false
+            : true;
+    }
+
+    internal static unsafe ap* hud(ap* a)
+    {
+        *(int*)a = *(int*)a + 1;
+        return a;
+    }
+
+    internal static unsafe wz* hue(wz* a)
+    {
+        *(int*)a = *(int*)a + 1;
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool huf(sbyte* a)
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Sets an empty inline state first (capacity 15, size 0, terminator) so the copy below starts
+    /// from a valid string.
+    /// </summary>
+    [SpecialName]
+    internal static unsafe fj* frz(fj* a, fj* _Right)
+    {
+        *(int*)((nint)a + 20) = 15;
+        *(int*)((nint)a + 16) = 0;
+        *(sbyte*)a = 0;
+        frv(a, _Right, 0u, uint.MaxValue);
+        return a;
+    }
+
+    /// <summary>
+    /// Counts UTF-16 units up to the terminator; the byte span is halved, so 6 bytes give 3 chars.
+    /// </summary>
+    internal static unsafe cr* fxy(cr* a, char* _Ptr)
+    {
+        char* ptr = _Ptr;
+        if (*(ushort*)_Ptr != 0)
+        {
+            do
+            {
+                ptr++;
+            }
+            while (*(ushort*)ptr != 0);
+        }
+        uint count = (uint)((nint)ptr - (nint)_Ptr) >> 1;
+        return fyf(a, _Ptr, count);
+    }
+
+    /// <summary>
+    /// Shrinks through fru, or grows by appending the missing count of _Ch; for size 5 and new size
+    /// 8, three chars are added.
+    /// </summary>
+    internal static unsafe void hui(fj* a, uint _Newsize, sbyte _Ch)
+    {
+        uint _Metasize = *(uint*)((nint)a + 16);
+        if (_Newsize <= _Metasize)
+        {
+            fru(a, _Newsize, uint.MaxValue);
+        }
+        else
+        {
+            fsa(a, _Newsize - _Metasize, _Ch);
+        }
+    }
+
+    internal static unsafe void hui(fj* a, uint _Newsize)
+    {
+        uint _Metasize = *(uint*)((nint)a + 16);
+        if (_Newsize <= _Metasize)
+        {
+            fru(a, _Newsize, uint.MaxValue);
+        }
+        else
+        {
+            fsa(a, _Newsize - _Metasize, 0);
+        }
+    }
+
+    internal static unsafe cr* hun(cr* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Wide-char form of the same layout: 8 or more chars of capacity means heap storage. The
+    /// string is reset to empty inline (capacity 7) so it can be reused or destroyed twice without
+    /// a double free.
+    /// </summary>
+    internal static unsafe void hus(FileName* a)
+    {
+        FileName* ptr = (FileName*)((nint)a + 20);
+        if (8u <= *(uint*)ptr)
+        {
+            delete(*(sbyte**)a);
+        }
+        *(int*)ptr = 7;
+        *(int*)((nint)a + 16) = 0;
+        *(short*)a = 0;
+    }
+
+    internal static unsafe void huu(CredStorage* a)
+    {
+        CredStorage* ptr = (CredStorage*)((nint)a + 20);
+        if (8u <= (uint)(*(int*)ptr))
+        {
+            delete(*(sbyte**)a);
+        }
+        *(int*)ptr = 7;
+        *(int*)((nint)a + 16) = 0;
+        *(short*)a = 0;
+    }
+
+    /// <summary>
+    /// Copies both strings of the registration data; the second one starts 28 bytes in.
+    /// </summary>
+    internal static unsafe ProtectedRegInfo* huw(ProtectedRegInfo* a, ProtectedRegInfo* b)
+    {
+        fyf((cr*)a, (cr*)b, 0u, uint.MaxValue);
+        fyf((cr*)((nint)a + 28), (cr*)((nint)b + 28), 0u, uint.MaxValue);
+        return a;
+    }
+
+    /// <summary>
+    /// Reads a settings value from offset 88, and hvb reads a flag byte at offset 92.
+    /// </summary>
+    internal static unsafe uint hva(Settings* a)
+    {
+        return *(uint*)((nint)a + 88);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hvb(Settings* a)
+    {
+        return *(sbyte*)((nint)a + 92) != 0;
+    }
+
+    /// <summary>
+    /// Optional wrappers keep a flag byte at offset 0 and the value from offset 4; the value is
+    /// only torn down while the flag is set.
+    /// </summary>
+    internal static unsafe void hvd(boost.yc* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            boost.mpl.bb _U = default(boost.mpl.bb);
+            hwh((boost.optional_detail.yi*)a, _U);
+        }
+    }
+
+    /// <summary>
+    /// Clears the held wide string, then drops the flag so the optional reads as empty.
+    /// </summary>
+    internal static unsafe void hve(boost.yd* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            cr* ptr = (cr*)((nint)a + 4);
+            CredStorage* ptr2 = (CredStorage*)((nint)ptr + 20);
+            if (8u <= (uint)(*(int*)ptr2))
+            {
+                delete(*(sbyte**)ptr);
+            }
+            *(int*)ptr2 = 7;
+            *(int*)((nint)ptr + 16) = 0;
+            *(short*)ptr = 0;
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe cr* hvf(boost.yd* a)
+    {
+        return (cr*)((nint)a + 4);
+    }
+
+    internal static unsafe void hvi(boost.yg* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            fj* ptr = (fj*)((nint)a + 4);
+            ByteArray* ptr2 = (ByteArray*)((nint)ptr + 20);
+            if (16u <= (uint)(*(int*)ptr2))
+            {
+                delete(*(sbyte**)ptr);
+            }
+            *(int*)ptr2 = 15;
+            *(int*)((nint)ptr + 16) = 0;
+            *(sbyte*)ptr = 0;
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe fj* hvj(boost.yg* a)
+    {
+        return (fj*)((nint)a + 4);
+    }
+
+    internal static unsafe fj* hvk(boost.yg* a)
+    {
+        return (fj*)((nint)a + 4);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hvm(boost.yg* a)
+    {
+        return *(sbyte*)a == 0
+            ? true
+            : false;
+    }
+
+    internal static unsafe void hvn(boost.optional_detail.yi* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            boost.mpl.bb _U = default(boost.mpl.bb);
+            hwh(a, _U);
+        }
+    }
+
+    internal static unsafe void hvo(boost.optional_detail.yj* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            CredStorage* ptr = (CredStorage*)((nint)a + 4 + 20);
+            if (8u <= (uint)(*(int*)ptr))
+            {
+                delete(*(sbyte**)((nint)a + 4));
+            }
+            *(int*)ptr = 7;
+            *(int*)((nint)a + 4 + 16) = 0;
+            *(short*)((nint)a + 4) = 0;
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe cr* hvq(boost.optional_detail.yj* a)
+    {
+        return (cr*)((nint)a + 4);
+    }
+
+    internal static unsafe void hvs(boost.optional_detail.yk* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            ByteArray* ptr = (ByteArray*)((nint)a + 4 + 20);
+            if (16u <= (uint)(*(int*)ptr))
+            {
+                delete(*(sbyte**)((nint)a + 4));
+            }
+            *(int*)ptr = 15;
+            *(int*)((nint)a + 4 + 16) = 0;
+            *(sbyte*)((nint)a + 4) = 0;
+            *(sbyte*)a = 0;
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hvt(boost.optional_detail.yk* a)
+    {
+        return *(sbyte*)a == 0
+            ? false
+            : true;
+    }
+
+    internal static unsafe fj* hvv(boost.optional_detail.yk* a)
+    {
+        return (fj*)((nint)a + 4);
+    }
+
+    internal static unsafe fj* hvw(boost.optional_detail.yk* a)
+    {
+        return (fj*)((nint)a + 4);
+    }
+
+    internal static unsafe void hvx(boost.optional_detail.yi* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            boost.mpl.bb _U = default(boost.mpl.bb);
+            hwh(a, _U);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hvy(boost.optional_detail.yj* a)
+    {
+        return *(sbyte*)a == 0
+            ? false
+            : true;
+    }
+
+    internal static unsafe void hvz(boost.optional_detail.yj* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            CredStorage* ptr = (CredStorage*)((nint)a + 4 + 20);
+            if (8u <= (uint)(*(int*)ptr))
+            {
+                delete(*(sbyte**)((nint)a + 4));
+            }
+            *(int*)ptr = 7;
+            *(int*)((nint)a + 4 + 16) = 0;
+            *(short*)((nint)a + 4) = 0;
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe cr* hwa(boost.optional_detail.yj* a)
+    {
+        return (cr*)((nint)a + 4);
+    }
+
+    internal static unsafe cr* hwb(boost.optional_detail.yj* a, cr* p, boost.mpl.bb __unnamed001)
+    {
+        return p;
+    }
+
+    internal static unsafe void hwd(boost.optional_detail.yk* a)
+    {
+        if (*(sbyte*)a != 0)
+        {
+            ByteArray* ptr = (ByteArray*)((nint)a + 4 + 20);
+            if (16u <= (uint)(*(int*)ptr))
+            {
+                delete(*(sbyte**)((nint)a + 4));
+            }
+            *(int*)ptr = 15;
+            *(int*)((nint)a + 4 + 16) = 0;
+            *(sbyte*)((nint)a + 4) = 0;
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe fj* hwe(boost.optional_detail.yk* a)
+    {
+        return (fj*)((nint)a + 4);
+    }
+
+    internal static unsafe fj* hwf(boost.optional_detail.yk* a, fj* p, boost.mpl.bb __unnamed001)
+    {
+        return p;
+    }
+
+    internal static unsafe fj* hwg(boost.optional_detail.yk* a, fj* p, boost.mpl.bb __unnamed001)
+    {
+        return p;
+    }
+
+    /// <summary>
+    /// Destroys each element and frees the block only when the begin pointer is set; the three
+    /// pointers are then zeroed, so an empty list is never freed.
+    /// </summary>
+    internal static unsafe void hwh(boost.optional_detail.yi* a, boost.mpl.bb b)
+    {
+        RelativePath* ptr = (RelativePath*)((nint)a + 4);
+        if (*(int*)ptr != 0)
+        {
+            mdf((_Container_base0*)ptr);
+            hxa(*(FileName**)ptr, *(FileName**)((nint)ptr + 4), (yp*)((nint)ptr + 12));
+            delete(*(sbyte**)ptr);
+        }
+        *(int*)ptr = 0;
+        *(int*)((nint)ptr + 4) = 0;
+        *(int*)((nint)ptr + 8) = 0;
+        *(sbyte*)a = 0;
+    }
+
+    internal static unsafe void hwi(boost.optional_detail.yj* a, boost.mpl.bb b)
+    {
+        CredStorage* ptr = (CredStorage*)((nint)a + 4 + 20);
+        if (8u <= (uint)(*(int*)ptr))
+        {
+            delete(*(sbyte**)((nint)a + 4));
+        }
+        *(int*)ptr = 7;
+        *(int*)((nint)a + 4 + 16) = 0;
+        *(short*)((nint)a + 4) = 0;
+        *(sbyte*)a = 0;
+    }
+
+    internal static unsafe void* hwj(boost.optional_detail.yl* a)
+    {
+        return a;
+    }
+
+    internal static unsafe void hwk(boost.optional_detail.yk* a, boost.mpl.bb b)
+    {
+        ByteArray* ptr = (ByteArray*)((nint)a + 4 + 20);
+        if (16u <= (uint)(*(int*)ptr))
+        {
+            delete(*(sbyte**)((nint)a + 4));
+        }
+        *(int*)ptr = 15;
+        *(int*)((nint)a + 4 + 16) = 0;
+        *(sbyte*)((nint)a + 4) = 0;
+        *(sbyte*)a = 0;
+    }
+
+    internal static unsafe void* hwl(boost.optional_detail.ym* a)
+    {
+        return a;
+    }
+
+    internal static unsafe void hwm(RelativePath* a)
+    {
+        if (*(nint*)a != 0)
+        {
+            mdf((_Container_base0*)a);
+            hxa(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
+            delete(*(sbyte**)a);
+        }
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+    }
+
+    internal static unsafe void hwn(yn* a)
+    {
+        if (*(nint*)a != 0)
+        {
+            mdf((_Container_base0*)a);
+            hxa(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
+            delete(*(sbyte**)a);
+        }
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+    }
+
+    internal static unsafe RelativePath* hwo(boost.optional_detail.yi* a)
+    {
+        return (RelativePath*)((nint)a + 4);
+    }
+
+    internal static unsafe cr* hwp(boost.optional_detail.yj* a)
+    {
+        return (cr*)((nint)a + 4);
+    }
+
+    internal static unsafe void hwq(yn* a)
+    {
+        if (*(nint*)a != 0)
+        {
+            mdf((_Container_base0*)a);
+            hxa(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
+            delete(*(sbyte**)a);
+        }
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+    }
+
+    internal static unsafe void hwr(yo* a)
+    {
+    }
+
+    internal static unsafe RelativePath* hws(boost.optional_detail.yi* a)
+    {
+        return (RelativePath*)((nint)a + 4);
+    }
+
+    internal static unsafe RelativePath* hwt(boost.optional_detail.yi* a, RelativePath* p, boost.mpl.bb __unnamed001)
+    {
+        return p;
+    }
+
+    internal static unsafe cr* hwu(boost.optional_detail.yj* a, cr* p, boost.mpl.bb __unnamed001)
+    {
+        return p;
+    }
+
+    internal static unsafe void hwv(yn* a, FileName* _First, FileName* _Last)
+    {
+        hxa(_First, _Last, (yp*)((nint)a + 12));
+    }
+
+    internal static unsafe void hww(yp* a, FileName* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe void* hwx(boost.optional_detail.yr* a)
+    {
+        return a;
+    }
+
+    /// <summary>
+    /// Elements are 28 bytes apart; each one is reset in place. An empty range, with _First equal
+    /// to _Last, touches nothing.
+    /// </summary>
+    internal static unsafe void hxa(FileName* _First, FileName* _Last, yp* _Al)
+    {
+        FileName* ptr = _First;
+        if (_First != _Last)
+        {
+            do
+            {
+                FileName* ptr2 = (FileName*)((nint)ptr + 20);
+                if (8u <= *(uint*)ptr2)
+                {
+                    delete(*(sbyte**)ptr);
+                }
+                *(int*)ptr2 = 7;
+                *(int*)((nint)ptr + 16) = 0;
+                *(short*)ptr = 0;
+                ptr = (FileName*)((nint)ptr + 28);
+            }
+            while (ptr != _Last);
+        }
+    }
+
+    /// <summary>
+    /// Wraps the registration data in its serializable form before hxe writes it to the file.
+    /// </summary>
+    internal static unsafe void hxc(AbsolutePath* file, ProtectedRegInfo* data)
+    {
+        SerializableProtectedRegInfo data2 = new SerializableProtectedRegInfo(data);
+        hxe(file, data2);
+    }
+
+    internal static unsafe _Nonscalar_ptr_iterator_tag hxd(FileName* a, FileName* b)
+    {
+        _Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe void hxa(FileName* _First, FileName* _Last, yp* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        if (_First != _Last)
+        {
+            do
+            {
+                FileName* ptr = (FileName*)((nint)_First + 20);
+                if (8u <= (uint)(*(int*)ptr))
+                {
+                    delete(*(sbyte**)_First);
+                }
+                *(int*)ptr = 7;
+                *(int*)((nint)_First + 16) = 0;
+                *(short*)_First = 0;
+                _First = (FileName*)((nint)_First + 28);
+            }
+            while (_First != _Last);
+        }
+    }
+
+    internal static unsafe void hxf(yp* _Alval, FileName* _Pdest)
+    {
+        FileName* ptr = (FileName*)((nint)_Pdest + 20);
+        if (8u <= (uint)(*(int*)ptr))
+        {
+            delete(*(sbyte**)_Pdest);
+        }
+        *(int*)ptr = 7;
+        *(int*)((nint)_Pdest + 16) = 0;
+        *(short*)_Pdest = 0;
+    }
+
+    internal static unsafe void hxg(yp* a, FileName* _Ptr)
+    {
+        FileName* ptr = (FileName*)((nint)_Ptr + 20);
+        if (8u <= (uint)(*(int*)ptr))
+        {
+            delete(*(sbyte**)_Ptr);
+        }
+        *(int*)ptr = 7;
+        *(int*)((nint)_Ptr + 16) = 0;
+        *(short*)_Ptr = 0;
+    }
+
+    internal static unsafe void hxh(FileName* _Ptr)
+    {
+        FileName* ptr = (FileName*)((nint)_Ptr + 20);
+        if (8u <= (uint)(*(int*)ptr))
+        {
+            delete(*(sbyte**)_Ptr);
+        }
+        *(int*)ptr = 7;
+        *(int*)((nint)_Ptr + 16) = 0;
+        *(short*)_Ptr = 0;
+    }
+
+    /// <summary>
+    /// Bit 1 of b asks for the object itself to be freed after its string is cleared, as in a
+    /// deleting destructor.
+    /// </summary>
+    internal static unsafe void* hxi(FileName* a, uint b)
+    {
+        FileName* ptr = (FileName*)((nint)a + 20);
+        if (8u <= (uint)(*(int*)ptr))
+        {
+            delete(*(sbyte**)a);
+        }
+        *(int*)ptr = 7;
+        *(int*)((nint)a + 16) = 0;
+        *(short*)a = 0;
+        if ((b & 1u) != 0)
+        {
+            delete(a);
+        }
+        return a;
+    }
+
+    internal static unsafe tm* hxj(long* _Time)
+    {
+        return _localtime64(_Time);
+    }
+
+    internal static unsafe long hxz(long* _Time)
+    {
+        return _time64(_Time);
+    }
+
+    /// <summary>
+    /// Stores the day number that iep works out from the year, month and day.
+    /// </summary>
+    internal static unsafe boost.date_time.yx* hya(boost.date_time.yx* a, boost.date_time.bd* ymd)
+    {
+        *(int*)a = (int)iep(ymd);
+        return a;
+    }
+
+    internal static unsafe boost.gregorian.date* hyb(boost.gregorian.date* a, boost.date_time.bd* ymd)
+    {
+        *(int*)a = (int)iep(ymd);
+        return a;
+    }
+
+    /// <summary>
+    /// Compares against a special day value given by mej, and hyf does the same with mcu.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hyd(boost.date_time.yx* a)
+    {
+        return *(int*)a == (int)mej();
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hyf(boost.date_time.yx* a)
+    {
+        return *(int*)a == (int)mcu();
+    }
+
+    internal static unsafe boost.date_time.bd* hyi(boost.date_time.yx* a, boost.date_time.bd* b)
+    {
+        hyh(b, *(uint*)a);
+        return b;
+    }
+
+    /// <summary>
+    /// Maps mode flags to a second bit set: bit 1 clear gives 4, bit 2 clear adds 2, 8 stays 8 and
+    /// 4 becomes 16. For example, mode 1 gives 2 and mode 3 gives 0.
+    /// </summary>
+    internal static unsafe int hyk(zc* a, int _Mode)
+    {
+        int x = 0;
+        if ((_Mode & 1) == 0)
+        {
+            x = 4;
+        }
+        if ((_Mode & 2) == 0)
+        {
+            x |= 2;
+        }
+        if ((_Mode & 8) != 0)
+        {
+            x |= 8;
+        }
+        if ((_Mode & 4) != 0)
+        {
+            x |= 16;
+        }
+        return x;
+    }
+
+    internal static unsafe int hyq(zc* a, int _Meta)
+    {
+        // Puts back one character only when a get position exists and is past the buffer start,
+        // and either the value is end-of-file (-1), it matches the previous byte, or bit 2 of the
+        // mode word at offset 64 is clear; in that last case the buffer byte is overwritten.
+        if (mfe((zb*)a) != null && (nuint)(nint)mfe((zb*)a) > (nuint)(nint)meg((zb*)a) && (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)mfe((zb*)a) - 1) || (*(int*)((nint)a + 64) & 2) == 0))
+        {
+            meo((zb*)a, -1);
+            if (-1 != _Meta)
+            {
+                *(sbyte*)mfe((zb*)a) = (sbyte)_Meta;
+            }
+            // A put-back of end-of-file reports 0 rather than -1, so callers can tell success from
+            // the -1 failure result below.
+            return _Meta != -1
+                ? _Meta
+                : 0;
+        }
+        return -1;
+    }
+
+    internal static unsafe int hyr(zc* a)
+    {
+        if (mfe((zb*)a) == null)
+        {
+            return -1;
+        }
+        if ((nuint)(nint)mfe((zb*)a) < (nuint)(nint)mef((zb*)a))
+        {
+            // The byte is widened through byte so that values 128 to 255 come out positive and are
+            // never taken for -1.
+            return (byte)(*(sbyte*)mfe((zb*)a));
+        }
+        // When the get area is used up, it is extended only if bit 4 of the mode word is clear and
+        // a put area exists whose pointer, or the high-water mark at offset 60, lies beyond the
+        // current read position.
+        if ((*(int*)((nint)a + 64) & 4) == 0 && mep((zb*)a) != null && ((nuint)(nint)mep((zb*)a) > (nuint)(nint)mfe((zb*)a) || (*(uint*)((nint)a + 60) > (nuint)(nint)mfe((zb*)a))))
+        {
+            // Keeps the high-water mark at offset 60 at or past the put pointer, so bytes just
+            // written stay readable.
+            if (*(uint*)((nint)a + 60) < (nuint)(nint)mep((zb*)a))
+            {
+                *(int*)((nint)a + 60) = (int)mep((zb*)a);
+            }
+            mes((zb*)a, meg((zb*)a), mfe((zb*)a), (sbyte*)(*(int*)((nint)a + 60)));
+            return (byte)(*(sbyte*)mfe((zb*)a));
+        }
+        return -1;
+    }
+
+    /// <summary>
+    /// Bit 1 of the mode word marks a buffer this object allocated; only then is it freed. The
+    /// pointers, the high-water mark and that bit are always cleared afterwards.
+    /// </summary>
+    internal static unsafe void hyu(zc* a)
+    {
+        if ((*(int*)((nint)a + 64) & 1) != 0)
+        {
+            if (mep((zb*)a) != null)
+            {
+                mdv((zb*)a);
+            }
+            else
+            {
+                mef((zb*)a);
+            }
+            meg((zb*)a);
+            delete(meg((zb*)a));
+        }
+        mes((zb*)a, null, null, null);
+        mdu((zb*)a, null, null);
+        *(int*)((nint)a + 60) = 0;
+        *(int*)((nint)a + 64) &= -2;
+    }
+
+    internal static unsafe void hyx(zd* a)
+    {
+        zd* ptr = (zd*)((nint)a + 80);
+        hyw(ptr);
+        mew((zl*)ptr);
+    }
+
+    /// <summary>
+    /// Date separator char.
+    /// </summary>
+    internal static sbyte hyy()
+    {
+        return 45;
+    }
+
+    internal static boost.date_time.month_format_spec hyz()
+    {
+        return boost.date_time.month_format_spec.month_as_short_string;
+    }
+
+    internal static unsafe ushort hzb(boost.gregorian.greg_month* a)
+    {
+        return *(ushort*)a;
+    }
+}

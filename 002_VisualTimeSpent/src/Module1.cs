@@ -1,0 +1,1112 @@
+internal partial class Module1 {
+    /// <summary>
+    /// The words at offsets 0, 4 and 8 hold the buffer's start, end and capacity end. Elements in
+    /// [start, end) are destroyed with the allocator at offset 12 before the storage is deleted.
+    /// All three words are zeroed even when start was already zero, so a second call does nothing.
+    /// </summary>
+    internal static unsafe void ReleaseSlotBuffer(boost.signals2.slot_base* a) {
+        if (*(int*)a != 0) {
+            ContainerBaseDestroy((std._Container_base0*)a);
+            std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
+            fwy(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            delete((void*)*(int*)a);
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+
+    internal static unsafe System.Windows.Window GetDialogWindow(AboutDialog* a) {
+        return GetWindowTarget((dl*)a);
+    }
+
+    /// <summary>
+    /// The byte at offset 60 records acceptance for IsDialogAccepted. It is written before
+    /// DialogResult, because setting DialogResult closes a window shown with ShowDialog and throws
+    /// on one that was not. The flag is therefore set even when that assignment throws.
+    /// </summary>
+    internal static unsafe void AcceptDialog(AboutDialog* a) {
+        *(sbyte*)((byte*)a + 60) = 1;
+        System.Nullable<bool> accepted = new System.Nullable<bool>(true);
+        GetWindowTarget((dl*)a).DialogResult = accepted;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsDialogAccepted(AboutDialog* a) {
+        return *(byte*)((byte*)a + 60) != 0;
+    }
+
+    /// <summary>
+    /// Same release sequence as ReleaseSlotBuffer.
+    /// </summary>
+    internal static unsafe void ReleaseContainerBuffer(std.ct* a) {
+        if (*(int*)a != 0) {
+            ContainerBaseDestroy((std._Container_base0*)a);
+            std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
+            fwy(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            delete((void*)*(int*)a);
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+
+    /// <summary>
+    /// Destroys the value at offset 4 only when the flag is set, then clears the flag. A second
+    /// call finds it empty and does nothing.
+    /// </summary>
+    internal static unsafe void ResetOptionalFlag(boost.cz* a) {
+        if (*(byte*)a != 0) {
+            eof((RegInfo*)((byte*)a + 4));
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe RegInfo* GetOptionalValuePointer(boost.cz* a) {
+        return (RegInfo*)((byte*)a + 4);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsOptionalEmpty(boost.cz* a) {
+        return *(byte*)a == 0;
+    }
+
+    /// <summary>
+    /// A normal GCHandle keeps the window alive until FreeWindowHandle releases it, so every
+    /// allocation needs exactly one free. The handle value is kept in a 32-bit slot.
+    /// </summary>
+    internal static unsafe msclr.db* AllocateWindowHandle(msclr.db* a, System.Windows.Window _ptr) {
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+        *(int*)a = (int)handle.ToPointer();
+        return a;
+    }
+
+    internal static unsafe System.Windows.Window GetWindowFromHandleSlot(msclr.db* a) {
+        return GetWindowTarget((dl*)a);
+    }
+
+    internal static unsafe System.Windows.Window GetWindowFromHandleSlotAlt(msclr.db* a) {
+        return GetWindowTarget((dl*)a);
+    }
+
+    internal static unsafe void DestroyBufferList(std.dc* a) {
+        DestroyBufferRange(a);
+    }
+
+    /// <summary>
+    /// Same release sequence as ReleaseSlotBuffer.
+    /// </summary>
+    internal static unsafe void ReleaseIteratorBuffer(std.ct* a) {
+        if (*(int*)a != 0) {
+            ContainerBaseDestroy((std._Container_base0*)a);
+            std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
+            fwy(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            delete((void*)*(int*)a);
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+
+    internal static unsafe void ReleaseEmptyVector(std.dg* a) {
+    }
+
+    /// <summary>
+    /// Frees the storage without destroying elements first, then zeroes all three words, so a
+    /// repeated call only rewrites zeros.
+    /// </summary>
+    internal static unsafe void ReleaseStorage(std.di* a) {
+        if (*(int*)a != 0) {
+            ContainerBaseDestroy((std._Container_base0*)a);
+            delete((void*)*(int*)a);
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+
+    /// <summary>
+    /// Moves the stored address back two bytes, which is one 2-byte element; for example, 0x1006
+    /// becomes 0x1004.
+    /// </summary>
+    internal static unsafe std.CharRangeIterator* StepBackTwo(std.CharRangeIterator* a) {
+        *(int*)a += -2;
+        return a;
+    }
+
+    internal static unsafe boost.signals2.detail.dj* GetSignalState(boost.df* _funcobj) {
+        return (boost.signals2.detail.dj*)*(int*)_funcobj;
+    }
+
+    /// <summary>
+    /// Same guarded reset as ResetOptionalFlag.
+    /// </summary>
+    internal static unsafe void ResetOptionalStorage(boost.optional_detail.dk* a) {
+        if (*(byte*)a != 0) {
+            eof((RegInfo*)((byte*)a + 4));
+            *(sbyte*)a = 0;
+        }
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool HasOptionalValue(boost.optional_detail.dk* a) {
+        return *(byte*)a != 0;
+    }
+
+    internal static unsafe RegInfo* GetOptionalStorageValue(boost.optional_detail.dk* a) {
+        return (RegInfo*)((byte*)a + 4);
+    }
+
+    /// <summary>
+    /// Resolves through GetWindowTarget, so the slot must already hold a live handle.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool HasWindowHandle(msclr.db* a) {
+        return (object)GetWindowTarget((dl*)a) != null;
+    }
+
+    /// <summary>
+    /// Same allocation rule as AllocateWindowHandle, for a dl slot.
+    /// </summary>
+    internal static unsafe dl* AllocateWindowHandleAt(dl* a, System.Windows.Window t) {
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        *(int*)a = (int)handle.ToPointer();
+        return a;
+    }
+
+    /// <summary>
+    /// Frees the handle and zeroes the slot. Calling this again on the zeroed slot throws, as
+    /// converting IntPtr.Zero to a GCHandle does.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void FreeWindowHandle(dl* a) {
+        System.IntPtr handle = new System.IntPtr(*(int*)a);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)handle;
+        gcHandle.Free();
+        *(int*)a = 0;
+    }
+
+    /// <summary>
+    /// The slot must hold a live handle. A zero slot makes the conversion throw rather than return
+    /// null.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.Windows.Window GetWindowTarget(dl* a) {
+        System.IntPtr handle = new System.IntPtr(*(int*)a);
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)handle;
+        return (System.Windows.Window)gcHandle.Target;
+    }
+
+    /// <summary>
+    /// Elements lie 120 bytes apart, and each is destroyed with eyh before the storage is deleted.
+    /// With three elements the end word is start + 360. The loop stops only on exact equality, so
+    /// end minus start must be a multiple of 120.
+    /// </summary>
+    internal static unsafe void DestroyBufferRange(std.dc* a) {
+        if (*(int*)a != 0) {
+            ContainerBaseDestroy((std._Container_base0*)a);
+            boost.io.detail.dq* last = (boost.io.detail.dq*)*(int*)((byte*)a + 4);
+            boost.io.detail.dq* current = (boost.io.detail.dq*)*(int*)a;
+            if (current != last) {
+                do {
+                    eyh(current);
+                    current = (boost.io.detail.dq*)((byte*)current + 120);
+                } while (current != last);
+            }
+            delete((void*)*(int*)a);
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+
+    internal static unsafe void NoOpRelease(std.dm* a) {
+    }
+
+    /// <summary>
+    /// Same two-byte step as StepBackTwo.
+    /// </summary>
+    internal static unsafe std.CharRangeIteratorAlt* StepBackIterator(std.CharRangeIteratorAlt* a) {
+        *(int*)a += -2;
+        return a;
+    }
+
+    /// <summary>
+    /// Same release as ReleaseStorage.
+    /// </summary>
+    internal static unsafe void ReleaseNodeStorage(std.dn* a) {
+        if (*(int*)a != 0) {
+            ContainerBaseDestroy((std._Container_base0*)a);
+            delete((void*)*(int*)a);
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+
+    /// <summary>
+    /// Clears the lowest bit before the word is used as an address, since -2 has every bit set
+    /// except bit 0. A stored 0x1005 yields 0x1004, and an even value passes through unchanged.
+    /// </summary>
+    internal static unsafe boost.detail.function.dp* GetFunctionPointerMasked(boost.cy* a) {
+        return (boost.detail.function.dp*)(*(int*)a & -2);
+    }
+
+    /// <summary>
+    /// Same guarded reset as ResetOptionalFlag.
+    /// </summary>
+    internal static unsafe void ClearOptionalStorage(boost.optional_detail.dk* a) {
+        if (*(byte*)a != 0) {
+            eof((RegInfo*)((byte*)a + 4));
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe RegInfo* GetOptionalStoragePointer(boost.optional_detail.dk* a) {
+        return (RegInfo*)((byte*)a + 4);
+    }
+
+    internal static unsafe RegInfo* ReturnRegistrationInfo(boost.optional_detail.dk* a, RegInfo* p, boost.mpl.bb tag) {
+        return p;
+    }
+
+    /// <summary>
+    /// Same 120-byte stride and exact-equality stop as DestroyBufferRange, but the storage is not
+    /// freed. An empty range, with _First equal to _Last, touches nothing.
+    /// </summary>
+    internal static unsafe void DestroyRange(std.dc* a, boost.io.detail.dq* _First, boost.io.detail.dq* _Last) {
+        boost.io.detail.dq* current = _First;
+        if (_First != _Last) {
+            do {
+                eyh(current);
+                current = (boost.io.detail.dq*)((byte*)current + 120);
+            } while (current != _Last);
+        }
+    }
+
+    internal static unsafe void DeallocateBuffer(std.dr* a, boost.io.detail.dq* _Ptr, uint count) {
+        delete((void*)_Ptr);
+    }
+
+    /// <summary>
+    /// The mutex address is stored before the critical section is entered, so UnlockScopedMutex
+    /// leaves the same one. Each lock needs exactly one matching unlock on the same thread.
+    /// </summary>
+    internal static unsafe boost.signals2.detail.dt* LockScopedMutex(boost.signals2.detail.dt* a, boost.signals2.mutex* m) {
+        *(int*)a = (int)m;
+        EnterCriticalSection((boost.signals2.critical_section*)m);
+        return a;
+    }
+
+    internal static unsafe void UnlockScopedMutex(boost.signals2.detail.dt* a) {
+        LeaveCriticalSection((boost.signals2.critical_section*)*(int*)a);
+    }
+
+    internal static unsafe void ResetFlagValue(std.dw* a) {
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        if (*(byte*)flag != 0) {
+            *(sbyte*)flag = 0;
+        }
+    }
+
+    internal static unsafe void ResetOptionalBool(std.dx* a) {
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        if (*(byte*)flag != 0) {
+            *(sbyte*)flag = 0;
+        }
+    }
+
+    /// <summary>
+    /// Same release as ReleaseStorage.
+    /// </summary>
+    internal static unsafe void ReleaseNodeBuffer(std.dn* a) {
+        if (*(int*)a != 0) {
+            ContainerBaseDestroy((std._Container_base0*)a);
+            delete((void*)*(int*)a);
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+
+    internal static unsafe void NoOpDestroyHolder(std.dy* a) {
+    }
+
+    internal static unsafe std.ea* CopySlotState(boost.signals2.detail.dz* a, std.ea* b) {
+        *(int*)b = *(int*)a;
+        return b;
+    }
+
+    internal static unsafe boost.signals2.detail.dj.invocation_state* GetInvocationState(boost.du* a) {
+        return (boost.signals2.detail.dj.invocation_state*)*(int*)a;
+    }
+
+    internal static unsafe std.ea* ClearIteratorPointer(std.ea* a) {
+        *(int*)a = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// The stored value starts 8 bytes past the node address, after its two link words.
+    /// </summary>
+    internal static unsafe boost.dv* GetIteratorNodePointer(std.ea* a) {
+        return (boost.dv*)(*(int*)a + 8);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsIteratorNotEqual(std.bv* a, std.bv* _Right) {
+        return *(int*)a != *(int*)_Right;
+    }
+
+    /// <summary>
+    /// Unlike ResetOptionalStorage, this destroys the value without checking the flag, so call it
+    /// only on an engaged optional.
+    /// </summary>
+    internal static unsafe void ResetOptionalWithTag(boost.optional_detail.dk* a, boost.mpl.bb b) {
+        eof((RegInfo*)((byte*)a + 4));
+        *(sbyte*)a = 0;
+    }
+
+    internal static unsafe void* GetRawAddress(boost.optional_detail.eb* a) {
+        return (void*)a;
+    }
+
+    internal static unsafe boost.signals2.detail.dz* GetSlotPointer(boost.signals2.detail.dj.invocation_state* a) {
+        return (boost.signals2.detail.dz*)*(int*)a;
+    }
+
+    internal static unsafe boost.signals2.detail.ec* GetConnectionBody(boost.dv* h) {
+        return (boost.signals2.detail.ec*)*(int*)h;
+    }
+
+    /// <summary>
+    /// The key lives at offset 96 of the connection body and is copied by value, including its
+    /// optional part.
+    /// </summary>
+    internal static unsafe void SetConnectionKey(boost.signals2.detail.ec* a, std.dw* key) {
+        CopyKeyValue((std.dw*)((byte*)a + 96), key);
+    }
+
+    /// <summary>
+    /// The connection body's critical section sits at offset 72. Pair every call with
+    /// UnlockConnectionBody on the same thread.
+    /// </summary>
+    internal static unsafe void LockConnectionBody(boost.signals2.detail.ec* a) {
+        EnterCriticalSection((boost.signals2.critical_section*)((byte*)a + 72));
+    }
+
+    internal static unsafe void UnlockConnectionBody(boost.signals2.detail.ec* a) {
+        LeaveCriticalSection((boost.signals2.critical_section*)((byte*)a + 72));
+    }
+
+    /// <summary>
+    /// Zeroes the int and the flag but leaves the value word as it was. The cleared flag alone
+    /// marks the key as empty.
+    /// </summary>
+    internal static unsafe std.dw* ClearKeyValue(std.dw* a) {
+        *(int*)a = 0;
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        *(sbyte*)flag = 0;
+        return a;
+    }
+
+    internal static unsafe void ClearBoolFlag(boost.ed* a) {
+        if (*(byte*)a != 0) {
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe std.locale* GetLocalePointer(boost.optional_detail.dh* a) {
+        return (std.locale*)((byte*)a + 4);
+    }
+
+    internal static unsafe void DeallocateUnsigned(std.ee* a, uint* _Ptr, uint count) {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe void NoOpRangeRelease(std.dn* a, uint* _First, uint* _Last) {
+    }
+
+    internal static unsafe std.ea* CopyIteratorPointer(std.eh* a, std.ea* b) {
+        *(int*)b = *(int*)a;
+        return b;
+    }
+
+    internal static unsafe std.eg* GetTreeHeadNode(std.ei* a, std.eg* b) {
+        *(int*)b = *(int*)((byte*)a + 4);
+        return b;
+    }
+
+    internal static unsafe std.eg* FindKeyNode(std.ei* a, std.eg* b, std.dw* _Keyval) {
+        *(int*)b = (int)eps(a, _Keyval);
+        return b;
+    }
+
+    internal static unsafe std.eg* LowerBoundNode(std.ei* a, std.eg* b, std.dw* _Keyval) {
+        *(int*)b = (int)epu(a, _Keyval);
+        return b;
+    }
+
+    internal static unsafe std.bv* ResetIteratorNull(std.bv* a) {
+        *(int*)a = 0;
+        return a;
+    }
+
+    internal static unsafe boost.dv* GetIteratorAddressPlus8(std.bv* a) {
+        return (boost.dv*)(*(int*)a + 8);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsIteratorEqual(std.bv* a, std.bv* _Right) {
+        return *(int*)a == *(int*)_Right;
+    }
+
+    internal static unsafe boost.signals2.detail.dz* GetSlotStateFromRef(boost.ej* r) {
+        return (boost.signals2.detail.dz*)*(int*)r;
+    }
+
+    /// <summary>
+    /// Copies the int at offset 0, then the optional part, with its flag byte at offset 4 and its
+    /// value at offset 8. If both are engaged the value is copied. If only the target is engaged it
+    /// is emptied. If only the source is engaged the value is written and then the flag set. If
+    /// both are empty the target is left unchanged.
+    /// </summary>
+    internal static unsafe std.dw* CopyKeyValue(std.dw* a, std.dw* _Right) {
+        *(int*)a = *(int*)_Right;
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        if (*(byte*)flag != 0) {
+            if (*(byte*)((byte*)_Right + 4) != 0) {
+                *(int*)((byte*)flag + 4) = *(int*)((byte*)_Right + 8);
+            } else {
+                *(sbyte*)flag = 0;
+            }
+        } else if (*(byte*)((byte*)_Right + 4) != 0) {
+            boost.ed* _Pval = (boost.ed*)((byte*)flag + 4);
+            if (_Pval != null) {
+                *(int*)_Pval = *(int*)((byte*)_Right + 8);
+            }
+            *(sbyte*)flag = 1;
+        }
+        return a;
+    }
+
+    /// <summary>
+    /// Same partial clear as ClearKeyValue.
+    /// </summary>
+    internal static unsafe std.dx* ClearOptionalKey(std.dx* a) {
+        *(int*)a = 0;
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        *(sbyte*)flag = 0;
+        return a;
+    }
+
+    internal static unsafe void ResetOptionalEk(boost.optional_detail.ek* a) {
+        if (*(byte*)a != 0) {
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe std.eg* ClearTreeNodePointer(std.eg* a) {
+        *(int*)a = 0;
+        return a;
+    }
+
+    internal static unsafe void ResetLinkFlag(std.el* a) {
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        if (*(byte*)flag != 0) {
+            *(sbyte*)flag = 0;
+        }
+    }
+
+    internal static unsafe void ResetLinkFlagAlt(std.em* a) {
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        if (*(byte*)flag != 0) {
+            *(sbyte*)flag = 0;
+        }
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.signals2.slot_base* AssignSlotBase(boost.signals2.slot_base* a, boost.signals2.slot_base* b) {
+        epg((std.ct*)a, (std.ct*)b);
+        return a;
+    }
+
+    internal static unsafe std.locale* GetLocalePointerAlt(boost.optional_detail.dh* a) {
+        return (std.locale*)((byte*)a + 4);
+    }
+
+    internal static unsafe std.locale* ReturnLocalePointer(boost.optional_detail.dh* a, std.locale* p, boost.mpl.bb tag) {
+        return p;
+    }
+
+    /// <summary>
+    /// The target's first word is zeroed before eru copies f into it, so eru starts from a zero
+    /// word rather than leftover bytes.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.cq* AssignSignalBase(boost.cq* a, boost.cq* f) {
+        *(int*)a = 0;
+        eru((boost.cy*)a, (boost.cy*)f);
+        return a;
+    }
+
+    /// <summary>
+    /// Returns true only when neither key orders before the other under the rule in
+    /// CompareKeysLess. Keys of different kinds never match, and kind-1 keys match only when their
+    /// ints at offset 8 are equal. So (1, 4) and (1, 4) give true, (1, 4) and (1, 9) give false,
+    /// and any two keys of the same other kind give true.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool CompareSlotKeys(boost.signals2.detail.dz* a, std.dw* arg1, std.dw* arg2) {
+        int first = *(int*)arg1;
+        int second = *(int*)arg2;
+        if (first != second) {
+            if (first < second) {
+                return false;
+            }
+        } else if (first == 1 && *(int*)((byte*)arg1 + 8) < *(int*)((byte*)arg2 + 8)) {
+            return false;
+        }
+        if (second != first) {
+            if (second < first) {
+                return false;
+            }
+        } else if (second == 1 && *(int*)((byte*)arg2 + 8) < *(int*)((byte*)arg1 + 8)) {
+            return false;
+        }
+        return true;
+    }
+
+    internal static unsafe std.eo._Node** GetNodeLinkPointer(std.eo._Node* _Pnode) {
+        return (std.eo._Node**)_Pnode;
+    }
+
+    internal static unsafe boost.dv* GetNodeValuePointer(std.eo._Node* _Pnode) {
+        return (boost.dv*)((byte*)_Pnode + 8);
+    }
+
+    internal static unsafe std.ep._Node** GetTreeRootLink(std.ei* a) {
+        return (std.ep._Node**)*(int*)((byte*)a + 4);
+    }
+
+    internal static unsafe boost.signals2.detail.dj.invocation_state* GetInvocationStateAlt(boost.du* a) {
+        return (boost.signals2.detail.dj.invocation_state*)*(int*)a;
+    }
+
+    internal static unsafe std.ea* InitIteratorPointer(std.ea* a, std.eo._Node* _Pnode, std.en* _Plist) {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.eq* ClearNodeLink(std.eq* a) {
+        *(int*)a = 0;
+        return a;
+    }
+
+    internal static unsafe boost.ed* ResetEdFlag(boost.ed* a) {
+        *(sbyte*)a = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Same four cases as CopyKeyValue, with the flag at offset 0 and the value at offset 4.
+    /// </summary>
+    internal static unsafe boost.ed* AssignOptionalBool(boost.ed* a, boost.ed* rhs) {
+        if (*(byte*)a != 0) {
+            if (*(byte*)rhs != 0) {
+                *(int*)((byte*)a + 4) = *(int*)((byte*)rhs + 4);
+            } else {
+                *(sbyte*)a = 0;
+            }
+        } else if (*(byte*)rhs != 0) {
+            boost.ed* assign_slot_ = (boost.ed*)((byte*)a + 4);
+            if (assign_slot_ != null) {
+                *(int*)assign_slot_ = *(int*)((byte*)rhs + 4);
+            }
+            *(sbyte*)a = 1;
+        }
+        return a;
+    }
+
+    internal static unsafe void ClearOptionalEk(boost.optional_detail.ek* a) {
+        if (*(byte*)a != 0) {
+            *(sbyte*)a = 0;
+        }
+    }
+
+    internal static unsafe std.eg* InitTreeNodePointer(std.eg* a, std.ep._Node* _Pnode, std.er* _Plist) {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.el* GetNodeKeyPointer(std.eg* a) {
+        return (std.el*)(*(int*)a + 12);
+    }
+
+    internal static unsafe std.bw* ClearBwPointer(std.bw* a) {
+        *(int*)a = 0;
+        return a;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsBwEqual(std.bw* a, std.bw* _Right) {
+        return *(int*)a == *(int*)_Right;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsBwNotEqual(std.bw* a, std.bw* _Right) {
+        return *(int*)a != *(int*)_Right;
+    }
+
+    internal static unsafe std.dg* InitEmptyBuffer(std.dg* a, std.es* _Al) {
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+        return a;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.es* AssignAllocator(std.es* a, std.es* b) {
+        return a;
+    }
+
+    internal static unsafe void* GetOptionalAddress(boost.optional_detail.ev* a) {
+        return (void*)a;
+    }
+
+    /// <summary>
+    /// Same zeroing before eru as AssignSignalBase.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.cy* AssignFunctionBase(boost.cy* a, boost.cy* f) {
+        *(int*)a = 0;
+        eru(a, f);
+        return a;
+    }
+
+    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus8(std.ei* a) {
+        return (std.ep._Node**)(*(int*)((byte*)a + 4) + 8);
+    }
+
+    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus4(std.ei* a) {
+        return (std.ep._Node**)(*(int*)((byte*)a + 4) + 4);
+    }
+
+    /// <summary>
+    /// Byte 28 of a tree node holds its color and byte 29 its nil marker, which DestroyTree tests
+    /// to stop.
+    /// </summary>
+    internal static unsafe sbyte* GetNodeColorFlag(std.ep._Node* _Pnode) {
+        return (sbyte*)((byte*)_Pnode + 28);
+    }
+
+    internal static unsafe sbyte* GetNodeIsNilFlag(std.ep._Node* _Pnode) {
+        return (sbyte*)((byte*)_Pnode + 29);
+    }
+
+    /// <summary>
+    /// A tree node's key starts at offset 12, after the three link words at 0, 4 and 8.
+    /// </summary>
+    internal static unsafe std.dw* GetNodeKeyFromNode(std.ep._Node* _Pnode) {
+        return (std.dw*)((byte*)_Pnode + 12);
+    }
+
+    internal static unsafe std.ep._Node** GetNodeLeftLink(std.ep._Node* _Pnode) {
+        return (std.ep._Node**)_Pnode;
+    }
+
+    internal static unsafe std.ep._Node** GetNodeRightLink(std.ep._Node* _Pnode) {
+        return (std.ep._Node**)((byte*)_Pnode + 4);
+    }
+
+    internal static unsafe std.ep._Node** GetNodeParentLink(std.ep._Node* _Pnode) {
+        return (std.ep._Node**)((byte*)_Pnode + 8);
+    }
+
+    internal static unsafe std.el* GetNodeValueLink(std.ep._Node* _Pnode) {
+        return (std.el*)((byte*)_Pnode + 12);
+    }
+
+    /// <summary>
+    /// Orders keys first by the int at offset 0, and only when both are 1 by the int at offset 8.
+    /// For example (0, x) is less than (1, y), (1, 2) is less than (1, 7), and two kind-2 keys are
+    /// never less than each other whatever follows them.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool CompareKeysLess(boost.signals2.detail.cb* a, std.dw* key1, std.dw* key2) {
+        int first = *(int*)key1;
+        int second = *(int*)key2;
+        if (first != second) {
+            return first < second;
+        }
+        if (first != 1) {
+            return false;
+        }
+        return *(int*)((byte*)key1 + 8) < *(int*)((byte*)key2 + 8);
+    }
+
+    internal static unsafe void DeallocateNode(std.ew* a, std.ep._Node* _Ptr, uint count) {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.bv* InitIteratorNode(std.bv* a, std.eo._Node* _Pnode, std.en* _Plist) {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe boost.signals2.detail.ec* GetConnectionBodyPointer(boost.dv* _slot) {
+        return (boost.signals2.detail.ec*)*(int*)_slot;
+    }
+
+    /// <summary>
+    /// Same offset 96 that SetConnectionKey writes.
+    /// </summary>
+    internal static unsafe std.dw* GetConnectionKeyPointer(boost.signals2.detail.ec* a) {
+        return (std.dw*)((byte*)a + 96);
+    }
+
+    /// <summary>
+    /// Tests the slot at offset 16. When fug reports it finished, the byte at offset 4 is cleared
+    /// so the connection reads as no longer connected, and the same result is returned.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool DisconnectIfSlotFinished(boost.signals2.detail.ec* a) {
+        bool expired = fug((boost.signals2.slot_base*)((byte*)a + 16));
+        if (expired) {
+            *(sbyte*)((byte*)a + 4) = 0;
+        }
+        return expired;
+    }
+
+    internal static unsafe boost.optional_detail.ek* ClearOptionalEkReturn(boost.optional_detail.ek* a) {
+        *(sbyte*)a = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Same four-case assignment as AssignOptionalBool.
+    /// </summary>
+    internal static unsafe void AssignOptionalEk(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
+        if (*(byte*)a != 0) {
+            if (*(byte*)rhs != 0) {
+                *(int*)((byte*)a + 4) = *(int*)((byte*)rhs + 4);
+            } else {
+                *(sbyte*)a = 0;
+            }
+        } else if (*(byte*)rhs != 0) {
+            boost.optional_detail.ek* assign_slot_ = (boost.optional_detail.ek*)((byte*)a + 4);
+            if (assign_slot_ != null) {
+                *(int*)assign_slot_ = *(int*)((byte*)rhs + 4);
+            }
+            *(sbyte*)a = 1;
+        }
+    }
+
+    internal static unsafe void ResetOptionalEkTagged(boost.optional_detail.ek* a, boost.mpl.bb b) {
+        *(sbyte*)a = 0;
+    }
+
+    internal static unsafe std.el* GetNodeLinkFromEg(std.eg* a) {
+        return (std.el*)(*(int*)a + 12);
+    }
+
+    internal static unsafe std.bw* InitBwPointer(std.bw* a, std.ep._Node* _Pnode, std.er* _Plist) {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.bw* ClearBwTree(std.bw* a) {
+        esq((std.ex*)a);
+        return a;
+    }
+
+    internal static unsafe std.ex* ClearExNode(std.ex* a) {
+        *(int*)a = 0;
+        return a;
+    }
+
+    internal static unsafe std.el* GetExNodeLink(std.ex* a) {
+        return (std.el*)(*(int*)a + 12);
+    }
+
+    internal static unsafe std.ep._Node* GetExNodePointer(std.ex* a) {
+        return (std.ep._Node*)*(int*)a;
+    }
+
+    internal static unsafe void DestroyEyTree(std.ey* a) {
+        ese((std.ei*)a);
+    }
+
+    internal static unsafe std.eo._Node** GetNodeRightPointer(std.eo._Node* _Pnode) {
+        return (std.eo._Node**)((byte*)_Pnode + 4);
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ey* AssignEyTree(std.ey* a, std.ey* _Right) {
+        esy((std.ei*)a, (std.ei*)_Right);
+        return a;
+    }
+
+    internal static unsafe std.bw* GetTreeHeadNode(std.ei* a, std.bw* b) {
+        *(int*)b = *(int*)((byte*)a + 4);
+        return b;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsLessInt(std.ez* a, int* _Left, int* _Right) {
+        return *_Left < *_Right;
+    }
+
+    internal static unsafe std.eq* InitNodeLink(std.eq* a, std.eo._Node* _Pnode, std.en* _Plist) {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.eo._Node* GetEqNodePointer(std.eq* a) {
+        return (std.eo._Node*)*(int*)a;
+    }
+
+    internal static unsafe int* GetEdValuePointer(boost.ed* a) {
+        return (int*)((byte*)a + 4);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool HasOptionalEkValue(boost.optional_detail.ek* a) {
+        return *(byte*)a != 0;
+    }
+
+    /// <summary>
+    /// The value is written before the flag is set.
+    /// </summary>
+    internal static unsafe void SetOptionalEkValue(boost.optional_detail.ek* a, int* val) {
+        int* value = (int*)((byte*)a + 4);
+        if (value != null) {
+            *value = *val;
+        }
+        *(sbyte*)a = 1;
+    }
+
+    /// <summary>
+    /// Writes the value only and leaves the flag at offset 0 as it was, so the caller must set the
+    /// flag.
+    /// </summary>
+    internal static unsafe void SetOptionalEkValueTagged(boost.optional_detail.ek* a, int* val, boost.mpl.bb tag) {
+        *(int*)((byte*)a + 4) = *val;
+    }
+
+    internal static unsafe int* GetOptionalEkValuePointer(boost.optional_detail.ek* a) {
+        return (int*)((byte*)a + 4);
+    }
+
+    internal static unsafe int* GetOptionalEkValuePointerAlt(boost.optional_detail.ek* a) {
+        return (int*)((byte*)a + 4);
+    }
+
+    internal static unsafe std.eg* ClearEgNode(std.eg* a) {
+        esq((std.ex*)a);
+        return a;
+    }
+
+    internal static unsafe std.el* GetBwLink(std.bw* a) {
+        return (std.el*)(*(int*)a + 12);
+    }
+
+    internal static unsafe std.ex* InitExNode(std.ex* a, std.ep._Node* _Pnode, std.er* _Plist) {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.el* GetExLink(std.ex* a) {
+        return (std.el*)(*(int*)a + 12);
+    }
+
+    internal static unsafe std.bv* CopyIteratorPointer(std.eh* a, std.bv* b) {
+        *(int*)b = *(int*)a;
+        return b;
+    }
+
+    /// <summary>
+    /// 536870911 is 4294967295 / 8 rounded down, the largest count whose size in 8-byte units fits
+    /// in 32 bits.
+    /// </summary>
+    internal static unsafe uint GetMaxSizeEh(std.eh* a) {
+        return 536870911u;
+    }
+
+    internal static unsafe void ClearEh(std.eh* a) {
+        etg(a);
+    }
+
+    internal static unsafe void DeleteEn(std.en* a) {
+        delete((void*)*(int*)a);
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.fa* AssignFa(std.fa* a, std.fa* b) {
+        return a;
+    }
+
+    internal static unsafe void DeallocateFdNode(std.fd* a, std.eo._Node* _Ptr, uint count) {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.eo._Node* AllocateFdNodes(std.fd* a, uint _Count) {
+        return euz(_Count, 0);
+    }
+
+    internal static unsafe void DeleteErNode(std.er* a) {
+        delete((void*)*(int*)((byte*)a + 4));
+    }
+
+    internal static unsafe int* GetEkValuePointerM(boost.optional_detail.ek* a) {
+        return (int*)((byte*)a + 4);
+    }
+
+    internal static unsafe int* GetEkValuePointerB(boost.optional_detail.ek* a) {
+        return (int*)((byte*)a + 4);
+    }
+
+    internal static unsafe int* GetEkValuePointerD(boost.optional_detail.ek* a) {
+        return (int*)((byte*)a + 4);
+    }
+
+    internal static unsafe int* ReturnEkPointer(boost.optional_detail.ek* a, int* p, boost.mpl.bb tag) {
+        return p;
+    }
+
+    internal static unsafe int* ReturnEkPointerAlt(boost.optional_detail.ek* a, int* p, boost.mpl.bb tag) {
+        return p;
+    }
+
+    internal static unsafe void* GetFeAddress(boost.optional_detail.fe* a) {
+        return (void*)a;
+    }
+
+    internal static unsafe std.eo* InitEoAllocator(std.eo* a, std.fa* _Al) {
+        return a;
+    }
+
+    /// <summary>
+    /// Same limit as GetMaxSizeEh.
+    /// </summary>
+    internal static unsafe uint GetMaxSizeFa(std.fa* a) {
+        return 536870911u;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ff* AssignFf(std.ff* a, std.ff* b) {
+        return a;
+    }
+
+    internal static unsafe int* ReturnEkPointerTagged(boost.optional_detail.ek* a, int* p, boost.mpl.bb tag) {
+        return p;
+    }
+
+    internal static unsafe void* GetFeAddressAlt(boost.optional_detail.fe* a) {
+        return (void*)a;
+    }
+
+    /// <summary>
+    /// Builds a key in fresh memory. The flag is cleared first so leftover bytes never make the
+    /// target read as engaged, and the value is written before the flag is set.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.dw* InitKeyValueFrom(std.dw* a, std.dw* b) {
+        *(int*)a = *(int*)b;
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        *(sbyte*)flag = 0;
+        if (*(byte*)((byte*)b + 4) != 0) {
+            int* _Pval = (int*)((byte*)flag + 4);
+            if (_Pval != null) {
+                *_Pval = *(int*)((byte*)b + 8);
+            }
+            *(sbyte*)flag = 1;
+        }
+        return a;
+    }
+
+    /// <summary>
+    /// The element count sits at offset 8 of the tree, after the head node pointer at offset 4.
+    /// </summary>
+    internal static unsafe uint GetTreeSize(std.ei* a) {
+        return (uint)*(int*)((byte*)a + 8);
+    }
+
+    internal static unsafe std.ep._Node* AllocateNodes(std.ew* a, uint _Count) {
+        return eve(_Count, 0);
+    }
+
+    /// <summary>
+    /// Same construction as InitKeyValueFrom.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.dx* InitOptionalKeyFrom(std.dx* a, std.dx* _Right) {
+        *(int*)a = *(int*)_Right;
+        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        *(sbyte*)flag = 0;
+        if (*(byte*)((byte*)_Right + 4) != 0) {
+            int* _Pval = (int*)((byte*)flag + 4);
+            if (_Pval != null) {
+                *_Pval = *(int*)((byte*)_Right + 8);
+            }
+            *(sbyte*)flag = 1;
+        }
+        return a;
+    }
+
+    /// <summary>
+    /// Frees the nodes reachable from _Rootnode, stopping at nodes whose byte at offset 29 is
+    /// nonzero. It recurses down the link at offset 8 and loops along the link at offset 0, so
+    /// stack depth grows only with chains of offset-8 links.
+    /// </summary>
+    internal static unsafe void DestroyTree(std.ei* a, std.ep._Node* _Rootnode) {
+        std.ep._Node* _Pnode = _Rootnode;
+        if (*(sbyte*)((byte*)_Rootnode + 29) == 0) {
+            do {
+                DestroyTree(a, (std.ep._Node*)*(int*)((byte*)_Pnode + 8));
+                // The next node is read before the current one is deleted, because reading it
+                // afterwards would touch freed memory.
+                _Pnode = (std.ep._Node*)*(int*)_Pnode;
+                // Clears the stored value's engaged flag before the node memory is released.
+                std.el* value = (std.el*)((byte*)_Rootnode + 12);
+                boost.ed* flag = (boost.ed*)((byte*)value + 4);
+                if (*(byte*)flag != 0) {
+                    *(sbyte*)flag = 0;
+                }
+                delete((void*)_Rootnode);
+                _Rootnode = _Pnode;
+            } while (*(sbyte*)((byte*)_Pnode + 29) == 0);
+        }
+    }
+
+    /// <summary>
+    /// Unlike AssignOptionalBool, this ignores the target's old state and always rebuilds it from
+    /// rhs.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.ed* AssignEdFromRhs(boost.ed* a, boost.ed* rhs) {
+        *(sbyte*)a = 0;
+        if (*(byte*)rhs != 0) {
+            int* value = (int*)((byte*)a + 4);
+            if (value != null) {
+                *value = *(int*)((byte*)rhs + 4);
+            }
+            *(sbyte*)a = 1;
+        }
+        return a;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.optional_detail.ek* CopyOptionalEk(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
+        *(sbyte*)a = 0;
+        if (*(byte*)rhs != 0) {
+            int* value = (int*)((byte*)a + 4);
+            if (value != null) {
+                *value = *(int*)((byte*)rhs + 4);
+            }
+            *(sbyte*)a = 1;
+        }
+        return a;
+    }
+}

@@ -1,0 +1,1146 @@
+using boost;
+using boost.io;
+using boost.io.detail;
+using boost.detail;
+using boost.optional_detail;
+using std;
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using aa;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// If bit 1 of the word at offset 112 is set and bit 64 of the stream flags at offset 84 is
+    /// clear, the item switches to zero fill: bit 2 is cleared, the fill byte at offset 80 becomes
+    /// '0' (48), and flag bits 64 and 128 are replaced by 256. If flag 64 is set, only bit 1 is
+    /// dropped.
+    /// </summary>
+    internal static unsafe void jaj(format_item_t* a)
+    {
+        uint num = (uint)(*(int*)((nint)a + 112));
+        uint num2;
+        if ((num & 1) != 0)
+        {
+            int num3 = *(int*)((nint)a + 84);
+            if ((num3 & 64) != 0)
+            {
+                *(int*)((nint)a + 112) = (int)num & -2;
+            }
+            else
+            {
+                *(int*)((nint)a + 112) = (int)num & -3;
+                *(sbyte*)((nint)a + 80) = 48;
+                *(int*)((nint)a + 84) = num3 & -193 | 256;
+            }
+        }
+        // Read the word again because the block above may already have cleared bit 2.
+        num2 = (uint)(*(int*)((nint)a + 112));
+        // Bit 2 survives only while stream flag 32 is clear.
+        if ((num2 & 2) != 0 && (*(int*)((nint)a + 84) & 32) != 0)
+        {
+            *(int*)((nint)a + 112) = (int)num2 & -3;
+        }
+    }
+
+    internal static unsafe void jam(_Wrap_alloc* _Alval, format_item_t* _Pdest)
+    {
+        iyw(_Pdest);
+    }
+
+    /// <summary>
+    /// Resets a format state to width 0, the 64-bit field at offset 8 to 6, the given fill, and
+    /// flags 513. jbc writes the same values at offset 64 and must stay in step with this.
+    /// </summary>
+    internal static unsafe void jan(stream_format_state* a, sbyte fill)
+    {
+        *(long*)a = 0L;
+        *(long*)((nint)a + 8) = 6L;
+        *(sbyte*)((nint)a + 16) = fill;
+        *(int*)((nint)a + 20) = 513;
+        *(int*)((nint)a + 28) = 0;
+        *(int*)((nint)a + 24) = 0;
+    }
+
+    internal static unsafe format_item_t* jao(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest)
+    {
+        _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
+        return jao(_First, _Last, _Dest, __unnamed003);
+    }
+
+    internal static unsafe format_item_t* jap(format_item_t* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe format_item_t* jaq(format_item_vector* a, format_item_t* _First, format_item_t* _Last, format_item_t* _Ptr)
+    {
+        _Nonscalar_ptr_iterator_tag __unnamed000 = default(_Nonscalar_ptr_iterator_tag);
+        return jcl(_First, _Last, _Ptr, (_Wrap_alloc*)((nint)a + 12), 0, __unnamed000);
+    }
+
+    internal static unsafe format_item_t* jar(format_item_t* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void jas(format_item_t* _First, format_item_t* _Last, format_item_t* _Val)
+    {
+        jbn(_First, _Last, _Val);
+    }
+
+    internal static unsafe format_item_t* jat(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest)
+    {
+        _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
+        return jat(_First, _Last, _Dest, __unnamed003);
+    }
+
+    internal static unsafe void jau(format_item_t* _First, uint _Count, format_item_t* _Pval, _Wrap_alloc* _Al)
+    {
+        _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
+        jbp(_First, _Count, _Pval, _Al, 0, __unnamed003);
+    }
+
+    internal static unsafe void jaw(format_item_vector* a, uint _Count, format_item_t* _Val)
+    {
+        jaz(a, _Count, _Val);
+    }
+
+    internal static unsafe void jax(_Wrap_alloc* a, format_item_t* _Ptr)
+    {
+        iyw(_Ptr);
+    }
+
+    /// <summary>
+    /// Unsigned comparison of the first word of each iterator. It is only meaningful for iterators
+    /// into the same vector.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1 )]
+    internal static unsafe bool jay(vector_iterator* a, vector_iterator* _Right)
+    {
+        return (byte)(((uint)(*(int*)a) >= (uint)(*(int*)_Right)) ? 1 : 0) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1 )]
+    internal static unsafe bool jba(vector_iterator* a, vector_iterator* _Right)
+    {
+        return (byte)(((uint)(*(int*)a) < (uint)(*(int*)_Right)) ? 1 : 0) != 0;
+    }
+
+    internal static unsafe void jbb(format_item_vector* a, vector_const_iterator _Where, uint _Count, format_item_t* _Val)
+    {
+        izh(a, _Where, _Count, _Val);
+    }
+
+    /// <summary>
+    /// Default item: the first field is -1, offset 104 holds long.MaxValue, the bit word is 0, both
+    /// strings are emptied, and the state is set as in jan.
+    /// </summary>
+    internal static unsafe void jbc(format_item_t* a, sbyte fill)
+    {
+        *(int*)a = -1;
+        *(long*)((nint)a + 104) = long.MaxValue;
+        *(int*)((nint)a + 112) = 0;
+        // Erasing from 0 with the largest uint removes the whole string, whatever its length.
+        fru((basic_string*)((nint)a + 4), 0u, 4294967295u);
+        fru((basic_string*)((nint)a + 32), 0u, 4294967295u);
+        *(long*)((nint)a + 64) = 0L;
+        *(long*)((nint)a + 64 + 8) = 6L;
+        *(sbyte*)((nint)a + 64 + 16) = fill;
+        *(int*)((nint)a + 64 + 20) = 513;
+        *(int*)((nint)a + 64 + 28) = 0;
+        *(int*)((nint)a + 64 + 24) = 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1 )]
+    internal static unsafe bool jbe(ctype* fac, sbyte c)
+    {
+        return mfm(fac, 4, c);
+    }
+
+    internal static unsafe sbyte jbg(ctype* fac, sbyte c, sbyte deflt)
+    {
+        return mfo(fac, c, deflt);
+    }
+
+    /// <summary>
+    /// Assigns each element of [_First, _Last) to _Dest, front to back, and returns one past the
+    /// last element written. The destination elements must already be constructed, because the
+    /// strings are assigned, not built. If _Dest starts inside (_First, _Last), source items are
+    /// overwritten before they are read.
+    /// </summary>
+    internal static unsafe format_item_t* jao(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        // For an empty range, nothing is written and _Dest comes back unchanged. Otherwise _Last
+        // must be an exact multiple of 120 bytes past _First, or the loop never meets it.
+        if (_First != _Last)
+        {
+            format_item_t* target = (format_item_t*)((nint)_Dest + 80);
+            format_item_t* ptr = (format_item_t*)((nint)_First + 80);
+            do
+            {
+                *(int*)_Dest = *(int*)((nint)ptr - 80);
+                frv((basic_string*)((nint)target - 76), (basic_string*)((nint)ptr - 76), 0u, 4294967295u);
+                frv((basic_string*)((nint)target - 48), (basic_string*)((nint)ptr - 48), 0u, 4294967295u);
+                *(long*)((nint)target - 16) = *(long*)((nint)ptr - 16);
+                *(long*)((nint)target - 8) = *(long*)((nint)ptr - 8);
+                *(sbyte*)target = *(sbyte*)ptr;
+                *(int*)((nint)target + 4) = *(int*)((nint)ptr + 4);
+                *(int*)((nint)target + 8) = *(int*)((nint)ptr + 8);
+                *(int*)((nint)target + 12) = *(int*)((nint)ptr + 12);
+                fgx((optional_base*)((nint)target + 16), (optional_base*)((nint)ptr + 16));
+                *(long*)((nint)target + 24) = *(long*)((nint)ptr + 24);
+                *(int*)((nint)target + 32) = *(int*)((nint)ptr + 32);
+                // Elements are 120 bytes apart. target and ptr run 80 bytes into the element, at
+                // its format-state part.
+                _Dest = (format_item_t*)((nint)_Dest + 120);
+                target = (format_item_t*)((nint)target + 120);
+                ptr = (format_item_t*)((nint)ptr + 120);
+            }
+            while ((nint)ptr - 80 != (nint)_Last);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe format_item_t* jbl(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Wrap_alloc* _Al)
+    {
+        _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
+        return jcl(_First, _Last, _Dest, _Al, 0, __unnamed003);
+    }
+
+    internal static unsafe format_item_t* jbm(format_item_t* _Src)
+    {
+        return _Src;
+    }
+
+    /// <summary>
+    /// Assigns *_Val to every element of [_First, _Last), using the same 120-byte stride and the
+    /// same end-of-range rule as jao.
+    /// </summary>
+    internal static unsafe void jbn(format_item_t* _First, format_item_t* _Last, format_item_t* _Val)
+    {
+        if (_First != _Last)
+        {
+            // Field addresses inside _Val are worked out once, outside the loop, because they do
+            // not change.
+            format_item_t* first = (format_item_t*)((nint)_Val + 4);
+            format_item_t* second = (format_item_t*)((nint)_Val + 32);
+            stream_format_state* ptr = (stream_format_state*)((nint)_Val + 64);
+            stream_format_state* ptr2 = (stream_format_state*)((nint)ptr + 8);
+            stream_format_state* ptr3 = (stream_format_state*)((nint)ptr + 16);
+            stream_format_state* ptr4 = (stream_format_state*)((nint)ptr + 20);
+            stream_format_state* ptr5 = (stream_format_state*)((nint)ptr + 24);
+            stream_format_state* ptr6 = (stream_format_state*)((nint)ptr + 28);
+            stream_format_state* ptr7 = (stream_format_state*)((nint)ptr + 32);
+            format_item_t* ptr8 = (format_item_t*)((nint)_Val + 104);
+            format_item_t* ptr9 = (format_item_t*)((nint)_Val + 112);
+            format_item_t* ptr10 = (format_item_t*)((nint)_First + 80);
+            do
+            {
+                *(int*)((nint)ptr10 - 80) = *(int*)_Val;
+                frv((basic_string*)((nint)ptr10 - 76), (basic_string*)first, 0u, 4294967295u);
+                frv((basic_string*)((nint)ptr10 - 48), (basic_string*)second, 0u, 4294967295u);
+                *(long*)((nint)ptr10 - 16) = *(long*)ptr;
+                *(long*)((nint)ptr10 - 8) = *(long*)ptr2;
+                *(sbyte*)ptr10 = *(sbyte*)ptr3;
+                *(int*)((nint)ptr10 + 4) = *(int*)ptr4;
+                *(int*)((nint)ptr10 + 8) = *(int*)ptr5;
+                *(int*)((nint)ptr10 + 12) = *(int*)ptr6;
+                fgx((optional_base*)((nint)ptr10 + 16), (optional_base*)ptr7);
+                *(long*)((nint)ptr10 + 24) = *(long*)ptr8;
+                *(int*)((nint)ptr10 + 32) = *(int*)ptr9;
+                ptr10 = (format_item_t*)((nint)ptr10 + 120);
+            }
+            while ((nint)ptr10 - 80 != (nint)_Last);
+        }
+    }
+
+    internal static unsafe format_item_t* jbo(format_item_t* a)
+    {
+        return null;
+    }
+
+    internal static unsafe void jbq(format_item_t* _Ptr)
+    {
+        iyw(_Ptr);
+    }
+
+    /// <summary>
+    /// Field-by-field assignment of b into a. Both must be constructed items. Returns a.
+    /// </summary>
+    internal static unsafe format_item_t* jbs(format_item_t* a, format_item_t* b)
+    {
+        *(int*)a = *(int*)b;
+        frv((basic_string*)((nint)a + 4), (basic_string*)((nint)b + 4), 0u, 4294967295u);
+        frv((basic_string*)((nint)a + 32), (basic_string*)((nint)b + 32), 0u, 4294967295u);
+        stream_format_state* state = (stream_format_state*)((nint)a + 64);
+        stream_format_state* state2 = (stream_format_state*)((nint)b + 64);
+        *(long*)state = *(long*)state2;
+        *(long*)((nint)state + 8) = *(long*)((nint)state2 + 8);
+        *(sbyte*)((nint)state + 16) = *(sbyte*)((nint)state2 + 16);
+        *(int*)((nint)state + 20) = *(int*)((nint)state2 + 20);
+        *(int*)((nint)state + 24) = *(int*)((nint)state2 + 24);
+        *(int*)((nint)state + 28) = *(int*)((nint)state2 + 28);
+        fgx((optional_base*)((nint)state + 32), (optional_base*)((nint)state2 + 32));
+        *(long*)((nint)a + 104) = *(long*)((nint)b + 104);
+        *(int*)((nint)a + 112) = *(int*)((nint)b + 112);
+        return a;
+    }
+
+    /// <summary>
+    /// Destroys the item. When bit 1 of b is set it also frees the memory. The returned pointer
+    /// must then not be dereferenced.
+    /// </summary>
+    internal static unsafe void* jbt(format_item_t* a, uint b)
+    {
+        iyw(a);
+        if ((b & 1) != 0)
+        {
+            delete((void*)a);
+        }
+        return (void*)a;
+    }
+
+    internal static unsafe stream_format_state* jbv(stream_format_state* a, stream_format_state* b)
+    {
+        *(long*)a = *(long*)b;
+        *(long*)((nint)a + 8) = *(long*)((nint)b + 8);
+        *(sbyte*)((nint)a + 16) = *(sbyte*)((nint)b + 16);
+        *(int*)((nint)a + 20) = *(int*)((nint)b + 20);
+        *(int*)((nint)a + 24) = *(int*)((nint)b + 24);
+        *(int*)((nint)a + 28) = *(int*)((nint)b + 28);
+        fgx((optional_base*)((nint)a + 32), (optional_base*)((nint)b + 32));
+        return a;
+    }
+
+    internal static unsafe void jbw(stringbuf_member* a)
+    {
+        jbx((stringbuf_shared_ptr*)a);
+    }
+
+    /// <summary>
+    /// Distance in bytes between the two pointers returned by mep and mee, truncated to 32 bits.
+    /// </summary>
+    internal static unsafe uint jby(altstringbuf* a)
+    {
+        return (uint)(int)((nint)mep((streambuf*)a) - (nint)mee((streambuf*)a));
+    }
+
+    internal static unsafe altstringbuf* jcb(oaltstringstream* a)
+    {
+        return (altstringbuf*)(*(int*)a);
+    }
+
+    internal static unsafe altstringbuf* jcc(stringbuf_shared_ptr* a)
+    {
+        return (altstringbuf*)(*(int*)a);
+    }
+
+    internal static unsafe void jce(ostream* a, sbyte** b)
+    {
+    }
+
+    internal static unsafe void jcf(ostream* os, sbyte** x)
+    {
+        hza(os, *(int*)x);
+    }
+
+    /// <summary>
+    /// Builds res from size bytes at beg, padded to width w. The layout is: leading fill (c), the
+    /// optional prefix_space character, the text, then trailing fill (a).
+    /// </summary>
+    internal static unsafe void jch(basic_string* res, sbyte* beg, uint size, long w, sbyte fill_char, int f, sbyte prefix_space, [MarshalAs(UnmanagedType.U1 )] bool center)
+    {
+        hui(res, 0u);
+        long a = 0L;
+        long b;
+        long c = 0L;
+        long d;
+        uint num;
+        bool padded = false;
+        if (w > 0L)
+        {
+            // Only the low 32 bits of w are compared with size. Zero or negative w never pads.
+            num = (uint)w;
+            if (num > size)
+            {
+                padded = true;
+                if (prefix_space != 0)
+                {
+                    d = 1L;
+                }
+                else
+                {
+                    d = 0L;
+                }
+                // The prefix character counts toward the width. For example, w=10, size=3 with a
+                // prefix gives b=6.
+                b = w - size - d;
+                fso(res, num);
+                // Centering puts any odd fill character in front. For example, b=7 gives a=3 after
+                // and c=4 before.
+                if (center)
+                {
+                    a = b / 2;
+                    c = b - a;
+                }
+                else if ((f & 64) != 0)
+                {
+                    // With bit 64 of f set, all the fill goes after the text. Otherwise all of it
+                    // goes before.
+                    a = b;
+                }
+                else
+                {
+                    c = b;
+                }
+                if (c != 0)
+                {
+                    fsa(res, (uint)c, fill_char);
+                }
+            }
+        }
+        // Without padding, reserve only the text plus one byte for the prefix character, if there
+        // is one.
+        if (!padded)
+        {
+            int num2;
+            if (prefix_space == 0)
+            {
+                num2 = 0;
+            }
+            else
+            {
+                num2 = 1;
+            }
+            int num3 = num2;
+            fso(res, (uint)num3 + size);
+        }
+        // The prefix is written after the leading fill, so it sits next to the text, not at the
+        // edge of the field.
+        if (prefix_space != 0)
+        {
+            fsa(res, 1u, prefix_space);
+        }
+        if (size != 0)
+        {
+            fsa(res, beg, size);
+        }
+        if (a != 0)
+        {
+            fsa(res, (uint)a, fill_char);
+        }
+    }
+
+    internal static unsafe void jci(ostream* a, int* b)
+    {
+    }
+
+    internal static unsafe void jcj(ostream* os, int* x)
+    {
+        mec(os, *x);
+    }
+
+    internal static unsafe format_item_t* jck(format_item_t* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Copy-constructs *_Src in place at _Pdest. A null _Pdest is skipped. If iyy throws, the
+    /// placement form of delete runs for the same address and the exception continues. jco, jcp,
+    /// jcs and mlg follow the same pattern.
+    /// </summary>
+    internal static unsafe void jcm(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
+    {
+        format_item_t* ptr = _Pdest;
+        void* pointer = (void*)_Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest != null)
+            {
+                iyy(_Pdest, _Src);
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe stringbuf_member* jcn(stringbuf_member* a, altstringbuf* x0, oaltstringstream.No_Op x1)
+    {
+        jcr((stringbuf_shared_ptr*)a, x0, x1);
+        return a;
+    }
+
+    internal static unsafe void jco(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
+    {
+        format_item_t* ptr = _Ptr;
+        void* pointer = (void*)_Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                iyy(_Ptr, _Val);
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void jcp(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
+    {
+        format_item_t* pointer = _Pdest;
+        void* pointer2 = (void*)_Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest != null)
+            {
+                iyy(_Pdest, _Src);
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)pointer, pointer2);
+            }
+        }
+    }
+
+    internal static unsafe format_item_t* jcq(format_item_t* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void jcs(format_item_t* _Ptr, format_item_t* _Val)
+    {
+        format_item_t* ptr = _Ptr;
+        void* pointer = (void*)_Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                iyy(_Ptr, _Val);
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void mlg(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
+    {
+        format_item_t* pointer = _Ptr;
+        void* pointer2 = (void*)_Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                iyy(_Ptr, _Val);
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)pointer, pointer2);
+            }
+        }
+    }
+
+    internal static unsafe format_item_t* jct(format_item_t* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe sp_any_pointer* jcv(sp_any_pointer* a, stringbuf_shared_ptr* b)
+    {
+        return a;
+    }
+
+    internal static unsafe sp_any_pointer* jcw(sp_any_pointer* a, altstringbuf* b)
+    {
+        return a;
+    }
+
+    internal static unsafe void jcy(sp_array_base* a)
+    {
+    }
+
+    internal static unsafe altstringbuf** jdc(oaltstringstream.No_Op* a, altstringbuf** arg)
+    {
+        return arg;
+    }
+
+    internal static unsafe complex_control* jdd(complex_control* a, int* x)
+    {
+        return jde(a, x);
+    }
+
+    internal static unsafe void jdh(wostream* a, int* b)
+    {
+    }
+
+    internal static unsafe void jdi(wostream* os, int* x)
+    {
+        mbk(os, *x);
+    }
+
+    /// <summary>
+    /// Earlier of the two dates. On a tie, d2 is returned.
+    /// </summary>
+    internal static DateTime jdo(DateTime d1, DateTime d2)
+    {
+        DateTime result;
+        if (d1 < d2)
+        {
+            result = d1;
+        }
+        else
+        {
+            result = d2;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Later of the two dates. On a tie, d2 is returned.
+    /// </summary>
+    internal static DateTime jdp(DateTime d1, DateTime d2)
+    {
+        DateTime result;
+        if (d1 > d2)
+        {
+            result = d1;
+        }
+        else
+        {
+            result = d2;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Stores the session_spans pointer as a 32-bit word and starts with an empty session vector
+    /// (three null pointers).
+    /// </summary>
+    internal static unsafe SessionsManager* jds(SessionsManager* a, nsession_t* session_spans)
+    {
+        *(int*)a = (int)session_spans;
+        session_vector* num = (session_vector*)((nint)a + 4);
+        *(int*)num = 0;
+        *(int*)((nint)num + 4) = 0;
+        *(int*)((nint)num + 8) = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Copies the leading word. Then the targets of b's two handles are placed into a's existing
+    /// handles, so a's handles must already be allocated. No new handle is created.
+    /// </summary>
+    internal static unsafe SessionStatus* jeb(SessionStatus* a, SessionStatus* b)
+    {
+        *(int*)a = *(int*)b;
+        ValueType first = jex((GCHandleCookie*)((nint)b + 4));
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)a + 4));
+        handle.Target = first;
+        ValueType second = jex((GCHandleCookie*)((nint)b + 8));
+        GCHandle handle2 = (GCHandle)new IntPtr(*(int*)((nint)a + 8));
+        handle2.Target = second;
+        jec((WorkItemIDs*)((nint)a + 12), (WorkItemIDs*)((nint)b + 12));
+        return a;
+    }
+
+    /// <summary>
+    /// Assigns four optional_uint fields, 8 bytes apart, each a flag byte with its value at +4. An
+    /// empty source clears the flag and leaves the stale value. An engaged source copies the value
+    /// before the flag is set.
+    /// </summary>
+    internal static unsafe WorkItemIDs* jec(WorkItemIDs* a, WorkItemIDs* b)
+    {
+        if (*(byte*)a != 0)
+        {
+            if (*(byte*)b != 0)
+            {
+                *(int*)((nint)a + 4) = *(int*)((nint)b + 4);
+            }
+            else
+            {
+                *(sbyte*)a = 0;
+            }
+        }
+        else if (*(byte*)b != 0)
+        {
+            WorkItemIDs* ptr = (WorkItemIDs*)((nint)a + 4);
+            if (ptr != null)
+            {
+                *(int*)ptr = *(int*)((nint)b + 4);
+            }
+            *(sbyte*)a = 1;
+        }
+        optional_uint* ptr2 = (optional_uint*)((nint)a + 8);
+        if (*(byte*)ptr2 != 0)
+        {
+            if (*((byte*)b + 8) != 0)
+            {
+                *(int*)((nint)ptr2 + 4) = *(int*)((nint)b + 8 + 4);
+            }
+            else
+            {
+                *(sbyte*)ptr2 = 0;
+            }
+        }
+        else if (*((byte*)b + 8) != 0)
+        {
+            optional_uint* ptr3 = (optional_uint*)((nint)ptr2 + 4);
+            if (ptr3 != null)
+            {
+                *(int*)ptr3 = *(int*)((nint)b + 8 + 4);
+            }
+            *(sbyte*)ptr2 = 1;
+        }
+        optional_uint* ptr4 = (optional_uint*)((nint)a + 16);
+        if (*(byte*)ptr4 != 0)
+        {
+            if (*((byte*)b + 16) != 0)
+            {
+                *(int*)((nint)ptr4 + 4) = *(int*)((nint)b + 16 + 4);
+            }
+            else
+            {
+                *(sbyte*)ptr4 = 0;
+            }
+        }
+        else if (*((byte*)b + 16) != 0)
+        {
+            optional_uint* ptr5 = (optional_uint*)((nint)ptr4 + 4);
+            if (ptr5 != null)
+            {
+                *(int*)ptr5 = *(int*)((nint)b + 16 + 4);
+            }
+            *(sbyte*)ptr4 = 1;
+        }
+        optional_uint* ptr6 = (optional_uint*)((nint)a + 24);
+        if (*(byte*)ptr6 != 0)
+        {
+            if (*((byte*)b + 24) != 0)
+            {
+                *(int*)((nint)ptr6 + 4) = *(int*)((nint)b + 24 + 4);
+            }
+            else
+            {
+                *(sbyte*)ptr6 = 0;
+            }
+        }
+        else if (*((byte*)b + 24) != 0)
+        {
+            optional_uint* ptr7 = (optional_uint*)((nint)ptr6 + 4);
+            if (ptr7 != null)
+            {
+                *(int*)ptr7 = *(int*)((nint)b + 24 + 4);
+            }
+            *(sbyte*)ptr6 = 1;
+        }
+        return a;
+    }
+
+    internal static unsafe SummaryManager* jed(SummaryManager* a, UserActivitySummary* summary)
+    {
+        *(int*)a = (int)summary;
+        return a;
+    }
+
+    /// <summary>
+    /// An empty vector: begin, end and capacity are all null.
+    /// </summary>
+    internal static unsafe UserActivitySummary* jel(UserActivitySummary* a)
+    {
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Destroys the sessions and frees their storage only when the buffer is non-null. The three
+    /// pointers are then zeroed, so a second call finds nothing and does nothing.
+    /// </summary>
+    internal static unsafe void jen(SessionsManager* a)
+    {
+        session_vector* num = (session_vector*)((nint)a + 4);
+        if (*(int*)num != 0)
+        {
+            mdf((_Container_base0*)num);
+            _Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
+            jup(*(int*)num, *(int*)((nint)num + 4), (session_allocator*)((nint)num + 12), tag);
+            delete(*(int*)num);
+        }
+        *(int*)num = 0;
+        *(int*)((nint)num + 4) = 0;
+        *(int*)((nint)num + 8) = 0;
+    }
+
+    /// <summary>
+    /// Does nothing, so the summary pointer stored by jed is never freed here.
+    /// </summary>
+    internal static unsafe void jeq(SummaryManager* a)
+    {
+    }
+
+    [SpecialName]
+    internal static unsafe UserActivitySummary* jel(UserActivitySummary* a, UserActivitySummary* b)
+    {
+        jfj((vector_base*)a, (vector_base*)b);
+        return a;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe GCHandleCookie* jev(GCHandleCookie* a)
+    {
+        // Each call allocates a new handle, here with a null target. The handle value is kept as a
+        // 32-bit int, which is the only reference to it.
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(int*)a = (int)value.ToPointer();
+        return a;
+    }
+
+    internal static unsafe GCHandleCookie* jev(GCHandleCookie* a, ValueType t)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(t);
+        *(int*)a = (int)value.ToPointer();
+        return a;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe GCHandleCookie* jew(GCHandleCookie* a, ValueType t)
+    {
+        // Reuses the handle already stored in a and only replaces its target.
+        IntPtr value = new IntPtr(*(int*)a);
+        GCHandle gCHandle = (GCHandle)value;
+        gCHandle.Target = t;
+        return a;
+    }
+
+    /// <summary>
+    /// The target object is shared between r's handle and a's handle, not duplicated.
+    /// </summary>
+    internal static unsafe GCHandleCookie* jew(GCHandleCookie* a, GCHandleCookie* r)
+    {
+        ValueType target = jex(r);
+        IntPtr value = new IntPtr(*(int*)a);
+        GCHandle gCHandle = (GCHandle)value;
+        gCHandle.Target = target;
+        return a;
+    }
+
+    /// <summary>
+    /// A handle whose target is null yields null.
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe ValueType jex(GCHandleCookie* a)
+    {
+        IntPtr value = new IntPtr(*(int*)a);
+        GCHandle gCHandle = (GCHandle)value;
+        return (ValueType)gCHandle.Target;
+    }
+
+    internal static unsafe optional_uint* jey(optional_uint* a)
+    {
+        *(sbyte*)a = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Copy construction: the flag is cleared first, so an empty rhs leaves a empty.
+    /// </summary>
+    [SpecialName]
+    internal static unsafe optional_uint* jey(optional_uint* a, optional_uint* rhs)
+    {
+        *(sbyte*)a = 0;
+        if (*(byte*)rhs != 0)
+        {
+            uint* ptr = (uint*)((nint)a + 4);
+            if (ptr != null)
+            {
+                *(int*)ptr = *(int*)((nint)rhs + 4);
+            }
+            *(sbyte*)a = 1;
+        }
+        return a;
+    }
+
+    /// <summary>
+    /// Same assignment rule as jec, for a single optional_uint.
+    /// </summary>
+    internal static unsafe optional_uint* jez(optional_uint* a, optional_uint* rhs)
+    {
+        if (*(byte*)a != 0)
+        {
+            if (*(byte*)rhs != 0)
+            {
+                *(int*)((nint)a + 4) = *(int*)((nint)rhs + 4);
+            }
+            else
+            {
+                *(sbyte*)a = 0;
+            }
+        }
+        else if (*(byte*)rhs != 0)
+        {
+            optional_uint* ptr = (optional_uint*)((nint)a + 4);
+            if (ptr != null)
+            {
+                *(int*)ptr = *(int*)((nint)rhs + 4);
+            }
+            *(sbyte*)a = 1;
+        }
+        return a;
+    }
+
+    internal static unsafe ValueRoot* jfa(ValueRoot* a, ValueType t)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(t);
+        *(int*)a = (int)value.ToPointer();
+        return a;
+    }
+
+    [SpecialName]
+    internal static unsafe ValueRoot* jfa(ValueRoot* a, ValueRoot* r)
+    {
+        // Allocates a second handle for the same target object, so a and r refer to one object
+        // through two handles.
+        IntPtr value = new IntPtr(*(int*)r);
+        GCHandle gCHandle = (GCHandle)value;
+        IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+        *(int*)a = (int)value2.ToPointer();
+        return a;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe ValueRoot* jfb(ValueRoot* a, ValueType t)
+    {
+        IntPtr value = new IntPtr(*(int*)a);
+        GCHandle gCHandle = (GCHandle)value;
+        gCHandle.Target = t;
+        return a;
+    }
+
+    internal static unsafe ValueRoot* jfb(ValueRoot* a, ValueRoot* r)
+    {
+        ValueType target = gmp(r);
+        IntPtr value = new IntPtr(*(int*)a);
+        GCHandle gCHandle = (GCHandle)value;
+        gCHandle.Target = target;
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe ValueType jfc(ValueRoot* a)
+    {
+        IntPtr value = new IntPtr(*(int*)a);
+        GCHandle gCHandle = (GCHandle)value;
+        return (ValueType)gCHandle.Target;
+    }
+
+    /// <summary>
+    /// Empty exactly when the begin and end pointers are equal.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1 )]
+    internal static unsafe bool jfd(span_vector* a)
+    {
+        return (byte)((*(int*)a == *(int*)((nint)a + 4)) ? 1 : 0) != 0;
+    }
+
+    /// <summary>
+    /// Appends a copy of *_Val (44-byte spans). Growth happens when the end pointer reaches
+    /// capacity, at offset 8.
+    /// </summary>
+    internal static unsafe void jfe(span_vector* a, UserActivitySpan* _Val)
+    {
+        uint num = (uint)(*(int*)((nint)a + 4));
+        int num2;
+        // _Val may point into this vector's own storage. Growing can move that storage.
+        if ((nuint)_Val < num && (uint)(*(int*)a) <= (nuint)_Val)
+        {
+            num2 = 1;
+        }
+        else
+        {
+            num2 = 0;
+        }
+        if ((byte)num2 != 0)
+        {
+            // Keep the index instead of the address, so the element can be found again after jgt
+            // reallocates.
+            nint num3 = ((nint)_Val - *(int*)a) / 44;
+            if ((int)num == *(int*)((nint)a + 8))
+            {
+                jgt(a, 1u);
+            }
+            // Rebuilt from the index against the possibly new buffer.
+            UserActivitySpan* ptr = (UserActivitySpan*)(num3 * 44 + *(int*)a);
+            UserActivitySpan* pointer = (UserActivitySpan*)(*(int*)((nint)a + 4));
+            UserActivitySpan* ptr2 = pointer;
+            bool flag = false;
+            try
+            {
+                if (pointer != null)
+                {
+                    kcp(pointer, ptr);
+                }
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    delete((void*)ptr2, (void*)pointer);
+                }
+            }
+            *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 44;
+            return;
+        }
+        // _Val lies outside the vector, so its address stays valid across growth.
+        if ((int)num == *(int*)((nint)a + 8))
+        {
+            jgt(a, 1u);
+        }
+        void* pointer2 = (void*)(*(int*)((nint)a + 4));
+        UserActivitySpan* ptr3 = (UserActivitySpan*)pointer2;
+        bool flag2 = false;
+        try
+        {
+            if (pointer2 != null)
+            {
+                kcp((UserActivitySpan*)pointer2, _Val);
+            }
+            flag2 = true;
+        }
+        finally
+        {
+            if (!flag2)
+            {
+                delete((void*)ptr3, pointer2);
+            }
+        }
+        *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 44;
+    }
+
+    internal static unsafe window_vector* jff(window_vector* a)
+    {
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Same as jfe, for 12-byte Window elements, growing through jgw.
+    /// </summary>
+    internal static unsafe void jfg(window_vector* a, UserActivitySummary.Window* _Val)
+    {
+        uint num = (uint)(*(int*)((nint)a + 4));
+        int num2;
+        if ((nuint)_Val < num && (uint)(*(int*)a) <= (nuint)_Val)
+        {
+            num2 = 1;
+        }
+        else
+        {
+            num2 = 0;
+        }
+        if ((byte)num2 != 0)
+        {
+            nint num3 = ((nint)_Val - *(int*)a) / 12;
+            if ((int)num == *(int*)((nint)a + 8))
+            {
+                jgw(a, 1u);
+            }
+            UserActivitySummary.Window* ptr = (UserActivitySummary.Window*)(num3 * 12 + *(int*)a);
+            UserActivitySummary.Window* pointer = (UserActivitySummary.Window*)(*(int*)((nint)a + 4));
+            UserActivitySummary.Window* ptr2 = pointer;
+            bool flag = false;
+            try
+            {
+                if (pointer != null)
+                {
+                    jdj(pointer, ptr);
+                }
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    delete((void*)ptr2, (void*)pointer);
+                }
+            }
+            *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 12;
+            return;
+        }
+        if ((int)num == *(int*)((nint)a + 8))
+        {
+            jgw(a, 1u);
+        }
+        void* pointer2 = (void*)(*(int*)((nint)a + 4));
+        UserActivitySummary.Window* ptr3 = (UserActivitySummary.Window*)pointer2;
+        bool flag2 = false;
+        try
+        {
+            if (pointer2 != null)
+            {
+                jdj((UserActivitySummary.Window*)pointer2, _Val);
+            }
+            flag2 = true;
+        }
+        finally
+        {
+            if (!flag2)
+            {
+                delete((void*)ptr3, pointer2);
+            }
+        }
+        *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 12;
+    }
+
+    /// <summary>
+    /// Starts empty, with three null pointers.
+    /// </summary>
+    internal static unsafe day_vector* jfh(day_vector* a)
+    {
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+        return a;
+    }
+}
