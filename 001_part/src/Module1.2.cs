@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Data.SqlServerCe;
+using boost;
+using boost.signals2.detail;
 
 internal partial class Module1
 {
@@ -480,7 +482,7 @@ internal partial class Module1
 		UserActivityIDs* ptr = exf((std.yi*)((nint)a + 8), _Capacity);
 		*(UserActivityIDs**)((nint)a + 12) = ptr;
 		*(UserActivityIDs**)((nint)a + 16) = ptr;
-		*(UserActivityIDs**)((nint)a + 20) = (UserActivityIDs*)((nint)(_Capacity * 40) + (nint)*(int*)((nint)a + 12));
+		*(UserActivityIDs**)((nint)a + 20) = (UserActivityIDs*)((nint)(_Capacity * 40) + (nint)(*(int*)((nint)a + 12)));
 		return true;
 	}
 

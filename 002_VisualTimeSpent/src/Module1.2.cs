@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Serialization;
+using boost.optional_detail;
 using Microsoft.Win32;
 using Forms = System.Windows.Forms;
 internal partial class Module1

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using std;
+using boost.foreach_detail_;
 
 internal partial class Module1
 {

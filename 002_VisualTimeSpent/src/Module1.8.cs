@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlServerCe;
+using std;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

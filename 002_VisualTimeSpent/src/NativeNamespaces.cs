@@ -1,0 +1,561 @@
+// The std, boost, msclr and helper namespaces of the native code. Their classes are opaque:
+// members are reached by byte offsets in Module1.
+
+using System.Runtime.InteropServices;
+
+namespace std
+{
+    internal struct _Iterator_base12 { }
+    internal struct _Scalar_ptr_iterator_tag { }
+    internal struct _Wrap_alloc { }
+    internal struct forward_iterator_tag { }
+    internal struct input_iterator_tag { }
+    internal struct streambuf { }
+    internal struct vector_base { }
+    internal struct zb { }
+    internal struct zl { }
+    internal struct basic_string { }
+    internal struct ctype { }
+    internal struct ostream { }
+    internal struct wostream { }
+    internal struct CharAllocator { }
+    internal struct CharRangeIterator { }
+    internal struct CharRangeIteratorAlt { }
+    internal struct ElementRecord { }
+    internal struct NativeSwapHelperI { }
+    internal struct _Container_base0 { }
+    internal struct _Container_base12 { }
+    internal struct _Container_base_aux { }
+    internal struct _Container_proxy { }
+    internal struct _Different_checked_iterator_base_type_tag { }
+    internal struct _Fac_node { }
+    internal struct _Iterator_base0 { }
+    internal struct _Iterator_base_aux { }
+    internal struct _Nonscalar_ptr_iterator_tag { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct ap
+    {
+        // The iterator converts to its const form, as in C++: both hold just the character pointer.
+        public static unsafe implicit operator ap(wz it) { return *(ap*)&it; }
+    }
+    internal struct asu { }
+    internal struct ati { }
+    internal struct ax { }
+    internal struct bt { }
+    internal struct bv { }
+    internal struct bw { }
+    internal struct bx { }
+    internal struct cj { }
+    internal struct cr { }
+    internal struct ct { }
+    internal struct dc { }
+    internal struct dg { }
+    internal struct di { }
+    internal struct dm { }
+    internal struct dn { }
+    internal struct dr { }
+    internal struct dw { }
+    internal struct dx { }
+    internal struct dy { }
+    internal struct ea { }
+    internal struct ee { }
+    internal struct eg { }
+    internal struct eh { }
+    internal struct ei { }
+    internal struct el { }
+    internal struct em { }
+    internal struct en { }
+    internal struct eo
+    {
+        internal struct _Node { }
+    }
+    internal struct ep
+    {
+        internal struct _Node { }
+    }
+    internal struct eq { }
+    internal struct er { }
+    internal struct es { }
+    internal struct ew { }
+    internal struct ex { }
+    internal struct exception { }
+    internal struct ey { }
+    internal struct ez { }
+    internal struct fa { }
+    internal struct fd { }
+    internal struct ff { }
+    internal struct fj { }
+    internal struct fm { }
+    internal struct jl { }
+    internal struct jm { }
+    internal struct lf { }
+    internal struct lh { }
+    internal struct locale
+    {
+        internal struct facet { }
+    }
+    internal struct lu
+    {
+        internal struct _Bxty { }
+    }
+    internal struct mb { }
+    internal struct mn { }
+    internal struct mx { }
+    internal struct my { }
+    internal struct mz { }
+    internal struct na { }
+    internal struct nb { }
+    internal struct ne { }
+    internal struct nj { }
+    internal struct nl { }
+    internal struct nn { }
+    internal struct nu { }
+    internal struct nv { }
+    internal struct nw { }
+    internal struct nx { }
+    internal struct ny { }
+    internal struct oa { }
+    internal struct oc { }
+    internal struct og { }
+    internal struct oi { }
+    internal struct oj
+    {
+        internal struct ok { }
+        internal struct ol { }
+    }
+    internal struct oq { }
+    internal struct oz { }
+    internal struct ph { }
+    internal struct pl { }
+    internal struct pn { }
+    internal struct pu { }
+    internal struct pv { }
+    internal struct pw { }
+    internal struct pz { }
+    internal struct qa { }
+    internal struct qb { }
+    internal struct qc { }
+    internal struct qe { }
+    internal struct qf { }
+    internal struct qg { }
+    internal struct qj { }
+    internal struct qk { }
+    internal struct qt { }
+    internal struct random_access_iterator_tag { }
+    internal struct rq { }
+    namespace tr1
+    {
+        internal struct _Bitmap { }
+        internal enum _Node_flags { }
+        internal struct _Root_node { }
+        internal struct ath { }
+        internal struct atk { }
+        internal struct atl { }
+        internal struct atn { }
+        namespace regex_constants
+        {
+            internal enum error_type { error_collate, error_ctype, error_escape, error_backref, error_brack, error_paren, error_brace, error_badbrace, error_range, error_space, error_badrepeat, error_complexity, error_stack, error_parse, error_syntax }
+            internal enum match_flag_type { }
+            internal enum syntax_option_type { }
+        }
+        internal struct tj { }
+        internal struct tn { }
+        internal struct to { }
+    }
+    internal struct tt { }
+    internal struct uj { }
+    internal struct vl { }
+    internal struct vn { }
+    internal struct vq { }
+    internal struct vr { }
+    internal struct vs { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct wz { }
+    internal struct xh { }
+    internal struct xi { }
+    internal struct xl { }
+    internal struct xp { }
+    internal struct xq { }
+    internal struct xu { }
+    internal struct xv { }
+    internal struct xw { }
+    internal struct xz { }
+    internal struct ye { }
+    internal struct yi { }
+    internal struct yn { }
+    internal struct yo { }
+    internal struct yp { }
+    internal struct yq { }
+    internal struct yr { }
+}
+namespace boost
+{
+    namespace _mfi
+    {
+        internal struct mf { }
+    }
+    namespace algorithm
+    {
+        namespace detail
+        {
+            internal struct avp { }
+            internal struct is_classifiedF { }
+            internal struct wv { }
+            internal struct ww { }
+            internal struct xa { }
+            internal struct xk { }
+        }
+        internal struct is_equal { }
+    }
+    internal struct asc { }
+    internal struct asd { }
+    internal struct asg { }
+    internal struct ask { }
+    namespace assign_detail
+    {
+        internal struct axv { }
+        internal struct xy { }
+    }
+    internal struct awa { }
+    internal struct ayg { }
+    internal struct ayp { }
+    internal struct bad_function_call { }
+    internal struct bg
+    {
+        internal struct has_fallback_type_ { }
+    }
+    internal struct bh
+    {
+        internal struct convert_copy_into { }
+        internal struct has_fallback_type_ { }
+    }
+    internal struct cq { }
+    internal struct cx { }
+    internal struct cy { }
+    internal struct cz { }
+    namespace date_time
+    {
+        internal struct bd { }
+        internal enum month_format_spec { month_as_short_string, month_as_long_string, month_as_integer }
+        internal struct yx { }
+    }
+    namespace detail
+    {
+        internal struct sp_array_base { }
+        namespace aligned_storage
+        {
+            internal struct lq { }
+            internal struct ul { }
+        }
+        namespace function
+        {
+            internal struct dp { }
+        }
+        internal struct shared_count { }
+        internal struct sp_any_pointer { }
+        internal struct sp_counted_base { }
+        internal struct ta { }
+        internal struct uq { }
+        internal struct ur { }
+        namespace variant
+        {
+            internal struct apply_visitor_unrolled { }
+            internal struct copy_into { }
+            internal struct destroyer { }
+            internal struct jw { }
+            internal struct jy { }
+            internal struct ka { }
+            internal struct kc { }
+            internal struct lb { }
+            internal struct ld { }
+            internal struct le { }
+            internal struct lj { }
+            internal struct si { }
+            internal struct sj { }
+            internal struct su { }
+            internal struct sw { }
+        }
+        internal struct vv { }
+        internal struct vz { }
+        internal struct weak_count { }
+    }
+    internal struct df { }
+    internal struct du { }
+    internal struct dv { }
+    internal struct ed { }
+    internal struct ej { }
+    internal struct eu { }
+    namespace @foreach
+    {
+        internal struct ayj { }
+        internal struct ayl { }
+        internal struct yv { }
+        internal struct yx { }
+    }
+    namespace foreach_detail_
+    {
+        internal struct auto_any_base { }
+        internal struct ayb { }
+        internal struct ayo { }
+        internal struct ayq { }
+        internal struct nf { }
+        internal struct ng { }
+        internal struct nh { }
+        internal struct yf { }
+        internal struct za { }
+        internal struct zc { }
+    }
+    internal struct function_base { }
+    internal struct gq { }
+    namespace gregorian
+    {
+        internal struct date { }
+        internal struct greg_month { }
+    }
+    namespace io
+    {
+        internal struct altstringbuf { }
+        internal struct oaltstringstream
+        {
+            internal struct No_Op { }
+        }
+        internal struct bad_format_string { }
+        namespace detail
+        {
+            internal struct dq { }
+            internal struct format_item_t { }
+            internal struct stream_format_state { }
+        }
+        internal struct format_error { }
+    }
+    internal struct jv { }
+    internal struct la { }
+    internal struct lm { }
+    internal struct ln { }
+    internal struct lv { }
+    internal struct mm { }
+    internal struct mp { }
+    namespace mpl
+    {
+        internal struct ayh { }
+        internal struct ayi { }
+        internal struct ayk { }
+        internal struct aym { }
+        internal struct ayn { }
+        internal struct bb { }
+        internal struct bc { }
+        internal struct bf { }
+        internal struct jz { }
+        internal struct kb { }
+        internal struct yt { }
+        internal struct yu { }
+        internal struct yw { }
+        internal struct yy { }
+        internal struct yz { }
+    }
+    namespace multi_index
+    {
+        namespace detail
+        {
+            internal struct scope_guard_impl_base { }
+        }
+    }
+    internal struct ng { }
+    internal struct ni { }
+    internal struct nj { }
+    internal struct nk { }
+    internal struct nl { }
+    internal struct nm { }
+    namespace noncopyable_
+    {
+        internal struct noncopyable { }
+    }
+    internal struct oj { }
+    internal struct ok { }
+    namespace optional_detail
+    {
+        internal struct optional_base { }
+        internal struct ase { }
+        internal struct asf { }
+        internal struct ash { }
+        internal struct asi { }
+        internal struct asj { }
+        internal struct asl { }
+        internal struct asm { }
+        internal struct asn { }
+        internal struct dh { }
+        internal struct dk { }
+        internal struct eb { }
+        internal struct ek { }
+        internal struct ev { }
+        internal struct fe { }
+        internal struct np { }
+        internal struct nq { }
+        internal struct nr { }
+        internal struct ns { }
+        internal struct nt { }
+        internal struct nu { }
+        internal struct nv { }
+        internal struct nw { }
+        internal struct nx { }
+        internal struct ny { }
+        internal struct pq { }
+        internal struct ue { }
+        internal struct ui { }
+        internal struct um { }
+        internal struct yi { }
+        internal struct yj { }
+        internal struct yk { }
+        internal struct yl { }
+        internal struct ym { }
+        internal struct yr { }
+    }
+    internal struct pb { }
+    internal struct pe { }
+    internal struct ph { }
+    internal struct pm { }
+    internal struct po { }
+    internal struct pp { }
+    internal struct pr { }
+    internal struct ps { }
+    internal struct ql { }
+    namespace range_detail
+    {
+        internal struct xj { }
+    }
+    namespace signals2
+    {
+        internal struct cp { }
+        internal struct critical_section { }
+        internal struct cw { }
+        namespace detail
+        {
+            internal struct cb { }
+            internal struct connection_body_base { }
+            internal struct dj
+            {
+                internal struct invocation_janitor { }
+                internal struct invocation_state { }
+                internal struct slot_invoker { }
+            }
+            internal struct dt { }
+            internal struct dz { }
+            internal struct ec { }
+            internal struct foreign_void_shared_ptr { }
+            internal struct foreign_void_weak_ptr { }
+            internal struct ns
+            {
+                internal struct invocation_janitor { }
+                internal struct invocation_state { }
+                internal struct slot_invoker { }
+            }
+            internal struct om { }
+            internal struct ov { }
+            internal struct pg
+            {
+                internal struct invocation_janitor { }
+                internal struct invocation_state { }
+                internal struct slot_invoker { }
+            }
+            internal struct pi { }
+            internal struct pj
+            {
+                internal struct members_type { }
+            }
+            internal struct pk { }
+            internal struct pt { }
+            internal struct tracked_objects_visitor { }
+            internal struct ts { }
+            internal struct ue { }
+            internal struct uf
+            {
+                internal struct members_type { }
+            }
+            internal struct un { }
+            internal struct vk { }
+            internal struct void_type { }
+            internal struct vt { }
+        }
+        internal struct ml { }
+        internal struct mt { }
+        internal struct mutex { }
+        internal struct ox { }
+        internal struct oy { }
+        internal struct pa { }
+        internal struct slot_base { }
+        internal struct ty { }
+    }
+    internal struct tx { }
+    internal struct ug { }
+    internal struct uh { }
+    internal struct up { }
+    internal struct uw { }
+    internal struct vc { }
+    internal struct vd { }
+    internal struct ve { }
+    internal struct vf { }
+    internal struct vg { }
+    internal struct vh { }
+    internal struct vi { }
+    internal struct vj { }
+    internal struct vk { }
+    internal struct vu { }
+    internal struct wy { }
+    internal struct xf { }
+    internal struct xg { }
+    internal struct yc { }
+    internal struct yd { }
+    internal struct yg { }
+    internal struct ys { }
+    internal struct zb { }
+}
+namespace msclr
+{
+    internal struct db { }
+    internal struct mr { }
+    internal struct ms { }
+    internal struct mv { }
+    internal struct nc { }
+    internal struct tz { }
+    internal struct ua { }
+    internal struct vp { }
+    internal struct vq { }
+    internal struct wm { }
+}
+namespace i
+{
+    // The monitor's event hook callback (WINEVENTPROC).
+    internal delegate void EventProcDelegate(System.IntPtr hook, uint eventType, System.IntPtr hwnd, int idObject, int idChild, uint eventThread, uint eventTime);
+}
+namespace z
+{
+    internal struct mj { }
+    internal struct mk { }
+}
+namespace h
+{
+    internal class ThisModule { }
+}
+namespace k
+{
+    internal struct aw { }
+}
+namespace aa
+{
+    internal struct GCHandleCookie { }
+    internal struct ValueRoot { }
+    internal struct SessionStatus { }
+    internal struct nsession_t { }
+    internal struct day_vector { }
+    internal struct span_vector { }
+    internal struct window_vector { }
+    internal struct optional_uint { }
+    internal struct vector_iterator { }
+    internal struct vector_const_iterator { }
+    internal struct format_item_vector { }
+    internal struct stringbuf_member { }
+    internal struct stringbuf_shared_ptr { }
+    internal struct complex_control { }
+    internal struct session_vector { }
+    internal struct session_allocator { }
+}

@@ -1,0 +1,105 @@
+// Native classes of the viewer and the runtime, opaque: their members are reached by byte
+// offsets in Module1.
+
+internal struct AboutDialog { }
+internal struct AbsolutePath { }
+internal struct AllocatorBase { }
+internal struct AppController { }
+internal struct AutoWaitCursor { }
+internal struct BlockAllocator { }
+internal struct ByteAllocator { }
+internal struct ByteBuffer { }
+internal struct ByteRangeHolder { }
+internal struct CommandHandleRef { }
+internal struct CommandHandleSlot { }
+internal struct ComparableRef { }
+internal struct ConnectionHandleRef { }
+internal struct ConnectionHandleSlot { }
+internal struct ConstIteratorHandle { }
+internal struct CredStorage { }
+internal struct DequeContainer { }
+internal struct DequeElementAllocator { }
+internal struct DequeLayout { }
+internal struct DequeRange { }
+internal struct DequeRangeView { }
+internal struct DocumentInfo { }
+internal struct ElementIterator { }
+internal struct EmptyVectorBase { }
+internal struct FileName { }
+internal struct HWND__ { }
+internal struct HolderBase { }
+internal struct IteratorCarrier { }
+internal struct IteratorDifference { }
+internal struct Link { }
+internal struct MainWindow { }
+internal struct MemoryBlock { }
+internal struct NarrowOptional { }
+internal struct NativeSwapHelperF { }
+internal struct NativeSwapHelperL { }
+internal struct NodeSentinel { }
+internal struct ParseState { }
+internal struct PasteButton { }
+internal struct PointerAllocator { }
+internal struct PointerHandle { }
+internal struct PointerSlot { }
+internal struct ProjectInfo { }
+internal struct ProtectedRegInfo { }
+internal struct RegistrationDialog { }
+internal struct RelativePath { }
+internal struct ReportPeriod { }
+internal struct ServerName { }
+internal struct SessionSpans { }
+internal struct SessionsManager { }
+internal struct Settings { }
+internal struct SolutionInfo { }
+internal struct SummaryManager { }
+internal struct TrAllocatorBase { }
+internal struct TypeMarker { }
+internal struct UserActivityIDs { }
+internal struct UserActivitySpan { }
+internal struct VariantSlot { }
+internal struct VariantSlotAlt { }
+internal struct WideBuffer { }
+internal struct WideHolder { }
+internal struct WideInsertPosition { }
+internal struct WideIterator { }
+internal struct WideOptional { }
+internal struct WindowInfo { }
+internal struct WorkItemIDs { }
+internal struct boost_foreach_argument_dependent_lookup_hack { }
+internal struct mo { }
+internal struct mw { }
+internal struct offset_separator { }
+internal struct tk { }
+internal struct tl { }
+internal struct tm { }
+internal struct type_info { }
+internal struct ub { }
+internal struct uc { }
+internal struct ud { }
+internal struct xc { }
+internal struct zd { }
+internal struct Storage { }
+internal struct ByteArray { }
+internal struct UserActivitySummarySorted
+{
+    internal struct Project { }
+}
+internal struct UserActivitySummary
+{
+    internal struct Window { }
+}
+
+// The kind of row a SpanNode stands for in the time-spent tree.
+internal enum NodeType { Solution, Project, Document, Window }
+
+internal partial class Module1
+{
+    internal struct dl { }
+    internal struct nt { }
+    internal struct nz { }
+    internal struct vr { }
+    internal struct vs { }
+    internal struct wn { }
+    internal struct RegInfo { }
+}
