@@ -5,6 +5,11 @@ class DispatcherInfo : IDisposable
 {
     public readonly NativePointerHandle Handle;
 
+    public unsafe DispatcherInfo(std.tr1.tj* f)
+    {
+        Handle = new NativePointerHandle(f);
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose(bool disposing)
     {

@@ -771,11 +771,11 @@ internal partial class Module1
 	internal static unsafe void CenterDialog(AppController* controller, System.Windows.Window dialog)
 	{
 		// The owner is the main window kept by the controller at offset +8.
-		dialog.Owner = hii(*(int*)((nint)controller + 8));
+		dialog.Owner = hii((MainWindow*)*(int*)((nint)controller + 8));
 		System.Windows.WindowStartupLocation location;
 		// A minimized or maximized owner does not give a useful area to center on, so the dialog
 		// is centered on the screen instead.
-		if (hii(*(int*)((nint)controller + 8)).WindowState != System.Windows.WindowState.Normal)
+		if (hii((MainWindow*)*(int*)((nint)controller + 8)).WindowState != System.Windows.WindowState.Normal)
 		{
 			location = System.Windows.WindowStartupLocation.CenterScreen;
 		}

@@ -91,7 +91,7 @@ internal partial class Module1
     {
         try
         {
-            gzo((std.tr1.tn*)info.f.op_PointerDereference());
+            gzo((std.tr1.tn*)info.Handle.op_PointerDereference());
         }
         catch (Exception exception)
         {
@@ -99,7 +99,7 @@ internal partial class Module1
         }
 
         // The info is disposed only after the callable has run, because the call above reads
-        // through info.f.
+        // through info.Handle.
         if (info != null) ((IDisposable)info).Dispose();
     }
 

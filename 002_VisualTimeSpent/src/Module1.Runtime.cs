@@ -19,9 +19,35 @@ internal partial class Module1
         }
     }
 
+    /// <summary>
+    /// Placement delete: the object lives in storage it does not own, so nothing is freed.
+    /// </summary>
+    internal static unsafe void delete(void* block, void* place)
+    {
+    }
+
+    /// <summary>
+    /// Copies backwards when the destination starts inside the source, so overlapping ranges move
+    /// intact (Mono's Buffer.MemoryCopy only copies forwards).
+    /// </summary>
     internal static unsafe void* memmove(void* destination, void* source, uint count)
     {
-        Buffer.MemoryCopy(source, destination, count, count);
+        byte* to = (byte*)destination;
+        byte* from = (byte*)source;
+        if (to > from && to < from + count)
+        {
+            for (uint index = count; index > 0; index--)
+            {
+                to[index - 1] = from[index - 1];
+            }
+        }
+        else
+        {
+            for (uint index = 0; index < count; index++)
+            {
+                to[index] = from[index];
+            }
+        }
         return destination;
     }
 

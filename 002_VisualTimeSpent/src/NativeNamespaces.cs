@@ -19,7 +19,9 @@ namespace std
     internal struct ostream { }
     internal struct wostream { }
     internal struct CharAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct CharRangeIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct CharRangeIteratorAlt { }
     internal struct ElementRecord { }
     internal struct NativeSwapHelperI { }
@@ -38,6 +40,7 @@ namespace std
         // The iterator converts to its const form, as in C++: both hold just the character pointer.
         public static unsafe implicit operator ap(wz it) { return *(ap*)&it; }
     }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct asu { }
     internal struct ati { }
     internal struct ax { }
@@ -93,6 +96,7 @@ namespace std
     internal struct locale
     {
         internal struct facet { }
+        internal struct _Locimp { }
     }
     internal struct lu
     {
@@ -105,6 +109,7 @@ namespace std
     internal struct mz { }
     internal struct na { }
     internal struct nb { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct ne { }
     internal struct nj { }
     internal struct nl { }
@@ -121,6 +126,7 @@ namespace std
     internal struct oj
     {
         internal struct ok { }
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal struct ol { }
     }
     internal struct oq { }
@@ -412,6 +418,7 @@ namespace boost
     }
     internal struct pb { }
     internal struct pe { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct ph { }
     internal struct pm { }
     internal struct po { }
@@ -457,6 +464,7 @@ namespace boost
                 internal struct invocation_state { }
                 internal struct slot_invoker { }
             }
+            [StructLayout(LayoutKind.Sequential, Size = 148)]
             internal struct pi { }
             internal struct pj
             {
@@ -465,6 +473,8 @@ namespace boost
             internal struct pk { }
             internal struct pt { }
             internal struct tracked_objects_visitor { }
+            // slot_call_iterator: current node, end node, cache, callable node.
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct ts { }
             internal struct ue { }
             internal struct uf
@@ -472,6 +482,8 @@ namespace boost
                 internal struct members_type { }
             }
             internal struct un { }
+            // slot_call_iterator: current node, end node, cache, callable node.
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct vk { }
             internal struct void_type { }
             internal struct vt { }
@@ -551,6 +563,7 @@ namespace aa
     internal struct window_vector { }
     internal struct optional_uint { }
     internal struct vector_iterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct vector_const_iterator { }
     internal struct format_item_vector { }
     internal struct stringbuf_member { }

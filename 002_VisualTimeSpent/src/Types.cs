@@ -15,6 +15,7 @@ internal struct CommandHandleSlot { }
 internal struct ComparableRef { }
 internal struct ConnectionHandleRef { }
 internal struct ConnectionHandleSlot { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 internal struct ConstIteratorHandle { }
 internal struct CredStorage { }
 internal struct DequeContainer { }
@@ -23,6 +24,7 @@ internal struct DequeLayout { }
 internal struct DequeRange { }
 internal struct DequeRangeView { }
 internal struct DocumentInfo { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 internal struct ElementIterator { }
 internal struct EmptyVectorBase { }
 internal struct FileName { }
@@ -61,6 +63,7 @@ internal struct VariantSlot { }
 internal struct VariantSlotAlt { }
 internal struct WideBuffer { }
 internal struct WideHolder { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 internal struct WideInsertPosition { }
 internal struct WideIterator { }
 internal struct WideOptional { }
@@ -77,6 +80,7 @@ internal struct type_info { }
 internal struct ub { }
 internal struct uc { }
 internal struct ud { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 internal struct xc { }
 internal struct zd { }
 internal struct Storage { }

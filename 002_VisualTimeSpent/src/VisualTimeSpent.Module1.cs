@@ -354,7 +354,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void jch(basic_string* res, sbyte* beg, uint size, long w, sbyte fill_char, int f, sbyte prefix_space, [MarshalAs(UnmanagedType.U1 )] bool center)
     {
-        hui(res, 0u);
+        hui((fj*)res, 0u);
         long a = 0L;
         long b;
         long c = 0L;
@@ -800,7 +800,7 @@ internal partial class Module1
             mdf((_Container_base0*)num);
             _Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
             jup(*(int*)num, *(int*)((nint)num + 4), (session_allocator*)((nint)num + 12), tag);
-            delete(*(int*)num);
+            delete((void*)*(int*)num);
         }
         *(int*)num = 0;
         *(int*)((nint)num + 4) = 0;

@@ -1,0 +1,729 @@
+using System;
+using System.Threading;
+internal partial class Module1
+{
+	// ---- wide string (std.cr / std.ElementRecord: buffer or pointer at 0, size at 16, capacity at 20) ----
+
+	internal static unsafe char* WideChars(std.cr* text)
+	{
+		if (8u <= (uint)(*(int*)((nint)text + 20)))
+		{
+			return (char*)*(int*)text;
+		}
+		return (char*)text;
+	}
+
+	/// <summary>
+	/// assign(const wchar_t*, count). A source inside the string itself is taken as a substring.
+	/// </summary>
+	internal static unsafe std.cr* fyf(std.cr* text, char* _Ptr, uint _Count)
+	{
+		if (IsInside(text, _Ptr))
+		{
+			return fyf(text, text, (uint)(_Ptr - WideChars(text)), _Count);
+		}
+		if (GrowWideString((std.ElementRecord*)text, _Count))
+		{
+			wmemmove(WideChars(text), _Ptr, _Count);
+			SetWideStringLength(text, _Count);
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// assign(const wstring&amp;, offset, count): at most _Count characters from _Roff on.
+	/// </summary>
+	internal static unsafe std.cr* fyf(std.cr* text, std.cr* _Right, uint _Roff, uint _Count)
+	{
+		uint rightSize = (uint)(*(int*)((nint)_Right + 16));
+		if (rightSize < _Roff)
+		{
+			throw new ArgumentOutOfRangeException(null, "invalid string position");
+		}
+		uint num = rightSize - _Roff;
+		if (_Count < num)
+		{
+			num = _Count;
+		}
+		if ((nint)text == (nint)_Right)
+		{
+			// Self-assignment keeps the substring in place: cut the tail, then the head.
+			if (_Roff + num < rightSize)
+			{
+				SetWideStringLength(text, _Roff + num);
+			}
+			if (0u < _Roff)
+			{
+				char* data = WideChars(text);
+				MoveChars(data, data + _Roff, num);
+				SetWideStringLength(text, num);
+			}
+		}
+		else if (GrowWideString((std.ElementRecord*)text, num))
+		{
+			wmemmove(WideChars(text), WideChars(_Right) + _Roff, num);
+			SetWideStringLength(text, num);
+		}
+		return text;
+	}
+
+	internal static unsafe std.ElementRecord* fyf(std.ElementRecord* text, std.ElementRecord* _Right, uint _Roff, uint _Count)
+	{
+		return (std.ElementRecord*)fyf((std.cr*)text, (std.cr*)_Right, _Roff, _Count);
+	}
+
+	/// <summary>
+	/// append(count, ch).
+	/// </summary>
+	internal static unsafe std.cr* fcq(std.cr* text, uint _Count, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+	{
+		uint size = (uint)(*(int*)((nint)text + 16));
+		if (uint.MaxValue - size <= _Count)
+		{
+			throw new InvalidOperationException("string too long");
+		}
+		if (0u < _Count && GrowWideString((std.ElementRecord*)text, size + _Count))
+		{
+			FillWideString(text, size, _Count, _Ch);
+			SetWideStringLength(text, size + _Count);
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// append(const wstring&amp;, offset, count).
+	/// </summary>
+	internal static unsafe std.cr* fcq(std.cr* text, std.cr* _Right, uint _Roff, uint _Count)
+	{
+		uint rightSize = (uint)(*(int*)((nint)_Right + 16));
+		if (rightSize < _Roff)
+		{
+			throw new ArgumentOutOfRangeException(null, "invalid string position");
+		}
+		if (rightSize - _Roff < _Count)
+		{
+			_Count = rightSize - _Roff;
+		}
+		uint size = (uint)(*(int*)((nint)text + 16));
+		if (uint.MaxValue - size <= _Count)
+		{
+			throw new InvalidOperationException("string too long");
+		}
+		if (0u < _Count && GrowWideString((std.ElementRecord*)text, size + _Count))
+		{
+			// The source is read after growing: when it is this string, its characters have moved.
+			wmemmove(WideChars(text) + size, WideChars(_Right) + _Roff, _Count);
+			SetWideStringLength(text, size + _Count);
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// append(const wchar_t*, count).
+	/// </summary>
+	internal static unsafe std.cr* fcq(std.cr* text, char* _Ptr, uint _Count)
+	{
+		if (IsInside(text, _Ptr))
+		{
+			return fcq(text, text, (uint)(_Ptr - WideChars(text)), _Count);
+		}
+		uint size = (uint)(*(int*)((nint)text + 16));
+		if (uint.MaxValue - size <= _Count)
+		{
+			throw new InvalidOperationException("string too long");
+		}
+		if (0u < _Count && GrowWideString((std.ElementRecord*)text, size + _Count))
+		{
+			wmemmove(WideChars(text) + size, _Ptr, _Count);
+			SetWideStringLength(text, size + _Count);
+		}
+		return text;
+	}
+
+	internal static unsafe std.ElementRecord* fcq(std.ElementRecord* text, char* _Ptr, uint _Count)
+	{
+		return (std.ElementRecord*)fcq((std.cr*)text, _Ptr, _Count);
+	}
+
+	// ---- allocation (std::_Allocate): zero elements give null ----
+
+	internal static unsafe char* fyy(uint _Count, int unused)
+	{
+		if (_Count == 0u)
+		{
+			return null;
+		}
+		if (uint.MaxValue / 2u < _Count)
+		{
+			throw new OutOfMemoryException();
+		}
+		return (char*)@new(_Count * 2u);
+	}
+
+	internal static unsafe boost.bg* fui(uint _Count, int unused)
+	{
+		if (_Count == 0u)
+		{
+			return null;
+		}
+		if (357913941u < _Count)
+		{
+			throw new OutOfMemoryException();
+		}
+		return (boost.bg*)@new(_Count * 12u);
+	}
+
+	/// <summary>
+	/// List nodes are 16 bytes: next, previous and the 8-byte shared pointer.
+	/// </summary>
+	internal static unsafe std.eo._Node* euz(uint _Count, int unused)
+	{
+		if (_Count == 0u)
+		{
+			return null;
+		}
+		if (uint.MaxValue / 16u < _Count)
+		{
+			throw new OutOfMemoryException();
+		}
+		return (std.eo._Node*)@new(_Count * 16u);
+	}
+
+	/// <summary>
+	/// Tree nodes are 32 bytes: left, parent, right, the 16-byte key and iterator, color, nil flag.
+	/// </summary>
+	internal static unsafe std.ep._Node* eve(uint _Count, int unused)
+	{
+		if (_Count == 0u)
+		{
+			return null;
+		}
+		if (uint.MaxValue / 32u < _Count)
+		{
+			throw new OutOfMemoryException();
+		}
+		return (std.ep._Node*)@new(_Count * 32u);
+	}
+
+	/// <summary>
+	/// _Orphan_all: without iterator debugging there are no iterators to orphan.
+	/// </summary>
+	internal static unsafe void mdf(std._Container_base0* container)
+	{
+	}
+
+	// ---- tracked objects of a slot: variant of weak_ptr&lt;void&gt; (index 0) and
+	// foreign_void_weak_ptr (index 1), which at 0 and storage at 4; 12 bytes ----
+
+	/// <summary>
+	/// ~weak_ptr&lt;void&gt;: the count block at +4 loses a weak reference and is destroyed
+	/// (virtual slot 2) with the last one.
+	/// </summary>
+	internal static unsafe void fvt(boost.detail.variant.jw* value)
+	{
+		int counted = *(int*)((nint)value + 4);
+		if (counted != 0 && Interlocked.Decrement(ref *(int*)(counted + 8)) == 0)
+		{
+			((delegate*<void*, void>)(*(void***)counted)[2])((void*)counted);
+		}
+	}
+
+	/// <summary>
+	/// ~foreign_void_weak_ptr: deletes its implementation through the virtual destructor.
+	/// </summary>
+	internal static unsafe void DestroyForeignWeakPtr(boost.signals2.detail.foreign_void_weak_ptr* value)
+	{
+		void* impl = *(void**)value;
+		if (impl != null)
+		{
+			((delegate*<void*, uint, void*>)(*(void***)impl)[0])(impl, 1u);
+		}
+	}
+
+	/// <summary>
+	/// ~variant: a negative which means the value sits on the heap behind a backup holder.
+	/// </summary>
+	internal static unsafe void DestroyTrackedVariant(boost.bg* variant)
+	{
+		void* storage = (void*)((nint)variant + 4);
+		boost.detail.variant.destroyer visitor = default;
+		bool backup = UsingBackup(variant);
+		switch (Which(variant))
+		{
+		case 0:
+			if (!backup)
+			{
+				DestroyOperand(&visitor, CastToTracked(storage), 1);
+			}
+			else if (*(int*)storage != 0)
+			{
+				DeletingDestructor((boost.detail.variant.jw*)*(int*)storage, 1u);
+			}
+			break;
+		case 1:
+			if (!backup)
+			{
+				DestroyForeignWeakPtr(CastToForeignWeakPtr(storage));
+			}
+			else if (*(int*)storage != 0)
+			{
+				DestroyForeignWeakPtr((boost.signals2.detail.foreign_void_weak_ptr*)*(int*)storage);
+				delete((void*)*(int*)storage);
+			}
+			break;
+		}
+	}
+
+	internal static unsafe void* TrackedVariantContent(boost.bg* variant)
+	{
+		void* storage = (void*)((nint)variant + 4);
+		return UsingBackup(variant) ? (void*)*(int*)storage : storage;
+	}
+
+	/// <summary>
+	/// Copy constructor: the copy always holds its value inline, under the logical which.
+	/// </summary>
+	internal static unsafe void CopyTrackedVariant(boost.bg* target, boost.bg* source)
+	{
+		void* from = TrackedVariantContent(source);
+		void* to = (void*)((nint)target + 4);
+		int which = Which(source);
+		if (which == 0)
+		{
+			// weak_ptr copy: same pointer and count block, one more weak reference.
+			int counted = *(int*)((nint)from + 4);
+			*(int*)to = *(int*)from;
+			*(int*)((nint)to + 4) = counted;
+			if (counted != 0)
+			{
+				Interlocked.Increment(ref *(int*)(counted + 8));
+			}
+		}
+		else if (which == 1)
+		{
+			// foreign_void_weak_ptr copy: clone of the implementation (virtual slot 3).
+			void* impl = *(void**)from;
+			*(void**)to = ((delegate*<void*, void*>)(*(void***)impl)[3])(impl);
+		}
+		*(int*)target = which;
+	}
+
+	/// <summary>
+	/// variant::operator=: the same alternative is assigned in place, another one replaces the
+	/// content (weak_ptr&lt;void&gt; is the fallback if the copy throws).
+	/// </summary>
+	internal static unsafe void AssignTrackedVariant(boost.bg* target, boost.bg* source)
+	{
+		if ((nint)target == (nint)source)
+		{
+			return;
+		}
+		if (*(int*)target == *(int*)source)
+		{
+			void* from = TrackedVariantContent(source);
+			void* to = TrackedVariantContent(target);
+			if (Which(source) == 0)
+			{
+				int counted = *(int*)((nint)from + 4);
+				int old = *(int*)((nint)to + 4);
+				*(int*)to = *(int*)from;
+				if (counted != old)
+				{
+					if (counted != 0)
+					{
+						Interlocked.Increment(ref *(int*)(counted + 8));
+					}
+					fvt((boost.detail.variant.jw*)to);
+					*(int*)((nint)to + 4) = counted;
+				}
+			}
+			else
+			{
+				void* impl = *(void**)from;
+				void* copy = ((delegate*<void*, void*>)(*(void***)impl)[3])(impl);
+				void* old = *(void**)to;
+				*(void**)to = copy;
+				if (old != null)
+				{
+					((delegate*<void*, uint, void*>)(*(void***)old)[0])(old, 1u);
+				}
+			}
+			return;
+		}
+		DestroyTrackedVariant(target);
+		try
+		{
+			CopyTrackedVariant(target, source);
+		}
+		catch
+		{
+			*(int*)((nint)target + 4) = 0;
+			*(int*)((nint)target + 8) = 0;
+			*(int*)target = 0;
+			throw;
+		}
+	}
+
+	/// <summary>
+	/// _Destroy_range for the 12-byte tracked variants.
+	/// </summary>
+	internal static unsafe void fwy(boost.bg* _First, boost.bg* _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
+	{
+		for (; (nint)_First != (nint)_Last; _First = (boost.bg*)((nint)_First + 12))
+		{
+			DestroyTrackedVariant(_First);
+		}
+	}
+
+	internal static unsafe void fwy(int _First, int _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
+	{
+		fwy((boost.bg*)_First, (boost.bg*)_Last, _Al, category);
+	}
+
+	/// <summary>
+	/// expired_weak_ptr_visitor on weak_ptr&lt;void&gt;: expired when no count block is left or its
+	/// use count (+4) is zero.
+	/// </summary>
+	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool ftl(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.bg.has_fallback_type_ no_backup_flag, int step)
+	{
+		boost.detail.variant.jw* value = internal_which >= 0 ? CastToTracked(storage) : (boost.detail.variant.jw*)*(int*)CastToTrackedValue(storage);
+		int counted = *(int*)((nint)value + 4);
+		return counted == 0 || *(int*)(counted + 4) == 0;
+	}
+
+	/// <summary>
+	/// expired_weak_ptr_visitor on foreign_void_weak_ptr: asks its implementation (virtual slot 2).
+	/// </summary>
+	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool ftv(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.bg.has_fallback_type_ no_backup_flag, int step)
+	{
+		boost.signals2.detail.foreign_void_weak_ptr* value = internal_which >= 0 ? CastToForeignWeakPtr(storage) : (boost.signals2.detail.foreign_void_weak_ptr*)*(int*)storage;
+		void* impl = *(void**)value;
+		return ((delegate*<void*, bool>)(*(void***)impl)[2])(impl);
+	}
+
+	/// <summary>
+	/// slot_base::expired: true as soon as one tracked object has expired.
+	/// </summary>
+	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool fug(boost.signals2.slot_base* slot)
+	{
+		boost.bg* end = (boost.bg*)*(int*)((nint)slot + 4);
+		for (boost.bg* it = (boost.bg*)*(int*)slot; (nint)it != (nint)end; it = (boost.bg*)((nint)it + 12))
+		{
+			boost.detail.variant.lj visitor = default;
+			if (Visit(*(int*)it, Which(it), &visitor, (void*)((nint)it + 4), default(boost.mpl.bb), default(boost.bg.has_fallback_type_), null, null))
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// vector&lt;tracked variant&gt;::operator=.
+	/// </summary>
+	internal static unsafe std.ct* epg(std.ct* a, std.ct* _Right)
+	{
+		if ((nint)a == (nint)_Right)
+		{
+			return a;
+		}
+		mdf((std._Container_base0*)a);
+		std._Nonscalar_ptr_iterator_tag category = default;
+		boost.bg* first = (boost.bg*)*(int*)a;
+		boost.bg* last = (boost.bg*)*(int*)((nint)a + 4);
+		boost.bg* rightFirst = (boost.bg*)*(int*)_Right;
+		boost.bg* rightLast = (boost.bg*)*(int*)((nint)_Right + 4);
+		uint rightSize = VectorSize(_Right);
+		uint size = VectorSize(a);
+		if (rightSize == 0u)
+		{
+			fwy(first, last, (std.es*)((nint)a + 12), category);
+			*(int*)((nint)a + 4) = (int)first;
+			return a;
+		}
+		if (rightSize <= size)
+		{
+			for (uint i = 0u; i < rightSize; i++)
+			{
+				AssignTrackedVariant((boost.bg*)((nint)first + (nint)(i * 12u)), (boost.bg*)((nint)rightFirst + (nint)(i * 12u)));
+			}
+			boost.bg* newLast = (boost.bg*)((nint)first + (nint)(rightSize * 12u));
+			fwy(newLast, last, (std.es*)((nint)a + 12), category);
+			*(int*)((nint)a + 4) = (int)newLast;
+			return a;
+		}
+		uint capacity = (uint)((*(int*)((nint)a + 8) - *(int*)a) / 12);
+		boost.bg* from = rightFirst;
+		if (rightSize <= capacity)
+		{
+			for (uint i = 0u; i < size; i++)
+			{
+				AssignTrackedVariant((boost.bg*)((nint)first + (nint)(i * 12u)), (boost.bg*)((nint)rightFirst + (nint)(i * 12u)));
+			}
+			from = (boost.bg*)((nint)rightFirst + (nint)(size * 12u));
+		}
+		else
+		{
+			if (first != null)
+			{
+				fwy(first, last, (std.es*)((nint)a + 12), category);
+				DeallocateElements((std.es*)((nint)a + 12), first, capacity);
+			}
+			// _Buy: the vector is empty until the new buffer is in place.
+			*(int*)a = 0;
+			*(int*)((nint)a + 4) = 0;
+			*(int*)((nint)a + 8) = 0;
+			if (VectorMaxSize(a) < rightSize)
+			{
+				throw new InvalidOperationException("vector<T> too long");
+			}
+			first = AllocateElements((std.es*)((nint)a + 12), rightSize);
+			*(int*)a = (int)first;
+			*(int*)((nint)a + 4) = (int)first;
+			*(int*)((nint)a + 8) = (int)first + (int)(rightSize * 12u);
+		}
+		// _Ucopy: copy-construct the rest behind the current end, undone if a copy throws.
+		boost.bg* dest = (boost.bg*)*(int*)((nint)a + 4);
+		boost.bg* next = dest;
+		try
+		{
+			for (; (nint)from != (nint)rightLast; from = (boost.bg*)((nint)from + 12))
+			{
+				CopyTrackedVariant(next, from);
+				next = (boost.bg*)((nint)next + 12);
+			}
+		}
+		catch
+		{
+			fwy(dest, next, (std.es*)((nint)a + 12), category);
+			throw;
+		}
+		*(int*)((nint)a + 4) = (int)next;
+		return a;
+	}
+
+	// ---- boost::function ----
+
+	/// <summary>
+	/// assign_to_own: takes f's vtable; its 20-byte functor buffer at +4 is copied bitwise when bit 0
+	/// of the vtable word says so, else cloned by the manager (first vtable entry, clone_functor_tag 0).
+	/// </summary>
+	internal static unsafe void eru(boost.cy* a, boost.cy* f)
+	{
+		if (*(int*)f == 0)
+		{
+			return;
+		}
+		*(int*)a = *(int*)f;
+		if (IsTriviallyCopyable((boost.function_base*)a))
+		{
+			memmove((void*)((nint)a + 4), (void*)((nint)f + 4), 20u);
+		}
+		else
+		{
+			boost.detail.function.dp* vtable = GetFunctionPointerMasked(a);
+			((delegate*<void*, void*, int, void>)*(void**)vtable)((void*)((nint)f + 4), (void*)((nint)a + 4), 0);
+		}
+	}
+
+	// ---- slot groups: map<group key, list iterator> (std.ei, head at 4, size at 8) and
+	// list<shared_ptr<connection body>> (std.eh, head at 0, size at 4) ----
+
+	/// <summary>
+	/// _Ubound: the first node whose key orders after _Keyval, or the head.
+	/// </summary>
+	internal static unsafe std.ep._Node* eps(std.ei* a, std.dw* _Keyval)
+	{
+		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
+		std.ep._Node* node = (std.ep._Node*)*(int*)((nint)head + 4);
+		std.ep._Node* where = head;
+		while (*(sbyte*)((nint)node + 29) == 0)
+		{
+			if (CompareKeysLess((boost.signals2.detail.cb*)a, _Keyval, GetNodeKeyFromNode(node)))
+			{
+				where = node;
+				node = (std.ep._Node*)*(int*)node;
+			}
+			else
+			{
+				node = (std.ep._Node*)*(int*)((nint)node + 8);
+			}
+		}
+		return where;
+	}
+
+	/// <summary>
+	/// _Lbound: the first node whose key does not order before _Keyval, or the head.
+	/// </summary>
+	internal static unsafe std.ep._Node* epu(std.ei* a, std.dw* _Keyval)
+	{
+		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
+		std.ep._Node* node = (std.ep._Node*)*(int*)((nint)head + 4);
+		std.ep._Node* where = head;
+		while (*(sbyte*)((nint)node + 29) == 0)
+		{
+			if (CompareKeysLess((boost.signals2.detail.cb*)a, GetNodeKeyFromNode(node), _Keyval))
+			{
+				node = (std.ep._Node*)*(int*)((nint)node + 8);
+			}
+			else
+			{
+				where = node;
+				node = (std.ep._Node*)*(int*)node;
+			}
+		}
+		return where;
+	}
+
+	/// <summary>
+	/// clear: frees every node and points the head back at itself.
+	/// </summary>
+	internal static unsafe void ClearTree(std.ei* a)
+	{
+		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
+		DestroyTree(a, (std.ep._Node*)*(int*)((nint)head + 4));
+		*(int*)((nint)head + 4) = (int)head;
+		*(int*)head = (int)head;
+		*(int*)((nint)head + 8) = (int)head;
+		*(int*)((nint)a + 8) = 0;
+	}
+
+	/// <summary>
+	/// ~_Tree: clears, then frees the head node (~_Tree_val).
+	/// </summary>
+	internal static unsafe void ese(std.ei* a)
+	{
+		ClearTree(a);
+		DeleteErNode((std.er*)a);
+	}
+
+	/// <summary>
+	/// _Tree::operator=: clears, then copies _Right's nodes with their colors and re-finds the
+	/// leftmost and rightmost.
+	/// </summary>
+	internal static unsafe std.ei* esy(std.ei* a, std.ei* _Right)
+	{
+		if ((nint)a == (nint)_Right)
+		{
+			return a;
+		}
+		ClearTree(a);
+		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
+		std.ep._Node* rightHead = (std.ep._Node*)*(int*)((nint)_Right + 4);
+		std.ep._Node* root = CopySubtree(a, (std.ep._Node*)*(int*)((nint)rightHead + 4), head);
+		*(int*)((nint)head + 4) = (int)root;
+		*(int*)((nint)a + 8) = *(int*)((nint)_Right + 8);
+		if (*(sbyte*)((nint)root + 29) == 0)
+		{
+			std.ep._Node* node = root;
+			while (*(sbyte*)(*(int*)node + 29) == 0)
+			{
+				node = (std.ep._Node*)*(int*)node;
+			}
+			*(int*)head = (int)node;
+			node = root;
+			while (*(sbyte*)(*(int*)((nint)node + 8) + 29) == 0)
+			{
+				node = (std.ep._Node*)*(int*)((nint)node + 8);
+			}
+			*(int*)((nint)head + 8) = (int)node;
+		}
+		else
+		{
+			*(int*)head = (int)head;
+			*(int*)((nint)head + 8) = (int)head;
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// _Copy(_Rootnode, _Wherenode): copies a subtree under the new parent; a copy that throws frees
+	/// what it built.
+	/// </summary>
+	internal static unsafe std.ep._Node* CopySubtree(std.ei* a, std.ep._Node* _Rootnode, std.ep._Node* _Wherenode)
+	{
+		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
+		std.ep._Node* newRoot = head;
+		if (*(sbyte*)((nint)_Rootnode + 29) == 0)
+		{
+			// _Buynode: links to the head, the key and list iterator copied, color kept.
+			std.ep._Node* node = AllocateNodes((std.ew*)a, 1u);
+			*(int*)node = (int)head;
+			*(int*)((nint)node + 4) = (int)_Wherenode;
+			*(int*)((nint)node + 8) = (int)head;
+			InitKeyValueFrom(GetNodeKeyFromNode(node), GetNodeKeyFromNode(_Rootnode));
+			*(int*)((nint)node + 24) = *(int*)((nint)_Rootnode + 24);
+			*(sbyte*)((nint)node + 28) = *(sbyte*)((nint)_Rootnode + 28);
+			*(sbyte*)((nint)node + 29) = 0;
+			newRoot = node;
+			try
+			{
+				*(int*)node = (int)CopySubtree(a, (std.ep._Node*)*(int*)_Rootnode, node);
+				*(int*)((nint)node + 8) = (int)CopySubtree(a, (std.ep._Node*)*(int*)((nint)_Rootnode + 8), node);
+			}
+			catch
+			{
+				DestroyTree(a, newRoot);
+				throw;
+			}
+		}
+		return newRoot;
+	}
+
+	/// <summary>
+	/// list::clear: unlinks all nodes, releasing each connection body's shared count (+12 in the
+	/// node) before freeing the node.
+	/// </summary>
+	internal static unsafe void etg(std.eh* a)
+	{
+		std.eo._Node* head = (std.eo._Node*)*(int*)a;
+		std.eo._Node* node = (std.eo._Node*)*(int*)head;
+		*(int*)head = (int)head;
+		*(int*)((nint)head + 4) = (int)head;
+		*(int*)((nint)a + 4) = 0;
+		while ((nint)node != (nint)head)
+		{
+			std.eo._Node* next = (std.eo._Node*)*(int*)node;
+			int counted = *(int*)((nint)node + 12);
+			// sp_counted_base::release: dispose (slot 1) with the last use, destroy (slot 2) with
+			// the last weak reference.
+			if (counted != 0 && Interlocked.Decrement(ref *(int*)(counted + 4)) == 0)
+			{
+				((delegate*<void*, void>)(*(void***)counted)[1])((void*)counted);
+				if (Interlocked.Decrement(ref *(int*)(counted + 8)) == 0)
+				{
+					((delegate*<void*, void>)(*(void***)counted)[2])((void*)counted);
+				}
+			}
+			delete((void*)node);
+			node = next;
+		}
+	}
+
+	internal static unsafe std.ex* esq(std.ex* a)
+	{
+		return ClearExNode(a);
+	}
+
+	// ---- registration and boost.format ----
+
+	/// <summary>
+	/// ~RegInfo: its two narrow strings, the second (at +28) first.
+	/// </summary>
+	internal static unsafe void eof(RegInfo* a)
+	{
+		ReleaseString((std.fj*)((nint)a + 28));
+		ReleaseString((std.fj*)a);
+	}
+
+	/// <summary>
+	/// ~format_item for the 120-byte items of the format vector.
+	/// </summary>
+	internal static unsafe void eyh(boost.io.detail.dq* a)
+	{
+		iyw((boost.io.detail.format_item_t*)a);
+	}
+}

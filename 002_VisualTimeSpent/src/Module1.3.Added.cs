@@ -1,0 +1,499 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+internal partial class Module1
+{
+    // The two addresses the registration dialog opens. The program's own addresses are not in the
+    // files, so these are neutral placeholders.
+    internal const string SupportEmailAddress = "mailto:support@example.com";
+    internal const string OrderPageAddress = "https://example.com/order";
+
+    internal static void start_email_support() { System.Diagnostics.Process.Start(SupportEmailAddress); }
+
+    internal static void start_order_now() { System.Diagnostics.Process.Start(OrderPageAddress); }
+
+    // Native virtual calls: a vtable is an array of 32-bit words holding function pointers, and
+    // `this` is passed first, as the deleting destructors here take (self, flags).
+
+    /// <summary>
+    /// boost::detail::variant::forced_return&lt;void&gt;: the same empty function as ForcedReturn.
+    /// </summary>
+    internal static void fwk() => ForcedReturn();
+
+    /// <summary>
+    /// std::tr1::function&lt;void()&gt;::operator(): calls _Do_call (vtable slot 2) of the
+    /// implementation object kept at offset 16.
+    /// </summary>
+    internal static unsafe void gzo(std.tr1.tn* self)
+    {
+        void* impl = (void*)((int*)self)[4];
+        if (impl == null) throw new InvalidOperationException("bad function call");
+        ((delegate*<void*, void>)(void*)((int*)*(int*)impl)[2])(impl);
+    }
+
+    /// <summary>
+    /// Assignment of std::tr1::function: frees the current callable (_Delete_this, slot 4, frees the
+    /// memory only when it is not in the inline space), then clones _Right's (_Copy, slot 0), which
+    /// places a small callable in the inline space at offset 0.
+    /// </summary>
+    internal static unsafe void gzr(std.tr1.tn* self, std.tr1.tn* _Right)
+    {
+        if (self == _Right) return;
+        void* impl = (void*)((int*)self)[4];
+        if (impl != null)
+        {
+            ((delegate*<void*, bool, void>)(void*)((int*)*(int*)impl)[4])(impl, !gzt(self));
+            gzu(self, null);
+        }
+        void* right = (void*)((int*)_Right)[4];
+        if (right != null)
+            gzu(self, (std.tr1.to*)((delegate*<void*, void*, void*>)(void*)((int*)*(int*)right)[0])(right, self));
+    }
+
+    /// <summary>
+    /// Fires a signal&lt;void()&gt; through its implementation, by the same path as InvokeSignal.
+    /// </summary>
+    internal static unsafe void hat(int impl) => dlm((boost.signals2.detail.pg*)impl);
+
+    /// <summary>
+    /// The signal's implementation call that CleanupSignal makes (disconnects every slot).
+    /// </summary>
+    internal static unsafe void hbg(int impl) => dlt((boost.signals2.detail.pg*)impl);
+
+    /// <summary>
+    /// Same call as hbg, for the signal carrying a ReportPeriod; it does not depend on the signature.
+    /// </summary>
+    internal static unsafe void hjv(int impl) => dlt((boost.signals2.detail.pg*)impl);
+
+    /// <summary>
+    /// auto_buffer::destroy_back_n: destroys the last n variants, from the back.
+    /// </summary>
+    internal static unsafe void hcb(boost.signals2.detail.uf* self, uint n, boost.lm* x)
+    {
+        boost.bh* buffer = (boost.bh*)(((int*)self)[31] + (((int*)self)[32] - 1) * 12);
+        boost.bh* new_end = (boost.bh*)((byte*)buffer - n * 12);
+        for (; buffer > new_end; buffer = (boost.bh*)((byte*)buffer - 12))
+            DestroySharedPtrVariant(buffer);
+    }
+
+    /// <summary>
+    /// auto_buffer::push_back (the back_inserter's target). A full buffer grows to
+    /// max(capacity × 4, size + 1): the elements are copied into the new storage, which is freed
+    /// again if the copy throws, and the old buffer is torn down.
+    /// </summary>
+    internal static unsafe void hdb(int container, boost.bh* x)
+    {
+        boost.signals2.detail.uf* self = (boost.signals2.detail.uf*)container;
+        uint size = (uint)((int*)self)[32];
+        uint capacity = (uint)((int*)self)[30];
+        if (size == capacity)
+        {
+            uint new_capacity = Math.Max(hdt(capacity), size + 1);
+            boost.bh* new_buffer = hdi(self, new_capacity);
+            try
+            {
+                hdv(hdj(self), hdk(self), new_buffer);
+            }
+            catch
+            {
+                hca(self, new_buffer, new_capacity);
+                throw;
+            }
+            hbq(self, null);
+            ((int*)self)[31] = (int)new_buffer;
+            ((int*)self)[30] = (int)new_capacity;
+        }
+        std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag();
+        hfx(x, (boost.bh*)((byte*)x + 12), (boost.bh*)(((int*)self)[31] + (int)size * 12), categ);
+        ((int*)self)[32] = (int)(size + 1);
+    }
+
+    /// <summary>
+    /// optional_last_value&lt;void&gt;: calls every slot in [first, last) and drops the results.
+    /// </summary>
+    internal static unsafe void hdp(boost.signals2.ty* combiner, boost.signals2.detail.ts first, boost.signals2.detail.ts last)
+    {
+        while (hen((boost.up*)&first, (boost.up*)&last))
+        {
+            hdx((boost.up*)&first);
+            SlotCallIteratorIncrement((int*)&first);
+        }
+    }
+
+    /// <summary>
+    /// The same combiner for the signal carrying a ReportPeriod.
+    /// </summary>
+    internal static unsafe void hko(boost.signals2.ty* combiner, boost.signals2.detail.vk first, boost.signals2.detail.vk last)
+    {
+        while (BoundFunction_NotEqual((boost.vu*)&first, (boost.vu*)&last))
+        {
+            BoundFunction_Call((boost.vu*)&first);
+            SlotCallIteratorIncrement((int*)&first);
+        }
+    }
+
+    /// <summary>
+    /// slot_call_iterator dereference: the slot is called only while the cached result is empty.
+    /// The iterator holds the list node at 0, the end at 4, the cache at 8 and the callable node at
+    /// 12; the cache holds the optional result at 0 and the slot invoker at 136.
+    /// </summary>
+    internal static unsafe boost.signals2.detail.void_type* het(boost.signals2.detail.ts* self)
+    {
+        int* it = (int*)self;
+        boost.ug* result = (boost.ug*)it[2];
+        if (hex(result))
+        {
+            boost.signals2.detail.void_type value;
+            hev((boost.signals2.detail.dj.slot_invoker*)(it[2] + 136), &value, (boost.dv*)(it[0] + 8));
+            hey((boost.optional_detail.ui*)result, &value);
+        }
+        return hew(result);
+    }
+
+    /// <summary>
+    /// The same dereference for the signal carrying a ReportPeriod.
+    /// </summary>
+    internal static unsafe boost.signals2.detail.void_type* hld(boost.signals2.detail.vk* self)
+    {
+        int* it = (int*)self;
+        boost.ug* result = (boost.ug*)it[2];
+        if (hex(result))
+        {
+            boost.signals2.detail.void_type value;
+            SlotInvoker_Call((boost.signals2.detail.ns.slot_invoker*)(it[2] + 136), &value, (boost.ok*)(it[0] + 8));
+            hey((boost.optional_detail.ui*)result, &value);
+        }
+        return hew(result);
+    }
+
+    /// <summary>
+    /// slot_call_iterator increment: next list node (a node's first word), then the next callable
+    /// slot, then the cached result is cleared.
+    /// </summary>
+    static unsafe void SlotCallIteratorIncrement(int* it)
+    {
+        it[0] = *(int*)it[0];
+        SlotCallIteratorLockNextCallable(it);
+        hbk((boost.ug*)it[2]);
+    }
+
+    /// <summary>
+    /// slot_call_iterator::lock_next_callable: under each connection body's lock, the tracked
+    /// objects are grabbed into the cache (offset 4), the connected (140) or disconnected (144)
+    /// count goes up, and the first slot that is not blocked becomes the callable one.
+    /// </summary>
+    static unsafe void SlotCallIteratorLockNextCallable(int* it)
+    {
+        if (it[0] == it[3]) return;
+        byte* cache = (byte*)it[2];
+        boost.signals2.detail.uf* tracked = (boost.signals2.detail.uf*)(cache + 4);
+        for (; it[0] != it[1]; it[0] = *(int*)it[0])
+        {
+            boost.signals2.detail.ec* body = (boost.signals2.detail.ec*)*(int*)(it[0] + 8);
+            LockConnectionBody(body);
+            try
+            {
+                // auto_buffer::clear: heap storage is freed and the inline storage taken back.
+                if (((int*)tracked)[31] == (int)tracked)
+                {
+                    hcb(tracked, (uint)((int*)tracked)[32], null);
+                }
+                else
+                {
+                    hbq(tracked, null);
+                    ((int*)tracked)[31] = (int)tracked;
+                    ((int*)tracked)[30] = 10;
+                }
+                ((int*)tracked)[32] = 0;
+                GrabTrackedObjects(body, tracked);
+                if (IsConnected((boost.signals2.detail.connection_body_base*)body)) ++*(uint*)(cache + 140);
+                else ++*(uint*)(cache + 144);
+                // nolock_nograb_blocked: disconnected, or a blocker still holds the weak_ptr at 8.
+                int blocker = *(int*)((byte*)body + 12);
+                bool blocked = !IsConnected((boost.signals2.detail.connection_body_base*)body) || (blocker != 0 && *(int*)(blocker + 4) != 0);
+                if (!blocked)
+                {
+                    it[3] = it[0];
+                    break;
+                }
+            }
+            finally
+            {
+                UnlockConnectionBody(body);
+            }
+        }
+        if (it[0] == it[1]) it[3] = it[1];
+    }
+
+    /// <summary>
+    /// connection_body::nolock_grab_tracked_objects: each tracked weak variant of the slot (the
+    /// vector at offset 16, 12-byte elements) is locked and pushed into the buffer; the first one
+    /// that has expired disconnects the slot instead.
+    /// </summary>
+    static unsafe void GrabTrackedObjects(boost.signals2.detail.ec* body, boost.signals2.detail.uf* tracked)
+    {
+        byte* end = (byte*)*(int*)((byte*)body + 20);
+        int* locked = stackalloc int[3];
+        for (byte* p = (byte*)*(int*)((byte*)body + 16); p != end; p += 12)
+        {
+            int which = *(int*)p;
+            int* storage = which >= 0 ? (int*)(p + 4) : *(int**)(p + 4);
+            bool expired;
+            if ((which >= 0 ? which : -1 - which) == 0)
+            {
+                // weak_ptr<void>: lock() keeps the count only if its use count can still go up.
+                int count = storage[1];
+                if (count != 0 && !SpAddRefLock((int*)(count + 4))) count = 0;
+                locked[0] = 0;
+                locked[1] = count != 0 ? storage[0] : 0;
+                locked[2] = count;
+                expired = storage[1] == 0 || *(int*)(storage[1] + 4) == 0;
+            }
+            else
+            {
+                // foreign_void_weak_ptr: lock (slot 1) returns the shared one, expired is slot 2.
+                void* impl = (void*)storage[0];
+                int* vtable = (int*)*(int*)impl;
+                locked[0] = 1;
+                ((delegate*<void*, void*, void*>)(void*)vtable[1])(impl, locked + 1);
+                expired = ((delegate*<void*, bool>)(void*)vtable[2])(impl);
+            }
+            try
+            {
+                if (expired)
+                {
+                    hic((boost.signals2.detail.connection_body_base*)body);
+                    return;
+                }
+                hdb((int)tracked, (boost.bh*)locked);
+            }
+            finally
+            {
+                DestroySharedPtrVariant((boost.bh*)locked);
+            }
+        }
+    }
+
+    /// <summary>
+    /// sp_counted_base::add_ref_lock: raises the use count unless it has already reached 0.
+    /// </summary>
+    static unsafe bool SpAddRefLock(int* use_count)
+    {
+        for (;;)
+        {
+            int count = *use_count;
+            if (count == 0) return false;
+            if (Interlocked.CompareExchange(ref *use_count, count + 1, count) == count) return true;
+        }
+    }
+
+    /// <summary>
+    /// Destructor of variant&lt;shared_ptr&lt;void&gt;, foreign_void_shared_ptr&gt;: which at 0,
+    /// value at 4; a negative which means the value sits in a heap backup whose pointer is at 4.
+    /// </summary>
+    static unsafe void DestroySharedPtrVariant(boost.bh* v)
+    {
+        int which = *(int*)v;
+        byte* storage = which >= 0 ? (byte*)v + 4 : *(byte**)((byte*)v + 4);
+        if (storage == null) return;
+        if ((which >= 0 ? which : -1 - which) == 0)
+        {
+            eet((boost.detail.shared_count*)(storage + 4));
+        }
+        else
+        {
+            // ~foreign_void_shared_ptr deletes its impl through the deleting destructor, slot 0.
+            void* impl = (void*)*(int*)storage;
+            if (impl != null) ((delegate*<void*, uint, void*>)(void*)*(int*)*(int*)impl)(impl, 1);
+        }
+        if (which < 0) delete(storage);
+    }
+
+    /// <summary>
+    /// boost::function0&lt;void&gt;::operator(): calls the invoker (second word of the vtable, whose
+    /// low bit only flags a trivially copyable functor) on the functor buffer at offset 4.
+    /// </summary>
+    internal static unsafe void hfj(int self)
+    {
+        int vtable = *(int*)self;
+        if (vtable == 0) throw new InvalidOperationException("call to empty boost::function");
+        ((delegate*<void*, void>)(void*)*(int*)((vtable & -2) + 4))((void*)(self + 4));
+    }
+
+    /// <summary>
+    /// boost::function1 operator() for the ReportPeriod slots: as hfj, passing the period on.
+    /// </summary>
+    internal static unsafe void hlj(int* self, int arg1)
+    {
+        int vtable = *self;
+        if (vtable == 0) throw new InvalidOperationException("call to empty boost::function");
+        ((delegate*<void*, ReportPeriod*, void>)(void*)*(int*)((vtable & -2) + 4))((byte*)self + 4, (ReportPeriod*)arg1);
+    }
+
+    /// <summary>
+    /// Visitation step for alternative 1 (foreign_void_shared_ptr), direct or in a backup holder.
+    /// </summary>
+    internal static unsafe int hgn(int internal_which, boost.bh.convert_copy_into* visitor, void* storage, boost.signals2.detail.foreign_void_shared_ptr* t, boost.bh.has_fallback_type_ backup_flag, int depth) => (internal_which >= 0) ? hgs(visitor, (boost.signals2.detail.foreign_void_shared_ptr*)storage, 1) : hgs(visitor, (boost.detail.variant.ld*)storage, 1);
+
+    /// <summary>
+    /// convert_copy_into: copy-constructs a shared_ptr&lt;void&gt; into the visitor's storage (the
+    /// count is shared, not duplicated) and returns its index, 0.
+    /// </summary>
+    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.cx* operand, int unused)
+    {
+        int* target = *(int**)visitor;
+        target[0] = *(int*)operand;
+        dzu((boost.detail.shared_count*)(target + 1), (boost.detail.shared_count*)((byte*)operand + 4));
+        return 0;
+    }
+
+    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.detail.variant.lb* operand, int unused) => hgs(visitor, hgy(operand), 1);
+
+    /// <summary>
+    /// convert_copy_into for foreign_void_shared_ptr: the copy owns a clone (slot 1) of the impl;
+    /// index 1.
+    /// </summary>
+    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.signals2.detail.foreign_void_shared_ptr* operand, int unused)
+    {
+        int* target = *(int**)visitor;
+        target[0] = 0;
+        void* impl = (void*)*(int*)operand;
+        if (impl != null) target[0] = (int)((delegate*<void*, void*>)(void*)((int*)*(int*)impl)[1])(impl);
+        return 1;
+    }
+
+    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.detail.variant.ld* operand, int unused) => hgs(visitor, hgx(operand), 1);
+
+    /// <summary>
+    /// _Uninitialized_copy0 for the tracked-pointer variants: each one is copy-constructed in place
+    /// through the convert_copy_into visitation; if a copy throws, the ones built are destroyed.
+    /// </summary>
+    internal static unsafe boost.bh* hfx(boost.bh* _First, boost.bh* _Last, boost.bh* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        boost.bh* next = _Dest;
+        try
+        {
+            for (; _First != _Last; _Dest = (boost.bh*)((byte*)_Dest + 12), _First = (boost.bh*)((byte*)_First + 12))
+            {
+                void* visitor_storage;
+                boost.bh.convert_copy_into* visitor = hgi((boost.bh.convert_copy_into*)&visitor_storage, (byte*)_Dest + 4);
+                int which = *(int*)_First;
+                *(int*)_Dest = hgl(which, which >= 0 ? which : -1 - which, visitor, (byte*)_First + 4, new boost.mpl.bb(), new boost.bh.has_fallback_type_(), null, null);
+            }
+        }
+        catch
+        {
+            for (; next != _Dest; next = (boost.bh*)((byte*)next + 12))
+                DestroySharedPtrVariant(next);
+            throw;
+        }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// std::_Allocate for the 12-byte variants: a count whose byte size would overflow is refused.
+    /// </summary>
+    internal static unsafe boost.bh* hhi(uint _Count, int unused)
+    {
+        if (_Count != 0 && uint.MaxValue / _Count < 12) throw new OutOfMemoryException();
+        return (boost.bh*)@new(_Count * 12);
+    }
+
+    /// <summary>
+    /// std::_Allocate for container proxies (8 bytes: container and first iterator).
+    /// </summary>
+    internal static unsafe std._Container_proxy* hpp(uint _Count, std._Container_proxy* unused)
+    {
+        if (_Count != 0 && uint.MaxValue / _Count < 8) throw new OutOfMemoryException();
+        return (std._Container_proxy*)@new(_Count * 8);
+    }
+
+    /// <summary>
+    /// std::_Allocate for the deque's map of block pointers.
+    /// </summary>
+    internal static unsafe sbyte** hrb(uint _Count, sbyte** unused)
+    {
+        if (_Count != 0 && uint.MaxValue / _Count < 4) throw new OutOfMemoryException();
+        return (sbyte**)@new(_Count * 4);
+    }
+
+    /// <summary>
+    /// Deque const_iterator dereference: the iterator's proxy (offset 0) leads to the deque, whose
+    /// map (offset 4) holds blocks of 16 chars; the block index wraps at the map size (offset 8).
+    /// </summary>
+    internal static unsafe sbyte* hqo(std.xi* self)
+    {
+        int deque = *(int*)*(int*)self;
+        uint offset = (uint)((int*)self)[2];
+        uint block = offset / 16;
+        if ((uint)*(int*)(deque + 8) <= block) block -= (uint)*(int*)(deque + 8);
+        return (sbyte*)(*(int*)(*(int*)(deque + 4) + (int)block * 4) + (int)(offset % 16));
+    }
+
+    internal static unsafe System.Windows.Controls.DatePicker hjn(vr* self) => DatePickerHandle_Get(self);
+
+    internal static unsafe System.Windows.Controls.TreeView hjs(vs* self) => TreeViewHandle_Get(self);
+
+    internal static unsafe System.Windows.Window emj(dl* self) => GetWindowTarget(self);
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.Button gbu(nt* self)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
+        return (System.Windows.Controls.Button)handle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.TextBox gck(nz* self)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
+        return (System.Windows.Controls.TextBox)handle.Target;
+    }
+
+    /// <summary>
+    /// marshal_as&lt;String^&gt;(std::wstring): the characters are inline below capacity 8.
+    /// </summary>
+    internal static unsafe string gza(std.cr* s)
+    {
+        char* data = (8u <= (uint)((int*)s)[5]) ? (char*)((int*)s)[0] : (char*)s;
+        return gyy(data, gyz(s));
+    }
+
+    /// <summary>
+    /// The period keeps its start and end as boxed DateTime handles at offsets 0 and 4; an empty
+    /// handle gives no date.
+    /// </summary>
+    internal static unsafe DateTime? kmk(ReportPeriod* self) => (DateTime?)jex((aa.GCHandleCookie*)self);
+
+    internal static unsafe DateTime? kml(ReportPeriod* self) => (DateTime?)jex((aa.GCHandleCookie*)((byte*)self + 4));
+
+    /// <summary>
+    /// std::exception destructor: frees the message (offset 4) when the flag at 8 says it owns it.
+    /// </summary>
+    internal static unsafe void mdm(std.exception* self)
+    {
+        if (*((byte*)self + 8) != 0) delete((void*)*(int*)((byte*)self + 4));
+        *(int*)((byte*)self + 4) = 0;
+        *((byte*)self + 8) = 0;
+    }
+
+    /// <summary>
+    /// Copy constructor of RegInfo: the two strings at 0 and 28; if the second copy throws, the
+    /// first is released.
+    /// </summary>
+    internal static unsafe RegInfo* hms(RegInfo* self, RegInfo* other)
+    {
+        frz((std.fj*)self, (std.fj*)other);
+        try
+        {
+            frz((std.fj*)((byte*)self + 28), (std.fj*)((byte*)other + 28));
+        }
+        catch
+        {
+            ReleaseString((std.fj*)self);
+            throw;
+        }
+        return self;
+    }
+}
