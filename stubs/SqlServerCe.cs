@@ -23,6 +23,18 @@ namespace System.Data.SqlServerCe
         public void Dispose() { Inner.Dispose(); }
     }
 
+    public class SqlCeEngine
+    {
+        readonly string connectionString;
+
+        public SqlCeEngine(string connectionString) { this.connectionString = connectionString; }
+
+        public void CreateDatabase()
+        {
+            SqliteConnection.CreateFile(new SqliteConnectionStringBuilder(connectionString).DataSource);
+        }
+    }
+
     public class SqlCeParameter
     {
         internal readonly SqliteParameter Inner;

@@ -45,11 +45,6 @@ internal partial class Module1
         throw new NotImplementedException(ReportIssue);
     }
 
-    internal static void fzx(int controller)
-    {
-        throw new NotImplementedException("Viewer: About and Registration dialogs, links, menu and icons");
-    }
-
     [STAThread]
     internal static void Main()
     {
