@@ -51,6 +51,15 @@ internal partial class Module1
         return destination;
     }
 
+    internal static unsafe void* memset(void* destination, int value, uint count)
+    {
+        for (uint index = 0; index < count; index++)
+        {
+            ((byte*)destination)[index] = (byte)value;
+        }
+        return destination;
+    }
+
     /// <summary>
     /// Copies like memmove, and fails with EINVAL (22) or ERANGE (34) as the C runtime's does.
     /// </summary>

@@ -537,6 +537,7 @@ namespace msclr
 namespace i
 {
     // The monitor's event hook callback (WINEVENTPROC).
+    [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
     internal delegate void EventProcDelegate(System.IntPtr hook, uint eventType, System.IntPtr hwnd, int idObject, int idChild, uint eventThread, uint eventTime);
 }
 namespace z
