@@ -178,7 +178,7 @@ internal partial class Module1
         {
             newres = myres + myres / 2;
         }
-        char* ptr = (char*)AllocateArray(newres + 1, 2);
+        char* ptr = (char*)AllocateCount(newres + 1, 2);
         if (0 < oldlen)
         {
             memmove(ptr, CjPtr(s), oldlen * 2);
@@ -241,19 +241,6 @@ internal partial class Module1
             CjAssign(a, _Right);
         }
         return a;
-    }
-
-    /// <summary>
-    /// allocator::allocate: count elements of size bytes; a count whose byte size overflows is
-    /// bad_alloc.
-    /// </summary>
-    static unsafe void* AllocateArray(uint count, uint size)
-    {
-        if (count != 0 && uint.MaxValue / count < size)
-        {
-            throw new OutOfMemoryException();
-        }
-        return @new(count * size);
     }
 
     // ---- the recorder's information records and their optionals ----
@@ -421,7 +408,7 @@ internal partial class Module1
 
     internal static unsafe UserActivityIDs* exf(std.yi* a, uint _Count)
     {
-        return (UserActivityIDs*)AllocateArray(_Count, 40);
+        return (UserActivityIDs*)AllocateCount(_Count, 40);
     }
 
     internal static void exc()
@@ -698,7 +685,7 @@ internal partial class Module1
 
     internal static unsafe boost.ng* dys(std.qt* a, uint _Count)
     {
-        return (boost.ng*)AllocateArray(_Count, 12);
+        return (boost.ng*)AllocateCount(_Count, 12);
     }
 
     internal static unsafe void edu(std.qt* a, boost.ng* _Ptr, uint _Count)
@@ -789,7 +776,7 @@ internal partial class Module1
         std.cj** map = *(std.cj***)((nint)a + 16);
         if (map[block] == null)
         {
-            map[block] = (std.cj*)AllocateArray(1, 28);
+            map[block] = (std.cj*)AllocateCount(1, 28);
         }
         CjConstruct(map[block], _Val);
         *(uint*)((nint)a + 28) += 1;
@@ -819,7 +806,7 @@ internal partial class Module1
         uint myboff = *(uint*)((nint)a + 24);
         std.yp* almap = (std.yp*)((nint)a + 8);
         std.cj** map = *(std.cj***)((nint)a + 16);
-        std.cj** newmap = (std.cj**)AllocateArray(mapsize + _Count, 4);
+        std.cj** newmap = (std.cj**)AllocateCount(mapsize + _Count, 4);
         std.cj** myptr = newmap + myboff;
         std.cj* zero = null;
 
@@ -1008,7 +995,7 @@ internal partial class Module1
         if (size == capacity)
         {
             uint new_capacity = Math.Max(capacity * 4, size + 1);
-            byte* new_buffer = (byte*)AllocateArray(new_capacity, 12);
+            byte* new_buffer = (byte*)AllocateCount(new_capacity, 12);
             byte* old = (byte*)*(int*)((nint)a + 124);
             for (uint index = 0; index < size; index++)
             {

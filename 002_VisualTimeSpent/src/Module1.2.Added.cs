@@ -149,28 +149,12 @@ internal partial class Module1
 
 	internal static unsafe char* fyy(uint _Count, int unused)
 	{
-		if (_Count == 0u)
-		{
-			return null;
-		}
-		if (uint.MaxValue / 2u < _Count)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (char*)@new(_Count * 2u);
+		return (char*)AllocateCount(_Count, 2);
 	}
 
 	internal static unsafe boost.bg* fui(uint _Count, int unused)
 	{
-		if (_Count == 0u)
-		{
-			return null;
-		}
-		if (357913941u < _Count)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (boost.bg*)@new(_Count * 12u);
+		return (boost.bg*)AllocateCount(_Count, 12);
 	}
 
 	/// <summary>
@@ -178,15 +162,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.eo._Node* euz(uint _Count, int unused)
 	{
-		if (_Count == 0u)
-		{
-			return null;
-		}
-		if (uint.MaxValue / 16u < _Count)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (std.eo._Node*)@new(_Count * 16u);
+		return (std.eo._Node*)AllocateCount(_Count, 16);
 	}
 
 	/// <summary>
@@ -194,15 +170,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.ep._Node* eve(uint _Count, int unused)
 	{
-		if (_Count == 0u)
-		{
-			return null;
-		}
-		if (uint.MaxValue / 32u < _Count)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (std.ep._Node*)@new(_Count * 32u);
+		return (std.ep._Node*)AllocateCount(_Count, 32);
 	}
 
 	/// <summary>

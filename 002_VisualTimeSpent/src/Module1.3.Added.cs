@@ -396,8 +396,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe boost.bh* hhi(uint _Count, int unused)
     {
-        if (_Count != 0 && uint.MaxValue / _Count < 12) throw new OutOfMemoryException();
-        return (boost.bh*)@new(_Count * 12);
+        return (boost.bh*)AllocateCount(_Count, 12);
     }
 
     /// <summary>
@@ -405,8 +404,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std._Container_proxy* hpp(uint _Count, std._Container_proxy* unused)
     {
-        if (_Count != 0 && uint.MaxValue / _Count < 8) throw new OutOfMemoryException();
-        return (std._Container_proxy*)@new(_Count * 8);
+        return (std._Container_proxy*)AllocateCount(_Count, 8);
     }
 
     /// <summary>
@@ -414,8 +412,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe sbyte** hrb(uint _Count, sbyte** unused)
     {
-        if (_Count != 0 && uint.MaxValue / _Count < 4) throw new OutOfMemoryException();
-        return (sbyte**)@new(_Count * 4);
+        return (sbyte**)AllocateCount(_Count, 4);
     }
 
     /// <summary>

@@ -590,29 +590,7 @@ internal partial class Module1
         {
             return;
         }
-        void* imp = *(void**)locale;
-        if (imp != null)
-        {
-            bool last;
-            ffs(0);
-            try
-            {
-                uint* refs = (uint*)((nint)imp + 4);
-                if (0u < *refs && *refs != uint.MaxValue)
-                {
-                    *refs = *refs - 1u;
-                }
-                last = *refs == 0u;
-            }
-            finally
-            {
-                ffr(0);
-            }
-            if (last)
-            {
-                delete(imp);
-            }
-        }
+        ReleaseLocaleImp(*(void**)locale);
         delete(locale);
     }
 }

@@ -128,15 +128,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe UserActivityIDs* ltl(uint _Count, int unused)
     {
-        if (_Count == 0u)
-        {
-            return null;
-        }
-        if (107374182u < _Count)
-        {
-            throw new OutOfMemoryException();
-        }
-        return (UserActivityIDs*)@new(_Count * 40u);
+        return (UserActivityIDs*)AllocateCount(_Count, 40);
     }
 
     /// <summary>
@@ -144,15 +136,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ElementRecord** ltm(uint _Count, int unused)
     {
-        if (_Count == 0u)
-        {
-            return null;
-        }
-        if (uint.MaxValue / 4u < _Count)
-        {
-            throw new OutOfMemoryException();
-        }
-        return (ElementRecord**)@new(_Count * 4u);
+        return (ElementRecord**)AllocateCount(_Count, 4);
     }
 
     /// <summary>
@@ -406,8 +390,7 @@ internal partial class Module1
 
     /// <summary>
     /// ~locale (delete _Ptr-&gt;_Decref()): under the locale lock the implementation's count at 4
-    /// drops, never below 0 nor from the largest value, and at 0 the implementation is freed, as
-    /// DeleteHeapLocale does.
+    /// drops, never below 0 nor from the largest value, and at 0 the implementation is freed.
     /// </summary>
     static unsafe void ReleaseLocaleImp(void* imp)
     {
