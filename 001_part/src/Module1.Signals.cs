@@ -5,8 +5,10 @@ using System;
 /// implementation pointer at 8; the implementation holds the invocation state pointer at 0 and its
 /// mutex at 16; the state holds the connection list at 0 and the combiner at 8; the list keeps its
 /// container proxy at 0 and its head node at 20 (size at 24); a node is next 0, prev 4, then the
-/// body's shared pointer at 8. A connection body is 80 bytes: vtable 0, connected flag 4, blocker
-/// 8, tracked objects 16, boost::function 40 (functor at 44), mutex 56.
+/// body's shared pointer at 8. A connection body is 108 bytes: vtable 0 (deleting destructor,
+/// connected, lock, unlock), connected flag 4, blocker 8, the slot's tracked objects 16, its
+/// boost::function 40 (functor at 44), mutex 72 (where LockConnectionBody takes it), group key 96.
+/// The viewer's signals share the layout.
 /// </summary>
 internal partial class Module1
 {
@@ -118,22 +120,23 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// connect: a connection body for the boost::function whose invoker is given and whose
-    /// functor holds the two words, appended to the signal's connection list under its mutex.
+    /// connect(slot) at the back, ungrouped: a connection body for the boost::function whose
+    /// invoker is given and whose functor holds the two words, appended to the signal's connection
+    /// list under its mutex.
     /// </summary>
-    internal static unsafe void Signal_Connect(boost.signals2.pa* signal, delegate*<void*, void> invoker, void* word0, void* word1)
+    internal static unsafe void Signal_Connect(void* signal, void* invoker, void* word0, void* word1)
     {
         if (body_vtable == null)
         {
             int* table = (int*)@new(16);
             table[0] = (int)(delegate*<void*, uint, void*>)&ConnectionBody_DeletingDestructor;
             table[1] = (int)(delegate*<void*, bool>)&ConnectionBody_Connected;
-            table[2] = (int)(delegate*<void*, void>)&ConnectionBody_Lock;
-            table[3] = (int)(delegate*<void*, void>)&ConnectionBody_Unlock;
+            table[2] = (int)(delegate*<boost.signals2.detail.ec*, void>)&LockConnectionBody;
+            table[3] = (int)(delegate*<boost.signals2.detail.ec*, void>)&UnlockConnectionBody;
             body_vtable = table;
         }
-        byte* body = (byte*)@new(80);
-        memset(body, 0, 80);
+        byte* body = (byte*)@new(108);
+        memset(body, 0, 108);
         *(int**)body = body_vtable;
         *(bool*)(body + 4) = true;
         int* function_table = (int*)@new(8);
@@ -143,7 +146,9 @@ internal partial class Module1
         *(int*)(body + 40) = (int)function_table | 1;
         *(void**)(body + 44) = word0;
         *(void**)(body + 48) = word1;
-        InitializeCriticalSection((boost.signals2.critical_section*)(body + 56));
+        InitializeCriticalSection((boost.signals2.critical_section*)(body + 72));
+        // back_ungrouped_slots
+        *(int*)(body + 96) = 2;
         int* node = (int*)@new(16);
         node[2] = (int)body;
         SharedCount_Construct((boost.detail.shared_count*)(node + 3), body, &ConnectionBody_Dispose);
@@ -172,7 +177,7 @@ internal partial class Module1
 
     static unsafe void* ConnectionBody_DeletingDestructor(void* body, uint flags)
     {
-        DeleteCriticalSection((boost.signals2.critical_section*)((byte*)body + 56));
+        DeleteCriticalSection((boost.signals2.critical_section*)((byte*)body + 72));
         delete((void*)(*(int*)((byte*)body + 40) & ~1));
         if ((flags & 1) != 0)
         {
@@ -184,15 +189,5 @@ internal partial class Module1
     static unsafe bool ConnectionBody_Connected(void* body)
     {
         return *((byte*)body + 4) != 0;
-    }
-
-    static unsafe void ConnectionBody_Lock(void* body)
-    {
-        EnterCriticalSection((boost.signals2.critical_section*)((byte*)body + 56));
-    }
-
-    static unsafe void ConnectionBody_Unlock(void* body)
-    {
-        LeaveCriticalSection((boost.signals2.critical_section*)((byte*)body + 56));
     }
 }

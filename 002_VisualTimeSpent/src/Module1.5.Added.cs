@@ -596,13 +596,11 @@ internal partial class Module1
 }
 
 /// <summary>
-/// The XmlSerializer form of ProtectedRegInfo: its two protected byte strings.
+/// The XmlSerializer form of ProtectedRegInfo: its two wide strings, the base64 text of the
+/// protected name and key.
 /// </summary>
 public class SerializableProtectedRegInfo
 {
-    private byte[] name;
-    private byte[] key;
-
     public SerializableProtectedRegInfo()
     {
     }
@@ -610,22 +608,11 @@ public class SerializableProtectedRegInfo
     internal unsafe SerializableProtectedRegInfo(ProtectedRegInfo* info)
     {
         // Two wide strings, at offsets 0 and 28, as huw copies them.
-        name = ToBytes((byte*)info);
-        key = ToBytes((byte*)info + 28);
+        Name = Module1.gza((std.cr*)info);
+        Key = Module1.gza((std.cr*)((byte*)info + 28));
     }
 
-    private static unsafe byte[] ToBytes(byte* raw)
-    {
-        // Length in chars at byte 16, capacity at 20; from capacity 8 up the first field points to
-        // the chars, otherwise they lie inline.
-        uint length = *(uint*)(raw + 16) * 2;
-        byte* bytes = *(uint*)(raw + 20) >= 8u ? *(byte**)raw : raw;
-        byte[] result = new byte[length];
-        Marshal.Copy((IntPtr)bytes, result, 0, (int)length);
-        return result;
-    }
+    public string Name { get; set; }
 
-    public byte[] Name { get { return name; } set { name = value; } }
-
-    public byte[] Key { get { return key; } set { key = value; } }
+    public string Key { get; set; }
 }

@@ -1,54 +1,429 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlServerCe;
 using aa;
 
+// The report's native layouts (32-bit):
+//   UserActivityIDs (40): environment id 0, time 4, WorkItemIDs 8 (solution, project, document,
+//     window: four optional<uint> 8 bytes apart).
+//   UserActivitySpan and SessionStatus (44): session index 0, start 4, end 8, WorkItemIDs 12.
+//     An open session's status is its pending span.
+//   SessionSpans (20): environment id 0, vector<UserActivitySpan> 4.
+//   SessionsManager (20): vector<SessionSpans>* 0 (its output), vector<SessionStatus> 4.
+//   UserActivitySummary (16): vector of solutions. A solution, project or document (28): optional
+//     id 0, time spent 8, vector of the next level 12; a Window (12): optional id 0, time spent 8.
+//   SummaryManager (4): UserActivitySummary* 0.
 internal partial class Module1
 {
-    const string ReportIssue = "Viewer: the program's start, its main window, and the time-spent report";
+    /// <summary>
+    /// A session ends when its environment stays idle longer than this.
+    /// </summary>
+    static readonly TimeSpan SessionIdleGap = TimeSpan.FromMinutes(5.0);
 
-    internal static unsafe void hjj(int controller, ReportPeriod* period)
+    static readonly string[] NodeNameQueries =
     {
-        throw new NotImplementedException(ReportIssue);
+        "SELECT FullName FROM Solution WHERE Id = @id",
+        "SELECT Name FROM Project WHERE Id = @id",
+        "SELECT FullName FROM Document WHERE Id = @id",
+        "SELECT Caption FROM Window WHERE Id = @id",
+    };
+
+    /// <summary>
+    /// signal_impl&lt;void (const ReportPeriod&amp;)&gt;::operator(): as dlm, each connected slot
+    /// is called with the period, through the slot-call iterators and the combiner.
+    /// </summary>
+    internal static unsafe void hjj(int impl, ReportPeriod* period)
+    {
+        boost.ph state;
+        InvocationStatePtrConstruct(&state);
+        try
+        {
+            EnterCriticalSection((boost.signals2.critical_section*)(impl + 16));
+            try
+            {
+                boost.ph copy;
+                InvocationStatePtrConstruct(&copy, (boost.ph*)impl);
+                SwapInvocationStatePtr(&copy, &state);
+                ReleaseInvocationStatePtr(&copy);
+            }
+            finally
+            {
+                LeaveCriticalSection((boost.signals2.critical_section*)(impl + 16));
+            }
+            // The cache: result 0, tracked objects 4, slot invoker 136, connected and disconnected
+            // counts 140 and 144.
+            boost.signals2.detail.pi cache;
+            byte* c = (byte*)&cache;
+            hbw((boost.ug*)c);
+            hbr((boost.signals2.detail.uf*)(c + 4));
+            SlotInvoker_Construct((boost.signals2.detail.ns.slot_invoker*)(c + 136), period);
+            *(uint*)(c + 140) = 0;
+            *(uint*)(c + 144) = 0;
+            try
+            {
+                boost.signals2.detail.pg.invocation_state* invocation = GetInvocationState(&state);
+                // A list iterator keeps its node at 4.
+                std.oj.ol node;
+                int end = ((int*)ConnectionListEnd(GetConnectionBodies(invocation), &node))[1];
+                boost.signals2.detail.vk first;
+                boost.signals2.detail.vk last;
+                int* f = (int*)&first;
+                int* l = (int*)&last;
+                f[0] = ((int*)ConnectionListBegin(GetConnectionBodies(invocation), &node))[1];
+                l[0] = l[1] = l[3] = f[1] = f[3] = end;
+                l[2] = f[2] = (int)c;
+                SlotCallIteratorLockNextCallable(f);
+                Combiner_Invoke(null, InvocationState_GetCombiner((boost.signals2.detail.ns.invocation_state*)invocation), first, last);
+            }
+            finally
+            {
+                hbq((boost.signals2.detail.uf*)(c + 4), null);
+            }
+        }
+        finally
+        {
+            ReleaseInvocationStatePtr(&state);
+        }
     }
 
+    internal static unsafe ReportPeriod* ReportPeriod_Construct(ReportPeriod* period, DateTime? start, DateTime? end)
+    {
+        jev((GCHandleCookie*)period, start);
+        jev((GCHandleCookie*)((byte*)period + 4), end);
+        return period;
+    }
+
+    internal static unsafe void ReportPeriod_Destroy(ReportPeriod* period)
+    {
+        FreeHandle((nz*)period);
+        FreeHandle((nz*)((byte*)period + 4));
+    }
+
+    /// <summary>
+    /// The time-spent tree of the period (whole days, start to end): the activity read from the
+    /// database, cut into sessions and spans, summed per solution, project, document and window.
+    /// </summary>
+    internal static unsafe List<SpanNode> ReportSpanNodes(Storage* storage, ReportPeriod* period)
+    {
+        DateTime start = kmk(period).Value.Date;
+        DateTime end = kml(period).Value.Date.AddDays(1.0);
+        SqlCeConnection connection = ego((boost.signals2.detail.uf*)storage);
+        nsession_t sessions = default(nsession_t);
+        SessionsManager sessions_manager;
+        jds(&sessions_manager, &sessions);
+        UserActivitySummary summary;
+        jel(&summary);
+        SummaryManager summary_manager;
+        jed(&summary_manager, &summary);
+        UserActivityIDs activity;
+        byte* a = (byte*)&activity;
+        jev((GCHandleCookie*)(a + 4));
+        try
+        {
+            // Activity within an idle gap outside the period still ends or starts its spans.
+            using (SqlCeCommand command = new SqlCeCommand("SELECT EnvironmentId, Time, SolutionId, ProjectId, DocumentId, WindowId FROM Activity WHERE Time >= @start AND Time < @end ORDER BY Time", connection))
+            {
+                AddParameter(command, "@start", SqlDbType.DateTime, start - SessionIdleGap);
+                AddParameter(command, "@end", SqlDbType.DateTime, end + SessionIdleGap);
+                using (IDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        *(int*)a = reader.GetInt32(0);
+                        jew((GCHandleCookie*)(a + 4), reader.GetDateTime(1));
+                        for (int i = 0; i < 4; i++)
+                        {
+                            ResetOptional((boost.optional_detail.np*)(a + 8 + i * 8));
+                            if (!reader.IsDBNull(2 + i))
+                            {
+                                int id = reader.GetInt32(2 + i);
+                                AssignOptionalInt((boost.mp*)(a + 8 + i * 8), &id);
+                            }
+                        }
+                        SessionsManager_Add(&sessions_manager, &activity);
+                    }
+                }
+            }
+            SessionsManager_End(&sessions_manager);
+            int* list = (int*)&sessions;
+            for (byte* session = (byte*)list[0]; session != (byte*)list[1]; session += 20)
+            {
+                for (byte* span = (byte*)*(int*)(session + 4); span != (byte*)*(int*)(session + 8); span += 44)
+                {
+                    SummaryManager_Add(&summary_manager, (UserActivitySpan*)span, start, end);
+                }
+            }
+            List<SpanNode> nodes = new List<SpanNode>();
+            AddSpanNodes(nodes, connection, (int*)&summary, NodeType.Solution, 0);
+            return nodes;
+        }
+        finally
+        {
+            FreeHandle((nz*)(a + 4));
+            jeq(&summary_manager);
+            TidyUserActivitySummary(&summary);
+            jen(&sessions_manager);
+            DestroySessionSpansList((std.nb*)&sessions);
+        }
+    }
+
+    /// <summary>
+    /// An activity within the idle gap of its environment's last one continues that session: the
+    /// pending span runs on to it, and is kept when the work item changes. Otherwise the session
+    /// ends at its last activity and a new one starts.
+    /// </summary>
+    internal static unsafe void SessionsManager_Add(SessionsManager* manager, UserActivityIDs* activity)
+    {
+        int* sessions = *(int**)manager;
+        span_vector* statuses = (span_vector*)((byte*)manager + 4);
+        uint environment = *(uint*)activity;
+        DateTime time = (DateTime)jex((GCHandleCookie*)((byte*)activity + 4));
+        WorkItemIDs* ids = (WorkItemIDs*)((byte*)activity + 8);
+        byte* status = (byte*)*(int*)statuses;
+        byte* statuses_end = (byte*)*(int*)((byte*)statuses + 4);
+        while (status != statuses_end && *(uint*)(sessions[0] + *(int*)status * 20) != environment)
+        {
+            status += 44;
+        }
+        if (status != statuses_end)
+        {
+            if (time - (DateTime)jex((GCHandleCookie*)(status + 8)) <= SessionIdleGap)
+            {
+                jew((GCHandleCookie*)(status + 8), time);
+                if (AreWorkItemIdsNotEqual((WorkItemIDs*)(status + 12), ids))
+                {
+                    EmitSpan(sessions, (UserActivitySpan*)status);
+                    jew((GCHandleCookie*)(status + 4), time);
+                    jec((WorkItemIDs*)(status + 12), ids);
+                }
+                return;
+            }
+            EmitSpan(sessions, (UserActivitySpan*)status);
+        }
+        else
+        {
+            // The environment's first activity: an empty status, filled in below.
+            byte* created = stackalloc byte[44];
+            jev((GCHandleCookie*)(created + 4));
+            jev((GCHandleCookie*)(created + 8));
+            for (int i = 12; i < 44; i += 8)
+            {
+                jey((optional_uint*)(created + i));
+            }
+            jfe(statuses, (UserActivitySpan*)created);
+            FreeHandle((nz*)(created + 4));
+            FreeHandle((nz*)(created + 8));
+            status = (byte*)*(int*)((byte*)statuses + 4) - 44;
+        }
+        InitSessionSpans((SessionSpans*)AppendRaw(sessions, 20), environment);
+        *(int*)status = (sessions[1] - sessions[0]) / 20 - 1;
+        jew((GCHandleCookie*)(status + 4), time);
+        jew((GCHandleCookie*)(status + 8), time);
+        jec((WorkItemIDs*)(status + 12), ids);
+    }
+
+    /// <summary>
+    /// The open sessions end at their last activity.
+    /// </summary>
+    internal static unsafe void SessionsManager_End(SessionsManager* manager)
+    {
+        for (byte* status = (byte*)*(int*)((byte*)manager + 4); status != (byte*)*(int*)((byte*)manager + 8); status += 44)
+        {
+            EmitSpan(*(int**)manager, (UserActivitySpan*)status);
+        }
+    }
+
+    /// <summary>
+    /// A pending span that lasted is kept in its session.
+    /// </summary>
+    static unsafe void EmitSpan(int* sessions, UserActivitySpan* span)
+    {
+        if ((DateTime)jex((GCHandleCookie*)((byte*)span + 4)) < (DateTime)jex((GCHandleCookie*)((byte*)span + 8)))
+        {
+            jfe((span_vector*)(sessions[0] + *(int*)span * 20 + 4), span);
+        }
+    }
+
+    /// <summary>
+    /// Adds the part of the span inside [start, end) to its solution, project, document and window.
+    /// </summary>
+    internal static unsafe void SummaryManager_Add(SummaryManager* manager, UserActivitySpan* span, DateTime start, DateTime end)
+    {
+        DateTime from = jdp((DateTime)jex((GCHandleCookie*)((byte*)span + 4)), start);
+        DateTime to = jdo((DateTime)jex((GCHandleCookie*)((byte*)span + 8)), end);
+        if (from >= to)
+        {
+            return;
+        }
+        int* nodes = *(int**)manager;
+        for (int level = 0; level < 4; level++)
+        {
+            byte* node = SummaryNode(nodes, level < 3 ? 28u : 12u, (optional_uint*)((byte*)span + 12 + level * 8));
+            jfb((ValueRoot*)(node + 8), (TimeSpan)jfc((ValueRoot*)(node + 8)) + (to - from));
+            nodes = (int*)(node + 12);
+        }
+    }
+
+    /// <summary>
+    /// The node with this id, added with no time spent when there is none yet.
+    /// </summary>
+    static unsafe byte* SummaryNode(int* nodes, uint size, optional_uint* id)
+    {
+        for (byte* node = (byte*)nodes[0]; node != (byte*)nodes[1]; node += size)
+        {
+            if (jyz((boost.mp*)node, (boost.mp*)id))
+            {
+                return node;
+            }
+        }
+        byte* added = (byte*)AppendRaw(nodes, size);
+        jey((optional_uint*)added, id);
+        jfa((ValueRoot*)(added + 8), TimeSpan.Zero);
+        if (size == 28u)
+        {
+            jel((UserActivitySummary*)(added + 12));
+        }
+        return added;
+    }
+
+    /// <summary>
+    /// Room for one element at the end of a vector (begin 0, end 4, capacity end 8), for the caller
+    /// to construct. A full vector grows by half into a new block; the elements move bit by bit,
+    /// which carries their handles and buffers along.
+    /// </summary>
+    static unsafe void* AppendRaw(int* vector, uint size)
+    {
+        if (vector[1] == vector[2])
+        {
+            uint count = (uint)(vector[1] - vector[0]) / size;
+            uint capacity = count + Math.Max(count / 2u, 1u);
+            byte* block = (byte*)@new(capacity * size);
+            memmove(block, (void*)vector[0], count * size);
+            delete((void*)vector[0]);
+            vector[0] = (int)block;
+            vector[1] = (int)(block + count * size);
+            vector[2] = (int)(block + capacity * size);
+        }
+        vector[1] += (int)size;
+        return (void*)(vector[1] - (int)size);
+    }
+
+    /// <summary>
+    /// One SpanNode per node, in the order first met, each level below its parent. A part the
+    /// activity did not have (no solution, no document...) gets no node; its children take its level.
+    /// </summary>
+    static unsafe void AddSpanNodes(List<SpanNode> nodes, SqlCeConnection connection, int* vector, NodeType type, uint level)
+    {
+        uint size = type == NodeType.Window ? 12u : 28u;
+        for (byte* node = (byte*)vector[0]; node != (byte*)vector[1]; node += size)
+        {
+            uint child_level = level;
+            if (*node != 0)
+            {
+                TimeSpan time = (TimeSpan)jfc((ValueRoot*)(node + 8));
+                string name;
+                using (SqlCeCommand command = new SqlCeCommand(NodeNameQueries[(int)type], connection))
+                {
+                    AddParameter(command, "@id", SqlDbType.Int, *(int*)(node + 4));
+                    name = (string)command.ExecuteScalar();
+                }
+                // Solutions and documents are shown by their file names.
+                if (type == NodeType.Solution || type == NodeType.Document)
+                {
+                    name = name.Substring(name.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+                }
+                nodes.Add(NewSpanNode(name, time, level, type));
+                child_level = level + 1;
+            }
+            if (type != NodeType.Window)
+            {
+                AddSpanNodes(nodes, connection, (int*)(node + 12), type + 1, child_level);
+            }
+        }
+    }
+
+    static unsafe SpanNode NewSpanNode(string text, TimeSpan time, uint level, NodeType type)
+    {
+        byte* name = stackalloc byte[28];
+        fixed (char* chars = text)
+        {
+            ConstructWideString((std.cr*)name, chars, (uint)text.Length);
+        }
+        try
+        {
+            return new SpanNode((std.ElementRecord*)name, time, level, type);
+        }
+        finally
+        {
+            DestroyWideString((std.cr*)name);
+        }
+    }
+
+    /// <summary>
+    /// _Destroy_range of the summary's solutions: their projects, then their time.
+    /// </summary>
     internal static unsafe void glj(int first, int last, std.oc* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
-        throw new NotImplementedException(ReportIssue);
+        for (; first != last; first += 28)
+        {
+            TidyProjectList((std.mz*)(first + 12));
+            FreeHandle((nz*)(first + 8));
+        }
     }
 
+    /// <summary>
+    /// _Destroy_range of a project's documents: their windows, then their time.
+    /// </summary>
     internal static unsafe void glk(int first, int last, std.nj* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
-        throw new NotImplementedException(ReportIssue);
+        for (; first != last; first += 28)
+        {
+            TidyRecordList((std.na*)(first + 12));
+            FreeHandle((nz*)(first + 8));
+        }
     }
 
+    /// <summary>
+    /// _Destroy_range of a document's windows.
+    /// </summary>
     internal static unsafe void glm(int first, int last, std.nn* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
-        throw new NotImplementedException(ReportIssue);
+        for (; first != last; first += 12)
+        {
+            FreeHandle((nz*)(first + 8));
+        }
     }
 
+    /// <summary>
+    /// _Destroy_range of UserActivityIDs: the time handle.
+    /// </summary>
     internal static unsafe void glo(int first, int last, std.og* allocator)
     {
-        throw new NotImplementedException(ReportIssue);
+        for (; first != last; first += 40)
+        {
+            FreeHandle((nz*)(first + 4));
+        }
     }
 
+    /// <summary>
+    /// ~Project: its documents, then its time.
+    /// </summary>
     internal static unsafe void gtv(UserActivitySummarySorted.Project* project)
     {
-        throw new NotImplementedException(ReportIssue);
+        TidyEntryList((std.my*)((byte*)project + 12));
+        FreeHandle((nz*)((byte*)project + 8));
     }
 
-    internal static unsafe void gtx(SessionSpans* spans)
-    {
-        throw new NotImplementedException(ReportIssue);
-    }
+    /// <summary>
+    /// ~SessionSpans: the span vector at 4 is torn down as jen tears down the same 44-byte records
+    /// at the same offset.
+    /// </summary>
+    internal static unsafe void gtx(SessionSpans* spans) => jen((SessionsManager*)spans);
 
-    internal static unsafe complex_control* jde(complex_control* format, int* x)
-    {
-        throw new NotImplementedException(ReportIssue);
-    }
-
-    [STAThread]
-    internal static void Main()
-    {
-        AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
-        throw new NotImplementedException(ReportIssue);
-    }
+    /// <summary>
+    /// basic_format::operator%(int): the report formats its times itself and feeds no format, and
+    /// boost.format's argument distribution is not in the files, so this is not supported.
+    /// </summary>
+    internal static unsafe complex_control* jde(complex_control* format, int* x) => throw new NotSupportedException("boost::format argument feeding");
 }

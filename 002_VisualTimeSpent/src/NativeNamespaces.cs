@@ -238,6 +238,7 @@ namespace boost
     internal struct cq { }
     internal struct cx { }
     internal struct cy { }
+    [StructLayout(LayoutKind.Sequential, Size = 60)]
     internal struct cz { }
     namespace date_time
     {
@@ -558,6 +559,7 @@ namespace aa
     internal struct GCHandleCookie { }
     internal struct ValueRoot { }
     internal struct SessionStatus { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct nsession_t { }
     internal struct day_vector { }
     internal struct span_vector { }

@@ -28,6 +28,8 @@ class SpanNode : ExpandableSelectableNode
 
     public string Name { get { return name; } }
 
+    public TimeSpan TimeSpent { get { return time_spent; } }
+
     public uint Level { get { return level; } }
 
     public NodeType Type { get { return node_type; } }

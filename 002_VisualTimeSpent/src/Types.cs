@@ -1,7 +1,11 @@
 // Native classes of the viewer and the runtime, opaque: their members are reached by byte
 // offsets in Module1.
 
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 64)]
 internal struct AboutDialog { }
+[StructLayout(LayoutKind.Sequential, Size = 48)]
 internal struct AbsolutePath { }
 internal struct AllocatorBase { }
 internal struct AppController { }
@@ -15,7 +19,7 @@ internal struct CommandHandleSlot { }
 internal struct ComparableRef { }
 internal struct ConnectionHandleRef { }
 internal struct ConnectionHandleSlot { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct ConstIteratorHandle { }
 internal struct CredStorage { }
 internal struct DequeContainer { }
@@ -24,7 +28,7 @@ internal struct DequeLayout { }
 internal struct DequeRange { }
 internal struct DequeRangeView { }
 internal struct DocumentInfo { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct ElementIterator { }
 internal struct EmptyVectorBase { }
 internal struct FileName { }
@@ -45,25 +49,31 @@ internal struct PointerAllocator { }
 internal struct PointerHandle { }
 internal struct PointerSlot { }
 internal struct ProjectInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 56)]
 internal struct ProtectedRegInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 52)]
 internal struct RegistrationDialog { }
 internal struct RelativePath { }
+[StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ReportPeriod { }
 internal struct ServerName { }
 internal struct SessionSpans { }
+[StructLayout(LayoutKind.Sequential, Size = 20)]
 internal struct SessionsManager { }
 internal struct Settings { }
 internal struct SolutionInfo { }
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct SummaryManager { }
 internal struct TrAllocatorBase { }
 internal struct TypeMarker { }
+[StructLayout(LayoutKind.Sequential, Size = 40)]
 internal struct UserActivityIDs { }
 internal struct UserActivitySpan { }
 internal struct VariantSlot { }
 internal struct VariantSlotAlt { }
 internal struct WideBuffer { }
 internal struct WideHolder { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct WideInsertPosition { }
 internal struct WideIterator { }
 internal struct WideOptional { }
@@ -80,7 +90,7 @@ internal struct type_info { }
 internal struct ub { }
 internal struct uc { }
 internal struct ud { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct xc { }
 internal struct zd { }
 internal struct Storage { }
@@ -89,6 +99,7 @@ internal struct UserActivitySummarySorted
 {
     internal struct Project { }
 }
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct UserActivitySummary
 {
     internal struct Window { }
@@ -105,5 +116,6 @@ internal partial class Module1
     internal struct vr { }
     internal struct vs { }
     internal struct wn { }
+    [StructLayout(LayoutKind.Sequential, Size = 56)]
     internal struct RegInfo { }
 }
