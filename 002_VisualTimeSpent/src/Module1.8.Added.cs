@@ -820,47 +820,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void jgt(span_vector* a, uint _Count)
     {
-        const uint max = 97612893u;
-        byte* first = (byte*)*(int*)a;
-        byte* last = (byte*)*(int*)((nint)a + 4);
-        uint size = (uint)((last - first) / 44);
-        uint capacity = (uint)((*(int*)((nint)a + 8) - *(int*)a) / 44);
-        if (max - _Count < size)
-        {
-            throw new InvalidOperationException("vector<T> too long");
-        }
-        if ((size += _Count) <= capacity)
-        {
-            return;
-        }
-        capacity = max - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
-        if (capacity < size)
-        {
-            capacity = size;
-        }
-        byte* ptr = (byte*)@new(capacity * 44u);
-        byte* dest = ptr;
-        try
-        {
-            for (byte* p = first; p != last; p += 44, dest += 44)
-            {
-                kcp((UserActivitySpan*)dest, (UserActivitySpan*)p);
-            }
-        }
-        catch
-        {
-            jup((int)ptr, (int)dest, (session_allocator*)((nint)a + 12), default);
-            delete(ptr);
-            throw;
-        }
-        if (first != null)
-        {
-            jup((int)first, (int)last, (session_allocator*)((nint)a + 12), default);
-            delete(first);
-        }
-        *(int*)((nint)a + 8) = (int)(ptr + capacity * 44u);
-        *(int*)((nint)a + 4) = (int)dest;
-        *(int*)a = (int)ptr;
+        VectorReserve((int*)a, _Count, 44, &CopySpan, &DestroySpans);
     }
 
     /// <summary>
@@ -878,11 +838,35 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void jgw(window_vector* a, uint _Count)
     {
-        const uint max = 357913941u;
-        byte* first = (byte*)*(int*)a;
-        byte* last = (byte*)*(int*)((nint)a + 4);
-        uint size = (uint)((last - first) / 12);
-        uint capacity = (uint)((*(int*)((nint)a + 8) - *(int*)a) / 12);
+        VectorReserve((int*)a, _Count, 12, &CopyWindow, &DestroyWindows);
+    }
+
+    static unsafe void CopySpan(byte* dest, byte* source) => kcp((UserActivitySpan*)dest, (UserActivitySpan*)source);
+
+    static unsafe void DestroySpans(byte* first, byte* last) => jup((int)first, (int)last, null, default);
+
+    static unsafe void CopyWindow(byte* dest, byte* source) => jdj((UserActivitySummary.Window*)dest, (UserActivitySummary.Window*)source);
+
+    static unsafe void DestroyWindows(byte* first, byte* last)
+    {
+        for (byte* p = first; p != last; p += 12)
+        {
+            FreeHandle((nz*)(p + 8));
+        }
+    }
+
+    /// <summary>
+    /// vector::_Reserve for elements of size bytes (begin 0, end 4, capacity end 8): grows by
+    /// half, copies the elements over (undoing the copy if it throws), then destroys and frees the
+    /// old block.
+    /// </summary>
+    static unsafe void VectorReserve(int* a, uint _Count, uint element_size, delegate*<byte*, byte*, void> copy, delegate*<byte*, byte*, void> destroy)
+    {
+        uint max = uint.MaxValue / element_size;
+        byte* first = (byte*)a[0];
+        byte* last = (byte*)a[1];
+        uint size = (uint)((last - first) / element_size);
+        uint capacity = (uint)((a[2] - a[0]) / element_size);
         if (max - _Count < size)
         {
             throw new InvalidOperationException("vector<T> too long");
@@ -896,35 +880,29 @@ internal partial class Module1
         {
             capacity = size;
         }
-        byte* ptr = (byte*)@new(capacity * 12u);
+        byte* ptr = (byte*)@new(capacity * element_size);
         byte* dest = ptr;
         try
         {
-            for (byte* p = first; p != last; p += 12, dest += 12)
+            for (byte* p = first; p != last; p += element_size, dest += element_size)
             {
-                jdj((UserActivitySummary.Window*)dest, (UserActivitySummary.Window*)p);
+                copy(dest, p);
             }
         }
         catch
         {
-            for (byte* p = ptr; p != dest; p += 12)
-            {
-                FreeHandle((nz*)(p + 8));
-            }
+            destroy(ptr, dest);
             delete(ptr);
             throw;
         }
         if (first != null)
         {
-            for (byte* p = first; p != last; p += 12)
-            {
-                FreeHandle((nz*)(p + 8));
-            }
+            destroy(first, last);
             delete(first);
         }
-        *(int*)((nint)a + 8) = (int)(ptr + capacity * 12u);
-        *(int*)((nint)a + 4) = (int)dest;
-        *(int*)a = (int)ptr;
+        a[2] = (int)(ptr + capacity * element_size);
+        a[1] = (int)dest;
+        a[0] = (int)ptr;
     }
 
     /// <summary>
