@@ -1118,6 +1118,23 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Copies the signal's invocation state pointer under the signal's mutex (at 16), so the
+    /// caller walks a list that a concurrent connect cannot change under it.
+    /// </summary>
+    internal static unsafe void InvocationStateCopy(void* sig, boost.ph* state)
+    {
+        EnterCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
+        try
+        {
+            InvocationStatePtrConstruct(state, (boost.ph*)sig);
+        }
+        finally
+        {
+            LeaveCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
+        }
+    }
+
+    /// <summary>
     /// signal_impl::operator(): copies the invocation state under the signal's mutex (at 16),
     /// then calls every connected, unblocked slot in list order through the slot-call iterators
     /// and optional_last_value&lt;void&gt;. Disconnected bodies are skipped, not erased.
@@ -1125,22 +1142,9 @@ internal partial class Module1
     internal static unsafe void dlm(boost.signals2.detail.pg* sig)
     {
         boost.ph local_state;
-        InvocationStatePtrConstruct(&local_state);
+        InvocationStateCopy(sig, &local_state);
         try
         {
-            EnterCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
-            try
-            {
-                boost.ph copy;
-                InvocationStatePtrConstruct(&copy, (boost.ph*)sig);
-                SwapInvocationStatePtr(&copy, &local_state);
-                ReleaseInvocationStatePtr(&copy);
-            }
-            finally
-            {
-                LeaveCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
-            }
-
             boost.signals2.detail.pg.slot_invoker invoker = default(boost.signals2.detail.pg.slot_invoker);
             SlotInvokerConstruct(&invoker);
             boost.signals2.detail.pi cache;
@@ -1198,15 +1202,7 @@ internal partial class Module1
     internal static unsafe void dlt(boost.signals2.detail.pg* sig)
     {
         boost.ph local_state;
-        EnterCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
-        try
-        {
-            InvocationStatePtrConstruct(&local_state, (boost.ph*)sig);
-        }
-        finally
-        {
-            LeaveCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
-        }
+        InvocationStateCopy(sig, &local_state);
         try
         {
             boost.signals2.detail.pk* bodies = GetConnectionBodies(GetInvocationState(&local_state));

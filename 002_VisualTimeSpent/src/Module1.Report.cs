@@ -36,21 +36,9 @@ internal partial class Module1
     internal static unsafe void hjj(int impl, ReportPeriod* period)
     {
         boost.ph state;
-        InvocationStatePtrConstruct(&state);
+        InvocationStateCopy((void*)impl, &state);
         try
         {
-            EnterCriticalSection((boost.signals2.critical_section*)(impl + 16));
-            try
-            {
-                boost.ph copy;
-                InvocationStatePtrConstruct(&copy, (boost.ph*)impl);
-                SwapInvocationStatePtr(&copy, &state);
-                ReleaseInvocationStatePtr(&copy);
-            }
-            finally
-            {
-                LeaveCriticalSection((boost.signals2.critical_section*)(impl + 16));
-            }
             // The cache: result 0, tracked objects 4, slot invoker 136, connected and disconnected
             // counts 140 and 144.
             boost.signals2.detail.pi cache;
