@@ -9,9 +9,27 @@ internal partial class Module1
     internal const string SupportEmailAddress = "mailto:support@example.com";
     internal const string OrderPageAddress = "https://example.com/order";
 
-    internal static void start_email_support() { System.Diagnostics.Process.Start(SupportEmailAddress); }
+    internal static void start_email_support() => StartShellCommand(SupportEmailAddress);
 
-    internal static void start_order_now() { System.Diagnostics.Process.Start(OrderPageAddress); }
+    internal static void start_order_now() => StartShellCommand(OrderPageAddress);
+
+    // start_shell_command takes the address as a native wide string.
+    static unsafe void StartShellCommand(string command)
+    {
+        byte* text = stackalloc byte[28];
+        fixed (char* chars = command)
+        {
+            ConstructWideString((std.cr*)text, chars);
+        }
+        try
+        {
+            start_shell_command((std.cr*)text);
+        }
+        finally
+        {
+            DestroyWideString((std.cr*)text);
+        }
+    }
 
     // Native virtual calls: a vtable is an array of 32-bit words holding function pointers, and
     // `this` is passed first, as the deleting destructors here take (self, flags).

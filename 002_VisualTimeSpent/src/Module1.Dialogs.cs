@@ -175,7 +175,10 @@ internal partial class Module1
         {
             init_left_margin(button);
         }
-        button.Click += click;
+        if (click != null)
+        {
+            button.Click += click;
+        }
         panel.Children.Add(button);
         return button;
     }

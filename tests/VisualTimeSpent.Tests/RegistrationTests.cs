@@ -15,7 +15,10 @@ public unsafe class RegistrationTests : IDisposable
     public void Dispose()
     {
         Environment.SetEnvironmentVariable("VISUALTIMESPENT_DATA", null);
-        Directory.Delete(folder, true);
+        if (Directory.Exists(folder))
+        {
+            Directory.Delete(folder, true);
+        }
     }
 
     static string Text(byte* s) => new string((sbyte*)(*(uint*)(s + 20) >= 16 ? *(byte**)s : s), 0, *(int*)(s + 16));
@@ -45,5 +48,17 @@ public unsafe class RegistrationTests : IDisposable
         boost.cz loaded;
         Module1.load_registration(&loaded);
         Assert.True(Module1.IsOptionalEmpty(&loaded));
+    }
+
+    [Fact]
+    public void LinkWithNoProgramToOpenItDoesNothing()
+    {
+        byte* command = stackalloc byte[28];
+        fixed (char* chars = "no-such-program-" + Guid.NewGuid().ToString("N"))
+        {
+            Module1.ConstructWideString((std.cr*)command, chars);
+        }
+        Module1.start_shell_command((std.cr*)command);
+        Module1.DestroyWideString((std.cr*)command);
     }
 }
