@@ -96,7 +96,7 @@ internal partial class Module1
     {
         DateTime start = kmk(period).Value.Date;
         DateTime end = kml(period).Value.Date.AddDays(1.0);
-        SqlCeConnection connection = ego((boost.signals2.detail.uf*)storage);
+        SqlCeConnection connection = GetConnectionFromHandle((ConnectionHandleSlot*)storage);
         nsession_t sessions = default(nsession_t);
         SessionsManager sessions_manager;
         jds(&sessions_manager, &sessions);
@@ -104,16 +104,59 @@ internal partial class Module1
         jel(&summary);
         SummaryManager summary_manager;
         jed(&summary_manager, &summary);
+        // Activity within an idle gap outside the period still ends or starts its spans.
+        DequeContainer activities;
+        ReadActivity(&activities, connection, start - SessionIdleGap, end + SessionIdleGap);
+        try
+        {
+            List<SpanNode> nodes = new List<SpanNode>();
+            if (IsActivityIdsEmpty((std.mn*)&activities))
+            {
+                return nodes;
+            }
+            std.mb activity;
+            for (ActivityIdsBegin((std.mn*)&activities, &activity); ActivityIdsPointer(&activity) != ((UserActivityIDs**)&activities)[1]; AdvanceActivityPointer(&activity))
+            {
+                SessionsManager_Add(&sessions_manager, ActivityIdsPointer(&activity));
+            }
+            SessionsManager_End(&sessions_manager);
+            int* list = (int*)&sessions;
+            for (byte* session = (byte*)list[0]; session != (byte*)list[1]; session += 20)
+            {
+                for (byte* span = (byte*)*(int*)(session + 4); span != (byte*)*(int*)(session + 8); span += 44)
+                {
+                    SummaryManager_Add(&summary_manager, (UserActivitySpan*)span, start, end);
+                }
+            }
+            AddSpanNodes(nodes, connection, (int*)&summary, NodeType.Solution, 0);
+            return nodes;
+        }
+        finally
+        {
+            TidyActivityIdsList((std.mn*)&activities);
+            jeq(&summary_manager);
+            TidyUserActivitySummary(&summary);
+            jen(&sessions_manager);
+            DestroySessionSpansList((std.nb*)&sessions);
+        }
+    }
+
+    /// <summary>
+    /// The activity from start to end in time order, as vector&lt;UserActivityIDs&gt;.
+    /// </summary>
+    static unsafe void ReadActivity(DequeContainer* activities, SqlCeConnection connection, DateTime start, DateTime end)
+    {
+        DequeContainer read;
+        ResetContainer(&read);
         UserActivityIDs activity;
         byte* a = (byte*)&activity;
         jev((GCHandleCookie*)(a + 4));
         try
         {
-            // Activity within an idle gap outside the period still ends or starts its spans.
             using (SqlCeCommand command = new SqlCeCommand("SELECT EnvironmentId, Time, SolutionId, ProjectId, DocumentId, WindowId FROM Activity WHERE Time >= @start AND Time < @end ORDER BY Time", connection))
             {
-                AddParameter(command, "@start", SqlDbType.DateTime, start - SessionIdleGap);
-                AddParameter(command, "@end", SqlDbType.DateTime, end + SessionIdleGap);
+                AddParameter(command, "@start", SqlDbType.DateTime, start);
+                AddParameter(command, "@end", SqlDbType.DateTime, end);
                 using (IDataReader reader = command.ExecuteReader())
                 {
                     while (reader.Read())
@@ -129,30 +172,16 @@ internal partial class Module1
                                 AssignOptionalInt((boost.mp*)(a + 8 + i * 8), &id);
                             }
                         }
-                        SessionsManager_Add(&sessions_manager, &activity);
+                        AppendActivity(&read, &activity);
                     }
                 }
             }
-            SessionsManager_End(&sessions_manager);
-            int* list = (int*)&sessions;
-            for (byte* session = (byte*)list[0]; session != (byte*)list[1]; session += 20)
-            {
-                for (byte* span = (byte*)*(int*)(session + 4); span != (byte*)*(int*)(session + 8); span += 44)
-                {
-                    SummaryManager_Add(&summary_manager, (UserActivitySpan*)span, start, end);
-                }
-            }
-            List<SpanNode> nodes = new List<SpanNode>();
-            AddSpanNodes(nodes, connection, (int*)&summary, NodeType.Solution, 0);
-            return nodes;
+            MoveContainerFrom(activities, &read);
         }
         finally
         {
             FreeHandle((nz*)(a + 4));
-            jeq(&summary_manager);
-            TidyUserActivitySummary(&summary);
-            jen(&sessions_manager);
-            DestroySessionSpansList((std.nb*)&sessions);
+            TidyActivityIdsList((std.mn*)&read);
         }
     }
 
@@ -174,41 +203,46 @@ internal partial class Module1
         {
             status += 44;
         }
-        if (status != statuses_end)
+        int session;
+        if (status != statuses_end && time - (DateTime)jex((GCHandleCookie*)(status + 8)) <= SessionIdleGap)
         {
-            if (time - (DateTime)jex((GCHandleCookie*)(status + 8)) <= SessionIdleGap)
+            jew((GCHandleCookie*)(status + 8), time);
+            if (!AreWorkItemIdsNotEqual((WorkItemIDs*)(status + 12), ids))
             {
-                jew((GCHandleCookie*)(status + 8), time);
-                if (AreWorkItemIdsNotEqual((WorkItemIDs*)(status + 12), ids))
-                {
-                    EmitSpan(sessions, (UserActivitySpan*)status);
-                    jew((GCHandleCookie*)(status + 4), time);
-                    jec((WorkItemIDs*)(status + 12), ids);
-                }
                 return;
             }
             EmitSpan(sessions, (UserActivitySpan*)status);
+            session = *(int*)status;
         }
         else
         {
-            // The environment's first activity: an empty status, filled in below.
-            byte* created = stackalloc byte[44];
-            jev((GCHandleCookie*)(created + 4));
-            jev((GCHandleCookie*)(created + 8));
-            for (int i = 12; i < 44; i += 8)
+            if (status != statuses_end)
             {
-                jey((optional_uint*)(created + i));
+                EmitSpan(sessions, (UserActivitySpan*)status);
             }
-            jfe(statuses, (UserActivitySpan*)created);
-            FreeHandle((nz*)(created + 4));
-            FreeHandle((nz*)(created + 8));
-            status = (byte*)*(int*)((byte*)statuses + 4) - 44;
+            InitSessionSpans((SessionSpans*)AppendRaw(sessions, 20), environment);
+            session = (sessions[1] - sessions[0]) / 20 - 1;
         }
-        InitSessionSpans((SessionSpans*)AppendRaw(sessions, 20), environment);
-        *(int*)status = (sessions[1] - sessions[0]) / 20 - 1;
-        jew((GCHandleCookie*)(status + 4), time);
-        jew((GCHandleCookie*)(status + 8), time);
-        jec((WorkItemIDs*)(status + 12), ids);
+        // The environment's new pending span starts at this activity, on its work item.
+        SessionStatus pending;
+        byte* p = (byte*)&pending;
+        *(int*)p = session;
+        jev((GCHandleCookie*)(p + 4), time);
+        jev((GCHandleCookie*)(p + 8), time);
+        for (int i = 0; i < 32; i += 8)
+        {
+            jey((optional_uint*)(p + 12 + i), (optional_uint*)((byte*)ids + i));
+        }
+        if (status != statuses_end)
+        {
+            jeb((SessionStatus*)status, &pending);
+        }
+        else
+        {
+            jfe(statuses, (UserActivitySpan*)p);
+        }
+        FreeHandle((nz*)(p + 4));
+        FreeHandle((nz*)(p + 8));
     }
 
     /// <summary>
@@ -247,17 +281,19 @@ internal partial class Module1
         int* nodes = *(int**)manager;
         for (int level = 0; level < 4; level++)
         {
-            byte* node = SummaryNode(nodes, level < 3 ? 28u : 12u, (optional_uint*)((byte*)span + 12 + level * 8));
+            byte* node = SummaryNode(nodes, level, (optional_uint*)((byte*)span + 12 + level * 8));
             jfb((ValueRoot*)(node + 8), (TimeSpan)jfc((ValueRoot*)(node + 8)) + (to - from));
             nodes = (int*)(node + 12);
         }
     }
 
     /// <summary>
-    /// The node with this id, added with no time spent when there is none yet.
+    /// The node with this id at this level (solution 0 to window 3), added with no time spent when
+    /// there is none yet.
     /// </summary>
-    static unsafe byte* SummaryNode(int* nodes, uint size, optional_uint* id)
+    static unsafe byte* SummaryNode(int* nodes, int level, optional_uint* id)
     {
+        uint size = level < 3 ? 28u : 12u;
         for (byte* node = (byte*)nodes[0]; node != (byte*)nodes[1]; node += size)
         {
             if (jyz((boost.mp*)node, (boost.mp*)id))
@@ -265,10 +301,24 @@ internal partial class Module1
                 return node;
             }
         }
-        byte* added = (byte*)AppendRaw(nodes, size);
+        if (level == 3)
+        {
+            UserActivitySummary.Window window;
+            byte* w = (byte*)&window;
+            jey((optional_uint*)w, id);
+            jfa((ValueRoot*)(w + 8), TimeSpan.Zero);
+            jfg((window_vector*)nodes, &window);
+            FreeHandle((nz*)(w + 8));
+            return (byte*)nodes[1] - 12;
+        }
+        byte* added = (byte*)AppendRaw(nodes, 28u);
         jey((optional_uint*)added, id);
         jfa((ValueRoot*)(added + 8), TimeSpan.Zero);
-        if (size == 28u)
+        if (level == 2)
+        {
+            jff((window_vector*)(added + 12));
+        }
+        else
         {
             jel((UserActivitySummary*)(added + 12));
         }

@@ -102,6 +102,7 @@ namespace std
     {
         internal struct _Bxty { }
     }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct mb { }
     internal struct mn { }
     internal struct mx { }
@@ -558,6 +559,7 @@ namespace aa
 {
     internal struct GCHandleCookie { }
     internal struct ValueRoot { }
+    [StructLayout(LayoutKind.Sequential, Size = 44)]
     internal struct SessionStatus { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct nsession_t { }

@@ -22,6 +22,7 @@ internal struct ConnectionHandleSlot { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct ConstIteratorHandle { }
 internal struct CredStorage { }
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct DequeContainer { }
 internal struct DequeElementAllocator { }
 internal struct DequeLayout { }
@@ -102,6 +103,7 @@ internal struct UserActivitySummarySorted
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct UserActivitySummary
 {
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     internal struct Window { }
 }
 

@@ -45,7 +45,7 @@ public unsafe class ReportTests : IDisposable
 
     void Sql(string text, params object[] values)
     {
-        using (var command = new SqlCeCommand(text, Module1.ego((boost.signals2.detail.uf*)storage)))
+        using (var command = new SqlCeCommand(text, Module1.GetConnectionFromHandle((ConnectionHandleSlot*)storage)))
         {
             for (int i = 0; i < values.Length; i++)
             {
