@@ -906,87 +906,121 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// vector&lt;Window&gt;::operator= (the summary's only member): existing windows are assigned,
-    /// the surplus destroyed, the rest copy-constructed, in a new block when the capacity is short.
+    /// UserActivitySummary::operator=: its only member is the vector of solutions.
     /// </summary>
     internal static unsafe vector_base* jfj(vector_base* a, vector_base* _Right)
     {
+        AssignSummaryNodes((int*)a, (int*)_Right, 0);
+        return a;
+    }
+
+    /// <summary>
+    /// vector::operator= for one level of the summary, solutions 0 to windows 3: existing nodes are
+    /// assigned, the surplus destroyed, the rest copy-constructed, in a new block when the capacity
+    /// is short. A solution, project or document (28 bytes) takes its children's vector at 12 one
+    /// level down; a window is 12 bytes.
+    /// </summary>
+    static unsafe void AssignSummaryNodes(int* a, int* _Right, int level)
+    {
         if (a == _Right)
         {
-            return a;
+            return;
         }
-        byte* first = (byte*)*(int*)a;
-        byte* last = (byte*)*(int*)((nint)a + 4);
-        byte* from = (byte*)*(int*)_Right;
-        byte* rightLast = (byte*)*(int*)((nint)_Right + 4);
-        uint rightSize = (uint)((rightLast - from) / 12);
-        uint size = (uint)((last - first) / 12);
+        uint element_size = level < 3 ? 28u : 12u;
+        byte* first = (byte*)a[0];
+        byte* last = (byte*)a[1];
+        byte* from = (byte*)_Right[0];
+        byte* rightLast = (byte*)_Right[1];
+        uint rightSize = (uint)((rightLast - from) / element_size);
+        uint size = (uint)((last - first) / element_size);
         if (rightSize <= size)
         {
             byte* p = first;
-            for (; from != rightLast; from += 12, p += 12)
+            for (; from != rightLast; from += element_size, p += element_size)
             {
-                Assign(p, from);
+                Assign(p, from, level);
             }
-            Destroy(p, last);
-            *(int*)((nint)a + 4) = (int)p;
-            return a;
+            Destroy(p, last, level);
+            a[1] = (int)p;
+            return;
         }
-        if (rightSize <= (uint)((*(int*)((nint)a + 8) - *(int*)a) / 12))
+        if (rightSize <= (uint)((a[2] - a[0]) / element_size))
         {
-            for (byte* p = first; p != last; p += 12, from += 12)
+            for (byte* p = first; p != last; p += element_size, from += element_size)
             {
-                Assign(p, from);
+                Assign(p, from, level);
             }
         }
         else
         {
             if (first != null)
             {
-                Destroy(first, last);
+                Destroy(first, last, level);
                 delete(first);
             }
             // _Buy: the vector is empty until the new block is in place.
-            *(int*)a = 0;
-            *(int*)((nint)a + 4) = 0;
-            *(int*)((nint)a + 8) = 0;
-            if (357913941u < rightSize)
+            a[0] = 0;
+            a[1] = 0;
+            a[2] = 0;
+            if (uint.MaxValue / element_size < rightSize)
             {
                 throw new InvalidOperationException("vector<T> too long");
             }
-            first = (byte*)@new(rightSize * 12u);
-            *(int*)a = (int)first;
-            *(int*)((nint)a + 4) = (int)first;
-            *(int*)((nint)a + 8) = (int)(first + rightSize * 12u);
+            first = (byte*)@new(rightSize * element_size);
+            a[0] = (int)first;
+            a[1] = (int)first;
+            a[2] = (int)(first + rightSize * element_size);
         }
-        byte* dest = (byte*)*(int*)((nint)a + 4);
+        byte* dest = (byte*)a[1];
         byte* next = dest;
         try
         {
-            for (; from != rightLast; from += 12, next += 12)
+            for (; from != rightLast; from += element_size, next += element_size)
             {
                 jdj((UserActivitySummary.Window*)next, (UserActivitySummary.Window*)from);
+                if (level < 3)
+                {
+                    jel((UserActivitySummary*)(next + 12));
+                    AssignSummaryNodes((int*)(next + 12), (int*)(from + 12), level + 1);
+                }
             }
         }
         catch
         {
-            Destroy(dest, next);
+            Destroy(dest, next, level);
             throw;
         }
-        *(int*)((nint)a + 4) = (int)next;
-        return a;
+        a[1] = (int)next;
 
-        static void Assign(byte* to, byte* source)
+        static void Assign(byte* to, byte* source, int level)
         {
             jez((optional_uint*)to, (optional_uint*)source);
             jfb((ValueRoot*)(to + 8), (ValueRoot*)(source + 8));
+            if (level < 3)
+            {
+                AssignSummaryNodes((int*)(to + 12), (int*)(source + 12), level + 1);
+            }
         }
 
-        static void Destroy(byte* from, byte* to)
+        static void Destroy(byte* from, byte* to, int level)
         {
-            for (; from != to; from += 12)
+            switch (level)
             {
-                FreeHandle((nz*)(from + 8));
+                case 0:
+                    glj((int)from, (int)to, null, default);
+                    break;
+                case 1:
+                    for (; from != to; from += 28)
+                    {
+                        gtv((UserActivitySummarySorted.Project*)from);
+                    }
+                    break;
+                case 2:
+                    glk((int)from, (int)to, null, default);
+                    break;
+                default:
+                    glm((int)from, (int)to, null, default);
+                    break;
             }
         }
     }
