@@ -70,9 +70,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Fires a signal&lt;void()&gt; through its implementation, by the same path as InvokeSignal.
+    /// signal_impl&lt;void ()&gt;::operator() of the action and link signals: the slot invoker
+    /// holds nothing.
     /// </summary>
-    internal static unsafe void hat(int impl) => dlm((boost.signals2.detail.pg*)impl);
+    internal static unsafe void hat(int impl)
+    {
+        boost.signals2.detail.pi cache;
+        hbi((boost.signals2.detail.dj.slot_invoker*)((byte*)&cache + 136));
+        CallSlots<boost.signals2.detail.ts>(impl, &cache, &hct);
+    }
 
     /// <summary>
     /// The signal's implementation call that CleanupSignal makes (disconnects every slot).

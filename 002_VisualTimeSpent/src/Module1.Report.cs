@@ -30,10 +30,20 @@ internal partial class Module1
     };
 
     /// <summary>
-    /// signal_impl&lt;void (const ReportPeriod&amp;)&gt;::operator(): as dlm, each connected slot
-    /// is called with the period, through the slot-call iterators and the combiner.
+    /// signal_impl&lt;void (const ReportPeriod&amp;)&gt;::operator(): the slot invoker holds the period.
     /// </summary>
     internal static unsafe void hjj(int impl, ReportPeriod* period)
+    {
+        boost.signals2.detail.pi cache;
+        SlotInvoker_Construct((boost.signals2.detail.ns.slot_invoker*)((byte*)&cache + 136), period);
+        CallSlots<boost.signals2.detail.vk>(impl, &cache, &Combiner_Invoke);
+    }
+
+    /// <summary>
+    /// signal_impl::operator() of hat and hjj, whose slot invoker the caller has built: the
+    /// combiner gets the slot-call iterators (same layout in both) over the connection list.
+    /// </summary>
+    static unsafe void CallSlots<TIterator>(int impl, boost.signals2.detail.pi* cache, delegate*<boost.signals2.detail.un*, boost.signals2.ty*, TIterator, TIterator, void> combine) where TIterator : unmanaged
     {
         boost.ph state;
         InvocationStateCopy((void*)impl, &state);
@@ -41,11 +51,9 @@ internal partial class Module1
         {
             // The cache: result 0, tracked objects 4, slot invoker 136, connected and disconnected
             // counts 140 and 144.
-            boost.signals2.detail.pi cache;
-            byte* c = (byte*)&cache;
+            byte* c = (byte*)cache;
             hbw((boost.ug*)c);
             hbr((boost.signals2.detail.uf*)(c + 4));
-            SlotInvoker_Construct((boost.signals2.detail.ns.slot_invoker*)(c + 136), period);
             *(uint*)(c + 140) = 0;
             *(uint*)(c + 144) = 0;
             try
@@ -54,15 +62,14 @@ internal partial class Module1
                 // A list iterator keeps its node at 4.
                 std.oj.ol node;
                 int end = ((int*)ConnectionListEnd(GetConnectionBodies(invocation), &node))[1];
-                boost.signals2.detail.vk first;
-                boost.signals2.detail.vk last;
+                TIterator first, last;
                 int* f = (int*)&first;
                 int* l = (int*)&last;
                 f[0] = ((int*)ConnectionListBegin(GetConnectionBodies(invocation), &node))[1];
                 l[0] = l[1] = l[3] = f[1] = f[3] = end;
                 l[2] = f[2] = (int)c;
                 SlotCallIteratorLockNextCallable(f);
-                Combiner_Invoke(null, InvocationState_GetCombiner((boost.signals2.detail.ns.invocation_state*)invocation), first, last);
+                combine(null, InvocationState_GetCombiner((boost.signals2.detail.ns.invocation_state*)invocation), first, last);
             }
             finally
             {

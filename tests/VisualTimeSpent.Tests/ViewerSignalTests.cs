@@ -1,0 +1,28 @@
+using Xunit;
+
+public unsafe class ViewerSignalTests
+{
+    static readonly int[] calls = new int[3];
+
+    // The functor's first word tells the slots apart.
+    static void CountingSlot(void* functor) => calls[*(int*)functor]++;
+
+    /// <summary>
+    /// An action or link signal (hat) calls each connected slot once and skips a disconnected one.
+    /// </summary>
+    [Fact]
+    public void ActionSignalCallsEachConnectedSlotOnce()
+    {
+        byte* signal = stackalloc byte[16];
+        Module1.Signal_Construct((boost.signals2.pa*)signal);
+        int impl = *(int*)(signal + 8);
+        for (int i = 0; i < 3; i++)
+        {
+            Module1.Signal_Connect(signal, (void*)(delegate*<void*, void>)&CountingSlot, (void*)i, null);
+            if (i == 0) Module1.hbg(impl);
+        }
+        Module1.hat(impl);
+        Module1.dkx((boost.signals2.pa*)signal);
+        Assert.Equal(new[] { 0, 1, 1 }, calls);
+    }
+}
