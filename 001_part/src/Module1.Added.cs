@@ -1123,14 +1123,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void InvocationStateCopy(void* sig, boost.ph* state)
     {
-        EnterCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
+        LockMutex((boost.signals2.mutex*)((nint)sig + 16));
         try
         {
             InvocationStatePtrConstruct(state, (boost.ph*)sig);
         }
         finally
         {
-            LeaveCriticalSection((boost.signals2.critical_section*)((nint)sig + 16));
+            UnlockMutex((boost.signals2.mutex*)((nint)sig + 16));
         }
     }
 

@@ -80,7 +80,7 @@ internal partial class Module1
         memset(impl, 0, 40);
         *(byte**)impl = state;
         SharedCount_Construct((boost.detail.shared_count*)(impl + 4), state, &InvocationState_Dispose);
-        InitializeCriticalSection((boost.signals2.critical_section*)(impl + 16));
+        InitMutex((boost.signals2.mutex*)(impl + 16));
         *(byte**)((byte*)signal + 8) = impl;
         SharedCount_Construct((boost.detail.shared_count*)((byte*)signal + 12), impl, &SignalImpl_Dispose);
     }
@@ -93,7 +93,7 @@ internal partial class Module1
     static unsafe void SignalImpl_Dispose(void* impl)
     {
         ReleaseInvocationStatePtr((boost.ph*)impl);
-        DeleteCriticalSection((boost.signals2.critical_section*)((byte*)impl + 16));
+        DestroyMutex((boost.signals2.mutex*)((byte*)impl + 16));
         delete(impl);
     }
 
@@ -146,14 +146,14 @@ internal partial class Module1
         *(int*)(body + 40) = (int)function_table | 1;
         *(void**)(body + 44) = word0;
         *(void**)(body + 48) = word1;
-        InitializeCriticalSection((boost.signals2.critical_section*)(body + 72));
+        InitMutex((boost.signals2.mutex*)(body + 72));
         // back_ungrouped_slots
         *(int*)(body + 96) = 2;
         int* node = (int*)@new(16);
         node[2] = (int)body;
         SharedCount_Construct((boost.detail.shared_count*)(node + 3), body, &ConnectionBody_Dispose);
         byte* impl = *(byte**)((byte*)signal + 8);
-        EnterCriticalSection((boost.signals2.critical_section*)(impl + 16));
+        LockMutex((boost.signals2.mutex*)(impl + 16));
         try
         {
             int* list = *(int**)*(byte**)impl;
@@ -166,7 +166,7 @@ internal partial class Module1
         }
         finally
         {
-            LeaveCriticalSection((boost.signals2.critical_section*)(impl + 16));
+            UnlockMutex((boost.signals2.mutex*)(impl + 16));
         }
     }
 
@@ -177,7 +177,7 @@ internal partial class Module1
 
     static unsafe void* ConnectionBody_DeletingDestructor(void* body, uint flags)
     {
-        DeleteCriticalSection((boost.signals2.critical_section*)((byte*)body + 72));
+        DestroyMutex((boost.signals2.mutex*)((byte*)body + 72));
         delete((void*)(*(int*)((byte*)body + 40) & ~1));
         if ((flags & 1) != 0)
         {
