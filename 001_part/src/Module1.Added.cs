@@ -955,22 +955,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// auto_buffer::deallocate: up to 10 elements live inside the buffer object itself.
+    /// auto_buffer::deallocate, the viewer's hca.
     /// </summary>
     internal static unsafe void doa(boost.signals2.detail.pj* a, int @where, uint capacity_arg)
     {
-        if (capacity_arg <= 10)
-        {
-            return;
-        }
-        delete((void*)@where);
-    }
-
-    static unsafe void TrackedBufferConstruct(boost.signals2.detail.pj* a)
-    {
-        *(int*)((nint)a + 120) = 10;
-        *(int*)((nint)a + 124) = (int)a;
-        *(int*)((nint)a + 128) = 0;
+        hca((boost.signals2.detail.uf*)a, (boost.bh*)@where, capacity_arg);
     }
 
     static unsafe void TrackedBufferClear(boost.signals2.detail.pj* a)
@@ -1150,7 +1139,7 @@ internal partial class Module1
             boost.signals2.detail.pi cache;
             boost.signals2.detail.pi* c = &cache;
             SlotResultConstruct((boost.pm*)c);
-            TrackedBufferConstruct((boost.signals2.detail.pj*)((nint)c + 4));
+            hbr((boost.signals2.detail.uf*)((nint)c + 4));
             *(uint*)((nint)c + 140) = 0;
             *(uint*)((nint)c + 144) = 0;
             try
