@@ -1060,7 +1060,7 @@ internal partial class Module1
             {
                 TrackedBufferClear(tracked);
                 ConnectionBodyGrabTracked(body, tracked);
-                bool connected = *(byte*)((nint)body + 4) != 0;
+                bool connected = IsConnected((boost.signals2.detail.connection_body_base*)body);
                 if (connected)
                 {
                     *(uint*)((nint)cache + 140) += 1;
@@ -1204,7 +1204,7 @@ internal partial class Module1
                 ConnectionBodyLock(body);
                 try
                 {
-                    *(bool*)((nint)body + 4) = false;
+                    hic((boost.signals2.detail.connection_body_base*)body);
                 }
                 finally
                 {

@@ -130,7 +130,7 @@ internal partial class Module1
         {
             int* table = (int*)@new(16);
             table[0] = (int)(delegate*<void*, uint, void*>)&ConnectionBody_DeletingDestructor;
-            table[1] = (int)(delegate*<void*, bool>)&ConnectionBody_Connected;
+            table[1] = (int)(delegate*<boost.signals2.detail.connection_body_base*, bool>)&IsConnected;
             table[2] = (int)(delegate*<boost.signals2.detail.ec*, void>)&LockConnectionBody;
             table[3] = (int)(delegate*<boost.signals2.detail.ec*, void>)&UnlockConnectionBody;
             body_vtable = table;
@@ -184,10 +184,5 @@ internal partial class Module1
             delete(body);
         }
         return body;
-    }
-
-    static unsafe bool ConnectionBody_Connected(void* body)
-    {
-        return *((byte*)body + 4) != 0;
     }
 }
