@@ -467,25 +467,6 @@ internal partial class Module1
         }
     }
 
-    /// <summary>
-    /// add_ref_lock: takes a use only while the count is not already zero.
-    /// </summary>
-    static unsafe bool CountedAddRefLock(boost.detail.sp_counted_base* pi)
-    {
-        for (; ; )
-        {
-            int count = *(int*)((nint)pi + 4);
-            if (count == 0)
-            {
-                return false;
-            }
-            if (Interlocked.CompareExchange(ref *(int*)((nint)pi + 4), count + 1, count) == count)
-            {
-                return true;
-            }
-        }
-    }
-
     internal static unsafe boost.detail.shared_count* dzu(boost.detail.shared_count* a)
     {
         return fpi(a);
@@ -626,59 +607,6 @@ internal partial class Module1
         {
             delete(content);
         }
-    }
-
-    static unsafe void SharedVariantConstruct(void* v, void* _Val)
-    {
-        void* content = VariantContent(_Val);
-        if (VariantWhich(_Val) == 0)
-        {
-            *(int*)((nint)v + 4) = *(int*)content;
-            dzu((boost.detail.shared_count*)((nint)v + 8), (boost.detail.shared_count*)((nint)content + 4));
-        }
-        else
-        {
-            void* impl = *(void**)content;
-            *(void**)((nint)v + 4) = ((delegate*<void*, void*>)VirtualSlot(impl, 1))(impl);
-        }
-        *(int*)v = VariantWhich(_Val);
-    }
-
-    /// <summary>
-    /// lock_weak_ptr_visitor: a shared variant from a weak one, empty when the object is gone.
-    /// </summary>
-    static unsafe void WeakVariantLock(boost.ng* weak, void* result)
-    {
-        void* content = VariantContent(weak);
-        if (VariantWhich(weak) == 0)
-        {
-            int pi = *(int*)((nint)content + 4);
-            if (pi != 0 && !CountedAddRefLock((boost.detail.sp_counted_base*)pi))
-            {
-                pi = 0;
-            }
-            *(int*)((nint)result + 4) = pi != 0 ? *(int*)content : 0;
-            *(int*)((nint)result + 8) = pi;
-            *(int*)result = 0;
-        }
-        else
-        {
-            void* impl = *(void**)content;
-            ((delegate*<void*, void*, void*>)VirtualSlot(impl, 1))(impl, (void*)((nint)result + 4));
-            *(int*)result = 1;
-        }
-    }
-
-    static unsafe bool WeakVariantExpired(boost.ng* weak)
-    {
-        void* content = VariantContent(weak);
-        if (VariantWhich(weak) == 0)
-        {
-            int pi = *(int*)((nint)content + 4);
-            return pi == 0 || *(int*)(pi + 4) == 0;
-        }
-        void* impl = *(void**)content;
-        return ((delegate*<void*, bool>)VirtualSlot(impl, 2))(impl);
     }
 
     // ---- vector of weak variants (std.vl) ----
@@ -973,34 +901,8 @@ internal partial class Module1
         }
     }
 
-    /// <summary>
-    /// push_back: a full buffer grows to four times its capacity, copying the elements over and
-    /// destroying the old ones.
-    /// </summary>
-    static unsafe void TrackedBufferPushBack(boost.signals2.detail.pj* a, void* x)
-    {
-        uint size = *(uint*)((nint)a + 128);
-        uint capacity = *(uint*)((nint)a + 120);
-        if (size == capacity)
-        {
-            uint new_capacity = Math.Max(capacity * 4, size + 1);
-            byte* new_buffer = (byte*)AllocateCount(new_capacity, 12);
-            byte* old = (byte*)*(int*)((nint)a + 124);
-            for (uint index = 0; index < size; index++)
-            {
-                SharedVariantConstruct(new_buffer + index * 12, old + index * 12);
-            }
-            boost.gq tag = default(boost.gq);
-            DestroyTrackedBuffer(a, &tag);
-            *(int*)((nint)a + 124) = (int)new_buffer;
-            *(uint*)((nint)a + 120) = new_capacity;
-        }
-        SharedVariantConstruct((void*)(*(int*)((nint)a + 124) + size * 12), x);
-        *(uint*)((nint)a + 128) = size + 1;
-    }
-
     // Connection body: vftable 0 (0 destructor, 1 connected, 2 lock, 3 unlock), connected flag 4,
-    // blocker weak pointer 8, slot 16: its tracked objects (a vector, first at 28, last at 32)
+    // blocker weak pointer 8, slot 16: its tracked objects (a vector, first at 16, last at 20)
     // and at 40 its boost::function<void()> (vtable pointer, then the functor buffer).
 
     static unsafe void ConnectionBodyLock(boost.signals2.detail.pt* body)
@@ -1011,33 +913,6 @@ internal partial class Module1
     static unsafe void ConnectionBodyUnlock(boost.signals2.detail.pt* body)
     {
         ((delegate*<void*, void>)VirtualSlot(body, 3))(body);
-    }
-
-    /// <summary>
-    /// nolock_grab_tracked_objects: locks each tracked object into the buffer; an expired one
-    /// disconnects the slot.
-    /// </summary>
-    static unsafe void ConnectionBodyGrabTracked(boost.signals2.detail.pt* body, boost.signals2.detail.pj* tracked)
-    {
-        byte* last = (byte*)*(int*)((nint)body + 32);
-        byte* locked_object = stackalloc byte[12];
-        for (byte* it = (byte*)*(int*)((nint)body + 28); it != last; it += 12)
-        {
-            WeakVariantLock((boost.ng*)it, locked_object);
-            try
-            {
-                if (WeakVariantExpired((boost.ng*)it))
-                {
-                    *(bool*)((nint)body + 4) = false;
-                    return;
-                }
-                TrackedBufferPushBack(tracked, locked_object);
-            }
-            finally
-            {
-                SharedVariantDestroy(locked_object);
-            }
-        }
     }
 
     /// <summary>
@@ -1059,7 +934,7 @@ internal partial class Module1
             try
             {
                 TrackedBufferClear(tracked);
-                ConnectionBodyGrabTracked(body, tracked);
+                GrabTrackedObjects((boost.signals2.detail.ec*)body, (boost.signals2.detail.uf*)tracked);
                 bool connected = IsConnected((boost.signals2.detail.connection_body_base*)body);
                 if (connected)
                 {
