@@ -92,7 +92,7 @@ internal partial class Module1
         boost.bh* buffer = (boost.bh*)(((int*)self)[31] + (((int*)self)[32] - 1) * 12);
         boost.bh* new_end = (boost.bh*)((byte*)buffer - n * 12);
         for (; buffer > new_end; buffer = (boost.bh*)((byte*)buffer - 12))
-            DestroySharedPtrVariant(buffer);
+            SharedVariantDestroy(buffer);
     }
 
     /// <summary>
@@ -288,7 +288,7 @@ internal partial class Module1
             }
             finally
             {
-                DestroySharedPtrVariant((boost.bh*)locked);
+                SharedVariantDestroy(locked);
             }
         }
     }
@@ -304,28 +304,6 @@ internal partial class Module1
             if (count == 0) return false;
             if (Interlocked.CompareExchange(ref *use_count, count + 1, count) == count) return true;
         }
-    }
-
-    /// <summary>
-    /// Destructor of variant&lt;shared_ptr&lt;void&gt;, foreign_void_shared_ptr&gt;: which at 0,
-    /// value at 4; a negative which means the value sits in a heap backup whose pointer is at 4.
-    /// </summary>
-    static unsafe void DestroySharedPtrVariant(boost.bh* v)
-    {
-        int which = *(int*)v;
-        byte* storage = which >= 0 ? (byte*)v + 4 : *(byte**)((byte*)v + 4);
-        if (storage == null) return;
-        if ((which >= 0 ? which : -1 - which) == 0)
-        {
-            eet((boost.detail.shared_count*)(storage + 4));
-        }
-        else
-        {
-            // ~foreign_void_shared_ptr deletes its impl through the deleting destructor, slot 0.
-            void* impl = (void*)*(int*)storage;
-            if (impl != null) ((delegate*<void*, uint, void*>)(void*)*(int*)*(int*)impl)(impl, 1);
-        }
-        if (which < 0) delete(storage);
     }
 
     /// <summary>
@@ -403,7 +381,7 @@ internal partial class Module1
         catch
         {
             for (; next != _Dest; next = (boost.bh*)((byte*)next + 12))
-                DestroySharedPtrVariant(next);
+                SharedVariantDestroy(next);
             throw;
         }
         return _Dest;
