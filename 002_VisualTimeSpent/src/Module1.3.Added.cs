@@ -85,15 +85,9 @@ internal partial class Module1
     internal static unsafe void hjv(int impl) => dlt((boost.signals2.detail.pg*)impl);
 
     /// <summary>
-    /// auto_buffer::destroy_back_n: destroys the last n variants, from the back.
+    /// auto_buffer::destroy_back_n, the recorder's dob.
     /// </summary>
-    internal static unsafe void hcb(boost.signals2.detail.uf* self, uint n, boost.lm* x)
-    {
-        boost.bh* buffer = (boost.bh*)(((int*)self)[31] + (((int*)self)[32] - 1) * 12);
-        boost.bh* new_end = (boost.bh*)((byte*)buffer - n * 12);
-        for (; buffer > new_end; buffer = (boost.bh*)((byte*)buffer - 12))
-            SharedVariantDestroy(buffer);
-    }
+    internal static unsafe void hcb(boost.signals2.detail.uf* self, uint n, boost.lm* x) => dob((boost.signals2.detail.pj*)self, n, (boost.gq*)x);
 
     /// <summary>
     /// auto_buffer::push_back (the back_inserter's target). A full buffer grows to
