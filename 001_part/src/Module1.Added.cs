@@ -548,11 +548,7 @@ internal partial class Module1
         }
         if (VariantWhich(_Ptr) == 0)
         {
-            int pi = *(int*)((nint)content + 4);
-            if (pi != 0)
-            {
-                CountedWeakRelease((boost.detail.sp_counted_base*)pi);
-            }
+            fvt((boost.detail.variant.jw*)content);
         }
         else if (*(void**)content != null)
         {

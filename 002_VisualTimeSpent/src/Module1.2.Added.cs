@@ -184,61 +184,14 @@ internal partial class Module1
 	// foreign_void_weak_ptr (index 1), which at 0 and storage at 4; 12 bytes ----
 
 	/// <summary>
-	/// ~weak_ptr&lt;void&gt;: the count block at +4 loses a weak reference and is destroyed
-	/// (virtual slot 2) with the last one.
+	/// ~weak_ptr&lt;void&gt;: the count block at +4, if any, loses a weak reference.
 	/// </summary>
 	internal static unsafe void fvt(boost.detail.variant.jw* value)
 	{
 		int counted = *(int*)((nint)value + 4);
-		if (counted != 0 && Interlocked.Decrement(ref *(int*)(counted + 8)) == 0)
+		if (counted != 0)
 		{
-			((delegate*<void*, void>)(*(void***)counted)[2])((void*)counted);
-		}
-	}
-
-	/// <summary>
-	/// ~foreign_void_weak_ptr: deletes its implementation through the virtual destructor.
-	/// </summary>
-	internal static unsafe void DestroyForeignWeakPtr(boost.signals2.detail.foreign_void_weak_ptr* value)
-	{
-		void* impl = *(void**)value;
-		if (impl != null)
-		{
-			((delegate*<void*, uint, void*>)(*(void***)impl)[0])(impl, 1u);
-		}
-	}
-
-	/// <summary>
-	/// ~variant: a negative which means the value sits on the heap behind a backup holder.
-	/// </summary>
-	internal static unsafe void DestroyTrackedVariant(boost.bg* variant)
-	{
-		void* storage = (void*)((nint)variant + 4);
-		boost.detail.variant.destroyer visitor = default;
-		bool backup = UsingBackup(variant);
-		switch (Which(variant))
-		{
-		case 0:
-			if (!backup)
-			{
-				DestroyOperand(&visitor, CastToTracked(storage), 1);
-			}
-			else if (*(int*)storage != 0)
-			{
-				DeletingDestructor((boost.detail.variant.jw*)*(int*)storage, 1u);
-			}
-			break;
-		case 1:
-			if (!backup)
-			{
-				DestroyForeignWeakPtr(CastToForeignWeakPtr(storage));
-			}
-			else if (*(int*)storage != 0)
-			{
-				DestroyForeignWeakPtr((boost.signals2.detail.foreign_void_weak_ptr*)*(int*)storage);
-				delete((void*)*(int*)storage);
-			}
-			break;
+			CountedWeakRelease((boost.detail.sp_counted_base*)counted);
 		}
 	}
 
@@ -246,34 +199,6 @@ internal partial class Module1
 	{
 		void* storage = (void*)((nint)variant + 4);
 		return UsingBackup(variant) ? (void*)*(int*)storage : storage;
-	}
-
-	/// <summary>
-	/// Copy constructor: the copy always holds its value inline, under the logical which.
-	/// </summary>
-	internal static unsafe void CopyTrackedVariant(boost.bg* target, boost.bg* source)
-	{
-		void* from = TrackedVariantContent(source);
-		void* to = (void*)((nint)target + 4);
-		int which = Which(source);
-		if (which == 0)
-		{
-			// weak_ptr copy: same pointer and count block, one more weak reference.
-			int counted = *(int*)((nint)from + 4);
-			*(int*)to = *(int*)from;
-			*(int*)((nint)to + 4) = counted;
-			if (counted != 0)
-			{
-				Interlocked.Increment(ref *(int*)(counted + 8));
-			}
-		}
-		else if (which == 1)
-		{
-			// foreign_void_weak_ptr copy: clone of the implementation (virtual slot 3).
-			void* impl = *(void**)from;
-			*(void**)to = ((delegate*<void*, void*>)(*(void***)impl)[3])(impl);
-		}
-		*(int*)target = which;
 	}
 
 	/// <summary>
@@ -318,10 +243,10 @@ internal partial class Module1
 			}
 			return;
 		}
-		DestroyTrackedVariant(target);
+		dyk((boost.ng*)target);
 		try
 		{
-			CopyTrackedVariant(target, source);
+			dyl((boost.ng*)target, (boost.ng*)source);
 		}
 		catch
 		{
@@ -339,7 +264,7 @@ internal partial class Module1
 	{
 		for (; (nint)_First != (nint)_Last; _First = (boost.bg*)((nint)_First + 12))
 		{
-			DestroyTrackedVariant(_First);
+			dyk((boost.ng*)_First);
 		}
 	}
 
@@ -460,7 +385,7 @@ internal partial class Module1
 		{
 			for (; (nint)from != (nint)rightLast; from = (boost.bg*)((nint)from + 12))
 			{
-				CopyTrackedVariant(next, from);
+				dyl((boost.ng*)next, (boost.ng*)from);
 				next = (boost.bg*)((nint)next + 12);
 			}
 		}
