@@ -580,17 +580,7 @@ internal partial class Module1
 		while ((nint)node != (nint)head)
 		{
 			std.eo._Node* next = (std.eo._Node*)*(int*)node;
-			int counted = *(int*)((nint)node + 12);
-			// sp_counted_base::release: dispose (slot 1) with the last use, destroy (slot 2) with
-			// the last weak reference.
-			if (counted != 0 && Interlocked.Decrement(ref *(int*)(counted + 4)) == 0)
-			{
-				((delegate*<void*, void>)(*(void***)counted)[1])((void*)counted);
-				if (Interlocked.Decrement(ref *(int*)(counted + 8)) == 0)
-				{
-					((delegate*<void*, void>)(*(void***)counted)[2])((void*)counted);
-				}
-			}
+			eet((boost.detail.shared_count*)((nint)node + 12));
 			delete((void*)node);
 			node = next;
 		}

@@ -456,14 +456,9 @@ internal partial class Module1
     internal static unsafe DateTime? kml(ReportPeriod* self) => (DateTime?)jex((aa.GCHandleCookie*)((byte*)self + 4));
 
     /// <summary>
-    /// std::exception destructor: frees the message (offset 4) when the flag at 8 says it owns it.
+    /// std::exception destructor, the recorder's ffv.
     /// </summary>
-    internal static unsafe void mdm(std.exception* self)
-    {
-        if (*((byte*)self + 8) != 0) delete((void*)*(int*)((byte*)self + 4));
-        *(int*)((byte*)self + 4) = 0;
-        *((byte*)self + 8) = 0;
-    }
+    internal static unsafe void mdm(std.exception* self) => ffv(self);
 
     /// <summary>
     /// Copy constructor of RegInfo: the two strings at 0 and 28; if the second copy throws, the
