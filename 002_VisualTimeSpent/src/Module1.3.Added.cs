@@ -91,15 +91,9 @@ internal partial class Module1
     internal static unsafe void hjv(int impl) => dlt((boost.signals2.detail.pg*)impl);
 
     /// <summary>
-    /// auto_buffer::destroy_back_n: destroys the last n variants, from the back.
+    /// auto_buffer::destroy_back_n, the recorder's dob.
     /// </summary>
-    internal static unsafe void hcb(boost.signals2.detail.uf* self, uint n, boost.lm* x)
-    {
-        boost.bh* buffer = (boost.bh*)(((int*)self)[31] + (((int*)self)[32] - 1) * 12);
-        boost.bh* new_end = (boost.bh*)((byte*)buffer - n * 12);
-        for (; buffer > new_end; buffer = (boost.bh*)((byte*)buffer - 12))
-            DestroySharedPtrVariant(buffer);
-    }
+    internal static unsafe void hcb(boost.signals2.detail.uf* self, uint n, boost.lm* x) => dob((boost.signals2.detail.pj*)self, n, (boost.gq*)x);
 
     /// <summary>
     /// auto_buffer::push_back (the back_inserter's target). A full buffer grows to
@@ -294,7 +288,7 @@ internal partial class Module1
             }
             finally
             {
-                DestroySharedPtrVariant((boost.bh*)locked);
+                SharedVariantDestroy(locked);
             }
         }
     }
@@ -310,28 +304,6 @@ internal partial class Module1
             if (count == 0) return false;
             if (Interlocked.CompareExchange(ref *use_count, count + 1, count) == count) return true;
         }
-    }
-
-    /// <summary>
-    /// Destructor of variant&lt;shared_ptr&lt;void&gt;, foreign_void_shared_ptr&gt;: which at 0,
-    /// value at 4; a negative which means the value sits in a heap backup whose pointer is at 4.
-    /// </summary>
-    static unsafe void DestroySharedPtrVariant(boost.bh* v)
-    {
-        int which = *(int*)v;
-        byte* storage = which >= 0 ? (byte*)v + 4 : *(byte**)((byte*)v + 4);
-        if (storage == null) return;
-        if ((which >= 0 ? which : -1 - which) == 0)
-        {
-            eet((boost.detail.shared_count*)(storage + 4));
-        }
-        else
-        {
-            // ~foreign_void_shared_ptr deletes its impl through the deleting destructor, slot 0.
-            void* impl = (void*)*(int*)storage;
-            if (impl != null) ((delegate*<void*, uint, void*>)(void*)*(int*)*(int*)impl)(impl, 1);
-        }
-        if (which < 0) delete(storage);
     }
 
     /// <summary>
@@ -409,7 +381,7 @@ internal partial class Module1
         catch
         {
             for (; next != _Dest; next = (boost.bh*)((byte*)next + 12))
-                DestroySharedPtrVariant(next);
+                SharedVariantDestroy(next);
             throw;
         }
         return _Dest;
@@ -490,14 +462,9 @@ internal partial class Module1
     internal static unsafe DateTime? kml(ReportPeriod* self) => (DateTime?)jex((aa.GCHandleCookie*)((byte*)self + 4));
 
     /// <summary>
-    /// std::exception destructor: frees the message (offset 4) when the flag at 8 says it owns it.
+    /// std::exception destructor, the recorder's ffv.
     /// </summary>
-    internal static unsafe void mdm(std.exception* self)
-    {
-        if (*((byte*)self + 8) != 0) delete((void*)*(int*)((byte*)self + 4));
-        *(int*)((byte*)self + 4) = 0;
-        *((byte*)self + 8) = 0;
-    }
+    internal static unsafe void mdm(std.exception* self) => ffv(self);
 
     /// <summary>
     /// Copy constructor of RegInfo: the two strings at 0 and 28; if the second copy throws, the
