@@ -886,17 +886,6 @@ internal partial class Module1
         hca((boost.signals2.detail.uf*)a, (boost.bh*)@where, capacity_arg);
     }
 
-    static unsafe void TrackedBufferClear(boost.signals2.detail.pj* a)
-    {
-        uint size = *(uint*)((nint)a + 128);
-        if (size != 0)
-        {
-            boost.gq tag = default(boost.gq);
-            dob(a, size, &tag);
-            *(int*)((nint)a + 128) = 0;
-        }
-    }
-
     // Connection body: vftable 0 (0 destructor, 1 connected, 2 lock, 3 unlock), connected flag 4,
     // blocker weak pointer 8, slot 16: its tracked objects (a vector, first at 16, last at 20)
     // and at 40 its boost::function<void()> (vtable pointer, then the functor buffer).
@@ -912,74 +901,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// slot_call_iterator::lock_next_callable: moves iter to the next slot that is connected and
-    /// not blocked, counting connected and disconnected slots in the cache as it goes.
-    /// </summary>
-    static unsafe void LockNextCallable(std.oj.ol* iter, std.oj.ol* end, std.oj.ol* callable_iter, boost.signals2.detail.pi* cache)
-    {
-        if (IteratorsEqual((std.oj.ok*)iter, (std.oj.ok*)callable_iter))
-        {
-            return;
-        }
-        boost.signals2.detail.pj* tracked = (boost.signals2.detail.pj*)((nint)cache + 4);
-        for (; IteratorsNotEqual((std.oj.ok*)iter, (std.oj.ok*)end); IncrementIterator(iter))
-        {
-            boost.signals2.detail.pt* body = GetConnectionBody(DereferenceIterator(iter));
-            bool callable;
-            ConnectionBodyLock(body);
-            try
-            {
-                TrackedBufferClear(tracked);
-                GrabTrackedObjects((boost.signals2.detail.ec*)body, (boost.signals2.detail.uf*)tracked);
-                bool connected = IsConnected((boost.signals2.detail.connection_body_base*)body);
-                if (connected)
-                {
-                    *(uint*)((nint)cache + 140) += 1;
-                }
-                else
-                {
-                    *(uint*)((nint)cache + 144) += 1;
-                }
-                // Blocked: disconnected, or a shared_connection_block still holds the blocker.
-                int blocker = *(int*)((nint)body + 12);
-                bool blocked = !connected || (blocker != 0 && *(int*)(blocker + 4) != 0);
-                callable = !blocked;
-            }
-            finally
-            {
-                ConnectionBodyUnlock(body);
-            }
-            if (callable)
-            {
-                *callable_iter = *iter;
-                break;
-            }
-        }
-        if (IteratorsEqual((std.oj.ok*)iter, (std.oj.ok*)end))
-        {
-            *callable_iter = *end;
-        }
-    }
-
-    /// <summary>
-    /// slot_invoker: calls the body's boost::function&lt;void()&gt; through its vtable (manager,
-    /// then invoker); an empty function is bad_function_call.
-    /// </summary>
-    static unsafe void SlotInvoke(boost.signals2.detail.pt* body)
-    {
-        int vtable = *(int*)((nint)body + 40);
-        if (vtable == 0)
-        {
-            throw new InvalidOperationException("call to empty boost::function");
-        }
-        // The vtable pointer's low bit marks a trivially copyable functor.
-        int* table = (int*)(vtable & ~1);
-        ((delegate*<void*, void>)table[1])((void*)((nint)body + 44));
-    }
-
-    /// <summary>
-    /// Copies the signal's invocation state pointer under the signal's mutex (at 16), so the
-    /// caller walks a list that a concurrent connect cannot change under it.
+    /// Copies the signal's invocation state pointer under the signal's mutex (at 16). The copy
+    /// shares the connection list: Signal_Connect links new bodies into that same list, so a slot
+    /// connected during a walk may be reached by it.
     /// </summary>
     internal static unsafe void InvocationStateCopy(void* sig, boost.ph* state)
     {
@@ -995,65 +919,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// signal_impl::operator(): copies the invocation state under the signal's mutex (at 16),
-    /// then calls every connected, unblocked slot in list order through the slot-call iterators
-    /// and optional_last_value&lt;void&gt;. Disconnected bodies are skipped, not erased.
+    /// signal_impl&lt;void ()&gt;::operator(): the recorder's signal has the viewer's layout.
     /// </summary>
-    internal static unsafe void dlm(boost.signals2.detail.pg* sig)
-    {
-        boost.ph local_state;
-        InvocationStateCopy(sig, &local_state);
-        try
-        {
-            boost.signals2.detail.pg.slot_invoker invoker = default(boost.signals2.detail.pg.slot_invoker);
-            SlotInvokerConstruct(&invoker);
-            boost.signals2.detail.pi cache;
-            boost.signals2.detail.pi* c = &cache;
-            SlotResultConstruct((boost.pm*)c);
-            hbr((boost.signals2.detail.uf*)((nint)c + 4));
-            *(uint*)((nint)c + 140) = 0;
-            *(uint*)((nint)c + 144) = 0;
-            try
-            {
-                boost.signals2.detail.pk* bodies = GetConnectionBodies(GetInvocationState(&local_state));
-                std.oj.ol iter;
-                std.oj.ol end;
-                std.oj.ol callable_iter;
-                std.oj.ol last;
-                ConnectionListBegin(bodies, &iter);
-                ConnectionListEnd(bodies, &end);
-                callable_iter = end;
-                LockNextCallable(&iter, &end, &callable_iter, c);
-                ConnectionListEnd(bodies, &last);
-
-                while (IteratorsNotEqual((std.oj.ok*)&iter, (std.oj.ok*)&last))
-                {
-                    if (*(byte*)c == 0)
-                    {
-                        SlotInvoke(GetConnectionBody(DereferenceIterator(&iter)));
-                        *(bool*)c = true;
-                    }
-                    IncrementIterator(&iter);
-                    LockNextCallable(&iter, &end, &callable_iter, c);
-                    dor((boost.optional_detail.pq*)c);
-                }
-            }
-            finally
-            {
-                if (*(int*)((nint)c + 4 + 124) != 0)
-                {
-                    boost.gq tag = default(boost.gq);
-                    DestroyTrackedBuffer((boost.signals2.detail.pj*)((nint)c + 4), &tag);
-                }
-                MembersTypeDestroy((boost.signals2.detail.pj.members_type*)((nint)c + 4));
-                SlotResultDestroy((boost.pm*)c);
-            }
-        }
-        finally
-        {
-            ReleaseInvocationStatePtr(&local_state);
-        }
-    }
+    internal static unsafe void dlm(boost.signals2.detail.pg* sig) => hat((int)sig);
 
     /// <summary>
     /// signal_impl::disconnect_all_slots: marks every body of the current list disconnected,
