@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Construction of the recorder's boost::signals2 signal in the layout dlm reads: the signal's
+/// Construction of the recorder's boost::signals2 signal in the layout hat reads: the signal's
 /// implementation pointer at 8; the implementation holds the invocation state pointer at 0 and its
 /// mutex at 16; the state holds the connection list at 0 and the combiner at 8; the list keeps its
 /// container proxy at 0 and its head node at 20 (size at 24); a node is next 0, prev 4, then the
