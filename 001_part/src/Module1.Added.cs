@@ -107,12 +107,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// locale(const locale&amp;): shares the implementation pointer and adds a reference to it.
+    /// locale::operator= (ezg assigns through it): the old implementation loses its reference,
+    /// and the shared one gains one.
     /// </summary>
     internal static unsafe std.locale* fei(std.locale* a, std.locale* _Right)
     {
-        *(int*)a = *(int*)_Right;
-        LocaleFacetRelease(*(std.locale.facet**)a);
+        if (*(int*)a != *(int*)_Right)
+        {
+            ReleaseLocaleImp(*(void**)a);
+            *(int*)a = *(int*)_Right;
+            LocaleFacetRelease(*(std.locale.facet**)a);
+        }
         return a;
     }
 

@@ -938,7 +938,7 @@ internal partial class Module1
 			while ((*(short*)(void*)ptr) != 0);
 		}
 		uint count = (uint)(ptr - _Right);
-		return ktw(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) != 0;
+		return ktw(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) == 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1029,7 +1029,7 @@ internal partial class Module1
 
 	internal unsafe static uint FileNameLength(std.ElementRecord* a)
 	{
-		return (uint)(*(int*)((byte*)a + 20));
+		return (uint)(*(int*)((byte*)a + 16));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1047,7 +1047,7 @@ internal partial class Module1
 			while ((*(short*)(void*)ptr) != 0);
 		}
 		uint count = (uint)(ptr - _Right);
-		return ktw(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) == 0;
+		return ktw(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

@@ -905,11 +905,15 @@ internal partial class Module1
     internal static unsafe boost.algorithm.detail.is_classifiedF* AssignIsClassified(boost.algorithm.detail.is_classifiedF* self, boost.algorithm.detail.is_classifiedF* other)
     {
         *(short*)self = *(short*)other;
-        // The short and the facet pointer are copied before the facet is passed to
-        // LocaleFacetRelease.
+        // locale::operator=: the old facet loses its reference, and the copied one gains one
+        // through LocaleFacetRelease (_Incref).
         int facet = *(int*)((byte*)other + 4);
-        *(int*)((byte*)self + 4) = facet;
-        LocaleFacetRelease((std.locale.facet*)facet);
+        if (*(int*)((byte*)self + 4) != facet)
+        {
+            ReleaseLocaleImp((void*)*(int*)((byte*)self + 4));
+            *(int*)((byte*)self + 4) = facet;
+            LocaleFacetRelease((std.locale.facet*)facet);
+        }
         return self;
     }
 
