@@ -372,12 +372,9 @@ internal partial class Module1
                 ReleaseLocaleImp((void*)*value);
                 *(sbyte*)a = 0;
             }
-            else if (*value != other)
+            else
             {
-                // locale::operator=: the old implementation loses a reference, the new one gains it.
-                ReleaseLocaleImp((void*)*value);
-                *value = other;
-                LocaleFacetRelease((locale.facet*)other);
+                fei((locale*)value, (locale*)((nint)rhs + 4));
             }
         }
         else if (*(byte*)rhs != 0)

@@ -905,15 +905,8 @@ internal partial class Module1
     internal static unsafe boost.algorithm.detail.is_classifiedF* AssignIsClassified(boost.algorithm.detail.is_classifiedF* self, boost.algorithm.detail.is_classifiedF* other)
     {
         *(short*)self = *(short*)other;
-        // locale::operator=: the old facet loses its reference, and the copied one gains one
-        // through LocaleFacetRelease (_Incref).
-        int facet = *(int*)((byte*)other + 4);
-        if (*(int*)((byte*)self + 4) != facet)
-        {
-            ReleaseLocaleImp((void*)*(int*)((byte*)self + 4));
-            *(int*)((byte*)self + 4) = facet;
-            LocaleFacetRelease((std.locale.facet*)facet);
-        }
+        // The locale at offset 4 is assigned through fei (locale::operator=).
+        fei((std.locale*)((byte*)self + 4), (std.locale*)((byte*)other + 4));
         return self;
     }
 
