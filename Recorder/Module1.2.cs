@@ -7,21 +7,21 @@ using boost.signals2.detail;
 internal partial class Module1
 {
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.multi_index.detail.scope_guard_impl_base* dyp(boost.multi_index.detail.scope_guard_impl_base* a, boost.multi_index.detail.scope_guard_impl_base* other)
+	internal static unsafe boost.multi_index.detail.scope_guard_impl_base* ScopeGuard_CopyConstruct(boost.multi_index.detail.scope_guard_impl_base* a, boost.multi_index.detail.scope_guard_impl_base* other)
 	{
 		*(byte*)a = *(byte*)other;
-		dyt(other);
+		RecorderScopeGuard_Dismiss(other);
 		return a;
 	}
 
-	internal static unsafe void eqm(boost.io.format_error* a)
+	internal static unsafe void FormatError_Destroy(boost.io.format_error* a)
 	{
-		ffv((std.exception*)a);
+		Exception_Destroy((std.exception*)a);
 	}
 
-	internal static unsafe void eqp(boost.io.bad_format_string* a)
+	internal static unsafe void BadFormatString_Destroy(boost.io.bad_format_string* a)
 	{
-		eqm((boost.io.format_error*)a);
+		FormatError_Destroy((boost.io.format_error*)a);
 	}
 
 	internal static unsafe boost.vc* eqq(boost.vc* a)
@@ -71,22 +71,22 @@ internal partial class Module1
 
 	internal static unsafe void era(std.vn* a)
 	{
-		erh((std.vq*)a);
+		ContainerBaseAuxAlloc_Destroy((std.vq*)a);
 	}
 
-	internal static unsafe std.ne* erb(std.vl* a, std.ne* b)
+	internal static unsafe std.TrackedObjectIterator* TrackedObjectsVector_Begin(std.TrackedObjectVector* a, std.TrackedObjectIterator* b)
 	{
-		erm(b, *(boost.ng**)((nint)a + 12), (std._Container_base_aux*)a);
+		TrackedObjectsIterator_Construct(b, *(boost.VoidWeakPtrVariantAlt**)((nint)a + 12), (std._Container_base_aux*)a);
 		return b;
 	}
 
-	internal static unsafe std.ne* erc(std.vl* a, std.ne* b)
+	internal static unsafe std.TrackedObjectIterator* TrackedObjectsVector_End(std.TrackedObjectVector* a, std.TrackedObjectIterator* b)
 	{
-		erm(b, *(boost.ng**)((nint)a + 16), (std._Container_base_aux*)a);
+		TrackedObjectsIterator_Construct(b, *(boost.VoidWeakPtrVariantAlt**)((nint)a + 16), (std._Container_base_aux*)a);
 		return b;
 	}
 
-	internal static unsafe uint erd(std.vl* a)
+	internal static unsafe uint TrackedObjectsVector_Size(std.TrackedObjectVector* a)
 	{
 		// Element count is the byte distance between the first pointer at offset 12 and the last
 		// pointer at offset 16, divided by the 12-byte element size. For example, a 36-byte span
@@ -95,11 +95,11 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe System.Boolean ere(std.vl* a, uint _Capacity)
+	internal static unsafe System.Boolean TrackedObjectsVector_AllocateStorage(std.TrackedObjectVector* a, uint _Capacity)
 	{
-		*(boost.ng**)((nint)a + 12) = (boost.ng*)0;
-		*(boost.ng**)((nint)a + 16) = (boost.ng*)0;
-		*(boost.ng**)((nint)a + 20) = (boost.ng*)0;
+		*(boost.VoidWeakPtrVariantAlt**)((nint)a + 12) = (boost.VoidWeakPtrVariantAlt*)0;
+		*(boost.VoidWeakPtrVariantAlt**)((nint)a + 16) = (boost.VoidWeakPtrVariantAlt*)0;
+		*(boost.VoidWeakPtrVariantAlt**)((nint)a + 20) = (boost.VoidWeakPtrVariantAlt*)0;
 		// The three pointers are cleared before this test, so a zero capacity leaves an empty
 		// vector with no allocation and returns false.
 		if (_Capacity == 0)
@@ -108,78 +108,78 @@ internal partial class Module1
 		// The request is refused when it exceeds the allocator's maximum. Otherwise first and last
 		// both point at the new block, and the end of storage at offset 20 is first plus capacity
 		// times 12 bytes.
-		if (eri(a) < _Capacity)
-			erk();
+		if (TrackedObjectsVector_MaxSize(a) < _Capacity)
+			ThrowTrackedObjectVectorTooLong();
 		else
 		{
-			*(boost.ng**)((nint)a + 12) = dys((std.qt*)((nint)a + 8), _Capacity);
-			*(boost.ng**)((nint)a + 16) = *(boost.ng**)((nint)a + 12);
-			*(boost.ng**)((nint)a + 20) = (boost.ng*)((nint)(*(boost.ng**)((nint)a + 12)) + (int)_Capacity * 12);
+			*(boost.VoidWeakPtrVariantAlt**)((nint)a + 12) = TrackedObjectAllocator_Allocate((std.TrackedObjectAllocator*)((nint)a + 8), _Capacity);
+			*(boost.VoidWeakPtrVariantAlt**)((nint)a + 16) = *(boost.VoidWeakPtrVariantAlt**)((nint)a + 12);
+			*(boost.VoidWeakPtrVariantAlt**)((nint)a + 20) = (boost.VoidWeakPtrVariantAlt*)((nint)(*(boost.VoidWeakPtrVariantAlt**)((nint)a + 12)) + (int)_Capacity * 12);
 		}
 		return true;
 	}
 
-	internal static unsafe void erf(std.vl* a)
+	internal static unsafe void TrackedObjectsVector_Tidy(std.TrackedObjectVector* a)
 	{
 		// A null first pointer means nothing was ever allocated. In that case only the pointer
 		// reset below runs, so calling this twice is harmless.
-		if (*(boost.ng**)((nint)a + 12) != (boost.ng*)0)
+		if (*(boost.VoidWeakPtrVariantAlt**)((nint)a + 12) != (boost.VoidWeakPtrVariantAlt*)0)
 		{
 			// Elements are destroyed before the block is released. The release size is the
 			// reserved capacity (end of storage minus first, over 12), not the live count.
-			erj(a, *(boost.ng**)((nint)a + 12), *(boost.ng**)((nint)a + 16));
-			edu((std.qt*)((nint)a + 8), *(boost.ng**)((nint)a + 12), (uint)((*(int*)((nint)a + 20) - *(int*)((nint)a + 12)) / 12));
+			TrackedObjectsVector_DestroyRange(a, *(boost.VoidWeakPtrVariantAlt**)((nint)a + 12), *(boost.VoidWeakPtrVariantAlt**)((nint)a + 16));
+			TrackedObjectAllocator_Deallocate((std.TrackedObjectAllocator*)((nint)a + 8), *(boost.VoidWeakPtrVariantAlt**)((nint)a + 12), (uint)((*(int*)((nint)a + 20) - *(int*)((nint)a + 12)) / 12));
 		}
-		*(boost.ng**)((nint)a + 12) = (boost.ng*)0;
-		*(boost.ng**)((nint)a + 16) = (boost.ng*)0;
-		*(boost.ng**)((nint)a + 20) = (boost.ng*)0;
+		*(boost.VoidWeakPtrVariantAlt**)((nint)a + 12) = (boost.VoidWeakPtrVariantAlt*)0;
+		*(boost.VoidWeakPtrVariantAlt**)((nint)a + 16) = (boost.VoidWeakPtrVariantAlt*)0;
+		*(boost.VoidWeakPtrVariantAlt**)((nint)a + 20) = (boost.VoidWeakPtrVariantAlt*)0;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.qt* eeb(std.qt* a, std.qt* b)
+	internal static unsafe std.TrackedObjectAllocator* TrackedObjectAllocator_CopyConstruct(std.TrackedObjectAllocator* a, std.TrackedObjectAllocator* b)
 	{
 		return a;
 	}
 
-	internal static unsafe uint eri(std.vl* a)
+	internal static unsafe uint TrackedObjectsVector_MaxSize(std.TrackedObjectVector* a)
 	{
-		return erp((std.qt*)((nint)a + 8));
+		return TrackedObjectAllocator_MaxSize((std.TrackedObjectAllocator*)((nint)a + 8));
 	}
 
-	internal static unsafe void erj(std.vl* a, boost.ng* _First, boost.ng* _Last)
+	internal static unsafe void TrackedObjectsVector_DestroyRange(std.TrackedObjectVector* a, boost.VoidWeakPtrVariantAlt* _First, boost.VoidWeakPtrVariantAlt* _Last)
 	{
-		ers(_First, _Last, (std.qt*)((nint)a + 8));
+		DestroyTrackedObjectsRange(_First, _Last, (std.TrackedObjectAllocator*)((nint)a + 8));
 	}
 
-	internal static unsafe std.ne* erm(std.ne* a, boost.ng* _Ptr, std._Container_base_aux* _Pvector)
+	internal static unsafe std.TrackedObjectIterator* TrackedObjectsIterator_Construct(std.TrackedObjectIterator* a, boost.VoidWeakPtrVariantAlt* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		ern((std.vr*)a);
+		CheckedIteratorBase_Construct((std.vr*)a);
 		// The iterator is valid only when its pointer lies between the container's first and last
 		// pointers inclusive. Pointing at last, one past the end, is allowed.
 		if (_Pvector == (std._Container_base_aux*)0
-		|| (std.vl*)(*(int*)((nint)_Pvector + 12)) > (std.vl*)_Ptr
-		|| (std.vl*)_Ptr > (std.vl*)(*(int*)((nint)_Pvector + 16)))
+		|| (std.TrackedObjectVector*)(*(int*)((nint)_Pvector + 12)) > (std.TrackedObjectVector*)_Ptr
+		|| (std.TrackedObjectVector*)_Ptr > (std.TrackedObjectVector*)(*(int*)((nint)_Pvector + 16)))
 			_invalid_parameter_noinfo();
 
 		// The iterator is registered with its container before its pointer is stored.
-		bzm((std._Iterator_base_aux*)a, _Pvector);
-		*(boost.ng**)((nint)a + 4) = _Ptr;
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)a, _Pvector);
+		*(boost.VoidWeakPtrVariantAlt**)((nint)a + 4) = _Ptr;
 		return a;
 	}
 
-	internal static unsafe std.vr* ern(std.vr* a)
+	internal static unsafe std.vr* CheckedIteratorBase_Construct(std.vr* a)
 	{
-		ero((std.vs*)a);
+		CheckedIteratorBase_Construct((std.vs*)a);
 		return a;
 	}
 
-	internal static unsafe std.vs* ero(std.vs* a)
+	internal static unsafe std.vs* CheckedIteratorBase_Construct(std.vs* a)
 	{
-		bzl((std._Iterator_base_aux*)a);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)a);
 		return a;
 	}
 
-	internal static unsafe uint erp(std.qt* a)
+	internal static unsafe uint TrackedObjectAllocator_MaxSize(std.TrackedObjectAllocator* a)
 	{
 		// This is the largest count of 12-byte elements that fits in 32 bits: 4294967295 / 12 =
 		// 357913941. The conditional keeps the result at least 1.
@@ -188,17 +188,17 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe boost.ng* err(std.vl* a, std.ne _First, std.ne _Last, boost.ng* _Ptr)
+	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsVector_UninitializedCopy(std.TrackedObjectVector* a, std.TrackedObjectIterator _First, std.TrackedObjectIterator _Last, boost.VoidWeakPtrVariantAlt* _Ptr)
 	{
-		return esz(_First, _Last, _Ptr, (std.qt*)((nint)a + 8));
+		return UninitializedCopyTrackedObjects(_First, _Last, _Ptr, (std.TrackedObjectAllocator*)((nint)a + 8));
 	}
 
-	internal static unsafe std.eo* ert(std.eo* a, std.qt* b)
+	internal static unsafe std.eo* ert(std.eo* a, std.TrackedObjectAllocator* b)
 	{
 		return a;
 	}
 
-	internal static unsafe boost.detail.sp_any_pointer* esx(boost.detail.sp_any_pointer* a, boost.pb* b)
+	internal static unsafe boost.detail.sp_any_pointer* AnyPointer_Construct(boost.detail.sp_any_pointer* a, boost.pb* b)
 	{
 		return a;
 	}
@@ -208,109 +208,109 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe void ers(boost.ng* _First, boost.ng* _Last, std.qt* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void DestroyTrackedObjectsRange(boost.VoidWeakPtrVariantAlt* _First, boost.VoidWeakPtrVariantAlt* _Last, std.TrackedObjectAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		// The loop walks in 12-byte steps and assumes first and last lie on the same element grid.
 		// If they are not a multiple of 12 apart, it never meets last.
 		while (_First != _Last)
 		{
-			etb(_Al, _First);
-			_First = (boost.ng*)((nint)_First + 12);
+			TrackedObjectAllocator_Destroy(_Al, _First);
+			_First = (boost.VoidWeakPtrVariantAlt*)((nint)_First + 12);
 		}
 	}
 
-	internal static unsafe void eta(std.qt* a, boost.ng* _Ptr, boost.ng* _Val)
+	internal static unsafe void TrackedObjectAllocator_Construct(std.TrackedObjectAllocator* a, boost.VoidWeakPtrVariantAlt* _Ptr, boost.VoidWeakPtrVariantAlt* _Val)
 	{
-		dyl(_Ptr, _Val);
+		CopyConstructTrackedVariant(_Ptr, _Val);
 	}
 
-	internal static unsafe void etb(std.qt* a, boost.ng* _Ptr)
+	internal static unsafe void TrackedObjectAllocator_Destroy(std.TrackedObjectAllocator* a, boost.VoidWeakPtrVariantAlt* _Ptr)
 	{
-		dyk(_Ptr);
+		DestroyTrackedVariant(_Ptr);
 	}
 
-	internal static unsafe void etd(boost.detail.vz* a)
+	internal static unsafe void CountedPointer_Dispose(boost.detail.vz* a)
 	{
-		eth(*(int**)((nint)a + 12));
+		CheckedDelete(*(int**)((nint)a + 12));
 	}
 
-	internal static unsafe void* ete(boost.detail.vz* a, type_info* b)
+	internal static unsafe void* CountedPointer_GetDeleter(boost.detail.vz* a, type_info* b)
 	{
 		return (void*)0;
 	}
 
 	internal static unsafe void etg(boost.detail.vz* a)
 	{
-		eep((boost.detail.sp_counted_base*)a);
+		CountedBase_Destroy((boost.detail.sp_counted_base*)a);
 	}
 
-	internal static unsafe void eth(System.Int32* x)
+	internal static unsafe void CheckedDelete(System.Int32* x)
 	{
 		delete((void*)x);
 	}
 
-	internal static unsafe boost.ng* eti(std.ne* _It)
+	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsIterator_Unchecked(std.TrackedObjectIterator* _It)
 	{
 		std._Different_checked_iterator_base_type_tag tag = default(std._Different_checked_iterator_base_type_tag);
-		boost.ng* result = etl(_It, tag);
+		boost.VoidWeakPtrVariantAlt* result = TrackedObjectsIterator_UncheckedTagged(_It, tag);
 		return result;
 	}
 
-	internal static unsafe std._Nonscalar_ptr_iterator_tag etj(std.ne* a, boost.ng** b)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag TrackedObjectsIterator_PointerCategory(std.TrackedObjectIterator* a, boost.VoidWeakPtrVariantAlt** b)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return tag;
 	}
 
-	internal static unsafe boost.ng* etl(std.ne* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsIterator_UncheckedTagged(std.TrackedObjectIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
 	{
 		return etm(_It);
 	}
 
-	internal static unsafe boost.ng* etm(std.ne* a)
+	internal static unsafe boost.VoidWeakPtrVariantAlt* etm(std.TrackedObjectIterator* a)
 	{
-		return *(boost.ng**)((nint)a + 4);
+		return *(boost.VoidWeakPtrVariantAlt**)((nint)a + 4);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.detail.variant.su* etn(boost.detail.variant.su* a, boost.detail.variant.su* b)
+	internal static unsafe boost.detail.variant.su* BackupHolder_CopyConstruct(boost.detail.variant.su* a, boost.detail.variant.su* b)
 	{
 		*(System.Int32*)a = 0;
 		return a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.detail.variant.sw* eto(boost.detail.variant.sw* a, boost.detail.variant.sw* b)
+	internal static unsafe boost.detail.variant.sw* BackupHolder_CopyConstruct(boost.detail.variant.sw* a, boost.detail.variant.sw* b)
 	{
 		*(System.Int32*)a = 0;
 		return a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.detail.variant.si* etp(boost.detail.variant.si* a, boost.detail.variant.si* b)
+	internal static unsafe boost.detail.variant.si* BackupHolder_CopyConstruct(boost.detail.variant.si* a, boost.detail.variant.si* b)
 	{
 		*(System.Int32*)a = 0;
 		return a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.detail.variant.sj* etq(boost.detail.variant.sj* a, boost.detail.variant.sj* b)
+	internal static unsafe boost.detail.variant.sj* BackupHolder_CopyConstruct(boost.detail.variant.sj* a, boost.detail.variant.sj* b)
 	{
 		*(System.Int32*)a = 0;
 		return a;
 	}
 
-	internal static unsafe void euc(StorageController* b, UserActivity* a)
+	internal static unsafe void StorageController_WriteActivity(StorageController* b, UserActivity* a)
 	{
-		euo((Storage*)((nint)b + 4), a);
+		Storage_WriteActivity((Storage*)((nint)b + 4), a);
 	}
 
-	internal static unsafe uint eud(StorageController* a, EnvironmentInfo* e)
+	internal static unsafe uint StorageController_GetEnvironmentId(StorageController* a, EnvironmentInfo* e)
 	{
-		return eva((Storage*)((nint)a + 4), e);
+		return Storage_GetEnvironmentId((Storage*)((nint)a + 4), e);
 	}
 
-	internal static void eum(SqlCeConnection connection, uint db_version)
+	internal static void InsertDatabaseVersionRow(SqlCeConnection connection, uint db_version)
 	{
 		// This adds one Version row holding the schema version. The parameter is typed as Int, so
 		// the unsigned version must fit in a signed 32-bit range.
@@ -330,27 +330,27 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe ProjectInfo* evf(boost.nl* a)
+	internal static unsafe ProjectInfo* ProjectOptionalGet(boost.OptionalProjectInfo* a)
 	{
-		return fib((boost.optional_detail.np*)a);
+		return ProjectBaseGet((boost.optional_detail.np*)a);
 	}
 
-	internal static unsafe DocumentInfo* evh(boost.nm* a)
+	internal static unsafe DocumentInfo* DocumentOptionalGet(boost.OptionalDocumentInfo* a)
 	{
-		return fik((boost.optional_detail.nq*)a);
+		return DocumentBaseGet((boost.optional_detail.nq*)a);
 	}
 
-	internal static unsafe SolutionInfo* evj(boost.nj* a)
+	internal static unsafe SolutionInfo* SolutionOptionalGet(boost.OptionalSolutionInfo* a)
 	{
-		return ehc((boost.optional_detail.nr*)a);
+		return SolutionBaseGet((boost.optional_detail.nr*)a);
 	}
 
-	internal static unsafe WindowInfo* evl(boost.ni* a)
+	internal static unsafe WindowInfo* WindowOptionalGet(boost.ni* a)
 	{
-		return fip((boost.optional_detail.ns*)a);
+		return WindowBaseGet((boost.optional_detail.OptionalWindowInfoBase*)a);
 	}
 
-	internal static unsafe msclr.tz* evn(msclr.tz* a, SqlCeConnection _ptr)
+	internal static unsafe msclr.tz* ConnectionAutoHandle_Construct(msclr.tz* a, SqlCeConnection _ptr)
 	{
 		// The connection is pinned in a GCHandle, and the handle is stored as an IntPtr so native
 		// memory can refer to the managed object. Every handle allocated this way needs its own
@@ -360,26 +360,26 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe SqlCeConnection evo(msclr.tz* a)
+	internal static unsafe SqlCeConnection ConnectionAutoHandle_Get(msclr.tz* a)
 	{
-		return ego((uf*)a);
+		return ConnectionHandle_Get((LockedObjectsBuffer*)a);
 	}
 
-	internal static unsafe SqlCeConnection evp(msclr.tz* a)
+	internal static unsafe SqlCeConnection ConnectionAutoHandle_Access(msclr.tz* a)
 	{
-		return ego((uf*)a);
+		return ConnectionHandle_Get((LockedObjectsBuffer*)a);
 	}
 
-	internal static unsafe msclr.ua* evq(msclr.ua* a, SqlCeCommand _ptr)
+	internal static unsafe msclr.ua* CommandAutoHandle_Construct(msclr.ua* a, SqlCeCommand _ptr)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(_ptr));
 		*(IntPtr*)a = handle;
 		return a;
 	}
 
-	internal static unsafe SqlCeCommand evr(msclr.ua* a)
+	internal static unsafe SqlCeCommand CommandAutoHandle_Get(msclr.ua* a)
 	{
-		return egr((ug*)a);
+		return CommandHandle_Get((ug*)a);
 	}
 
 	internal static unsafe std.jl* evu(boost.foreach_detail_.yf* a)
@@ -389,75 +389,75 @@ internal partial class Module1
 
 	internal static unsafe DocumentInfo* fij(boost.optional_detail.nq* a)
 	{
-		return fik(a);
+		return DocumentBaseGet(a);
 	}
 
-	internal static unsafe WindowInfo* fim(boost.optional_detail.ns* a)
+	internal static unsafe WindowInfo* fim(boost.optional_detail.OptionalWindowInfoBase* a)
 	{
-		return fip(a);
+		return WindowBaseGet(a);
 	}
 
-	internal static unsafe uf* ewf(uf* a, SqlCeConnection t)
-	{
-		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
-		*(IntPtr*)a = handle;
-		return a;
-	}
-
-	internal static unsafe ug* ewg(ug* a, SqlCeCommand t)
+	internal static unsafe LockedObjectsBuffer* ConnectionHandle_Construct(LockedObjectsBuffer* a, SqlCeConnection t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(IntPtr*)a = handle;
 		return a;
 	}
 
-	internal static unsafe uint ewj(std.xz* a)
+	internal static unsafe ug* CommandHandle_Construct(ug* a, SqlCeCommand t)
+	{
+		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
+		*(IntPtr*)a = handle;
+		return a;
+	}
+
+	internal static unsafe uint ActivityIdsVector_Capacity(std.RecorderActivityIdsVector* a)
 	{
 		// A null first pointer means an empty vector, so the size is 0 without reading the other
 		// pointers. Each UserActivityIDs entry takes 40 bytes.
 		return *(UserActivityIDs**)((nint)a + 12) != (UserActivityIDs*)0 ? (uint)((*(int*)((nint)a + 20) - *(int*)((nint)a + 12)) / 40) : 0;
 	}
 
-	internal static unsafe std.xu* ewk(std.xz* a, std.xu* b)
+	internal static unsafe std.xu* ActivityIdsVector_Begin(std.RecorderActivityIdsVector* a, std.xu* b)
 	{
 		UserActivityIDs* _Ptr = *(UserActivityIDs**)((nint)a + 12);
-		bzl((std._Iterator_base_aux*)b);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
 
 		// The begin iterator takes the first pointer. The range check matches the one on the end
 		// iterator, so both stay within first and last.
 		if (_Ptr < *(UserActivityIDs**)((nint)a + 12) || *(UserActivityIDs**)((nint)a + 16) < _Ptr)
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
 		*(UserActivityIDs**)((nint)b + 4) = _Ptr;
 		return b;
 	}
 
-	internal static unsafe std.yn* ewl(std.xz* a, std.yn* b)
+	internal static unsafe std.yn* ActivityIdsVector_End(std.RecorderActivityIdsVector* a, std.yn* b)
 	{
 		// The end iterator points at last, one past the final entry, and must not be dereferenced.
 		UserActivityIDs* _Ptr = *(UserActivityIDs**)((nint)a + 16);
-		bzl((std._Iterator_base_aux*)b);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
 
 		if (_Ptr < *(UserActivityIDs**)((nint)a + 12) || *(UserActivityIDs**)((nint)a + 16) < _Ptr)
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
 		*(UserActivityIDs**)((nint)b + 4) = _Ptr;
 		return b;
 	}
 
-	internal static unsafe std.xu* ewl(std.xz* a, std.xu* b)
+	internal static unsafe std.xu* ActivityIdsVector_End(std.RecorderActivityIdsVector* a, std.xu* b)
 	{
 		UserActivityIDs* _Ptr = *(UserActivityIDs**)((nint)a + 16);
-		bzl((std._Iterator_base_aux*)b);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
 
 		if (_Ptr < *(UserActivityIDs**)((nint)a + 12) || *(UserActivityIDs**)((nint)a + 16) < _Ptr)
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
 		*(UserActivityIDs**)((nint)b + 4) = _Ptr;
 		return b;
 	}
 
-	internal static unsafe uint ewm(std.xz* a)
+	internal static unsafe uint ActivityIdsVector_Size(std.RecorderActivityIdsVector* a)
 	{
 		// Unlike the size read above, this does not check for null. Both pointers are zero after a
 		// reset, which gives 0.
@@ -465,7 +465,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe System.Boolean ewo(std.xz* a, uint _Capacity)
+	internal static unsafe System.Boolean ActivityIdsVector_AllocateStorage(std.RecorderActivityIdsVector* a, uint _Capacity)
 	{
 		*(UserActivityIDs**)((nint)a + 12) = (UserActivityIDs*)0;
 		*(UserActivityIDs**)((nint)a + 16) = (UserActivityIDs*)0;
@@ -477,23 +477,23 @@ internal partial class Module1
 		// 107374182 is the largest count of 40-byte entries that fits in 32 bits: 4294967295 / 40,
 		// rounded down.
 		if (!(_Capacity <= 107374182))
-			exc();
+			ThrowActivityIdsVectorTooLong();
 
-		UserActivityIDs* ptr = exf((std.yi*)((nint)a + 8), _Capacity);
+		UserActivityIDs* ptr = ActivityIdsAllocator_Allocate((std.RecorderActivityIdsAllocator*)((nint)a + 8), _Capacity);
 		*(UserActivityIDs**)((nint)a + 12) = ptr;
 		*(UserActivityIDs**)((nint)a + 16) = ptr;
 		*(UserActivityIDs**)((nint)a + 20) = (UserActivityIDs*)((nint)(_Capacity * 40) + (nint)(*(int*)((nint)a + 12)));
 		return true;
 	}
 
-	internal static unsafe void ewp(std.xz* a)
+	internal static unsafe void ActivityIdsVector_Tidy(std.RecorderActivityIdsVector* a)
 	{
 		if (*(UserActivityIDs**)((nint)a + 12) != (UserActivityIDs*)0)
 		{
 			std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 			// The entries in use are destroyed first, then the whole block is freed. Last, all
 			// three pointers are zeroed so a later release sees an empty vector.
-			eyv(*(UserActivityIDs**)((nint)a + 12), *(UserActivityIDs**)((nint)a + 16), (std.yi*)((nint)a + 8), tag);
+			DestroyActivityIdsRange(*(UserActivityIDs**)((nint)a + 12), *(UserActivityIDs**)((nint)a + 16), (std.RecorderActivityIdsAllocator*)((nint)a + 8), tag);
 			delete((void*)*(UserActivityIDs**)((nint)a + 12));
 		}
 
@@ -502,87 +502,87 @@ internal partial class Module1
 		*(int*)((nint)a + 20) = 0;
 	}
 
-	internal static unsafe std.yi* ewt(std.yi* a)
+	internal static unsafe std.RecorderActivityIdsAllocator* ActivityIdsAllocator_Initialize(std.RecorderActivityIdsAllocator* a)
 	{
 		return a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.yi* ewt(std.yi* a, std.yi* b)
+	internal static unsafe std.RecorderActivityIdsAllocator* ActivityIdsAllocator_Initialize(std.RecorderActivityIdsAllocator* a, std.RecorderActivityIdsAllocator* b)
 	{
 		return a;
 	}
 
-	internal static unsafe DocumentInfo* fin(boost.optional_detail.nq* a, DocumentInfo* p, boost.mpl.bc __unnamed001)
+	internal static unsafe DocumentInfo* DocumentCastPtrConst(boost.optional_detail.nq* a, DocumentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
 	{
 		return p;
 	}
 
-	internal static unsafe WindowInfo* fiq(boost.optional_detail.ns* a, WindowInfo* p, boost.mpl.bc __unnamed001)
+	internal static unsafe WindowInfo* WindowCastRef(boost.optional_detail.OptionalWindowInfoBase* a, WindowInfo* p, boost.mpl.FalseTagAlt __unnamed001)
 	{
 		return p;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe System.Boolean ewu(std.ye* a)
+	internal static unsafe System.Boolean StringDeque_IsEmpty(std.WideStringDeque* a)
 	{
 		// The container counts as empty when the size field at offset 28 is zero.
 		return *(int*)((nint)a + 28) == 0;
 	}
 
-	internal static unsafe void ewx(std.yp* a, std.cj** _Ptr, uint __unnamed001)
+	internal static unsafe void StringDequeMapAllocator_Deallocate(std.yp* a, std.RecorderWideString** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe void ewy(std.yp* a, std.cj** _Ptr)
+	internal static unsafe void StringDequeMapAllocator_Destroy(std.yp* a, std.RecorderWideString** _Ptr)
 	{
 	}
 
-	internal static unsafe std.yn* ewk(std.xz* a, std.yn* b)
+	internal static unsafe std.yn* ActivityIdsVector_Begin(std.RecorderActivityIdsVector* a, std.yn* b)
 	{
 		UserActivityIDs* _Ptr = *(UserActivityIDs**)((nint)a + 12);
-		bzl((std._Iterator_base_aux*)b);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
 
 		if (_Ptr < *(UserActivityIDs**)((nint)a + 12) || *(UserActivityIDs**)((nint)a + 16) < _Ptr)
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
 		*(UserActivityIDs**)((nint)b + 4) = _Ptr;
 		return b;
 	}
 
-	internal static unsafe uint ewz(std.xz* a)
+	internal static unsafe uint ActivityIdsVector_MaxSize(std.RecorderActivityIdsVector* a)
 	{
 		return (uint)((uint)107374182);
 	}
 
-	internal static unsafe void exa(std.xz* a, UserActivityIDs* _First, UserActivityIDs* _Last)
+	internal static unsafe void ActivityIdsVector_DestroyRange(std.RecorderActivityIdsVector* a, UserActivityIDs* _First, UserActivityIDs* _Last)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		eyv(_First, _Last, (std.yi*)((nint)a + 8), tag);
+		DestroyActivityIdsRange(_First, _Last, (std.RecorderActivityIdsAllocator*)((nint)a + 8), tag);
 	}
 
-	internal static unsafe void exe(std.yi* a, UserActivityIDs* _Ptr, uint __unnamed001)
+	internal static unsafe void ActivityIdsAllocator_Deallocate(std.RecorderActivityIdsAllocator* a, UserActivityIDs* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.xu* exg(std.xu* a, UserActivityIDs* _Ptr, std._Container_base_aux* _Pvector)
+	internal static unsafe std.xu* ActivityIdsIterator_Construct(std.xu* a, UserActivityIDs* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		bzl((std._Iterator_base_aux*)a);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)a);
 
 		if (_Pvector == (std._Container_base_aux*)0
 		|| (UserActivityIDs*)(*(int*)((nint)_Pvector + 12)) > _Ptr
 		|| _Ptr > (UserActivityIDs*)(*(int*)((nint)_Pvector + 16)))
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)a, _Pvector);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)a, _Pvector);
 		*(UserActivityIDs**)((nint)a + 4) = _Ptr;
 		return a;
 	}
 
-	internal static unsafe int exh(std.xu* a, std.xu* _Right)
+	internal static unsafe int ActivityIdsIterator_Difference(std.xu* a, std.xu* _Right)
 	{
-		if (!bzp((std._Iterator_base_aux*)a) || !bzo((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a) || !IteratorBaseAux_SameContainer((std._Iterator_base_aux*)a, (std._Iterator_base_aux*)_Right))
 			_invalid_parameter_noinfo();
 
 		// Both iterators must be valid and belong to the same container. The byte difference is
@@ -590,33 +590,33 @@ internal partial class Module1
 		return (*(int*)((nint)a + 4) - *(int*)((nint)_Right + 4)) / 40;
 	}
 
-	internal static unsafe std.yn* exi(std.yn* a, UserActivityIDs* _Ptr, std._Container_base_aux* _Pvector)
+	internal static unsafe std.yn* ActivityIdsIterator_Construct(std.yn* a, UserActivityIDs* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		bzl((std._Iterator_base_aux*)a);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)a);
 
 		if (_Pvector == (std._Container_base_aux*)0
 		|| (UserActivityIDs*)(*(int*)((nint)_Pvector + 12)) > _Ptr
 		|| _Ptr > (UserActivityIDs*)(*(int*)((nint)_Pvector + 16)))
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)a, _Pvector);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)a, _Pvector);
 		*(UserActivityIDs**)((nint)a + 4) = _Ptr;
 		return a;
 	}
 
-	internal static unsafe std.yq* exl(std.yq* a)
+	internal static unsafe std.yq* CheckedIteratorBase_Construct(std.yq* a)
 	{
-		bzl((std._Iterator_base_aux*)a);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)a);
 		return a;
 	}
 
-	internal static unsafe std.yr* exn(std.yr* a)
+	internal static unsafe std.yr* CheckedIteratorBase_Construct(std.yr* a)
 	{
-		bzl((std._Iterator_base_aux*)a);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)a);
 		return a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe pc* dla(pc* a, pc* r)
+	internal static unsafe LastFireTimeRoot* CopyLastFireTime(LastFireTimeRoot* a, LastFireTimeRoot* r)
 	{
 		// A new GCHandle is allocated for the same managed object. The two handles then refer to
 		// it independently, and each must be freed on its own.
@@ -627,26 +627,26 @@ internal partial class Module1
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.tx* efn(boost.tx* a, boost.tx* rhs)
+	internal static unsafe boost.tx* OptionalUIntConstruct(boost.tx* a, boost.tx* rhs)
 	{
 		*(System.Boolean*)a = false;
 
 		// The target is marked empty first. The value at offset 4 is copied only when the source
 		// holds one, so an empty source gives an empty result.
-		if (ehg((boost.optional_detail.ue*)rhs) != false)
-			ehh((boost.optional_detail.ue*)a, (uint*)((nint)rhs + 4));
+		if (OptionalUIntBaseIsInitialized((boost.optional_detail.OptionalUIntBase*)rhs) != false)
+			OptionalUIntBaseConstructValue((boost.optional_detail.OptionalUIntBase*)a, (uint*)((nint)rhs + 4));
 
 		return a;
 	}
 
-	internal static unsafe uint exp(std.yi* a)
+	internal static unsafe uint ActivityIdsAllocator_MaxSize(std.RecorderActivityIdsAllocator* a)
 	{
 		return 107374182;
 	}
 
-	internal static unsafe std.yn* exq(std.yn* a, int _Off)
+	internal static unsafe std.yn* ActivityIdsIterator_Advance(std.yn* a, int _Off)
 	{
-		if (!bzp((std._Iterator_base_aux*)a))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
 			_invalid_parameter_noinfo();
 
 		// The offset is scaled to bytes in unsigned arithmetic. A negative offset wraps around, so
@@ -655,101 +655,101 @@ internal partial class Module1
 
 		// The move is rejected when the new position would fall outside first and last, with last
 		// allowed as the one-past-end position.
-		if ((uint)(*(int*)((nint)a + 4)) + offset > (uint)*(int*)((nint)bzn((std._Iterator_base_aux*)a) + 16)
-		|| (uint)*(int*)((nint)a + 4) + offset < (uint)*(int*)((nint)bzn((std._Iterator_base_aux*)a) + 12))
+		if ((uint)(*(int*)((nint)a + 4)) + offset > (uint)*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 16)
+		|| (uint)*(int*)((nint)a + 4) + offset < (uint)*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 12))
 			_invalid_parameter_noinfo();
 		*(int*)((nint)a + 4) = *(int*)((nint)a + 4) + (int)offset;
 		return a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.optional_detail.ue* egh(boost.optional_detail.ue* a, boost.optional_detail.ue* rhs)
+	internal static unsafe boost.optional_detail.OptionalUIntBase* OptionalUIntBaseConstruct(boost.optional_detail.OptionalUIntBase* a, boost.optional_detail.OptionalUIntBase* rhs)
 	{
 		*(System.Boolean*)a = false;
 
-		if (ehg(rhs) != false)
-			ehh(a, (uint*)((nint)rhs + 4));
+		if (OptionalUIntBaseIsInitialized(rhs) != false)
+			OptionalUIntBaseConstructValue(a, (uint*)((nint)rhs + 4));
 
 		return a;
 	}
 
-	internal static unsafe uint exr(std.ye* a)
+	internal static unsafe uint StringDeque_MaxSize(std.WideStringDeque* a)
 	{
 		// This is the largest count of 28-byte elements that fits in 32 bits: 4294967295 / 28,
 		// rounded down.
 		return 153391689;
 	}
 
-	internal static unsafe std.xu* exu(std.xu* a, int _Off)
+	internal static unsafe std.xu* ActivityIdsIterator_Advance(std.xu* a, int _Off)
 	{
-		if (!bzp((std._Iterator_base_aux*)a))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
 			_invalid_parameter_noinfo();
 
 		uint offset = (uint)_Off * 40;
 
-		if ((uint)(*(int*)((nint)a + 4)) + offset > (uint)*(int*)((nint)bzn((std._Iterator_base_aux*)a) + 16)
-		|| (uint)*(int*)((nint)a + 4) + offset < (uint)*(int*)((nint)bzn((std._Iterator_base_aux*)a) + 12))
+		if ((uint)(*(int*)((nint)a + 4)) + offset > (uint)*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 16)
+		|| (uint)*(int*)((nint)a + 4) + offset < (uint)*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 12))
 			_invalid_parameter_noinfo();
 		*(int*)((nint)a + 4) = *(int*)((nint)a + 4) + (int)offset;
 		return a;
 	}
 
-	internal static unsafe uint* fjg(boost.optional_detail.ue* a)
+	internal static unsafe uint* OptionalUIntGetObject(boost.optional_detail.OptionalUIntBase* a)
 	{
 		return (uint*)((nint)a + 4);
 	}
 
-	internal static unsafe System.UInt32* fjj(boost.optional_detail.ue* a)
+	internal static unsafe System.UInt32* OptionalUIntGetObjectAlt(boost.optional_detail.OptionalUIntBase* a)
 	{
 		return (System.UInt32*)((nint)a + 4);
 	}
 
-	internal static unsafe uint* fjk(boost.optional_detail.ue* a, uint* p, boost.mpl.bc __unnamed001)
+	internal static unsafe uint* OptionalUIntCast(boost.optional_detail.OptionalUIntBase* a, uint* p, boost.mpl.FalseTagAlt __unnamed001)
 	{
 		return p;
 	}
 
-	internal static unsafe void* fjn(boost.optional_detail.ui* a)
+	internal static unsafe void* AlignedStorage_Address(boost.optional_detail.OptionalVoidResultBase* a)
 	{
 		return (void*)a;
 	}
 
-	internal static unsafe boost.ys* exx(std.jl* a)
+	internal static unsafe boost.ys* Foreach_IsArray(std.jl* a)
 	{
 		return (boost.ys*)0;
 	}
 
-	internal static unsafe boost.mpl.yt* exy(boost.ys* a)
+	internal static unsafe boost.mpl.yt* Foreach_Not(boost.ys* a)
 	{
 		return (boost.mpl.yt*)0;
 	}
 
-	internal static unsafe boost.mpl.bc* eya(std.jl* a, int b)
+	internal static unsafe boost.mpl.FalseTagAlt* Foreach_IsRvalue(std.jl* a, int b)
 	{
-		return (boost.mpl.bc*)0;
+		return (boost.mpl.FalseTagAlt*)0;
 	}
 
-	internal static unsafe boost.mpl.yu* eyb(boost.mpl.yt* a, boost.mpl.bc* b)
+	internal static unsafe boost.mpl.yu* Foreach_And(boost.mpl.yt* a, boost.mpl.FalseTagAlt* b)
 	{
 		return (boost.mpl.yu*)0;
 	}
 
-	internal static unsafe boost.@foreach.yv* eyd(std.jl** a, boost_foreach_argument_dependent_lookup_hack b)
+	internal static unsafe boost.@foreach.yv* Foreach_IsNoncopyable(std.jl** a, boost_foreach_argument_dependent_lookup_hack b)
 	{
 		return (boost.@foreach.yv*)0;
 	}
 
-	internal static unsafe boost.mpl.yw* eye(boost.@foreach.yv* a)
+	internal static unsafe boost.mpl.yw* Foreach_Not(boost.@foreach.yv* a)
 	{
 		return (boost.mpl.yw*)0;
 	}
 
-	internal static unsafe boost.@foreach.yx* eyf(std.jl** a, boost_foreach_argument_dependent_lookup_hack b)
+	internal static unsafe boost.@foreach.yx* Foreach_IsLightweightProxy(std.jl** a, boost_foreach_argument_dependent_lookup_hack b)
 	{
 		return (boost.@foreach.yx*)0;
 	}
 
-	internal static unsafe boost.mpl.yy* eyg(boost.mpl.yw* a, boost.@foreach.yx* b)
+	internal static unsafe boost.mpl.yy* Foreach_And(boost.mpl.yw* a, boost.@foreach.yx* b)
 	{
 		return (boost.mpl.yy*)0;
 	}
@@ -759,26 +759,26 @@ internal partial class Module1
 		return (boost.mpl.yz*)0;
 	}
 
-	internal static unsafe boost.foreach_detail_.za* eyi(boost.foreach_detail_.za* a, std.jl* t, boost.mpl.bc* __unnamed001)
+	internal static unsafe boost.foreach_detail_.za* Foreach_Contain(boost.foreach_detail_.za* a, std.jl* t, boost.mpl.FalseTagAlt* __unnamed001)
 	{
 		*(std.jl**)a = t;
 		return a;
 	}
 
-	internal static unsafe boost.zb* eyj(std.jl* a)
+	internal static unsafe boost.zb* Foreach_IsConst(std.jl* a)
 	{
 		return (boost.zb*)0;
 	}
 
-	internal static unsafe boost.foreach_detail_.zc* eyk(std.jl* a, boost.mpl.bc* b)
+	internal static unsafe boost.foreach_detail_.zc* Foreach_EncodeType(std.jl* a, boost.mpl.FalseTagAlt* b)
 	{
 		return (boost.foreach_detail_.zc*)0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe System.Boolean eyn(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.auto_any_base* end, boost.foreach_detail_.zc* __unnamed002)
+	internal static unsafe System.Boolean ForeachAtEnd(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.auto_any_base* end, boost.foreach_detail_.zc* __unnamed002)
 	{
-		if (!bzp((std._Iterator_base_aux*)cur) || !bzo((std._Iterator_base_aux*)cur, (std._Iterator_base_aux*)end))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)cur) || !IteratorBaseAux_SameContainer((std._Iterator_base_aux*)cur, (std._Iterator_base_aux*)end))
 			_invalid_parameter_noinfo();
 		// Both cursors must be valid and belong to the same container before their positions are
 		// compared.
@@ -786,53 +786,53 @@ internal partial class Module1
 		return flag;
 	}
 
-	internal static unsafe void eyo(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.zc* __unnamed001)
+	internal static unsafe void ForeachAdvance(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.zc* __unnamed001)
 	{
-		if (!bzp((std._Iterator_base_aux*)cur))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)cur))
 			_invalid_parameter_noinfo();
 		// Advancing is refused once the cursor has reached last, and each step moves 28 bytes.
-		if ((uint)(*(int*)((nint)cur + 4)) >= (uint)(*(int*)((nint)bzn((std._Iterator_base_aux*)cur) + 16)))
+		if ((uint)(*(int*)((nint)cur + 4)) >= (uint)(*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)cur) + 16)))
 			_invalid_parameter_noinfo();
 		*(int*)((nint)cur + 4) = *(int*)((nint)cur + 4) + 28;
 	}
 
-	internal static unsafe std.cj* eyp(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.zc* __unnamed001)
+	internal static unsafe std.RecorderWideString* ForeachCurrent(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.zc* __unnamed001)
 	{
-		if (!bzp((std._Iterator_base_aux*)cur))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)cur))
 			_invalid_parameter_noinfo();
 
 		// Dereferencing at or past last is rejected, because last holds no element.
-		if ((uint)(*(int*)((nint)cur + 4)) >= (uint)(*(int*)((nint)bzn((std._Iterator_base_aux*)cur) + 16)))
+		if ((uint)(*(int*)((nint)cur + 4)) >= (uint)(*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)cur) + 16)))
 			_invalid_parameter_noinfo();
 
-		return *(std.cj**)((nint)cur + 4);
+		return *(std.RecorderWideString**)((nint)cur + 4);
 	}
 
-	internal static unsafe void eyu(std.cj** _Ptr)
+	internal static unsafe void DestroyMapPointer(std.RecorderWideString** _Ptr)
 	{
 	}
 
-	internal static unsafe void eyv(UserActivityIDs* _First, UserActivityIDs* _Last, std.yi* _Al)
+	internal static unsafe void DestroyActivityIdsRange(UserActivityIDs* _First, UserActivityIDs* _Last, std.RecorderActivityIdsAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		eyv(_First, _Last, _Al, tag);
+		DestroyActivityIdsRange(_First, _Last, _Al, tag);
 	}
 
-	internal static unsafe void eyx(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Val)
+	internal static unsafe void FillActivityIds(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Val)
 	{
 		if (_First != _Last)
 		{
 			UserActivityIDs* ptr = _First;
 			do
 			{
-				far(ptr, _Val);
+				UserActivityIDs_Assign(ptr, _Val);
 				ptr = (UserActivityIDs*)((nint)ptr + 40);
 			}
 			while (ptr != _Last);
 		}
 	}
 
-	internal static unsafe UserActivityIDs* eyy(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Dest)
+	internal static unsafe UserActivityIDs* CopyActivityIdsBackward(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Dest)
 	{
 		// The destination start is found by stepping back from the destination end by the source
 		// length, rounded to whole 40-byte entries.
@@ -847,7 +847,7 @@ internal partial class Module1
 			do
 			{
 				current = (UserActivityIDs*)((nint)current - 40);
-				far((UserActivityIDs*)(distance + (nint)current), current);
+				UserActivityIDs_Assign((UserActivityIDs*)(distance + (nint)current), current);
 			}
 			while (current != _First);
 		}
@@ -855,18 +855,18 @@ internal partial class Module1
 		return destFirst;
 	}
 
-	internal static unsafe std.eo* eyz(std.eo* a, std.yi* b)
+	internal static unsafe std.eo* eyz(std.eo* a, std.RecorderActivityIdsAllocator* b)
 	{
 		return a;
 	}
 
-	internal static unsafe std.cj** ezb(std.cj** _First, std.cj** _Last, std.cj** _Dest, std.yp* _Al)
+	internal static unsafe std.RecorderWideString** CopyMapPointers(std.RecorderWideString** _First, std.RecorderWideString** _Last, std.RecorderWideString** _Dest, std.yp* _Al)
 	{
 		// The element count is the byte span divided by 4. A zero count skips memmove_s and
 		// returns the destination unchanged.
 		uint count = (uint)((int)((nint)_Last - (nint)_First) >> 2);
 		int byteCount = (int)count * 4;
-		std.cj** destEnd = (std.cj**)((nint)_Dest + byteCount);
+		std.RecorderWideString** destEnd = (std.RecorderWideString**)((nint)_Dest + byteCount);
 
 		if (count > 0)
 			memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
@@ -874,117 +874,117 @@ internal partial class Module1
 		return destEnd;
 	}
 
-	internal static unsafe void ezc(std.cj** _First, uint _Count, std.cj** _Val, std.yp* _Al)
+	internal static unsafe void FillMapPointers(std.RecorderWideString** _First, uint _Count, std.RecorderWideString** _Val, std.yp* _Al)
 	{
 		uint remaining = _Count;
 		// The same pointer value is written into each of the count slots. A count of zero writes
 		// nothing.
 		if (0 < _Count)
 		{
-			std.cj** current = _First;
+			std.RecorderWideString** current = _First;
 			do
 			{
 				*(int*)current = (int)(nint)(*_Val);
 				--remaining;
-				current = (std.cj**)((nint)current + 4);
+				current = (std.RecorderWideString**)((nint)current + 4);
 			}
 			while (remaining > 0);
 		}
 	}
 
-	internal static unsafe void ezd(std.cj** _First, std.cj** _Last, std.yp* _Al)
+	internal static unsafe void DestroyMapPointers(std.RecorderWideString** _First, std.RecorderWideString** _Last, std.yp* _Al)
 	{
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.assign_detail.xy* ezf(boost.assign_detail.xy* a, boost.assign_detail.xy* b)
+	internal static unsafe boost.assign_detail.xy* StringGenericList_CopyConstruct(boost.assign_detail.xy* a, boost.assign_detail.xy* b)
 	{
-		ezh((std.ye*)a, (std.ye*)b);
+		StringDeque_CopyConstruct((std.WideStringDeque*)a, (std.WideStringDeque*)b);
 		return a;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.algorithm.detail.is_classifiedF* ezg(boost.algorithm.detail.is_classifiedF* a, boost.algorithm.detail.is_classifiedF* b)
+	internal static unsafe boost.algorithm.detail.is_classifiedF* IsClassified_CopyConstruct(boost.algorithm.detail.is_classifiedF* a, boost.algorithm.detail.is_classifiedF* b)
 	{
 		*(short*)a = *(short*)b;
 		// The two-byte classification mask is copied, and then the locale at offset 4 is copied
-		// through fei.
-		fei((std.locale*)((nint)a + 4), (std.locale*)((nint)b + 4));
+		// through Locale_Assign.
+		Locale_Assign((std.locale*)((nint)a + 4), (std.locale*)((nint)b + 4));
 		return a;
 	}
 
-	internal static unsafe boost.foreach_detail_.za* ezi(boost.foreach_detail_.za* a, std.jl** t)
+	internal static unsafe boost.foreach_detail_.za* ForeachAutoAny_Construct(boost.foreach_detail_.za* a, std.jl** t)
 	{
 		*(boost.foreach_detail_.za**)a = *(boost.foreach_detail_.za**)t;
 		return a;
 	}
 
-	internal static unsafe std.cj* ezk(std.jm* a)
+	internal static unsafe std.RecorderWideString* StringVectorIterator_Dereference(std.WideStringVectorIterator* a)
 	{
-		if (!bzp((std._Iterator_base_aux*)a))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
 			_invalid_parameter_noinfo();
 
-		if ((uint)(*(int*)((nint)a + 4)) >= (uint)(*(int*)((nint)bzn((std._Iterator_base_aux*)a) + 16)))
+		if ((uint)(*(int*)((nint)a + 4)) >= (uint)(*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 16)))
 			_invalid_parameter_noinfo();
-		std.cj* ptr = *(std.cj**)((nint)a + 4);
+		std.RecorderWideString* ptr = *(std.RecorderWideString**)((nint)a + 4);
 		return ptr;
 	}
 
-	internal static unsafe std.jm* ezl(std.jm* a)
+	internal static unsafe std.WideStringVectorIterator* StringVectorIterator_Increment(std.WideStringVectorIterator* a)
 	{
-		if (!bzp((std._Iterator_base_aux*)a))
+		if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
 			_invalid_parameter_noinfo();
 
-		if ((uint)(*(int*)((nint)a + 4)) >= (uint)(*(int*)((nint)bzn((std._Iterator_base_aux*)a) + 16)))
+		if ((uint)(*(int*)((nint)a + 4)) >= (uint)(*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 16)))
 			_invalid_parameter_noinfo();
 
-		*(int*)((nint)a + 4) = (int)((nint)(*(std.cj**)((nint)a + 4)) + 28);
+		*(int*)((nint)a + 4) = (int)((nint)(*(std.RecorderWideString**)((nint)a + 4)) + 28);
 		return a;
 	}
 
-	internal static unsafe std.xw* ezm(std.ye* a, std.xw* b)
+	internal static unsafe std.xw* StringDeque_Begin(std.WideStringDeque* a, std.xw* b)
 	{
 		uint position = (uint)(*(int*)((nint)a + 24));
-		bzl((std._Iterator_base_aux*)b);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
 
 		uint first = (uint)(*(int*)((nint)a + 24));
 		// For this container, positions are offsets rather than pointers. Valid positions run from
 		// the first offset at 24 to the first offset plus the size at 28.
 		if (first > position || position > (uint)(*(int*)((nint)a + 28) + (int)first))
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
 		*(int*)((nint)b + 4) = (int)position;
 		return b;
 	}
 
-	internal static unsafe std.xv* ezm(std.ye* a, std.xv* b)
+	internal static unsafe std.xv* StringDeque_Begin(std.WideStringDeque* a, std.xv* b)
 	{
 		uint position = (uint)(*(int*)((nint)a + 24));
-		bzl((std._Iterator_base_aux*)b);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
 		uint first = (uint)(*(int*)((nint)a + 24));
 		if (first > position || position > (uint)(*(int*)((nint)a + 28) + (int)first))
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
 		*(int*)((nint)b + 4) = (int)position;
 		return b;
 	}
 
-	internal static unsafe std.xv* ezn(std.ye* a, std.xv* b)
+	internal static unsafe std.xv* StringDeque_End(std.WideStringDeque* a, std.xv* b)
 	{
 		// The end position is the first offset plus the size, one past the final element.
 		uint position = (uint)(*(int*)((nint)a + 24) + *(int*)((nint)a + 28));
-		bzl((std._Iterator_base_aux*)b);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
 		uint first = (uint)(*(int*)((nint)a + 24));
 		if (first > position || position > (uint)((int)first + *(int*)((nint)a + 28)))
 			_invalid_parameter_noinfo();
-		bzm((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)b, (std._Container_base_aux*)a);
 		*(int*)((nint)b + 4) = (int)position;
 		return b;
 	}
 
-	internal static unsafe std.xw* ezq(std.xw* a, uint _Off, std._Container_base_aux* _Pdeque)
+	internal static unsafe std.xw* StringDequeIterator_Construct(std.xw* a, uint _Off, std._Container_base_aux* _Pdeque)
 	{
-		bzl((std._Iterator_base_aux*)a);
+		IteratorBaseAux_Construct((std._Iterator_base_aux*)a);
 		bool valid = false;
 		if (_Pdeque != (std._Container_base_aux*)0)
 		{
@@ -996,7 +996,7 @@ internal partial class Module1
 		if (!valid)
 			_invalid_parameter_noinfo();
 
-		bzm((std._Iterator_base_aux*)a, _Pdeque);
+		IteratorBaseAux_SetContainer((std._Iterator_base_aux*)a, _Pdeque);
 		*(int*)((nint)a + 4) = (int)_Off;
 		return a;
 	}

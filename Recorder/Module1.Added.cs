@@ -5,7 +5,7 @@ using System.Threading;
 
 // The recorder was built with VC9 SP1 (release, _SECURE_SCL): every container starts with its
 // _Myownedaux pointer, an _Aux_cont that points back at the container, and checked iterators keep
-// that aux pointer at offset 0. A wide string (std.cj) is 28 bytes: allocator at 0, the 8-char
+// that aux pointer at offset 0. A wide string (std.RecorderWideString) is 28 bytes: allocator at 0, the 8-char
 // buffer or heap pointer at 4, size at 20, capacity at 24.
 // Virtual calls go through the object's vftable at offset 0, a table of 32-bit function pointers
 // in declaration order; a virtual destructor's slot is the deleting destructor (this, flags).
@@ -13,7 +13,7 @@ internal partial class Module1
 {
     // ---- std::_Iterator_base_aux (VC9 SP1) ----
 
-    internal static unsafe std._Iterator_base_aux* bzl(std._Iterator_base_aux* a)
+    internal static unsafe std._Iterator_base_aux* IteratorBaseAux_Construct(std._Iterator_base_aux* a)
     {
         *(int*)a = 0;
         return a;
@@ -22,25 +22,25 @@ internal partial class Module1
     /// <summary>
     /// _Set_container: the iterator keeps the container's aux object, not the container itself.
     /// </summary>
-    internal static unsafe void bzm(std._Iterator_base_aux* a, std._Container_base_aux* _Pcont)
+    internal static unsafe void IteratorBaseAux_SetContainer(std._Iterator_base_aux* a, std._Container_base_aux* _Pcont)
     {
         *(int*)a = *(int*)_Pcont;
     }
 
-    internal static unsafe std._Container_base_aux* bzn(std._Iterator_base_aux* a)
+    internal static unsafe std._Container_base_aux* IteratorBaseAux_GetContainer(std._Iterator_base_aux* a)
     {
         int aux = *(int*)a;
         return aux != 0 ? *(std._Container_base_aux**)aux : (std._Container_base_aux*)0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzo(std._Iterator_base_aux* a, std._Iterator_base_aux* _Other)
+    internal static unsafe bool IteratorBaseAux_SameContainer(std._Iterator_base_aux* a, std._Iterator_base_aux* _Other)
     {
         return *(int*)a == *(int*)_Other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzp(std._Iterator_base_aux* a)
+    internal static unsafe bool IteratorBaseAux_HasContainer(std._Iterator_base_aux* a)
     {
         return *(int*)a != 0;
     }
@@ -49,22 +49,22 @@ internal partial class Module1
     /// ~_Container_base_aux_alloc_real: frees the aux object the constructor allocated. The same
     /// for every container below.
     /// </summary>
-    internal static unsafe void erh(std.vq* a)
+    internal static unsafe void ContainerBaseAuxAlloc_Destroy(std.vq* a)
     {
         delete(*(void**)a);
     }
 
-    internal static unsafe void dmz(std.oq* a)
+    internal static unsafe void ContainerBaseAuxAlloc_Destroy(std.oq* a)
     {
         delete(*(void**)a);
     }
 
-    internal static unsafe void doj(std.qj* a)
+    internal static unsafe void ContainerBaseAuxAlloc_Destroy(std.qj* a)
     {
         delete(*(void**)a);
     }
 
-    internal static unsafe void dom(std.qk* a)
+    internal static unsafe void ContainerBaseAuxAlloc_Destroy(std.qk* a)
     {
         delete(*(void**)a);
     }
@@ -75,7 +75,7 @@ internal partial class Module1
     /// ~_Fac_node: drops the node's reference to its facet and deletes the facet when that was the
     /// last one.
     /// </summary>
-    internal static unsafe void dgo(std._Fac_node* a)
+    internal static unsafe void FacNode_Destroy(std._Fac_node* a)
     {
         std.locale.facet* facet = FacetDecref(*(std.locale.facet**)((nint)a + 4));
         if (facet != null)
@@ -90,7 +90,7 @@ internal partial class Module1
     /// </summary>
     static unsafe std.locale.facet* FacetDecref(std.locale.facet* facet)
     {
-        ffs(0);
+        Lockit_Lock(0);
         try
         {
             uint refs = *(uint*)((nint)facet + 4);
@@ -102,15 +102,15 @@ internal partial class Module1
         }
         finally
         {
-            ffr(0);
+            Lockit_Unlock(0);
         }
     }
 
     /// <summary>
-    /// locale::operator= (ezg assigns through it): the old implementation loses its reference,
+    /// locale::operator= (IsClassified_CopyConstruct assigns through it): the old implementation loses its reference,
     /// and the shared one gains one.
     /// </summary>
-    internal static unsafe std.locale* fei(std.locale* a, std.locale* _Right)
+    internal static unsafe std.locale* Locale_Assign(std.locale* a, std.locale* _Right)
     {
         if (*(int*)a != *(int*)_Right)
         {
@@ -124,7 +124,7 @@ internal partial class Module1
     /// <summary>
     /// ~exception (MSVC): vftable at 0, message at 4, and at 8 whether the message is owned.
     /// </summary>
-    internal static unsafe void ffv(std.exception* a)
+    internal static unsafe void Exception_Destroy(std.exception* a)
     {
         if (*(int*)((nint)a + 8) != 0)
         {
@@ -134,24 +134,24 @@ internal partial class Module1
         *(int*)((nint)a + 8) = 0;
     }
 
-    // ---- wide strings (std.cj) ----
+    // ---- wide strings (std.RecorderWideString) ----
 
-    static unsafe char* CjPtr(std.cj* s)
+    static unsafe char* RecorderWideStringPtr(std.RecorderWideString* s)
     {
         return 8 <= *(uint*)((nint)s + 24) ? *(char**)((nint)s + 4) : (char*)((nint)s + 4);
     }
 
-    static unsafe void CjEos(std.cj* s, uint newsize)
+    static unsafe void RecorderWideStringEos(std.RecorderWideString* s, uint newsize)
     {
         *(uint*)((nint)s + 20) = newsize;
-        CjPtr(s)[newsize] = '\0';
+        RecorderWideStringPtr(s)[newsize] = '\0';
     }
 
     /// <summary>
     /// _Tidy: with built set, frees a heap buffer, keeping its first newsize chars in the inline
     /// buffer.
     /// </summary>
-    static unsafe void CjTidy(std.cj* s, bool built, uint newsize)
+    static unsafe void RecorderWideStringTidy(std.RecorderWideString* s, bool built, uint newsize)
     {
         if (built && 8 <= *(uint*)((nint)s + 24))
         {
@@ -163,14 +163,14 @@ internal partial class Module1
             delete(ptr);
         }
         *(uint*)((nint)s + 24) = 7;
-        CjEos(s, newsize);
+        RecorderWideStringEos(s, newsize);
     }
 
     /// <summary>
     /// _Copy: reallocates for newsize chars, rounded up to the allocation mask or grown by half,
     /// keeping the first oldlen chars.
     /// </summary>
-    static unsafe void CjCopy(std.cj* s, uint newsize, uint oldlen)
+    static unsafe void RecorderWideStringCopy(std.RecorderWideString* s, uint newsize, uint oldlen)
     {
         const uint max_size = 0x7FFFFFFE;
         uint myres = *(uint*)((nint)s + 24);
@@ -186,18 +186,18 @@ internal partial class Module1
         char* ptr = (char*)AllocateCount(newres + 1, 2);
         if (0 < oldlen)
         {
-            memmove(ptr, CjPtr(s), oldlen * 2);
+            memmove(ptr, RecorderWideStringPtr(s), oldlen * 2);
         }
-        CjTidy(s, true, 0);
+        RecorderWideStringTidy(s, true, 0);
         *(char**)((nint)s + 4) = ptr;
         *(uint*)((nint)s + 24) = newres;
-        CjEos(s, oldlen);
+        RecorderWideStringEos(s, oldlen);
     }
 
     /// <summary>
     /// _Grow: makes room for newsize chars; true when there is something to copy.
     /// </summary>
-    static unsafe bool CjGrow(std.cj* s, uint newsize)
+    static unsafe bool RecorderWideStringGrow(std.RecorderWideString* s, uint newsize)
     {
         if (0x7FFFFFFE < newsize)
         {
@@ -205,45 +205,45 @@ internal partial class Module1
         }
         if (*(uint*)((nint)s + 24) < newsize)
         {
-            CjCopy(s, newsize, *(uint*)((nint)s + 20));
+            RecorderWideStringCopy(s, newsize, *(uint*)((nint)s + 20));
         }
         else if (newsize == 0)
         {
-            CjEos(s, 0);
+            RecorderWideStringEos(s, 0);
         }
         return 0 < newsize;
     }
 
-    static unsafe void CjAssign(std.cj* s, std.cj* _Right)
+    static unsafe void RecorderWideStringCopyFrom(std.RecorderWideString* s, std.RecorderWideString* _Right)
     {
         uint num = *(uint*)((nint)_Right + 20);
-        if (CjGrow(s, num))
+        if (RecorderWideStringGrow(s, num))
         {
-            memmove(CjPtr(s), CjPtr(_Right), num * 2);
-            CjEos(s, num);
+            memmove(RecorderWideStringPtr(s), RecorderWideStringPtr(_Right), num * 2);
+            RecorderWideStringEos(s, num);
         }
     }
 
-    static unsafe std.cj* CjConstruct(std.cj* s, std.cj* _Right)
+    static unsafe std.RecorderWideString* RecorderWideString_Construct(std.RecorderWideString* s, std.RecorderWideString* _Right)
     {
-        CjTidy(s, false, 0);
-        CjAssign(s, _Right);
+        RecorderWideStringTidy(s, false, 0);
+        RecorderWideStringCopyFrom(s, _Right);
         return s;
     }
 
-    static unsafe void CjDestroy(std.cj* s)
+    static unsafe void RecorderWideString_Destroy(std.RecorderWideString* s)
     {
-        CjTidy(s, true, 0);
+        RecorderWideStringTidy(s, true, 0);
     }
 
     /// <summary>
     /// basic_string::operator=; assigning a string to itself leaves it as it is.
     /// </summary>
-    internal static unsafe std.cj* feu(std.cj* a, std.cj* _Right)
+    internal static unsafe std.RecorderWideString* RecorderWideString_Assign(std.RecorderWideString* a, std.RecorderWideString* _Right)
     {
         if (a != _Right)
         {
-            CjAssign(a, _Right);
+            RecorderWideStringCopyFrom(a, _Right);
         }
         return a;
     }
@@ -255,108 +255,108 @@ internal partial class Module1
 
     static unsafe void ProjectInfoConstruct(ProjectInfo* a, ProjectInfo* _Right)
     {
-        CjConstruct((std.cj*)a, (std.cj*)_Right);
-        CjConstruct((std.cj*)((nint)a + 28), (std.cj*)((nint)_Right + 28));
+        RecorderWideString_Construct((std.RecorderWideString*)a, (std.RecorderWideString*)_Right);
+        RecorderWideString_Construct((std.RecorderWideString*)((nint)a + 28), (std.RecorderWideString*)((nint)_Right + 28));
     }
 
     static unsafe void DocumentInfoConstruct(DocumentInfo* a, DocumentInfo* _Right)
     {
-        CjConstruct((std.cj*)a, (std.cj*)_Right);
-        ProjectOptionalConstruct((boost.nl*)((nint)a + 28), (boost.nl*)((nint)_Right + 28));
+        RecorderWideString_Construct((std.RecorderWideString*)a, (std.RecorderWideString*)_Right);
+        ProjectOptionalConstruct((boost.OptionalProjectInfo*)((nint)a + 28), (boost.OptionalProjectInfo*)((nint)_Right + 28));
     }
 
-    internal static unsafe void dhb(ProjectInfo* a)
+    internal static unsafe void RecorderProjectInfo_Destroy(ProjectInfo* a)
     {
-        CjDestroy((std.cj*)((nint)a + 28));
-        CjDestroy((std.cj*)a);
+        RecorderWideString_Destroy((std.RecorderWideString*)((nint)a + 28));
+        RecorderWideString_Destroy((std.RecorderWideString*)a);
     }
 
-    internal static unsafe void dgz(DocumentInfo* a)
+    internal static unsafe void RecorderDocumentInfo_Destroy(DocumentInfo* a)
     {
-        ProjectOptionalDestroy((boost.nl*)((nint)a + 28));
-        CjDestroy((std.cj*)a);
+        ProjectOptionalDestroy((boost.OptionalProjectInfo*)((nint)a + 28));
+        RecorderWideString_Destroy((std.RecorderWideString*)a);
     }
 
-    internal static unsafe void dhf(SolutionInfo* a)
+    internal static unsafe void RecorderSolutionInfo_Destroy(SolutionInfo* a)
     {
-        CjDestroy((std.cj*)a);
+        RecorderWideString_Destroy((std.RecorderWideString*)a);
     }
 
-    internal static unsafe void dgx(WindowInfo* a)
+    internal static unsafe void RecorderWindowInfo_Destroy(WindowInfo* a)
     {
-        CjDestroy((std.cj*)a);
+        RecorderWideString_Destroy((std.RecorderWideString*)a);
     }
 
-    internal static unsafe void dhi(EnvironmentInfo* a)
+    internal static unsafe void EnvironmentInfo_Destroy(EnvironmentInfo* a)
     {
-        CjDestroy((std.cj*)a);
+        RecorderWideString_Destroy((std.RecorderWideString*)a);
     }
 
     /// <summary>
     /// optional_base::construct: copy-constructs the value in the storage at offset 4, then sets
     /// the flag.
     /// </summary>
-    internal static unsafe void diq(boost.optional_detail.np* a, ProjectInfo* val)
+    internal static unsafe void ProjectBaseConstructValue(boost.optional_detail.np* a, ProjectInfo* val)
     {
-        ProjectInfoConstruct((ProjectInfo*)ProjectStorageAddress((boost.optional_detail.nu*)((nint)a + 4)), val);
+        ProjectInfoConstruct((ProjectInfo*)ProjectStorageAddress((boost.optional_detail.ProjectInfoStorage*)((nint)a + 4)), val);
         *(bool*)a = true;
     }
 
-    internal static unsafe void diu(boost.optional_detail.nq* a, DocumentInfo* val)
+    internal static unsafe void DocumentBaseConstructValue(boost.optional_detail.nq* a, DocumentInfo* val)
     {
-        DocumentInfoConstruct((DocumentInfo*)DocumentStorageAddress((boost.optional_detail.nv*)((nint)a + 4)), val);
+        DocumentInfoConstruct((DocumentInfo*)DocumentStorageAddress((boost.optional_detail.DocumentInfoStorage*)((nint)a + 4)), val);
         *(bool*)a = true;
     }
 
-    internal static unsafe void dix(boost.optional_detail.nr* a, SolutionInfo* val)
+    internal static unsafe void SolutionBaseConstructValue(boost.optional_detail.nr* a, SolutionInfo* val)
     {
-        CjConstruct((std.cj*)SolutionStorageAddress((boost.optional_detail.nw*)((nint)a + 4)), (std.cj*)val);
+        RecorderWideString_Construct((std.RecorderWideString*)SolutionStorageAddress((boost.optional_detail.SolutionInfoStorage*)((nint)a + 4)), (std.RecorderWideString*)val);
         *(bool*)a = true;
     }
 
-    internal static unsafe void diz(boost.optional_detail.ns* a, WindowInfo* val)
+    internal static unsafe void WindowBaseConstructValue(boost.optional_detail.OptionalWindowInfoBase* a, WindowInfo* val)
     {
-        CjConstruct((std.cj*)WindowStorageAddress((boost.optional_detail.nx*)((nint)a + 4)), (std.cj*)val);
+        RecorderWideString_Construct((std.RecorderWideString*)WindowStorageAddress((boost.optional_detail.WindowInfoStorage*)((nint)a + 4)), (std.RecorderWideString*)val);
         *(bool*)a = true;
     }
 
-    internal static unsafe void djb(boost.optional_detail.nt* a, EnvironmentInfo* val)
+    internal static unsafe void EnvironmentBaseConstructValue(boost.optional_detail.OptionalEnvironmentInfoBase* a, EnvironmentInfo* val)
     {
-        CjConstruct((std.cj*)EnvironmentStorageAddress((boost.optional_detail.ny*)((nint)a + 4)), (std.cj*)val);
+        RecorderWideString_Construct((std.RecorderWideString*)EnvironmentStorageAddress((boost.optional_detail.EnvironmentInfoStorage*)((nint)a + 4)), (std.RecorderWideString*)val);
         *(bool*)a = true;
     }
 
-    internal static unsafe ProjectInfo* fib(boost.optional_detail.np* a)
+    internal static unsafe ProjectInfo* ProjectBaseGet(boost.optional_detail.np* a)
     {
         return ProjectGetImpl(a);
     }
 
-    internal static unsafe DocumentInfo* fik(boost.optional_detail.nq* a)
+    internal static unsafe DocumentInfo* DocumentBaseGet(boost.optional_detail.nq* a)
     {
         return DocumentGetImpl(a);
     }
 
-    internal static unsafe WindowInfo* fip(boost.optional_detail.ns* a)
+    internal static unsafe WindowInfo* WindowBaseGet(boost.optional_detail.OptionalWindowInfoBase* a)
     {
-        boost.mpl.bc tag = default(boost.mpl.bc);
-        return fiq(a, WindowGetObject(a), tag);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
+        return WindowCastRef(a, WindowGetObject(a), tag);
     }
 
     /// <summary>
     /// get_impl: for a value (not reference) type the cast is the storage address itself.
     /// </summary>
-    internal static unsafe SolutionInfo* ehc(boost.optional_detail.nr* a)
+    internal static unsafe SolutionInfo* SolutionBaseGet(boost.optional_detail.nr* a)
     {
         return SolutionGetObject(a);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ehg(boost.optional_detail.ue* a)
+    internal static unsafe bool OptionalUIntBaseIsInitialized(boost.optional_detail.OptionalUIntBase* a)
     {
         return *(byte*)a != 0;
     }
 
-    internal static unsafe void ehh(boost.optional_detail.ue* a, uint* val)
+    internal static unsafe void OptionalUIntBaseConstructValue(boost.optional_detail.OptionalUIntBase* a, uint* val)
     {
         *(uint*)((nint)a + 4) = *val;
         *(bool*)a = true;
@@ -366,11 +366,11 @@ internal partial class Module1
     /// optional_base&lt;unsigned&gt;::assign: both full copies the value, only the target full
     /// empties it, only the source full constructs it.
     /// </summary>
-    static unsafe void OptionalUIntAssign(boost.optional_detail.ue* a, boost.optional_detail.ue* rhs)
+    static unsafe void OptionalUIntAssign(boost.optional_detail.OptionalUIntBase* a, boost.optional_detail.OptionalUIntBase* rhs)
     {
-        if (ehg(a))
+        if (OptionalUIntBaseIsInitialized(a))
         {
-            if (ehg(rhs))
+            if (OptionalUIntBaseIsInitialized(rhs))
             {
                 *(uint*)((nint)a + 4) = *(uint*)((nint)rhs + 4);
             }
@@ -379,20 +379,20 @@ internal partial class Module1
                 *(bool*)a = false;
             }
         }
-        else if (ehg(rhs))
+        else if (OptionalUIntBaseIsInitialized(rhs))
         {
-            ehh(a, (uint*)((nint)rhs + 4));
+            OptionalUIntBaseConstructValue(a, (uint*)((nint)rhs + 4));
         }
     }
 
     /// <summary>
     /// UserActivityIDs::operator=: five optional ids of 8 bytes each, assigned member by member.
     /// </summary>
-    internal static unsafe UserActivityIDs* far(UserActivityIDs* a, UserActivityIDs* _Right)
+    internal static unsafe UserActivityIDs* UserActivityIDs_Assign(UserActivityIDs* a, UserActivityIDs* _Right)
     {
         for (int offset = 0; offset < 40; offset += 8)
         {
-            OptionalUIntAssign((boost.optional_detail.ue*)((nint)a + offset), (boost.optional_detail.ue*)((nint)_Right + offset));
+            OptionalUIntAssign((boost.optional_detail.OptionalUIntBase*)((nint)a + offset), (boost.optional_detail.OptionalUIntBase*)((nint)_Right + offset));
         }
         return a;
     }
@@ -400,7 +400,7 @@ internal partial class Module1
     /// <summary>
     /// _Destroy_range for UserActivityIDs: destroying each optional id clears its flag.
     /// </summary>
-    internal static unsafe void eyv(UserActivityIDs* _First, UserActivityIDs* _Last, std.yi* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyActivityIdsRange(UserActivityIDs* _First, UserActivityIDs* _Last, std.RecorderActivityIdsAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         for (; _First != _Last; _First = (UserActivityIDs*)((nint)_First + 40))
         {
@@ -411,31 +411,31 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe UserActivityIDs* exf(std.yi* a, uint _Count)
+    internal static unsafe UserActivityIDs* ActivityIdsAllocator_Allocate(std.RecorderActivityIdsAllocator* a, uint _Count)
     {
         return (UserActivityIDs*)AllocateCount(_Count, 40);
     }
 
-    internal static void exc()
+    internal static void ThrowActivityIdsVectorTooLong()
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static void erk()
+    internal static void ThrowTrackedObjectVectorTooLong()
     {
         throw new InvalidOperationException("vector<T> too long");
     }
 
     // ---- managed handles ----
 
-    internal static unsafe SqlCeConnection ego(boost.signals2.detail.uf* a)
+    internal static unsafe SqlCeConnection ConnectionHandle_Get(boost.signals2.detail.LockedObjectsBuffer* a)
     {
         System.IntPtr handlePtr = new System.IntPtr(*(int*)a);
         GCHandle handle = (GCHandle)handlePtr;
         return (SqlCeConnection)handle.Target;
     }
 
-    internal static unsafe SqlCeCommand egr(boost.ug* a)
+    internal static unsafe SqlCeCommand CommandHandle_Get(boost.ug* a)
     {
         System.IntPtr handlePtr = new System.IntPtr(*(int*)a);
         GCHandle handle = (GCHandle)handlePtr;
@@ -455,29 +455,29 @@ internal partial class Module1
         ((delegate*<void*, uint, void*>)VirtualSlot(obj, 0))(obj, 1);
     }
 
-    static unsafe void CountedRelease(boost.detail.sp_counted_base* pi)
+    static unsafe void CountedRelease(boost.detail.sp_counted_base* SlotCallIteratorCache)
     {
-        if (Interlocked.Decrement(ref *(int*)((nint)pi + 4)) == 0)
+        if (Interlocked.Decrement(ref *(int*)((nint)SlotCallIteratorCache + 4)) == 0)
         {
-            ((delegate*<void*, void>)VirtualSlot(pi, 1))(pi);
-            CountedWeakRelease(pi);
+            ((delegate*<void*, void>)VirtualSlot(SlotCallIteratorCache, 1))(SlotCallIteratorCache);
+            CountedWeakRelease(SlotCallIteratorCache);
         }
     }
 
-    static unsafe void CountedWeakRelease(boost.detail.sp_counted_base* pi)
+    static unsafe void CountedWeakRelease(boost.detail.sp_counted_base* SlotCallIteratorCache)
     {
-        if (Interlocked.Decrement(ref *(int*)((nint)pi + 8)) == 0)
+        if (Interlocked.Decrement(ref *(int*)((nint)SlotCallIteratorCache + 8)) == 0)
         {
-            ((delegate*<void*, void>)VirtualSlot(pi, 2))(pi);
+            ((delegate*<void*, void>)VirtualSlot(SlotCallIteratorCache, 2))(SlotCallIteratorCache);
         }
     }
 
-    internal static unsafe boost.detail.shared_count* dzu(boost.detail.shared_count* a)
+    internal static unsafe boost.detail.shared_count* SharedCount_Initialize(boost.detail.shared_count* a)
     {
-        return fpi(a);
+        return SharedCount_Construct(a);
     }
 
-    internal static unsafe boost.detail.shared_count* dzu(boost.detail.shared_count* a, boost.detail.shared_count* r)
+    internal static unsafe boost.detail.shared_count* SharedCount_Initialize(boost.detail.shared_count* a, boost.detail.shared_count* r)
     {
         *(int*)a = *(int*)r;
         if (*(int*)a != 0)
@@ -487,16 +487,16 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void eet(boost.detail.shared_count* a)
+    internal static unsafe void SharedCount_Destroy(boost.detail.shared_count* a)
     {
-        boost.detail.sp_counted_base* pi = *(boost.detail.sp_counted_base**)a;
-        if (pi != null)
+        boost.detail.sp_counted_base* SlotCallIteratorCache = *(boost.detail.sp_counted_base**)a;
+        if (SlotCallIteratorCache != null)
         {
-            CountedRelease(pi);
+            CountedRelease(SlotCallIteratorCache);
         }
     }
 
-    internal static unsafe void edz(boost.detail.shared_count* a, boost.detail.shared_count* r)
+    internal static unsafe void SharedCount_Swap(boost.detail.shared_count* a, boost.detail.shared_count* r)
     {
         int tmp = *(int*)r;
         *(int*)r = *(int*)a;
@@ -504,26 +504,26 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eeh(boost.detail.shared_count* a)
+    internal static unsafe bool SharedCount_Unique(boost.detail.shared_count* a)
     {
-        int pi = *(int*)a;
-        return (pi != 0 ? *(int*)(pi + 4) : 0) == 1;
+        int SlotCallIteratorCache = *(int*)a;
+        return (SlotCallIteratorCache != 0 ? *(int*)(SlotCallIteratorCache + 4) : 0) == 1;
     }
 
-    internal static unsafe void eep(boost.detail.sp_counted_base* a)
+    internal static unsafe void CountedBase_Destroy(boost.detail.sp_counted_base* a)
     {
     }
 
-    internal static unsafe void dto(boost.signals2.detail.pg.invocation_state** a, boost.signals2.detail.pg.invocation_state** b)
+    internal static unsafe void SwapRawInvocationStates(boost.signals2.detail.VoidSignalImplAlt.invocation_state** a, boost.signals2.detail.VoidSignalImplAlt.invocation_state** b)
     {
-        boost.signals2.detail.pg.invocation_state* tmp = *a;
+        boost.signals2.detail.VoidSignalImplAlt.invocation_state* tmp = *a;
         *a = *b;
         *b = tmp;
     }
 
-    internal static unsafe void dyt(boost.multi_index.detail.scope_guard_impl_base* a)
+    internal static unsafe void RecorderScopeGuard_Dismiss(boost.multi_index.detail.scope_guard_impl_base* a)
     {
-        hhk(a);
+        ScopeGuard_Dismiss(a);
     }
 
     // ---- tracked-object variants: which at 0, value at 4 (a negative which holds a heap
@@ -544,7 +544,7 @@ internal partial class Module1
     /// <summary>
     /// ~variant&lt;weak_ptr&lt;void&gt;, foreign_void_weak_ptr&gt;.
     /// </summary>
-    internal static unsafe void dyk(boost.ng* _Ptr)
+    internal static unsafe void DestroyTrackedVariant(boost.VoidWeakPtrVariantAlt* _Ptr)
     {
         void* content = VariantContent(_Ptr);
         if (content == null)
@@ -553,7 +553,7 @@ internal partial class Module1
         }
         if (VariantWhich(_Ptr) == 0)
         {
-            fvt((boost.detail.variant.jw*)content);
+            WeakPtr_Destroy((boost.detail.variant.jw*)content);
         }
         else if (*(void**)content != null)
         {
@@ -569,7 +569,7 @@ internal partial class Module1
     /// Copy-constructs the weak variant at _Ptr from _Val; a backed-up value is copied into the
     /// direct storage.
     /// </summary>
-    internal static unsafe void dyl(boost.ng* _Ptr, boost.ng* _Val)
+    internal static unsafe void CopyConstructTrackedVariant(boost.VoidWeakPtrVariantAlt* _Ptr, boost.VoidWeakPtrVariantAlt* _Val)
     {
         void* content = VariantContent(_Val);
         if (VariantWhich(_Val) == 0)
@@ -598,7 +598,7 @@ internal partial class Module1
         }
         if (VariantWhich(v) == 0)
         {
-            eet((boost.detail.shared_count*)((nint)content + 4));
+            SharedCount_Destroy((boost.detail.shared_count*)((nint)content + 4));
         }
         else if (*(void**)content != null)
         {
@@ -610,55 +610,55 @@ internal partial class Module1
         }
     }
 
-    // ---- vector of weak variants (std.vl) ----
+    // ---- vector of weak variants (std.TrackedObjectVector) ----
 
-    internal static unsafe boost.ng* dys(std.qt* a, uint _Count)
+    internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectAllocator_Allocate(std.TrackedObjectAllocator* a, uint _Count)
     {
-        return (boost.ng*)AllocateCount(_Count, 12);
+        return (boost.VoidWeakPtrVariantAlt*)AllocateCount(_Count, 12);
     }
 
-    internal static unsafe void edu(std.qt* a, boost.ng* _Ptr, uint _Count)
+    internal static unsafe void TrackedObjectAllocator_Deallocate(std.TrackedObjectAllocator* a, boost.VoidWeakPtrVariantAlt* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe void ers(boost.ng* _First, boost.ng* _Last, std.qt* _Al)
+    internal static unsafe void DestroyTrackedObjectsRange(boost.VoidWeakPtrVariantAlt* _First, boost.VoidWeakPtrVariantAlt* _Last, std.TrackedObjectAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        ers(_First, _Last, _Al, tag);
+        DestroyTrackedObjectsRange(_First, _Last, _Al, tag);
     }
 
     /// <summary>
     /// unchecked_uninitialized_copy: copy-constructs [first, last) at _Dest; if one copy throws,
     /// the ones already made are destroyed.
     /// </summary>
-    internal static unsafe boost.ng* esz(std.ne _First, std.ne _Last, boost.ng* _Dest, std.qt* _Al)
+    internal static unsafe boost.VoidWeakPtrVariantAlt* UninitializedCopyTrackedObjects(std.TrackedObjectIterator _First, std.TrackedObjectIterator _Last, boost.VoidWeakPtrVariantAlt* _Dest, std.TrackedObjectAllocator* _Al)
     {
-        boost.ng* first = eti(&_First);
-        boost.ng* last = eti(&_Last);
-        boost.ng* next = _Dest;
+        boost.VoidWeakPtrVariantAlt* first = TrackedObjectsIterator_Unchecked(&_First);
+        boost.VoidWeakPtrVariantAlt* last = TrackedObjectsIterator_Unchecked(&_Last);
+        boost.VoidWeakPtrVariantAlt* next = _Dest;
         try
         {
-            for (; first != last; _Dest = (boost.ng*)((nint)_Dest + 12), first = (boost.ng*)((nint)first + 12))
+            for (; first != last; _Dest = (boost.VoidWeakPtrVariantAlt*)((nint)_Dest + 12), first = (boost.VoidWeakPtrVariantAlt*)((nint)first + 12))
             {
-                eta(_Al, _Dest, first);
+                TrackedObjectAllocator_Construct(_Al, _Dest, first);
             }
         }
         catch
         {
-            for (; next != _Dest; next = (boost.ng*)((nint)next + 12))
+            for (; next != _Dest; next = (boost.VoidWeakPtrVariantAlt*)((nint)next + 12))
             {
-                etb(_Al, next);
+                TrackedObjectAllocator_Destroy(_Al, next);
             }
             throw;
         }
         return _Dest;
     }
 
-    // ---- deque<wstring> (std.ye): aux 0, _Almap 8, _Alval 12, map 16, map size 20, first
+    // ---- deque<wstring> (std.WideStringDeque): aux 0, _Almap 8, _Alval 12, map 16, map size 20, first
     // offset 24, size 28; 28-byte elements, one per block ----
 
-    internal static unsafe std.ye* ezh(std.ye* a, std.ye* _Right)
+    internal static unsafe std.WideStringDeque* StringDeque_CopyConstruct(std.WideStringDeque* a, std.WideStringDeque* _Right)
     {
         int* aux = (int*)@new(4);
         *aux = (int)a;
@@ -680,7 +680,7 @@ internal partial class Module1
                 {
                     block -= *(uint*)((nint)_Right + 20);
                 }
-                DequePushBack(a, (*(std.cj***)((nint)_Right + 16))[block]);
+                DequePushBack(a, (*(std.RecorderWideString***)((nint)_Right + 16))[block]);
             }
         }
         catch
@@ -691,7 +691,7 @@ internal partial class Module1
         return a;
     }
 
-    static unsafe void DequePushBack(std.ye* a, std.cj* _Val)
+    static unsafe void DequePushBack(std.WideStringDeque* a, std.RecorderWideString* _Val)
     {
         if (*(uint*)((nint)a + 20) <= *(uint*)((nint)a + 28) + 1)
         {
@@ -702,12 +702,12 @@ internal partial class Module1
         {
             block -= *(uint*)((nint)a + 20);
         }
-        std.cj** map = *(std.cj***)((nint)a + 16);
+        std.RecorderWideString** map = *(std.RecorderWideString***)((nint)a + 16);
         if (map[block] == null)
         {
-            map[block] = (std.cj*)AllocateCount(1, 28);
+            map[block] = (std.RecorderWideString*)AllocateCount(1, 28);
         }
-        CjConstruct(map[block], _Val);
+        RecorderWideString_Construct(map[block], _Val);
         *(uint*)((nint)a + 28) += 1;
     }
 
@@ -715,9 +715,9 @@ internal partial class Module1
     /// _Growmap: a bigger map (at least 8 more slots, or half again), the blocks from the first
     /// offset on moved to the same index and the wrapped ones after them.
     /// </summary>
-    static unsafe void DequeGrowmap(std.ye* a, uint _Count)
+    static unsafe void DequeGrowmap(std.WideStringDeque* a, uint _Count)
     {
-        uint maxsize = exr(a);
+        uint maxsize = StringDeque_MaxSize(a);
         uint mapsize = *(uint*)((nint)a + 20);
         if (maxsize - mapsize < _Count)
         {
@@ -734,38 +734,38 @@ internal partial class Module1
         }
         uint myboff = *(uint*)((nint)a + 24);
         std.yp* almap = (std.yp*)((nint)a + 8);
-        std.cj** map = *(std.cj***)((nint)a + 16);
-        std.cj** newmap = (std.cj**)AllocateCount(mapsize + _Count, 4);
-        std.cj** myptr = newmap + myboff;
-        std.cj* zero = null;
+        std.RecorderWideString** map = *(std.RecorderWideString***)((nint)a + 16);
+        std.RecorderWideString** newmap = (std.RecorderWideString**)AllocateCount(mapsize + _Count, 4);
+        std.RecorderWideString** myptr = newmap + myboff;
+        std.RecorderWideString* zero = null;
 
-        myptr = ezb(map + myboff, map + mapsize, myptr, almap);
+        myptr = CopyMapPointers(map + myboff, map + mapsize, myptr, almap);
         if (myboff <= _Count)
         {
-            myptr = ezb(map, map + myboff, myptr, almap);
-            ezc(myptr, _Count - myboff, &zero, almap);
-            ezc(newmap, myboff, &zero, almap);
+            myptr = CopyMapPointers(map, map + myboff, myptr, almap);
+            FillMapPointers(myptr, _Count - myboff, &zero, almap);
+            FillMapPointers(newmap, myboff, &zero, almap);
         }
         else
         {
-            ezb(map, map + _Count, myptr, almap);
-            myptr = ezb(map + _Count, map + myboff, newmap, almap);
-            ezc(myptr, _Count, &zero, almap);
+            CopyMapPointers(map, map + _Count, myptr, almap);
+            myptr = CopyMapPointers(map + _Count, map + myboff, newmap, almap);
+            FillMapPointers(myptr, _Count, &zero, almap);
         }
 
-        ezd(map + myboff, map + mapsize, almap);
+        DestroyMapPointers(map + myboff, map + mapsize, almap);
         if (map != null)
         {
-            ewx(almap, map, mapsize);
+            StringDequeMapAllocator_Deallocate(almap, map, mapsize);
         }
-        *(std.cj***)((nint)a + 16) = newmap;
+        *(std.RecorderWideString***)((nint)a + 16) = newmap;
         *(uint*)((nint)a + 20) = mapsize + _Count;
     }
 
     /// <summary>
     /// _Tidy: destroys the elements from the back, then frees the blocks and the map.
     /// </summary>
-    static unsafe void DequeTidy(std.ye* a)
+    static unsafe void DequeTidy(std.WideStringDeque* a)
     {
         while (*(uint*)((nint)a + 28) != 0)
         {
@@ -774,13 +774,13 @@ internal partial class Module1
             {
                 block -= *(uint*)((nint)a + 20);
             }
-            CjDestroy((*(std.cj***)((nint)a + 16))[block]);
+            RecorderWideString_Destroy((*(std.RecorderWideString***)((nint)a + 16))[block]);
             if ((*(uint*)((nint)a + 28) -= 1) == 0)
             {
                 *(uint*)((nint)a + 24) = 0;
             }
         }
-        std.cj** map = *(std.cj***)((nint)a + 16);
+        std.RecorderWideString** map = *(std.RecorderWideString***)((nint)a + 16);
         for (uint count = *(uint*)((nint)a + 20); 0 < count;)
         {
             count--;
@@ -791,7 +791,7 @@ internal partial class Module1
         }
         if (map != null)
         {
-            ewx((std.yp*)((nint)a + 8), map, *(uint*)((nint)a + 20));
+            StringDequeMapAllocator_Deallocate((std.yp*)((nint)a + 8), map, *(uint*)((nint)a + 20));
         }
         *(uint*)((nint)a + 20) = 0;
         *(int*)((nint)a + 16) = 0;
@@ -799,16 +799,16 @@ internal partial class Module1
 
     // ---- std::list of connection bodies: head node at 20; a node is next 0, prev 4, value 8 ----
 
-    internal static unsafe int* dog(int _Pnode)
+    internal static unsafe int* ConnectionListNode_Next(int _Pnode)
     {
         return (int*)_Pnode;
     }
 
-    internal static unsafe std.oj.ol* dmb(std.oj.ol* a, int _Pnode, std.oj* _Plist)
+    internal static unsafe std.oj.ol* ConnectionListIterator_Construct(std.oj.ol* a, int _Pnode, std.oj* _Plist)
     {
         ListIteratorBaseConstruct((std.pw*)a);
         *(int*)((nint)a + 4) = _Pnode;
-        bzm((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
+        IteratorBaseAux_SetContainer((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
         return a;
     }
 
@@ -816,42 +816,42 @@ internal partial class Module1
     /// operator*: an iterator with no list, or at the head node, goes to the invalid-parameter
     /// handler.
     /// </summary>
-    internal static unsafe boost.pp* doo(std.oj.ok* a)
+    internal static unsafe boost.pp* ConnectionListIterator_Dereference(std.oj.ok* a)
     {
-        if (!bzp((std._Iterator_base_aux*)a))
+        if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
-        if (*(int*)((nint)a + 4) == *(int*)((nint)bzn((std._Iterator_base_aux*)a) + 20))
+        if (*(int*)((nint)a + 4) == *(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 20))
         {
             _invalid_parameter_noinfo();
         }
         return (boost.pp*)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.oj.ok* dop(std.oj.ok* a)
+    internal static unsafe std.oj.ok* ConnectionListIterator_Increment(std.oj.ok* a)
     {
-        if (!bzp((std._Iterator_base_aux*)a))
+        if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
-        if (*(int*)((nint)a + 4) == *(int*)((nint)bzn((std._Iterator_base_aux*)a) + 20))
+        if (*(int*)((nint)a + 4) == *(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 20))
         {
             _invalid_parameter_noinfo();
         }
-        *(int*)((nint)a + 4) = *dog(*(int*)((nint)a + 4));
+        *(int*)((nint)a + 4) = *ConnectionListNode_Next(*(int*)((nint)a + 4));
         return a;
     }
 
     // ---- signals2 ----
 
-    internal static unsafe boost.optional_detail.pq* doq(boost.optional_detail.pq* a)
+    internal static unsafe boost.optional_detail.pq* OptionalSlotResultBase_Construct(boost.optional_detail.pq* a)
     {
         *(bool*)a = false;
         return a;
     }
 
-    internal static unsafe void dor(boost.optional_detail.pq* a)
+    internal static unsafe void OptionalSlotResultBase_Destroy(boost.optional_detail.pq* a)
     {
         if (*(byte*)a != 0)
         {
@@ -862,7 +862,7 @@ internal partial class Module1
     /// <summary>
     /// ~optional&lt;int&gt; (the group key's second half).
     /// </summary>
-    internal static unsafe void dov(boost.ql* a)
+    internal static unsafe void OptionalInt_Destroy(boost.ql* a)
     {
         if (*(byte*)a != 0)
         {
@@ -873,7 +873,7 @@ internal partial class Module1
     /// <summary>
     /// auto_buffer::destroy_back_n: destroys the last n tracked pointers, last first.
     /// </summary>
-    internal static unsafe void dob(boost.signals2.detail.pj* a, uint n, boost.gq* x)
+    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBufferAlt* a, uint n, boost.gq* x)
     {
         byte* buffer = (byte*)(*(int*)((nint)a + 124) + (*(int*)((nint)a + 128) - 1) * 12);
         byte* new_end = buffer - n * 12;
@@ -884,23 +884,23 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// auto_buffer::deallocate, the viewer's hca.
+    /// auto_buffer::deallocate, the viewer's AutoBuffer_Deallocate.
     /// </summary>
-    internal static unsafe void doa(boost.signals2.detail.pj* a, int @where, uint capacity_arg)
+    internal static unsafe void TrackedBuffer_Deallocate(boost.signals2.detail.LockedObjectsBufferAlt* a, int @where, uint capacity_arg)
     {
-        hca((boost.signals2.detail.uf*)a, (boost.bh*)@where, capacity_arg);
+        AutoBuffer_Deallocate((boost.signals2.detail.LockedObjectsBuffer*)a, (boost.VoidSharedPtrVariant*)@where, capacity_arg);
     }
 
     // Connection body: vftable 0 (0 destructor, 1 connected, 2 lock, 3 unlock), connected flag 4,
     // blocker weak pointer 8, slot 16: its tracked objects (a vector, first at 16, last at 20)
     // and at 40 its boost::function<void()> (vtable pointer, then the functor buffer).
 
-    static unsafe void ConnectionBodyLock(boost.signals2.detail.pt* body)
+    static unsafe void ConnectionBodyLock(boost.signals2.detail.ConnectionBodyAlt* body)
     {
         ((delegate*<void*, void>)VirtualSlot(body, 2))(body);
     }
 
-    static unsafe void ConnectionBodyUnlock(boost.signals2.detail.pt* body)
+    static unsafe void ConnectionBodyUnlock(boost.signals2.detail.ConnectionBodyAlt* body)
     {
         ((delegate*<void*, void>)VirtualSlot(body, 3))(body);
     }
@@ -926,29 +926,29 @@ internal partial class Module1
     /// <summary>
     /// signal_impl&lt;void ()&gt;::operator(): the recorder's signal has the viewer's layout.
     /// </summary>
-    internal static unsafe void dlm(boost.signals2.detail.pg* sig) => hat((int)sig);
+    internal static unsafe void SignalImpl_Invoke(boost.signals2.detail.VoidSignalImplAlt* sig) => VoidSignal_Call((int)sig);
 
     /// <summary>
     /// signal_impl::disconnect_all_slots: marks every body of the current list disconnected,
     /// each under its own lock.
     /// </summary>
-    internal static unsafe void dlt(boost.signals2.detail.pg* sig)
+    internal static unsafe void SignalImpl_DisconnectAllSlots(boost.signals2.detail.VoidSignalImplAlt* sig)
     {
         boost.ph local_state;
         InvocationStateCopy(sig, &local_state);
         try
         {
-            boost.signals2.detail.pk* bodies = GetConnectionBodies(GetInvocationState(&local_state));
+            boost.signals2.detail.ConnectionListAlt* bodies = GetConnectionBodies(GetInvocationState(&local_state));
             std.oj.ol it;
             std.oj.ol end;
             ListIteratorConstruct(&it);
             for (ConnectionListBegin(bodies, &it); IteratorsNotEqual((std.oj.ok*)&it, (std.oj.ok*)ConnectionListEnd(bodies, &end)); IncrementIterator(&it))
             {
-                boost.signals2.detail.pt* body = GetConnectionBody(DereferenceIterator(&it));
+                boost.signals2.detail.ConnectionBodyAlt* body = GetConnectionBody(DereferenceIterator(&it));
                 ConnectionBodyLock(body);
                 try
                 {
-                    hic((boost.signals2.detail.connection_body_base*)body);
+                    ConnectionBody_Disconnect((boost.signals2.detail.connection_body_base*)body);
                 }
                 finally
                 {
@@ -965,7 +965,7 @@ internal partial class Module1
     /// <summary>
     /// ~signal0: disconnects all slots, then releases the implementation pointer at 8.
     /// </summary>
-    internal static unsafe void dkx(boost.signals2.pa* a)
+    internal static unsafe void Signal_Destroy(boost.signals2.VoidSignal* a)
     {
         CleanupSignal(a);
         ReleaseSignalImplPtr((boost.pe*)((nint)a + 8));

@@ -22,7 +22,7 @@ internal partial class Module1
     const uint WINEVENT_OUTOFCONTEXT = 0;
 
     [DllImport("user32.dll")]
-    static extern IntPtr SetWinEventHook(uint eventMin, uint eventMax, IntPtr hmodWinEventProc, i.EventProcDelegate lpfnWinEventProc, uint idProcess, uint idThread, uint dwFlags);
+    static extern IntPtr SetWinEventHook(uint eventMin, uint eventMax, IntPtr hmodWinEventProc, WinEvents.EventProcDelegate lpfnWinEventProc, uint idProcess, uint idThread, uint dwFlags);
 
     [DllImport("user32.dll")]
     static extern bool UnhookWinEvent(IntPtr hWinEventHook);
@@ -30,13 +30,13 @@ internal partial class Module1
     internal static unsafe ActiveWindow* ActiveWindow_Construct(ActiveWindow* window, System.IServiceProvider service_provider)
     {
         InitServiceProvider((nn*)window, service_provider);
-        InitDte((no*)((byte*)window + 4));
+        InitDte((DteRoot*)((byte*)window + 4));
         return window;
     }
 
     internal static unsafe void ActiveWindow_Destroy(ActiveWindow* window)
     {
-        FreeDte((no*)((byte*)window + 4));
+        FreeDte((DteRoot*)((byte*)window + 4));
         FreeServiceProvider((nn*)window);
     }
 
@@ -49,7 +49,7 @@ internal partial class Module1
 
     internal static unsafe void StorageController_Destroy(StorageController* controller)
     {
-        fzm((Storage*)((byte*)controller + 4));
+        Storage_Destroy((Storage*)((byte*)controller + 4));
     }
 
     /// <summary>
@@ -59,19 +59,19 @@ internal partial class Module1
     internal static unsafe ActivityMonitor* ActivityMonitor_Construct(ActivityMonitor* monitor)
     {
         memset(monitor, 0, 40);
-        Signal_Construct((boost.signals2.pa*)monitor);
-        InitLastFireTime((pc*)((byte*)monitor + 24));
+        Signal_Construct((boost.signals2.VoidSignal*)monitor);
+        InitLastFireTime((LastFireTimeRoot*)((byte*)monitor + 24));
         int self = (int)monitor;
-        InitEventProc((pd*)((byte*)monitor + 32), (hook, event_type, hwnd, id_object, id_child, event_thread, event_time) => FireActivity((ActivityMonitor*)self));
-        *(IntPtr*)((byte*)monitor + 36) = SetWinEventHook(EVENT_MIN, EVENT_MAX, IntPtr.Zero, GetEventProc((pd*)((byte*)monitor + 32)), (uint)System.Diagnostics.Process.GetCurrentProcess().Id, 0, WINEVENT_OUTOFCONTEXT);
+        InitEventProc((EventProcRoot*)((byte*)monitor + 32), (hook, event_type, hwnd, id_object, id_child, event_thread, event_time) => FireActivity((ActivityMonitor*)self));
+        *(IntPtr*)((byte*)monitor + 36) = SetWinEventHook(EVENT_MIN, EVENT_MAX, IntPtr.Zero, GetEventProc((EventProcRoot*)((byte*)monitor + 32)), (uint)System.Diagnostics.Process.GetCurrentProcess().Id, 0, WINEVENT_OUTOFCONTEXT);
         return monitor;
     }
 
     internal static unsafe void ActivityMonitor_Destroy(ActivityMonitor* monitor)
     {
         UnhookWinEvent(*(IntPtr*)((byte*)monitor + 36));
-        FreeEventProc((pd*)((byte*)monitor + 32));
-        FreeLastFireTime((pc*)((byte*)monitor + 24));
+        FreeEventProc((EventProcRoot*)((byte*)monitor + 32));
+        FreeLastFireTime((LastFireTimeRoot*)((byte*)monitor + 24));
         SignalRelease((boost.signals2.ox*)monitor);
     }
 
@@ -88,7 +88,7 @@ internal partial class Module1
         try
         {
             ActiveWindow_ReadActivity(window, controller, (UserActivity*)activity);
-            euc(controller, (UserActivity*)activity);
+            StorageController_WriteActivity(controller, (UserActivity*)activity);
         }
         finally
         {
@@ -99,93 +99,93 @@ internal partial class Module1
     static unsafe void UserActivity_Construct(UserActivity* activity)
     {
         memset(activity, 0, UserActivitySize);
-        SolutionOptionalConstruct((boost.nj*)((byte*)activity + 16));
-        ProjectOptionalConstruct((boost.nl*)((byte*)activity + 48));
-        DocumentOptionalConstruct((boost.nm*)((byte*)activity + 108));
+        SolutionOptionalConstruct((boost.OptionalSolutionInfo*)((byte*)activity + 16));
+        ProjectOptionalConstruct((boost.OptionalProjectInfo*)((byte*)activity + 48));
+        DocumentOptionalConstruct((boost.OptionalDocumentInfo*)((byte*)activity + 108));
         WindowOptionalConstruct((boost.ni*)((byte*)activity + 200));
     }
 
     static unsafe void UserActivity_Destroy(UserActivity* activity)
     {
         WindowOptionalDestroy((boost.ni*)((byte*)activity + 200));
-        DocumentOptionalDestroy((boost.nm*)((byte*)activity + 108));
-        ProjectOptionalDestroy((boost.nl*)((byte*)activity + 48));
-        SolutionOptionalDestroy((boost.nj*)((byte*)activity + 16));
+        DocumentOptionalDestroy((boost.OptionalDocumentInfo*)((byte*)activity + 108));
+        ProjectOptionalDestroy((boost.OptionalProjectInfo*)((byte*)activity + 48));
+        SolutionOptionalDestroy((boost.OptionalSolutionInfo*)((byte*)activity + 16));
     }
 
     /// <summary>
-    /// Fills the activity from Visual Studio: the environment's id through eud, the time, and the
+    /// Fills the activity from Visual Studio: the environment's id through StorageController_GetEnvironmentId, the time, and the
     /// solution, project, document and window that are open, each only when there is one.
     /// </summary>
     static unsafe void ActiveWindow_ReadActivity(ActiveWindow* window, StorageController* controller, UserActivity* activity)
     {
         EnsureApplicationObject(window);
-        DTE2 dte = GetDte((no*)((byte*)window + 4));
+        DTE2 dte = GetDte((DteRoot*)((byte*)window + 4));
         byte* info = stackalloc byte[88];
-        CjFromString((std.cj*)info, dte.Name + " " + dte.Version);
+        RecorderWideString_FromString((std.RecorderWideString*)info, dte.Name + " " + dte.Version);
         try
         {
-            *(uint*)activity = eud(controller, (EnvironmentInfo*)info);
+            *(uint*)activity = StorageController_GetEnvironmentId(controller, (EnvironmentInfo*)info);
         }
         finally
         {
-            dhi((EnvironmentInfo*)info);
+            EnvironmentInfo_Destroy((EnvironmentInfo*)info);
         }
         *(long*)((byte*)activity + 8) = DateTime.Now.Ticks;
         Solution solution = dte.Solution;
         if (solution != null && !string.IsNullOrEmpty(solution.FullName))
         {
-            CjFromString((std.cj*)info, solution.FullName);
-            SolutionOptionalDestroy((boost.nj*)((byte*)activity + 16));
-            SolutionOptionalConstruct((boost.nj*)((byte*)activity + 16), (SolutionInfo*)info);
-            dhf((SolutionInfo*)info);
+            RecorderWideString_FromString((std.RecorderWideString*)info, solution.FullName);
+            SolutionOptionalDestroy((boost.OptionalSolutionInfo*)((byte*)activity + 16));
+            SolutionOptionalConstruct((boost.OptionalSolutionInfo*)((byte*)activity + 16), (SolutionInfo*)info);
+            RecorderSolutionInfo_Destroy((SolutionInfo*)info);
         }
         Document document = dte.ActiveDocument;
         if (document != null)
         {
-            CjFromString((std.cj*)info, document.FullName);
-            ProjectOptionalConstruct((boost.nl*)(info + 28));
+            RecorderWideString_FromString((std.RecorderWideString*)info, document.FullName);
+            ProjectOptionalConstruct((boost.OptionalProjectInfo*)(info + 28));
             Project project = document.ProjectItem != null ? document.ProjectItem.ContainingProject : null;
             if (project != null)
             {
                 byte* project_info = stackalloc byte[56];
-                CjFromString((std.cj*)project_info, project.Name);
-                CjFromString((std.cj*)(project_info + 28), project.UniqueName);
-                ProjectOptionalAssign((boost.nl*)((byte*)activity + 48), (ProjectInfo*)project_info);
-                ProjectOptionalAssign((boost.nl*)(info + 28), (ProjectInfo*)project_info);
-                dhb((ProjectInfo*)project_info);
+                RecorderWideString_FromString((std.RecorderWideString*)project_info, project.Name);
+                RecorderWideString_FromString((std.RecorderWideString*)(project_info + 28), project.UniqueName);
+                ProjectOptionalAssign((boost.OptionalProjectInfo*)((byte*)activity + 48), (ProjectInfo*)project_info);
+                ProjectOptionalAssign((boost.OptionalProjectInfo*)(info + 28), (ProjectInfo*)project_info);
+                RecorderProjectInfo_Destroy((ProjectInfo*)project_info);
             }
-            DocumentOptionalAssign((boost.nm*)((byte*)activity + 108), (DocumentInfo*)info);
-            dgz((DocumentInfo*)info);
+            DocumentOptionalAssign((boost.OptionalDocumentInfo*)((byte*)activity + 108), (DocumentInfo*)info);
+            RecorderDocumentInfo_Destroy((DocumentInfo*)info);
         }
         Window active = dte.ActiveWindow;
         if (active != null)
         {
-            CjFromString((std.cj*)info, active.Caption);
+            RecorderWideString_FromString((std.RecorderWideString*)info, active.Caption);
             WindowOptionalDestroy((boost.ni*)((byte*)activity + 200));
             WindowOptionalConstruct((boost.ni*)((byte*)activity + 200), (WindowInfo*)info);
-            dgx((WindowInfo*)info);
+            RecorderWindowInfo_Destroy((WindowInfo*)info);
         }
     }
 
     /// <summary>
     /// Constructs the wide string with the characters of value.
     /// </summary>
-    internal static unsafe void CjFromString(std.cj* text, string value)
+    internal static unsafe void RecorderWideString_FromString(std.RecorderWideString* text, string value)
     {
-        CjTidy(text, false, 0);
-        if (CjGrow(text, (uint)value.Length))
+        RecorderWideStringTidy(text, false, 0);
+        if (RecorderWideStringGrow(text, (uint)value.Length))
         {
             fixed (char* chars = value)
             {
-                memmove(CjPtr(text), chars, (uint)value.Length * 2);
+                memmove(RecorderWideStringPtr(text), chars, (uint)value.Length * 2);
             }
-            CjEos(text, (uint)value.Length);
+            RecorderWideStringEos(text, (uint)value.Length);
         }
     }
 
-    internal static unsafe string CjToString(std.cj* text)
+    internal static unsafe string RecorderWideString_ToString(std.RecorderWideString* text)
     {
-        return new string(CjPtr(text), 0, *(int*)((byte*)text + 20));
+        return new string(RecorderWideStringPtr(text), 0, *(int*)((byte*)text + 20));
     }
 }

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Head of the locale facet list that RegisterFacet pushes onto and _Fac_tidy_m empties.
     /// </summary>
-    internal static std._Fac_node* azd;
+    internal static std._Fac_node* _Fac_head;
 
     static readonly object[] lockits = { new object(), new object(), new object(), new object() };
     static readonly object exit_lock = new object();
@@ -23,14 +23,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// std::_Lockit's constructor: takes the lock of the given kind, released by ffr.
+    /// std::_Lockit's constructor: takes the lock of the given kind, released by Lockit_Unlock.
     /// </summary>
-    internal static void ffs(int kind)
+    internal static void Lockit_Lock(int kind)
     {
         Monitor.Enter(lockits[kind]);
     }
 
-    internal static void ffr(int kind)
+    internal static void Lockit_Unlock(int kind)
     {
         Monitor.Exit(lockits[kind]);
     }

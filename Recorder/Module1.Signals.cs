@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Construction of the recorder's boost::signals2 signal in the layout hat reads: the signal's
+/// Construction of the recorder's boost::signals2 signal in the layout VoidSignal_Call reads: the signal's
 /// implementation pointer at 8; the implementation holds the invocation state pointer at 0 and its
 /// mutex at 16; the state holds the connection list at 0 and the combiner at 8; the list keeps its
 /// container proxy at 0 and its head node at 20 (size at 24); a node is next 0, prev 4, then the
@@ -58,7 +58,7 @@ internal partial class Module1
         delete(counted);
     }
 
-    internal static unsafe void Signal_Construct(boost.signals2.pa* signal)
+    internal static unsafe void Signal_Construct(boost.signals2.VoidSignal* signal)
     {
         int* list = (int*)@new(32);
         memset(list, 0, 32);
@@ -110,7 +110,7 @@ internal partial class Module1
         for (int* node = (int*)head[0]; node != head;)
         {
             int* next = (int*)node[0];
-            eet((boost.detail.shared_count*)(node + 3));
+            SharedCount_Destroy((boost.detail.shared_count*)(node + 3));
             delete(node);
             node = next;
         }
@@ -131,8 +131,8 @@ internal partial class Module1
             int* table = (int*)@new(16);
             table[0] = (int)(delegate*<void*, uint, void*>)&ConnectionBody_DeletingDestructor;
             table[1] = (int)(delegate*<boost.signals2.detail.connection_body_base*, bool>)&IsConnected;
-            table[2] = (int)(delegate*<boost.signals2.detail.ec*, void>)&LockConnectionBody;
-            table[3] = (int)(delegate*<boost.signals2.detail.ec*, void>)&UnlockConnectionBody;
+            table[2] = (int)(delegate*<boost.signals2.detail.ConnectionBody*, void>)&LockConnectionBody;
+            table[3] = (int)(delegate*<boost.signals2.detail.ConnectionBody*, void>)&UnlockConnectionBody;
             body_vtable = table;
         }
         byte* body = (byte*)@new(108);

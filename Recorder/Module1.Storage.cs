@@ -8,9 +8,9 @@ internal partial class Module1
     /// Writes the activity: each of its parts is inserted once and the Activity row refers to
     /// them by id (UserActivity layout in Module1.Recorder.cs).
     /// </summary>
-    internal static unsafe void euo(Storage* storage, UserActivity* activity)
+    internal static unsafe void Storage_WriteActivity(Storage* storage, UserActivity* activity)
     {
-        SqlCeConnection connection = ego((boost.signals2.detail.uf*)storage);
+        SqlCeConnection connection = ConnectionHandle_Get((boost.signals2.detail.LockedObjectsBuffer*)storage);
         byte* a = (byte*)activity;
         object solution = DBNull.Value;
         object project = DBNull.Value;
@@ -18,19 +18,19 @@ internal partial class Module1
         object window = DBNull.Value;
         if (*(a + 16) != 0)
         {
-            solution = FindOrInsertRow(connection, "Solution", "FullName", CjToString((std.cj*)(a + 20)), null, null);
+            solution = FindOrInsertRow(connection, "Solution", "FullName", RecorderWideString_ToString((std.RecorderWideString*)(a + 20)), null, null);
         }
         if (*(a + 48) != 0)
         {
-            project = FindOrInsertRow(connection, "Project", "UniqueName", CjToString((std.cj*)(a + 52 + 28)), "Name", CjToString((std.cj*)(a + 52)));
+            project = FindOrInsertRow(connection, "Project", "UniqueName", RecorderWideString_ToString((std.RecorderWideString*)(a + 52 + 28)), "Name", RecorderWideString_ToString((std.RecorderWideString*)(a + 52)));
         }
         if (*(a + 108) != 0)
         {
-            document = FindOrInsertRow(connection, "Document", "FullName", CjToString((std.cj*)(a + 112)), "ProjectId", project);
+            document = FindOrInsertRow(connection, "Document", "FullName", RecorderWideString_ToString((std.RecorderWideString*)(a + 112)), "ProjectId", project);
         }
         if (*(a + 200) != 0)
         {
-            window = FindOrInsertRow(connection, "Window", "Caption", CjToString((std.cj*)(a + 204)), null, null);
+            window = FindOrInsertRow(connection, "Window", "Caption", RecorderWideString_ToString((std.RecorderWideString*)(a + 204)), null, null);
         }
         using (SqlCeCommand command = new SqlCeCommand("INSERT INTO Activity (Time, EnvironmentId, SolutionId, ProjectId, DocumentId, WindowId) VALUES (@time, @environment, @solution, @project, @document, @window)", connection))
         {
@@ -44,9 +44,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint eva(Storage* storage, EnvironmentInfo* environment)
+    internal static unsafe uint Storage_GetEnvironmentId(Storage* storage, EnvironmentInfo* environment)
     {
-        return (uint)FindOrInsertRow(ego((boost.signals2.detail.uf*)storage), "Environment", "Name", CjToString((std.cj*)environment), null, null);
+        return (uint)FindOrInsertRow(ConnectionHandle_Get((boost.signals2.detail.LockedObjectsBuffer*)storage), "Environment", "Name", RecorderWideString_ToString((std.RecorderWideString*)environment), null, null);
     }
 
     /// <summary>

@@ -29,29 +29,29 @@ internal unsafe partial class Module1
             finally
             {
                 // The call sits in an empty try's finally block, so it runs to completion even if
-                // the thread is aborted, and flag records that it did, so the matching ffr call in
-                // the outer finally runs only when ffs has run.
-                ffs(_Created);
+                // the thread is aborted, and flag records that it did, so the matching Lockit_Unlock call in
+                // the outer finally runs only when Lockit_Lock has run.
+                Lockit_Lock(_Created);
                 flag = true;
             }
-            // Walks the facet list from the head, emptying it, and leaves azd null when the loop
+            // Walks the facet list from the head, emptying it, and leaves _Fac_head null when the loop
             // ends so a later registration starts a fresh list.
-            while ((azd != null))
+            while ((_Fac_head != null))
             {
-                _Ptr = azd;
+                _Ptr = _Fac_head;
                 // Unlinks the head before destroying it, so the next pointer is read from the node
                 // while it is still valid; destroying first would leave nothing to follow.
-                azd = *((std._Fac_node**)azd);
+                _Fac_head = *((std._Fac_node**)_Fac_head);
                 DestroyFacetNode(_Ptr, 1);
             }
         }
         finally
         {
-            // ffr is paired with ffs and skipped when ffs never completed, so the two calls stay
+            // Lockit_Unlock is paired with Lockit_Lock and skipped when Lockit_Lock never completed, so the two calls stay
             // balanced even if the loop throws.
             if (flag)
             {
-                ffr(_Created);
+                Lockit_Unlock(_Created);
             }
         }
     }
@@ -62,7 +62,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* DestroyFacetNode(std._Fac_node* _Left, uint flag)
     {
-        dgo(_Left);
+        FacNode_Destroy(_Left);
         if (((flag & 1) != 0))
         {
             delete(((void*)(_Left)));
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void RegisterFacet(std.locale.facet* _Fac)
     {
-        if ((azd == null))
+        if ((_Fac_head == null))
         {
             _AtModuleExit_m(((delegate*<void>)(&_Fac_tidy_m)));
         }
@@ -91,7 +91,7 @@ internal unsafe partial class Module1
         {
             if ((_Ptr != null))
             {
-                *((std._Fac_node**)_Ptr) = azd;
+                *((std._Fac_node**)_Ptr) = _Fac_head;
                 *((std.locale.facet**)(((byte*)_Ptr) + 4)) = _Fac;
                 _Result = _Ptr;
             }
@@ -112,7 +112,7 @@ internal unsafe partial class Module1
         }
         // When allocation returned null the head becomes null, which drops any nodes that were
         // already linked.
-        azd = _Result;
+        _Fac_head = _Result;
     }
 
     [SpecialName()]
@@ -124,7 +124,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough()]
     internal static System.ModuleHandle GetThisModuleHandle()
     {
-        return typeof(h.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
@@ -149,80 +149,80 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void EnsureApplicationObject(ActiveWindow* window)
     {
-        if ((GetDte((no*)(((byte*)window) + 4)) == null))
+        if ((GetDte((DteRoot*)(((byte*)window) + 4)) == null))
         {
-            SetDte((no*)(((byte*)window) + 4), ((DTE2)GetServiceProvider((nn*)window).GetService(typeof(SDTE))));
+            SetDte((DteRoot*)(((byte*)window) + 4), ((DTE2)GetServiceProvider((nn*)window).GetService(typeof(SDTE))));
         }
     }
 
-    internal static boost.nl* ProjectOptionalConstruct(boost.nl* optional)
+    internal static boost.OptionalProjectInfo* ProjectOptionalConstruct(boost.OptionalProjectInfo* optional)
     {
         ProjectBaseConstruct((boost.optional_detail.np*)optional);
         return optional;
     }
 
-    internal static void ProjectOptionalDestroy(boost.nl* optional)
+    internal static void ProjectOptionalDestroy(boost.OptionalProjectInfo* optional)
     {
         ProjectBaseDestroy((boost.optional_detail.np*)optional);
     }
 
-    internal static boost.nl* ProjectOptionalAssign(boost.nl* optional, ProjectInfo* val)
+    internal static boost.OptionalProjectInfo* ProjectOptionalAssign(boost.OptionalProjectInfo* optional, ProjectInfo* val)
     {
         ProjectBaseAssign((boost.optional_detail.np*)optional, val);
-        boost.nl* result = optional;
+        boost.OptionalProjectInfo* result = optional;
         return result;
     }
 
-    internal static boost.nm* DocumentOptionalConstruct(boost.nm* optional)
+    internal static boost.OptionalDocumentInfo* DocumentOptionalConstruct(boost.OptionalDocumentInfo* optional)
     {
         DocumentBaseConstruct((boost.optional_detail.nq*)optional);
         return optional;
     }
 
-    internal static void DocumentOptionalDestroy(boost.nm* optional)
+    internal static void DocumentOptionalDestroy(boost.OptionalDocumentInfo* optional)
     {
         DocumentBaseDestroy((boost.optional_detail.nq*)optional);
     }
 
-    internal static boost.nm* DocumentOptionalAssign(boost.nm* optional, DocumentInfo* val)
+    internal static boost.OptionalDocumentInfo* DocumentOptionalAssign(boost.OptionalDocumentInfo* optional, DocumentInfo* val)
     {
         DocumentBaseAssign((boost.optional_detail.nq*)optional, val);
-        boost.nm* result = optional;
+        boost.OptionalDocumentInfo* result = optional;
         return result;
     }
 
-    internal static boost.nj* SolutionOptionalConstruct(boost.nj* optional)
+    internal static boost.OptionalSolutionInfo* SolutionOptionalConstruct(boost.OptionalSolutionInfo* optional)
     {
         SolutionBaseConstruct((boost.optional_detail.nr*)optional);
         return optional;
     }
 
-    internal static boost.nj* SolutionOptionalConstruct(boost.nj* optional, SolutionInfo* val)
+    internal static boost.OptionalSolutionInfo* SolutionOptionalConstruct(boost.OptionalSolutionInfo* optional, SolutionInfo* val)
     {
         SolutionBaseConstruct((boost.optional_detail.nr*)optional, val);
         return optional;
     }
 
-    internal static void SolutionOptionalDestroy(boost.nj* optional)
+    internal static void SolutionOptionalDestroy(boost.OptionalSolutionInfo* optional)
     {
         SolutionBaseDestroy((boost.optional_detail.nr*)optional);
     }
 
     internal static boost.ni* WindowOptionalConstruct(boost.ni* optional)
     {
-        WindowBaseConstruct((boost.optional_detail.ns*)optional);
+        WindowBaseConstruct((boost.optional_detail.OptionalWindowInfoBase*)optional);
         return optional;
     }
 
     internal static boost.ni* WindowOptionalConstruct(boost.ni* optional, WindowInfo* val)
     {
-        WindowBaseConstruct((boost.optional_detail.ns*)optional, val);
+        WindowBaseConstruct((boost.optional_detail.OptionalWindowInfoBase*)optional, val);
         return optional;
     }
 
     internal static void WindowOptionalDestroy(boost.ni* optional)
     {
-        WindowBaseDestroy((boost.optional_detail.ns*)optional);
+        WindowBaseDestroy((boost.optional_detail.OptionalWindowInfoBase*)optional);
     }
 
     /// <summary>
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static no* InitDte(no* slot)
+    internal static DteRoot* InitDte(DteRoot* slot)
     {
         System.IntPtr ptr;
         ptr = (System.IntPtr)GCHandle.Alloc(null);
@@ -266,7 +266,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static void FreeDte(no* slot)
+    internal static void FreeDte(DteRoot* slot)
     {
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)handlePtr;
@@ -279,9 +279,9 @@ internal unsafe partial class Module1
     /// matching free beyond FreeDte.
     /// </summary>
     [DebuggerStepThrough()]
-    internal static no* SetDte(no* slot, DTE2 t)
+    internal static DteRoot* SetDte(DteRoot* slot, DTE2 t)
     {
-        no* result;
+        DteRoot* result;
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)handlePtr;
         handle.Target = t;
@@ -293,7 +293,7 @@ internal unsafe partial class Module1
     /// Returns null until SetDte has stored an application object; EnsureApplicationObject relies
     /// on that null.
     /// </summary>
-    internal static DTE2 GetDte(no* slot)
+    internal static DTE2 GetDte(DteRoot* slot)
     {
         DTE2 result;
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
@@ -302,7 +302,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static DTE2 GetDteConst(no* slot)
+    internal static DTE2 GetDteConst(DteRoot* slot)
     {
         DTE2 result;
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
@@ -311,21 +311,21 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static boost.nk* EnvironmentOptionalConstruct(boost.nk* optional)
+    internal static boost.OptionalEnvironmentInfo* EnvironmentOptionalConstruct(boost.OptionalEnvironmentInfo* optional)
     {
-        EnvironmentBaseConstruct((boost.optional_detail.nt*)optional);
+        EnvironmentBaseConstruct((boost.optional_detail.OptionalEnvironmentInfoBase*)optional);
         return optional;
     }
 
-    internal static boost.nk* EnvironmentOptionalConstruct(boost.nk* optional, EnvironmentInfo* val)
+    internal static boost.OptionalEnvironmentInfo* EnvironmentOptionalConstruct(boost.OptionalEnvironmentInfo* optional, EnvironmentInfo* val)
     {
-        EnvironmentBaseConstruct((boost.optional_detail.nt*)optional, val);
+        EnvironmentBaseConstruct((boost.optional_detail.OptionalEnvironmentInfoBase*)optional, val);
         return optional;
     }
 
-    internal static void EnvironmentOptionalDestroy(boost.nk* optional)
+    internal static void EnvironmentOptionalDestroy(boost.OptionalEnvironmentInfo* optional)
     {
-        EnvironmentBaseDestroy((boost.optional_detail.nt*)optional);
+        EnvironmentBaseDestroy((boost.optional_detail.OptionalEnvironmentInfoBase*)optional);
     }
 
     /// <summary>
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// If a value is already present, the existing object is assigned in place. Otherwise diq
+    /// If a value is already present, the existing object is assigned in place. Otherwise ProjectBaseConstructValue
     /// constructs one in the empty storage, so assignment never overwrites uninitialised memory as
     /// if it held a live object.
     /// </summary>
@@ -352,12 +352,12 @@ internal unsafe partial class Module1
     {
         if (ProjectIsInitialized(optional))
         {
-            boost.mpl.bc tag = default(boost.mpl.bc);
+            boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
             ProjectAssignValue(optional, val, tag);
         }
         else
         {
-            diq(optional, val);
+            ProjectBaseConstructValue(optional, val);
         }
     }
 
@@ -376,12 +376,12 @@ internal unsafe partial class Module1
     {
         if (DocumentIsInitialized(optional))
         {
-            boost.mpl.bc tag = default(boost.mpl.bc);
+            boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
             DocumentAssignValue(optional, val, tag);
         }
         else
         {
-            diu(optional, val);
+            DocumentBaseConstructValue(optional, val);
         }
     }
 
@@ -392,13 +392,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The flag is cleared before dix runs, so if dix does not complete, the optional still reads
+    /// The flag is cleared before SolutionBaseConstructValue runs, so if SolutionBaseConstructValue does not complete, the optional still reads
     /// as empty and its destructor skips the value.
     /// </summary>
     internal static boost.optional_detail.nr* SolutionBaseConstruct(boost.optional_detail.nr* optional, SolutionInfo* val)
     {
         *(((bool*)optional)) = false;
-        dix(optional, val);
+        SolutionBaseConstructValue(optional, val);
         return optional;
     }
 
@@ -407,38 +407,38 @@ internal unsafe partial class Module1
         SolutionDestroyIfInitialized(optional);
     }
 
-    internal static boost.optional_detail.ns* WindowBaseConstruct(boost.optional_detail.ns* optional)
+    internal static boost.optional_detail.OptionalWindowInfoBase* WindowBaseConstruct(boost.optional_detail.OptionalWindowInfoBase* optional)
     {
         *(((bool*)optional)) = false;
         return optional;
     }
 
-    internal static boost.optional_detail.ns* WindowBaseConstruct(boost.optional_detail.ns* optional, WindowInfo* val)
+    internal static boost.optional_detail.OptionalWindowInfoBase* WindowBaseConstruct(boost.optional_detail.OptionalWindowInfoBase* optional, WindowInfo* val)
     {
         *(((bool*)optional)) = false;
-        diz(optional, val);
+        WindowBaseConstructValue(optional, val);
         return optional;
     }
 
-    internal static void WindowBaseDestroy(boost.optional_detail.ns* optional)
+    internal static void WindowBaseDestroy(boost.optional_detail.OptionalWindowInfoBase* optional)
     {
         WindowDestroyIfInitialized(optional);
     }
 
-    internal static boost.optional_detail.nt* EnvironmentBaseConstruct(boost.optional_detail.nt* optional)
+    internal static boost.optional_detail.OptionalEnvironmentInfoBase* EnvironmentBaseConstruct(boost.optional_detail.OptionalEnvironmentInfoBase* optional)
     {
         *(((bool*)optional)) = false;
         return optional;
     }
 
-    internal static boost.optional_detail.nt* EnvironmentBaseConstruct(boost.optional_detail.nt* optional, EnvironmentInfo* val)
+    internal static boost.optional_detail.OptionalEnvironmentInfoBase* EnvironmentBaseConstruct(boost.optional_detail.OptionalEnvironmentInfoBase* optional, EnvironmentInfo* val)
     {
         *(((bool*)optional)) = false;
-        djb(optional, val);
+        EnvironmentBaseConstructValue(optional, val);
         return optional;
     }
 
-    internal static void EnvironmentBaseDestroy(boost.optional_detail.nt* optional)
+    internal static void EnvironmentBaseDestroy(boost.optional_detail.OptionalEnvironmentInfoBase* optional)
     {
         EnvironmentDestroyIfInitialized(optional);
     }
@@ -450,7 +450,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void ProjectAssignValue(boost.optional_detail.np* optional, ProjectInfo* val, boost.mpl.bc __unnamed001)
+    internal static void ProjectAssignValue(boost.optional_detail.np* optional, ProjectInfo* val, boost.mpl.FalseTagAlt __unnamed001)
     {
         ProjectInfoAssign(ProjectGetImpl(optional), val);
     }
@@ -463,7 +463,7 @@ internal unsafe partial class Module1
     {
         if ((*(((byte*)optional)) != 0))
         {
-            boost.mpl.bc tag = default(boost.mpl.bc);
+            boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
             ProjectDestroyImpl(optional, tag);
         }
     }
@@ -475,7 +475,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void DocumentAssignValue(boost.optional_detail.nq* optional, DocumentInfo* val, boost.mpl.bc __unnamed001)
+    internal static void DocumentAssignValue(boost.optional_detail.nq* optional, DocumentInfo* val, boost.mpl.FalseTagAlt __unnamed001)
     {
         DocumentInfoAssign(DocumentGetImpl(optional), val);
     }
@@ -484,7 +484,7 @@ internal unsafe partial class Module1
     {
         if ((*(((byte*)optional)) != 0))
         {
-            boost.mpl.bc tag = default(boost.mpl.bc);
+            boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
             DocumentDestroyImpl(optional, tag);
         }
     }
@@ -493,71 +493,71 @@ internal unsafe partial class Module1
     {
         if ((*(((byte*)optional)) != 0))
         {
-            boost.mpl.bc tag = default(boost.mpl.bc);
+            boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
             SolutionDestroyImpl(optional, tag);
         }
     }
 
-    internal static void WindowDestroyIfInitialized(boost.optional_detail.ns* optional)
+    internal static void WindowDestroyIfInitialized(boost.optional_detail.OptionalWindowInfoBase* optional)
     {
         if ((*(((byte*)optional)) != 0))
         {
-            boost.mpl.bc tag = default(boost.mpl.bc);
+            boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
             WindowDestroyImpl(optional, tag);
         }
     }
 
-    internal static void EnvironmentDestroyIfInitialized(boost.optional_detail.nt* optional)
+    internal static void EnvironmentDestroyIfInitialized(boost.optional_detail.OptionalEnvironmentInfoBase* optional)
     {
         if ((*(((byte*)optional)) != 0))
         {
-            boost.mpl.bc tag = default(boost.mpl.bc);
+            boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
             EnvironmentDestroyImpl(optional, tag);
         }
     }
 
     /// <summary>
-    /// A ProjectInfo holds two std.cj fields, one at offset 0 and one at offset 28, and each is
+    /// A ProjectInfo holds two std.RecorderWideString fields, one at offset 0 and one at offset 28, and each is
     /// copied member by member.
     /// </summary>
     internal static ProjectInfo* ProjectInfoAssign(ProjectInfo* _Left, ProjectInfo* _Right)
     {
-        feu(((std.cj*)_Left), ((std.cj*)_Right));
-        feu(((std.cj*)(((byte*)_Left) + 28)), ((std.cj*)(((byte*)_Right) + 28)));
+        RecorderWideString_Assign(((std.RecorderWideString*)_Left), ((std.RecorderWideString*)_Right));
+        RecorderWideString_Assign(((std.RecorderWideString*)(((byte*)_Left) + 28)), ((std.RecorderWideString*)(((byte*)_Right) + 28)));
         ProjectInfo* result = _Left;
         return result;
     }
 
     /// <summary>
-    /// A DocumentInfo holds a std.cj field at offset 0 and an optional project at offset 28. An
+    /// A DocumentInfo holds a std.RecorderWideString field at offset 0 and an optional project at offset 28. An
     /// empty project on the right empties the left, as ProjectBaseAssign shows.
     /// </summary>
     internal static DocumentInfo* DocumentInfoAssign(DocumentInfo* _Left, DocumentInfo* _Right)
     {
-        feu(((std.cj*)_Left), ((std.cj*)_Right));
-        ProjectOptionalAssign(((boost.nl*)(((byte*)_Left) + 28)), ((boost.nl*)(((byte*)_Right) + 28)));
+        RecorderWideString_Assign(((std.RecorderWideString*)_Left), ((std.RecorderWideString*)_Right));
+        ProjectOptionalAssign(((boost.OptionalProjectInfo*)(((byte*)_Left) + 28)), ((boost.OptionalProjectInfo*)(((byte*)_Right) + 28)));
         DocumentInfo* result = _Left;
         return result;
     }
 
     [SpecialName()]
-    internal static boost.nl* ProjectOptionalConstruct(boost.nl* optional, boost.nl* rhs)
+    internal static boost.OptionalProjectInfo* ProjectOptionalConstruct(boost.OptionalProjectInfo* optional, boost.OptionalProjectInfo* rhs)
     {
         ProjectBaseConstruct(((boost.optional_detail.np*)optional), ((boost.optional_detail.np*)rhs));
         return optional;
     }
 
-    internal static boost.nl* ProjectOptionalAssign(boost.nl* optional, boost.nl* rhs)
+    internal static boost.OptionalProjectInfo* ProjectOptionalAssign(boost.OptionalProjectInfo* optional, boost.OptionalProjectInfo* rhs)
     {
         ProjectBaseAssign(((boost.optional_detail.np*)optional), ((boost.optional_detail.np*)rhs));
-        boost.nl* result = optional;
+        boost.OptionalProjectInfo* result = optional;
         return result;
     }
 
     internal static ProjectInfo* ProjectGetImpl(boost.optional_detail.np* optional)
     {
         ProjectInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = ProjectCastRef(optional, ProjectGetObject(optional), tag);
         return result;
     }
@@ -566,20 +566,20 @@ internal unsafe partial class Module1
     /// The value is destroyed first and the flag cleared afterwards, so the flag never claims a
     /// live object that has already been torn down.
     /// </summary>
-    internal static void ProjectDestroyImpl(boost.optional_detail.np* optional, boost.mpl.bc tag)
+    internal static void ProjectDestroyImpl(boost.optional_detail.np* optional, boost.mpl.FalseTagAlt tag)
     {
-        dhb(ProjectGetPtrImpl(optional));
+        RecorderProjectInfo_Destroy(ProjectGetPtrImpl(optional));
         *(((bool*)optional)) = false;
     }
 
-    internal static void* ProjectStorageAddress(boost.optional_detail.nu* storage)
+    internal static void* ProjectStorageAddress(boost.optional_detail.ProjectInfoStorage* storage)
     {
         void* result = ((void*)storage);
         return result;
     }
 
     [SpecialName()]
-    internal static boost.nm* DocumentOptionalConstruct(boost.nm* optional, boost.nm* rhs)
+    internal static boost.OptionalDocumentInfo* DocumentOptionalConstruct(boost.OptionalDocumentInfo* optional, boost.OptionalDocumentInfo* rhs)
     {
         DocumentBaseConstruct(((boost.optional_detail.nq*)optional), ((boost.optional_detail.nq*)rhs));
         return optional;
@@ -588,54 +588,54 @@ internal unsafe partial class Module1
     internal static DocumentInfo* DocumentGetImpl(boost.optional_detail.nq* optional)
     {
         DocumentInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = DocumentCastRef(optional, DocumentGetObject(optional), tag);
         return result;
     }
 
-    internal static void DocumentDestroyImpl(boost.optional_detail.nq* optional, boost.mpl.bc tag)
+    internal static void DocumentDestroyImpl(boost.optional_detail.nq* optional, boost.mpl.FalseTagAlt tag)
     {
-        dgz(DocumentGetPtrImpl(optional));
+        RecorderDocumentInfo_Destroy(DocumentGetPtrImpl(optional));
         *(((bool*)optional)) = false;
     }
 
-    internal static void* DocumentStorageAddress(boost.optional_detail.nv* storage)
+    internal static void* DocumentStorageAddress(boost.optional_detail.DocumentInfoStorage* storage)
     {
         void* result = ((void*)storage);
         return result;
     }
 
-    internal static void SolutionDestroyImpl(boost.optional_detail.nr* optional, boost.mpl.bc tag)
+    internal static void SolutionDestroyImpl(boost.optional_detail.nr* optional, boost.mpl.FalseTagAlt tag)
     {
-        dhf(SolutionGetPtrImpl(optional));
+        RecorderSolutionInfo_Destroy(SolutionGetPtrImpl(optional));
         *(((bool*)optional)) = false;
     }
 
-    internal static void* SolutionStorageAddress(boost.optional_detail.nw* storage)
+    internal static void* SolutionStorageAddress(boost.optional_detail.SolutionInfoStorage* storage)
     {
         void* result = ((void*)storage);
         return result;
     }
 
-    internal static void WindowDestroyImpl(boost.optional_detail.ns* optional, boost.mpl.bc tag)
+    internal static void WindowDestroyImpl(boost.optional_detail.OptionalWindowInfoBase* optional, boost.mpl.FalseTagAlt tag)
     {
-        dgx(WindowGetPtrImpl(optional));
+        RecorderWindowInfo_Destroy(WindowGetPtrImpl(optional));
         *(((bool*)optional)) = false;
     }
 
-    internal static void* WindowStorageAddress(boost.optional_detail.nx* storage)
+    internal static void* WindowStorageAddress(boost.optional_detail.WindowInfoStorage* storage)
     {
         void* result = ((void*)storage);
         return result;
     }
 
-    internal static void EnvironmentDestroyImpl(boost.optional_detail.nt* optional, boost.mpl.bc tag)
+    internal static void EnvironmentDestroyImpl(boost.optional_detail.OptionalEnvironmentInfoBase* optional, boost.mpl.FalseTagAlt tag)
     {
-        dhi(EnvironmentGetPtrImpl(optional));
+        EnvironmentInfo_Destroy(EnvironmentGetPtrImpl(optional));
         *(((bool*)optional)) = false;
     }
 
-    internal static void* EnvironmentStorageAddress(boost.optional_detail.ny* storage)
+    internal static void* EnvironmentStorageAddress(boost.optional_detail.EnvironmentInfoStorage* storage)
     {
         void* result = ((void*)storage);
         return result;
@@ -651,7 +651,7 @@ internal unsafe partial class Module1
         *(((bool*)optional)) = false;
         if (ProjectIsInitialized(rhs))
         {
-            diq(optional, ProjectGetImplConst(rhs));
+            ProjectBaseConstructValue(optional, ProjectGetImplConst(rhs));
         }
         return optional;
     }
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
         {
             if (ProjectIsInitialized(rhs))
             {
-                boost.mpl.bc tag = default(boost.mpl.bc);
+                boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
                 ProjectAssignValue(optional, ProjectGetImplConst(rhs), tag);
             }
             else
@@ -678,7 +678,7 @@ internal unsafe partial class Module1
         {
             if (ProjectIsInitialized(rhs))
             {
-                diq(optional, ProjectGetImplConst(rhs));
+                ProjectBaseConstructValue(optional, ProjectGetImplConst(rhs));
             }
         }
     }
@@ -686,18 +686,18 @@ internal unsafe partial class Module1
     internal static ProjectInfo* ProjectGetPtrImpl(boost.optional_detail.np* optional)
     {
         ProjectInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = ProjectCastPtr(optional, ProjectGetObject(optional), tag);
         return result;
     }
 
     internal static ProjectInfo* ProjectGetObject(boost.optional_detail.np* optional)
     {
-        ProjectInfo* result = ((ProjectInfo*)(ProjectStorageAddress(((boost.optional_detail.nu*)(((byte*)optional) + 4)))));
+        ProjectInfo* result = ((ProjectInfo*)(ProjectStorageAddress(((boost.optional_detail.ProjectInfoStorage*)(((byte*)optional) + 4)))));
         return result;
     }
 
-    internal static ProjectInfo* ProjectCastRef(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.bc __unnamed001)
+    internal static ProjectInfo* ProjectCastRef(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         ProjectInfo* result = p;
         return result;
@@ -709,7 +709,7 @@ internal unsafe partial class Module1
         *(((bool*)optional)) = false;
         if (DocumentIsInitialized(rhs))
         {
-            diu(optional, DocumentGetImplConst(rhs));
+            DocumentBaseConstructValue(optional, DocumentGetImplConst(rhs));
         }
         return optional;
     }
@@ -717,18 +717,18 @@ internal unsafe partial class Module1
     internal static DocumentInfo* DocumentGetPtrImpl(boost.optional_detail.nq* optional)
     {
         DocumentInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = DocumentCastPtr(optional, DocumentGetObject(optional), tag);
         return result;
     }
 
     internal static DocumentInfo* DocumentGetObject(boost.optional_detail.nq* optional)
     {
-        DocumentInfo* result = ((DocumentInfo*)(DocumentStorageAddress(((boost.optional_detail.nv*)(((byte*)optional) + 4)))));
+        DocumentInfo* result = ((DocumentInfo*)(DocumentStorageAddress(((boost.optional_detail.DocumentInfoStorage*)(((byte*)optional) + 4)))));
         return result;
     }
 
-    internal static DocumentInfo* DocumentCastRef(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.bc __unnamed001)
+    internal static DocumentInfo* DocumentCastRef(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         DocumentInfo* result = p;
         return result;
@@ -737,23 +737,23 @@ internal unsafe partial class Module1
     internal static SolutionInfo* SolutionGetPtrImpl(boost.optional_detail.nr* optional)
     {
         SolutionInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = SolutionCastPtr(optional, SolutionGetObject(optional), tag);
         return result;
     }
 
-    internal static WindowInfo* WindowGetPtrImpl(boost.optional_detail.ns* optional)
+    internal static WindowInfo* WindowGetPtrImpl(boost.optional_detail.OptionalWindowInfoBase* optional)
     {
         WindowInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = WindowCastPtr(optional, WindowGetObject(optional), tag);
         return result;
     }
 
-    internal static EnvironmentInfo* EnvironmentGetPtrImpl(boost.optional_detail.nt* optional)
+    internal static EnvironmentInfo* EnvironmentGetPtrImpl(boost.optional_detail.OptionalEnvironmentInfoBase* optional)
     {
         EnvironmentInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = EnvironmentCastPtr(optional, EnvironmentGetObject(optional), tag);
         return result;
     }
@@ -761,12 +761,12 @@ internal unsafe partial class Module1
     internal static ProjectInfo* ProjectGetImplConst(boost.optional_detail.np* optional)
     {
         ProjectInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = ProjectCastRefConst(optional, ProjectGetObjectConst(optional), tag);
         return result;
     }
 
-    internal static ProjectInfo* ProjectCastPtr(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.bc __unnamed001)
+    internal static ProjectInfo* ProjectCastPtr(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         ProjectInfo* result = p;
         return result;
@@ -775,12 +775,12 @@ internal unsafe partial class Module1
     internal static DocumentInfo* DocumentGetImplConst(boost.optional_detail.nq* optional)
     {
         DocumentInfo* result;
-        boost.mpl.bc tag = default(boost.mpl.bc);
+        boost.mpl.FalseTagAlt tag = default(boost.mpl.FalseTagAlt);
         result = DocumentCastRefConst(optional, DocumentGetObjectConst(optional), tag);
         return result;
     }
 
-    internal static DocumentInfo* DocumentCastPtr(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.bc __unnamed001)
+    internal static DocumentInfo* DocumentCastPtr(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         DocumentInfo* result = p;
         return result;
@@ -788,35 +788,35 @@ internal unsafe partial class Module1
 
     internal static SolutionInfo* SolutionGetObject(boost.optional_detail.nr* optional)
     {
-        SolutionInfo* result = ((SolutionInfo*)(SolutionStorageAddress(((boost.optional_detail.nw*)(((byte*)optional) + 4)))));
+        SolutionInfo* result = ((SolutionInfo*)(SolutionStorageAddress(((boost.optional_detail.SolutionInfoStorage*)(((byte*)optional) + 4)))));
         return result;
     }
 
-    internal static SolutionInfo* SolutionCastPtr(boost.optional_detail.nr* optional, SolutionInfo* p, boost.mpl.bc __unnamed001)
+    internal static SolutionInfo* SolutionCastPtr(boost.optional_detail.nr* optional, SolutionInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         SolutionInfo* result = p;
         return result;
     }
 
-    internal static WindowInfo* WindowGetObject(boost.optional_detail.ns* optional)
+    internal static WindowInfo* WindowGetObject(boost.optional_detail.OptionalWindowInfoBase* optional)
     {
-        WindowInfo* result = ((WindowInfo*)(WindowStorageAddress(((boost.optional_detail.nx*)(((byte*)optional) + 4)))));
+        WindowInfo* result = ((WindowInfo*)(WindowStorageAddress(((boost.optional_detail.WindowInfoStorage*)(((byte*)optional) + 4)))));
         return result;
     }
 
-    internal static WindowInfo* WindowCastPtr(boost.optional_detail.ns* optional, WindowInfo* p, boost.mpl.bc __unnamed001)
+    internal static WindowInfo* WindowCastPtr(boost.optional_detail.OptionalWindowInfoBase* optional, WindowInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         WindowInfo* result = p;
         return result;
     }
 
-    internal static EnvironmentInfo* EnvironmentGetObject(boost.optional_detail.nt* optional)
+    internal static EnvironmentInfo* EnvironmentGetObject(boost.optional_detail.OptionalEnvironmentInfoBase* optional)
     {
-        EnvironmentInfo* result = ((EnvironmentInfo*)(EnvironmentStorageAddress(((boost.optional_detail.ny*)(((byte*)optional) + 4)))));
+        EnvironmentInfo* result = ((EnvironmentInfo*)(EnvironmentStorageAddress(((boost.optional_detail.EnvironmentInfoStorage*)(((byte*)optional) + 4)))));
         return result;
     }
 
-    internal static EnvironmentInfo* EnvironmentCastPtr(boost.optional_detail.nt* optional, EnvironmentInfo* p, boost.mpl.bc __unnamed001)
+    internal static EnvironmentInfo* EnvironmentCastPtr(boost.optional_detail.OptionalEnvironmentInfoBase* optional, EnvironmentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         EnvironmentInfo* result = p;
         return result;
@@ -824,11 +824,11 @@ internal unsafe partial class Module1
 
     internal static ProjectInfo* ProjectGetObjectConst(boost.optional_detail.np* optional)
     {
-        ProjectInfo* result = ((ProjectInfo*)(ProjectStorageAddressConst(((boost.optional_detail.nu*)(((byte*)optional) + 4)))));
+        ProjectInfo* result = ((ProjectInfo*)(ProjectStorageAddressConst(((boost.optional_detail.ProjectInfoStorage*)(((byte*)optional) + 4)))));
         return result;
     }
 
-    internal static ProjectInfo* ProjectCastRefConst(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.bc __unnamed001)
+    internal static ProjectInfo* ProjectCastRefConst(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         ProjectInfo* result = p;
         return result;
@@ -836,23 +836,23 @@ internal unsafe partial class Module1
 
     internal static DocumentInfo* DocumentGetObjectConst(boost.optional_detail.nq* optional)
     {
-        DocumentInfo* result = ((DocumentInfo*)(DocumentStorageAddressConst(((boost.optional_detail.nv*)(((byte*)optional) + 4)))));
+        DocumentInfo* result = ((DocumentInfo*)(DocumentStorageAddressConst(((boost.optional_detail.DocumentInfoStorage*)(((byte*)optional) + 4)))));
         return result;
     }
 
-    internal static DocumentInfo* DocumentCastRefConst(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.bc __unnamed001)
+    internal static DocumentInfo* DocumentCastRefConst(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
         DocumentInfo* result = p;
         return result;
     }
 
-    internal static void* ProjectStorageAddressConst(boost.optional_detail.nu* storage)
+    internal static void* ProjectStorageAddressConst(boost.optional_detail.ProjectInfoStorage* storage)
     {
         void* result = ((void*)storage);
         return result;
     }
 
-    internal static void* DocumentStorageAddressConst(boost.optional_detail.nv* storage)
+    internal static void* DocumentStorageAddressConst(boost.optional_detail.DocumentInfoStorage* storage)
     {
         void* result = ((void*)storage);
         return result;
@@ -879,7 +879,7 @@ internal unsafe partial class Module1
 
     internal static void SignalRelease(boost.signals2.ox* signal)
     {
-        dkx((boost.signals2.pa*)signal);
+        Signal_Destroy((boost.signals2.VoidSignal*)signal);
     }
 
     /// <summary>
@@ -902,9 +902,9 @@ internal unsafe partial class Module1
             bool due = true;
             // The last fire time starts as a null handle target, so the very first call is always
             // due.
-            if ((GetLastFireTime(((pc*)(((byte*)monitor) + 24))) != null))
+            if ((GetLastFireTime(((LastFireTimeRoot*)(((byte*)monitor) + 24))) != null))
             {
-                System.TimeSpan span = now - ((System.DateTime)(GetLastFireTime(((pc*)(((byte*)monitor) + 24)))));
+                System.TimeSpan span = now - ((System.DateTime)(GetLastFireTime(((LastFireTimeRoot*)(((byte*)monitor) + 24)))));
                 due = span.TotalSeconds >= 1;
             }
             if (due)
@@ -913,8 +913,8 @@ internal unsafe partial class Module1
                 // still starts a new one-second window, although the error latch stops later
                 // firing anyway. For example, a call 0.4 s after the last fire is skipped, and one
                 // at 1.0 s fires.
-                SetLastFireTime(((pc*)(((byte*)monitor) + 24)), ((System.ValueType)(now)));
-                InvokeSignal((boost.signals2.pa*)monitor);
+                SetLastFireTime(((LastFireTimeRoot*)(((byte*)monitor) + 24)), ((System.ValueType)(now)));
+                InvokeSignal((boost.signals2.VoidSignal*)monitor);
             }
         }
         catch (System.Exception exception2)
@@ -928,13 +928,13 @@ internal unsafe partial class Module1
         *(((bool*)(((byte*)monitor) + 28))) = false;
     }
 
-    internal static void InvokeSignal(boost.signals2.pa* signal)
+    internal static void InvokeSignal(boost.signals2.VoidSignal* signal)
     {
-        dlm(GetSignalImpl((boost.pe*)(((byte*)signal) + 8)));
+        SignalImpl_Invoke(GetSignalImpl((boost.pe*)(((byte*)signal) + 8)));
     }
 
     [DebuggerStepThrough()]
-    internal static pc* InitLastFireTime(pc* slot)
+    internal static LastFireTimeRoot* InitLastFireTime(LastFireTimeRoot* slot)
     {
         System.IntPtr ptr;
         ptr = (System.IntPtr)GCHandle.Alloc(null);
@@ -943,7 +943,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static void FreeLastFireTime(pc* slot)
+    internal static void FreeLastFireTime(LastFireTimeRoot* slot)
     {
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)handlePtr;
@@ -956,9 +956,9 @@ internal unsafe partial class Module1
     /// must run before this is called.
     /// </summary>
     [DebuggerStepThrough()]
-    internal static pc* SetLastFireTime(pc* slot, System.ValueType t)
+    internal static LastFireTimeRoot* SetLastFireTime(LastFireTimeRoot* slot, System.ValueType t)
     {
-        pc* result;
+        LastFireTimeRoot* result;
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)handlePtr;
         handle.Target = t;
@@ -966,7 +966,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static System.ValueType GetLastFireTime(pc* slot)
+    internal static System.ValueType GetLastFireTime(LastFireTimeRoot* slot)
     {
         System.ValueType result;
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
@@ -979,7 +979,7 @@ internal unsafe partial class Module1
     /// The handle keeps the delegate reachable while native code may still call it, and
     /// FreeEventProc releases it.
     /// </summary>
-    internal static pd* InitEventProc(pd* slot, i.EventProcDelegate t)
+    internal static EventProcRoot* InitEventProc(EventProcRoot* slot, WinEvents.EventProcDelegate t)
     {
         System.IntPtr ptr;
         ptr = (System.IntPtr)GCHandle.Alloc(t);
@@ -988,7 +988,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static void FreeEventProc(pd* slot)
+    internal static void FreeEventProc(EventProcRoot* slot)
     {
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)handlePtr;
@@ -996,12 +996,12 @@ internal unsafe partial class Module1
         *((int*)slot) = 0;
     }
 
-    internal static i.EventProcDelegate GetEventProc(pd* slot)
+    internal static WinEvents.EventProcDelegate GetEventProc(EventProcRoot* slot)
     {
-        i.EventProcDelegate result;
+        WinEvents.EventProcDelegate result;
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)handlePtr;
-        result = ((i.EventProcDelegate)(handle.Target));
+        result = ((WinEvents.EventProcDelegate)(handle.Target));
         return result;
     }
 
@@ -1012,33 +1012,33 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ReleaseSignalImplPtr(boost.pe* pointer)
     {
-        eet(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
-    internal static void CleanupSignal(boost.signals2.pa* signal)
+    internal static void CleanupSignal(boost.signals2.VoidSignal* signal)
     {
-        dlt(GetSignalImpl((boost.pe*)(((byte*)signal) + 8)));
+        SignalImpl_DisconnectAllSlots(GetSignalImpl((boost.pe*)(((byte*)signal) + 8)));
     }
 
-    internal static boost.signals2.detail.pg* GetSignalImpl(boost.pe* pointer)
+    internal static boost.signals2.detail.VoidSignalImplAlt* GetSignalImpl(boost.pe* pointer)
     {
-        boost.signals2.detail.pg* result = *((boost.signals2.detail.pg**)pointer);
+        boost.signals2.detail.VoidSignalImplAlt* result = *((boost.signals2.detail.VoidSignalImplAlt**)pointer);
         return result;
     }
 
     internal static void ReleaseInvocationStatePtr(boost.ph* pointer)
     {
-        eet(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
-    internal static std.oj.ol* ConnectionListBegin(boost.signals2.detail.pk* list, std.oj.ol* result)
+    internal static std.oj.ol* ConnectionListBegin(boost.signals2.detail.ConnectionListAlt* list, std.oj.ol* result)
     {
         ListBegin((std.oj*)list, result);
         std.oj.ol* result_1 = result;
         return result_1;
     }
 
-    internal static std.oj.ol* ConnectionListEnd(boost.signals2.detail.pk* list, std.oj.ol* result)
+    internal static std.oj.ol* ConnectionListEnd(boost.signals2.detail.ConnectionListAlt* list, std.oj.ol* result)
     {
         ListEnd((std.oj*)list, result);
         std.oj.ol* result_1 = result;
@@ -1051,20 +1051,20 @@ internal unsafe partial class Module1
     internal static boost.ph* InvocationStatePtrConstruct(boost.ph* pointer)
     {
         *((int*)pointer) = 0;
-        dzu(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        SharedCount_Initialize(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
         return pointer;
     }
 
-    internal static boost.signals2.detail.pg.invocation_state* GetInvocationState(boost.ph* pointer)
+    internal static boost.signals2.detail.VoidSignalImplAlt.invocation_state* GetInvocationState(boost.ph* pointer)
     {
-        boost.signals2.detail.pg.invocation_state* result = *((boost.signals2.detail.pg.invocation_state**)pointer);
+        boost.signals2.detail.VoidSignalImplAlt.invocation_state* result = *((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)pointer);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInvocationStateUnique(boost.ph* pointer)
     {
-        bool result = eeh(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        bool result = SharedCount_Unique(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
         return result;
     }
 
@@ -1074,7 +1074,7 @@ internal unsafe partial class Module1
         return iterator;
     }
 
-    internal static boost.signals2.detail.pg.slot_invoker* SlotInvokerConstruct(boost.signals2.detail.pg.slot_invoker* invoker)
+    internal static boost.signals2.detail.VoidSignalImplAlt.slot_invoker* SlotInvokerConstruct(boost.signals2.detail.VoidSignalImplAlt.slot_invoker* invoker)
     {
         return invoker;
     }
@@ -1084,15 +1084,15 @@ internal unsafe partial class Module1
         OptionalBaseDestroy((boost.optional_detail.pq*)optional);
     }
 
-    internal static boost.signals2.detail.pk* GetConnectionBodies(boost.signals2.detail.pg.invocation_state* state)
+    internal static boost.signals2.detail.ConnectionListAlt* GetConnectionBodies(boost.signals2.detail.VoidSignalImplAlt.invocation_state* state)
     {
-        boost.signals2.detail.pk* result = GetConnectionListPointer((boost.pr*)state);
+        boost.signals2.detail.ConnectionListAlt* result = GetConnectionListPointer((boost.pr*)state);
         return result;
     }
 
-    internal static boost.signals2.oy* GetCombiner(boost.signals2.detail.pg.invocation_state* state)
+    internal static boost.signals2.VoidResultCombinerAlt* GetCombiner(boost.signals2.detail.VoidSignalImplAlt.invocation_state* state)
     {
-        boost.signals2.oy* result = GetCombinerPointer(((boost.ps*)(((byte*)state) + 8)));
+        boost.signals2.VoidResultCombinerAlt* result = GetCombinerPointer(((boost.ps*)(((byte*)state) + 8)));
         return result;
     }
 
@@ -1100,15 +1100,15 @@ internal unsafe partial class Module1
     /// The janitor stores the cache at offset 0, the signal at offset 4 and the connection list at
     /// offset 8, so it can act on them when it is destroyed.
     /// </summary>
-    internal static boost.signals2.detail.pg.invocation_janitor* InvocationJanitorConstruct(boost.signals2.detail.pg.invocation_janitor* janitor, boost.signals2.detail.pi* cache, boost.signals2.detail.pg* sig, boost.signals2.detail.pk* connection_bodies)
+    internal static boost.signals2.detail.VoidSignalImplAlt.invocation_janitor* InvocationJanitorConstruct(boost.signals2.detail.VoidSignalImplAlt.invocation_janitor* janitor, boost.signals2.detail.SlotCallIteratorCache* cache, boost.signals2.detail.VoidSignalImplAlt* sig, boost.signals2.detail.ConnectionListAlt* connection_bodies)
     {
-        *((boost.signals2.detail.pi**)janitor) = cache;
-        *((boost.signals2.detail.pg**)(((byte*)janitor) + 4)) = sig;
-        *((boost.signals2.detail.pk**)(((byte*)janitor) + 8)) = connection_bodies;
+        *((boost.signals2.detail.SlotCallIteratorCache**)janitor) = cache;
+        *((boost.signals2.detail.VoidSignalImplAlt**)(((byte*)janitor) + 4)) = sig;
+        *((boost.signals2.detail.ConnectionListAlt**)(((byte*)janitor) + 8)) = connection_bodies;
         return janitor;
     }
 
-    internal static void MembersTypeDestroy(boost.signals2.detail.pj.members_type* members)
+    internal static void MembersTypeDestroy(boost.signals2.detail.LockedObjectsBufferAlt.members_type* members)
     {
         EmptyDestroy((boost.po*)members);
     }
@@ -1121,13 +1121,13 @@ internal unsafe partial class Module1
     internal static boost.ph* InvocationStatePtrConstruct(boost.ph* pointer, boost.ph* other)
     {
         *((int*)pointer) = *((int*)other);
-        dzu(((boost.detail.shared_count*)(((byte*)pointer) + 4)), ((boost.detail.shared_count*)(((byte*)other) + 4)));
+        SharedCount_Initialize(((boost.detail.shared_count*)(((byte*)pointer) + 4)), ((boost.detail.shared_count*)(((byte*)other) + 4)));
         return pointer;
     }
 
     internal static void ContainerDestroy(std.pn* container)
     {
-        dmz((std.oq*)container);
+        ContainerBaseAuxAlloc_Destroy((std.oq*)container);
     }
 
     /// <summary>
@@ -1135,13 +1135,13 @@ internal unsafe partial class Module1
     /// capacity at 120. The elements are destroyed only when the count is non-zero, and the storage
     /// is released afterwards in every case.
     /// </summary>
-    internal static void DestroyTrackedBuffer(boost.signals2.detail.pj* buffer, boost.gq* x)
+    internal static void DestroyTrackedBuffer(boost.signals2.detail.LockedObjectsBufferAlt* buffer, boost.gq* x)
     {
         if (*((int*)(((byte*)buffer) + 128)) != 0)
         {
-            dob(buffer, ((uint)(*((int*)(((byte*)buffer) + 128)))), x);
+            TrackedBuffer_DestroyBackN(buffer, ((uint)(*((int*)(((byte*)buffer) + 128)))), x);
         }
-        doa(buffer, *((int*)(((byte*)buffer) + 124)), ((uint)(*((int*)(((byte*)buffer) + 120)))));
+        TrackedBuffer_Deallocate(buffer, *((int*)(((byte*)buffer) + 124)), ((uint)(*((int*)(((byte*)buffer) + 120)))));
     }
 
     internal static void EmptyDestroy(boost.po* value)
@@ -1152,14 +1152,14 @@ internal unsafe partial class Module1
     {
         // The list's head sentinel is at offset 20. Begin is the sentinel's successor, and end is
         // the sentinel itself, so in an empty list begin equals end.
-        dmb(result, *((int*)dog(*((int*)(((byte*)list) + 20)))), list);
+        ConnectionListIterator_Construct(result, *((int*)ConnectionListNode_Next(*((int*)(((byte*)list) + 20)))), list);
         std.oj.ol* result_1 = result;
         return result_1;
     }
 
     internal static std.oj.ol* ListEnd(std.oj* list, std.oj.ol* result)
     {
-        dmb(result, *((int*)(((byte*)list) + 20)), list);
+        ConnectionListIterator_Construct(result, *((int*)(((byte*)list) + 20)), list);
         std.oj.ol* result_1 = result;
         return result_1;
     }
@@ -1175,19 +1175,19 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SwapInvocationStatePtr(boost.ph* pointer, boost.ph* other)
     {
-        dto(((boost.signals2.detail.pg.invocation_state**)pointer), ((boost.signals2.detail.pg.invocation_state**)other));
-        edz(((boost.detail.shared_count*)(((byte*)pointer) + 4)), ((boost.detail.shared_count*)(((byte*)other) + 4)));
+        SwapRawInvocationStates(((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)pointer), ((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)other));
+        SharedCount_Swap(((boost.detail.shared_count*)(((byte*)pointer) + 4)), ((boost.detail.shared_count*)(((byte*)other) + 4)));
     }
 
     internal static boost.pp* DereferenceIterator(std.oj.ol* pos)
     {
-        boost.pp* result = doo((std.oj.ok*)pos);
+        boost.pp* result = ConnectionListIterator_Dereference((std.oj.ok*)pos);
         return result;
     }
 
     internal static std.oj.ol* IncrementIterator(std.oj.ol* pos)
     {
-        dop((std.oj.ok*)pos);
+        ConnectionListIterator_Increment((std.oj.ok*)pos);
         std.oj.ol* result = pos;
         return result;
     }
@@ -1208,7 +1208,7 @@ internal unsafe partial class Module1
     {
         // Iterators from different containers, or iterators with no container, are rejected
         // through the invalid-parameter handler before the node pointers at offset 4 are compared.
-        if (!bzp(((std._Iterator_base_aux*)(iterator))) || !bzo(((std._Iterator_base_aux*)(iterator)), ((std._Iterator_base_aux*)(_Right))))
+        if (!IteratorBaseAux_HasContainer(((std._Iterator_base_aux*)(iterator))) || !IteratorBaseAux_SameContainer(((std._Iterator_base_aux*)(iterator)), ((std._Iterator_base_aux*)(_Right))))
         {
             _invalid_parameter_noinfo();
         }
@@ -1243,30 +1243,30 @@ internal unsafe partial class Module1
 
     internal static boost.pm* SlotResultConstruct(boost.pm* optional)
     {
-        doq((boost.optional_detail.pq*)optional);
+        OptionalSlotResultBase_Construct((boost.optional_detail.pq*)optional);
         return optional;
     }
 
     internal static void OptionalBaseDestroy(boost.optional_detail.pq* optional)
     {
-        dor(optional);
+        OptionalSlotResultBase_Destroy(optional);
     }
 
-    internal static boost.signals2.detail.pk* GetConnectionListPointer(boost.pr* pointer)
+    internal static boost.signals2.detail.ConnectionListAlt* GetConnectionListPointer(boost.pr* pointer)
     {
-        boost.signals2.detail.pk* result = *((boost.signals2.detail.pk**)pointer);
+        boost.signals2.detail.ConnectionListAlt* result = *((boost.signals2.detail.ConnectionListAlt**)pointer);
         return result;
     }
 
-    internal static boost.signals2.oy* GetCombinerPointer(boost.ps* pointer)
+    internal static boost.signals2.VoidResultCombinerAlt* GetCombinerPointer(boost.ps* pointer)
     {
-        boost.signals2.oy* result = *((boost.signals2.oy**)pointer);
+        boost.signals2.VoidResultCombinerAlt* result = *((boost.signals2.VoidResultCombinerAlt**)pointer);
         return result;
     }
 
-    internal static boost.signals2.detail.pt* GetConnectionBody(boost.pp* pointer)
+    internal static boost.signals2.detail.ConnectionBodyAlt* GetConnectionBody(boost.pp* pointer)
     {
-        boost.signals2.detail.pt* result = *((boost.signals2.detail.pt**)pointer);
+        boost.signals2.detail.ConnectionBodyAlt* result = *((boost.signals2.detail.ConnectionBodyAlt**)pointer);
         return result;
     }
 
@@ -1288,17 +1288,17 @@ internal unsafe partial class Module1
 
     internal static void ReleaseConnectionListPtr(boost.pr* pointer)
     {
-        eet(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static void ReleaseCombinerPtr(boost.ps* pointer)
     {
-        eet(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static void DestroyPairSecond(std.pz* pair)
     {
-        dov(((boost.ql*)(((byte*)pair) + 4)));
+        OptionalInt_Destroy(((boost.ql*)(((byte*)pair) + 4)));
     }
 
     internal static void DestroyListMiddle(std.qa* list)
@@ -1313,13 +1313,13 @@ internal unsafe partial class Module1
 
     internal static std.qc* IteratorBaseAuxConstruct(std.qc* iterator)
     {
-        bzl(((std._Iterator_base_aux*)(iterator)));
+        IteratorBaseAux_Construct(((std._Iterator_base_aux*)(iterator)));
         return iterator;
     }
 
     internal static void DestroyListInner(std.qe* list)
     {
-        doj((std.qj*)list);
+        ContainerBaseAuxAlloc_Destroy((std.qj*)list);
     }
 
     internal static void DestroyMapInner(std.qf* map)
@@ -1329,6 +1329,6 @@ internal unsafe partial class Module1
 
     internal static void DestroyMapCore(std.qg* map)
     {
-        dom((std.qk*)map);
+        ContainerBaseAuxAlloc_Destroy((std.qk*)map);
     }
 }

@@ -5,7 +5,7 @@ internal struct ActivityMonitor { }
 internal struct EnvironmentInfo { }
 internal struct StorageController { }
 internal struct UserActivity { }
-internal struct no { }
-internal struct pc { }
-internal struct pd { }
+internal struct DteRoot { }
+internal struct LastFireTimeRoot { }
+internal struct EventProcRoot { }
 internal struct nn { }

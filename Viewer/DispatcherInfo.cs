@@ -5,7 +5,7 @@ class DispatcherInfo : IDisposable
 {
     public readonly NativePointerHandle Handle;
 
-    public unsafe DispatcherInfo(std.tr1.tj* f)
+    public unsafe DispatcherInfo(std.tr1.VoidFunction* f)
     {
         Handle = new NativePointerHandle(f);
     }

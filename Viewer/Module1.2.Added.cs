@@ -2,9 +2,9 @@ using System;
 using System.Threading;
 internal partial class Module1
 {
-	// ---- wide string (std.cr / std.ElementRecord: buffer or pointer at 0, size at 16, capacity at 20) ----
+	// ---- wide string (std.WideString / std.ElementRecord: buffer or pointer at 0, size at 16, capacity at 20) ----
 
-	internal static unsafe char* WideChars(std.cr* text)
+	internal static unsafe char* WideChars(std.WideString* text)
 	{
 		if (8u <= (uint)(*(int*)((nint)text + 20)))
 		{
@@ -16,11 +16,11 @@ internal partial class Module1
 	/// <summary>
 	/// assign(const wchar_t*, count). A source inside the string itself is taken as a substring.
 	/// </summary>
-	internal static unsafe std.cr* fyf(std.cr* text, char* _Ptr, uint _Count)
+	internal static unsafe std.WideString* WideString_Assign(std.WideString* text, char* _Ptr, uint _Count)
 	{
 		if (IsInside(text, _Ptr))
 		{
-			return fyf(text, text, (uint)(_Ptr - WideChars(text)), _Count);
+			return WideString_Assign(text, text, (uint)(_Ptr - WideChars(text)), _Count);
 		}
 		if (GrowWideString((std.ElementRecord*)text, _Count))
 		{
@@ -33,7 +33,7 @@ internal partial class Module1
 	/// <summary>
 	/// assign(const wstring&amp;, offset, count): at most _Count characters from _Roff on.
 	/// </summary>
-	internal static unsafe std.cr* fyf(std.cr* text, std.cr* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.WideString* WideString_Assign(std.WideString* text, std.WideString* _Right, uint _Roff, uint _Count)
 	{
 		uint rightSize = (uint)(*(int*)((nint)_Right + 16));
 		if (rightSize < _Roff)
@@ -67,15 +67,15 @@ internal partial class Module1
 		return text;
 	}
 
-	internal static unsafe std.ElementRecord* fyf(std.ElementRecord* text, std.ElementRecord* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.ElementRecord* WideString_Assign(std.ElementRecord* text, std.ElementRecord* _Right, uint _Roff, uint _Count)
 	{
-		return (std.ElementRecord*)fyf((std.cr*)text, (std.cr*)_Right, _Roff, _Count);
+		return (std.ElementRecord*)WideString_Assign((std.WideString*)text, (std.WideString*)_Right, _Roff, _Count);
 	}
 
 	/// <summary>
 	/// append(count, ch).
 	/// </summary>
-	internal static unsafe std.cr* fcq(std.cr* text, uint _Count, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+	internal static unsafe std.WideString* WideString_Append(std.WideString* text, uint _Count, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
 	{
 		uint size = (uint)(*(int*)((nint)text + 16));
 		if (uint.MaxValue - size <= _Count)
@@ -93,7 +93,7 @@ internal partial class Module1
 	/// <summary>
 	/// append(const wstring&amp;, offset, count).
 	/// </summary>
-	internal static unsafe std.cr* fcq(std.cr* text, std.cr* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.WideString* WideString_Append(std.WideString* text, std.WideString* _Right, uint _Roff, uint _Count)
 	{
 		uint rightSize = (uint)(*(int*)((nint)_Right + 16));
 		if (rightSize < _Roff)
@@ -121,11 +121,11 @@ internal partial class Module1
 	/// <summary>
 	/// append(const wchar_t*, count).
 	/// </summary>
-	internal static unsafe std.cr* fcq(std.cr* text, char* _Ptr, uint _Count)
+	internal static unsafe std.WideString* WideString_Append(std.WideString* text, char* _Ptr, uint _Count)
 	{
 		if (IsInside(text, _Ptr))
 		{
-			return fcq(text, text, (uint)(_Ptr - WideChars(text)), _Count);
+			return WideString_Append(text, text, (uint)(_Ptr - WideChars(text)), _Count);
 		}
 		uint size = (uint)(*(int*)((nint)text + 16));
 		if (uint.MaxValue - size <= _Count)
@@ -140,27 +140,27 @@ internal partial class Module1
 		return text;
 	}
 
-	internal static unsafe std.ElementRecord* fcq(std.ElementRecord* text, char* _Ptr, uint _Count)
+	internal static unsafe std.ElementRecord* WideString_Append(std.ElementRecord* text, char* _Ptr, uint _Count)
 	{
-		return (std.ElementRecord*)fcq((std.cr*)text, _Ptr, _Count);
+		return (std.ElementRecord*)WideString_Append((std.WideString*)text, _Ptr, _Count);
 	}
 
 	// ---- allocation (std::_Allocate): zero elements give null ----
 
-	internal static unsafe char* fyy(uint _Count, int unused)
+	internal static unsafe char* AllocateWideCharArray(uint _Count, int unused)
 	{
 		return (char*)AllocateCount(_Count, 2);
 	}
 
-	internal static unsafe boost.bg* fui(uint _Count, int unused)
+	internal static unsafe boost.VoidWeakPtrVariant* AllocateTrackedVariantArray(uint _Count, int unused)
 	{
-		return (boost.bg*)AllocateCount(_Count, 12);
+		return (boost.VoidWeakPtrVariant*)AllocateCount(_Count, 12);
 	}
 
 	/// <summary>
 	/// List nodes are 16 bytes: next, previous and the 8-byte shared pointer.
 	/// </summary>
-	internal static unsafe std.eo._Node* euz(uint _Count, int unused)
+	internal static unsafe std.eo._Node* AllocateConnectionListNodeArray(uint _Count, int unused)
 	{
 		return (std.eo._Node*)AllocateCount(_Count, 16);
 	}
@@ -168,7 +168,7 @@ internal partial class Module1
 	/// <summary>
 	/// Tree nodes are 32 bytes: left, parent, right, the 16-byte key and iterator, color, nil flag.
 	/// </summary>
-	internal static unsafe std.ep._Node* eve(uint _Count, int unused)
+	internal static unsafe std.ep._Node* AllocateGroupMapNodeArray(uint _Count, int unused)
 	{
 		return (std.ep._Node*)AllocateCount(_Count, 32);
 	}
@@ -176,7 +176,7 @@ internal partial class Module1
 	/// <summary>
 	/// _Orphan_all: without iterator debugging there are no iterators to orphan.
 	/// </summary>
-	internal static unsafe void mdf(std._Container_base0* container)
+	internal static unsafe void OrphanAllIterators(std._Container_base0* container)
 	{
 	}
 
@@ -186,7 +186,7 @@ internal partial class Module1
 	/// <summary>
 	/// ~weak_ptr&lt;void&gt;: the count block at +4, if any, loses a weak reference.
 	/// </summary>
-	internal static unsafe void fvt(boost.detail.variant.jw* value)
+	internal static unsafe void WeakPtr_Destroy(boost.detail.variant.jw* value)
 	{
 		int counted = *(int*)((nint)value + 4);
 		if (counted != 0)
@@ -195,7 +195,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void* TrackedVariantContent(boost.bg* variant)
+	internal static unsafe void* TrackedVariantContent(boost.VoidWeakPtrVariant* variant)
 	{
 		void* storage = (void*)((nint)variant + 4);
 		return UsingBackup(variant) ? (void*)*(int*)storage : storage;
@@ -205,7 +205,7 @@ internal partial class Module1
 	/// variant::operator=: the same alternative is assigned in place, another one replaces the
 	/// content (weak_ptr&lt;void&gt; is the fallback if the copy throws).
 	/// </summary>
-	internal static unsafe void AssignTrackedVariant(boost.bg* target, boost.bg* source)
+	internal static unsafe void AssignTrackedVariant(boost.VoidWeakPtrVariant* target, boost.VoidWeakPtrVariant* source)
 	{
 		if ((nint)target == (nint)source)
 		{
@@ -226,7 +226,7 @@ internal partial class Module1
 					{
 						Interlocked.Increment(ref *(int*)(counted + 8));
 					}
-					fvt((boost.detail.variant.jw*)to);
+					WeakPtr_Destroy((boost.detail.variant.jw*)to);
 					*(int*)((nint)to + 4) = counted;
 				}
 			}
@@ -243,10 +243,10 @@ internal partial class Module1
 			}
 			return;
 		}
-		dyk((boost.ng*)target);
+		DestroyTrackedVariant((boost.VoidWeakPtrVariantAlt*)target);
 		try
 		{
-			dyl((boost.ng*)target, (boost.ng*)source);
+			CopyConstructTrackedVariant((boost.VoidWeakPtrVariantAlt*)target, (boost.VoidWeakPtrVariantAlt*)source);
 		}
 		catch
 		{
@@ -260,17 +260,17 @@ internal partial class Module1
 	/// <summary>
 	/// _Destroy_range for the 12-byte tracked variants.
 	/// </summary>
-	internal static unsafe void fwy(boost.bg* _First, boost.bg* _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
+	internal static unsafe void DestroyTrackedObjectsRange(boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
 	{
-		for (; (nint)_First != (nint)_Last; _First = (boost.bg*)((nint)_First + 12))
+		for (; (nint)_First != (nint)_Last; _First = (boost.VoidWeakPtrVariant*)((nint)_First + 12))
 		{
-			dyk((boost.ng*)_First);
+			DestroyTrackedVariant((boost.VoidWeakPtrVariantAlt*)_First);
 		}
 	}
 
-	internal static unsafe void fwy(int _First, int _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
+	internal static unsafe void DestroyTrackedObjectsRange(int _First, int _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
 	{
-		fwy((boost.bg*)_First, (boost.bg*)_Last, _Al, category);
+		DestroyTrackedObjectsRange((boost.VoidWeakPtrVariant*)_First, (boost.VoidWeakPtrVariant*)_Last, _Al, category);
 	}
 
 	/// <summary>
@@ -278,7 +278,7 @@ internal partial class Module1
 	/// use count (+4) is zero.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ftl(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.bg.has_fallback_type_ no_backup_flag, int step)
+	internal static unsafe bool IsWeakPtrExpired(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, int step)
 	{
 		boost.detail.variant.jw* value = internal_which >= 0 ? CastToTracked(storage) : (boost.detail.variant.jw*)*(int*)CastToTrackedValue(storage);
 		int counted = *(int*)((nint)value + 4);
@@ -289,7 +289,7 @@ internal partial class Module1
 	/// expired_weak_ptr_visitor on foreign_void_weak_ptr: asks its implementation (virtual slot 2).
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ftv(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.bg.has_fallback_type_ no_backup_flag, int step)
+	internal static unsafe bool IsForeignWeakPtrExpired(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, int step)
 	{
 		boost.signals2.detail.foreign_void_weak_ptr* value = internal_which >= 0 ? CastToForeignWeakPtr(storage) : (boost.signals2.detail.foreign_void_weak_ptr*)*(int*)storage;
 		void* impl = *(void**)value;
@@ -300,13 +300,13 @@ internal partial class Module1
 	/// slot_base::expired: true as soon as one tracked object has expired.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool fug(boost.signals2.slot_base* slot)
+	internal static unsafe bool SlotBase_Expired(boost.signals2.slot_base* slot)
 	{
-		boost.bg* end = (boost.bg*)*(int*)((nint)slot + 4);
-		for (boost.bg* it = (boost.bg*)*(int*)slot; (nint)it != (nint)end; it = (boost.bg*)((nint)it + 12))
+		boost.VoidWeakPtrVariant* end = (boost.VoidWeakPtrVariant*)*(int*)((nint)slot + 4);
+		for (boost.VoidWeakPtrVariant* it = (boost.VoidWeakPtrVariant*)*(int*)slot; (nint)it != (nint)end; it = (boost.VoidWeakPtrVariant*)((nint)it + 12))
 		{
 			boost.detail.variant.lj visitor = default;
-			if (Visit(*(int*)it, Which(it), &visitor, (void*)((nint)it + 4), default(boost.mpl.bb), default(boost.bg.has_fallback_type_), null, null))
+			if (Visit(*(int*)it, Which(it), &visitor, (void*)((nint)it + 4), default(boost.mpl.FalseTag), default(boost.VoidWeakPtrVariant.has_fallback_type_), null, null))
 			{
 				return true;
 			}
@@ -317,52 +317,52 @@ internal partial class Module1
 	/// <summary>
 	/// vector&lt;tracked variant&gt;::operator=.
 	/// </summary>
-	internal static unsafe std.ct* epg(std.ct* a, std.ct* _Right)
+	internal static unsafe std.ct* TrackedObjectsVector_Assign(std.ct* a, std.ct* _Right)
 	{
 		if ((nint)a == (nint)_Right)
 		{
 			return a;
 		}
-		mdf((std._Container_base0*)a);
+		OrphanAllIterators((std._Container_base0*)a);
 		std._Nonscalar_ptr_iterator_tag category = default;
-		boost.bg* first = (boost.bg*)*(int*)a;
-		boost.bg* last = (boost.bg*)*(int*)((nint)a + 4);
-		boost.bg* rightFirst = (boost.bg*)*(int*)_Right;
-		boost.bg* rightLast = (boost.bg*)*(int*)((nint)_Right + 4);
+		boost.VoidWeakPtrVariant* first = (boost.VoidWeakPtrVariant*)*(int*)a;
+		boost.VoidWeakPtrVariant* last = (boost.VoidWeakPtrVariant*)*(int*)((nint)a + 4);
+		boost.VoidWeakPtrVariant* rightFirst = (boost.VoidWeakPtrVariant*)*(int*)_Right;
+		boost.VoidWeakPtrVariant* rightLast = (boost.VoidWeakPtrVariant*)*(int*)((nint)_Right + 4);
 		uint rightSize = VectorSize(_Right);
 		uint size = VectorSize(a);
 		if (rightSize == 0u)
 		{
-			fwy(first, last, (std.es*)((nint)a + 12), category);
+			DestroyTrackedObjectsRange(first, last, (std.es*)((nint)a + 12), category);
 			*(int*)((nint)a + 4) = (int)first;
 			return a;
 		}
 		if (rightSize <= size)
 		{
-			for (uint i = 0u; i < rightSize; i++)
+			for (uint WinEvents = 0u; WinEvents < rightSize; WinEvents++)
 			{
-				AssignTrackedVariant((boost.bg*)((nint)first + (nint)(i * 12u)), (boost.bg*)((nint)rightFirst + (nint)(i * 12u)));
+				AssignTrackedVariant((boost.VoidWeakPtrVariant*)((nint)first + (nint)(WinEvents * 12u)), (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(WinEvents * 12u)));
 			}
-			boost.bg* newLast = (boost.bg*)((nint)first + (nint)(rightSize * 12u));
-			fwy(newLast, last, (std.es*)((nint)a + 12), category);
+			boost.VoidWeakPtrVariant* newLast = (boost.VoidWeakPtrVariant*)((nint)first + (nint)(rightSize * 12u));
+			DestroyTrackedObjectsRange(newLast, last, (std.es*)((nint)a + 12), category);
 			*(int*)((nint)a + 4) = (int)newLast;
 			return a;
 		}
 		uint capacity = (uint)((*(int*)((nint)a + 8) - *(int*)a) / 12);
-		boost.bg* from = rightFirst;
+		boost.VoidWeakPtrVariant* from = rightFirst;
 		if (rightSize <= capacity)
 		{
-			for (uint i = 0u; i < size; i++)
+			for (uint WinEvents = 0u; WinEvents < size; WinEvents++)
 			{
-				AssignTrackedVariant((boost.bg*)((nint)first + (nint)(i * 12u)), (boost.bg*)((nint)rightFirst + (nint)(i * 12u)));
+				AssignTrackedVariant((boost.VoidWeakPtrVariant*)((nint)first + (nint)(WinEvents * 12u)), (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(WinEvents * 12u)));
 			}
-			from = (boost.bg*)((nint)rightFirst + (nint)(size * 12u));
+			from = (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(size * 12u));
 		}
 		else
 		{
 			if (first != null)
 			{
-				fwy(first, last, (std.es*)((nint)a + 12), category);
+				DestroyTrackedObjectsRange(first, last, (std.es*)((nint)a + 12), category);
 				DeallocateElements((std.es*)((nint)a + 12), first, capacity);
 			}
 			// _Buy: the vector is empty until the new buffer is in place.
@@ -379,19 +379,19 @@ internal partial class Module1
 			*(int*)((nint)a + 8) = (int)first + (int)(rightSize * 12u);
 		}
 		// _Ucopy: copy-construct the rest behind the current end, undone if a copy throws.
-		boost.bg* dest = (boost.bg*)*(int*)((nint)a + 4);
-		boost.bg* next = dest;
+		boost.VoidWeakPtrVariant* dest = (boost.VoidWeakPtrVariant*)*(int*)((nint)a + 4);
+		boost.VoidWeakPtrVariant* next = dest;
 		try
 		{
-			for (; (nint)from != (nint)rightLast; from = (boost.bg*)((nint)from + 12))
+			for (; (nint)from != (nint)rightLast; from = (boost.VoidWeakPtrVariant*)((nint)from + 12))
 			{
-				dyl((boost.ng*)next, (boost.ng*)from);
-				next = (boost.bg*)((nint)next + 12);
+				CopyConstructTrackedVariant((boost.VoidWeakPtrVariantAlt*)next, (boost.VoidWeakPtrVariantAlt*)from);
+				next = (boost.VoidWeakPtrVariant*)((nint)next + 12);
 			}
 		}
 		catch
 		{
-			fwy(dest, next, (std.es*)((nint)a + 12), category);
+			DestroyTrackedObjectsRange(dest, next, (std.es*)((nint)a + 12), category);
 			throw;
 		}
 		*(int*)((nint)a + 4) = (int)next;
@@ -404,7 +404,7 @@ internal partial class Module1
 	/// assign_to_own: takes f's vtable; its 20-byte functor buffer at +4 is copied bitwise when bit 0
 	/// of the vtable word says so, else cloned by the manager (first vtable entry, clone_functor_tag 0).
 	/// </summary>
-	internal static unsafe void eru(boost.cy* a, boost.cy* f)
+	internal static unsafe void Function_AssignToOwn(boost.cy* a, boost.cy* f)
 	{
 		if (*(int*)f == 0)
 		{
@@ -422,20 +422,20 @@ internal partial class Module1
 		}
 	}
 
-	// ---- slot groups: map<group key, list iterator> (std.ei, head at 4, size at 8) and
-	// list<shared_ptr<connection body>> (std.eh, head at 0, size at 4) ----
+	// ---- slot groups: map<group key, list iterator> (std.GroupMapTree, head at 4, size at 8) and
+	// list<shared_ptr<connection body>> (std.ConnectionBodyList, head at 0, size at 4) ----
 
 	/// <summary>
 	/// _Ubound: the first node whose key orders after _Keyval, or the head.
 	/// </summary>
-	internal static unsafe std.ep._Node* eps(std.ei* a, std.dw* _Keyval)
+	internal static unsafe std.ep._Node* GroupMapTree_UpperBound(std.GroupMapTree* a, std.GroupKey* _Keyval)
 	{
 		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
 		std.ep._Node* node = (std.ep._Node*)*(int*)((nint)head + 4);
 		std.ep._Node* where = head;
 		while (*(sbyte*)((nint)node + 29) == 0)
 		{
-			if (CompareKeysLess((boost.signals2.detail.cb*)a, _Keyval, GetNodeKeyFromNode(node)))
+			if (CompareKeysLess((boost.signals2.detail.GroupKeyLess*)a, _Keyval, GetNodeKeyFromNode(node)))
 			{
 				where = node;
 				node = (std.ep._Node*)*(int*)node;
@@ -451,14 +451,14 @@ internal partial class Module1
 	/// <summary>
 	/// _Lbound: the first node whose key does not order before _Keyval, or the head.
 	/// </summary>
-	internal static unsafe std.ep._Node* epu(std.ei* a, std.dw* _Keyval)
+	internal static unsafe std.ep._Node* GroupMapTree_LowerBound(std.GroupMapTree* a, std.GroupKey* _Keyval)
 	{
 		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
 		std.ep._Node* node = (std.ep._Node*)*(int*)((nint)head + 4);
 		std.ep._Node* where = head;
 		while (*(sbyte*)((nint)node + 29) == 0)
 		{
-			if (CompareKeysLess((boost.signals2.detail.cb*)a, GetNodeKeyFromNode(node), _Keyval))
+			if (CompareKeysLess((boost.signals2.detail.GroupKeyLess*)a, GetNodeKeyFromNode(node), _Keyval))
 			{
 				node = (std.ep._Node*)*(int*)((nint)node + 8);
 			}
@@ -474,7 +474,7 @@ internal partial class Module1
 	/// <summary>
 	/// clear: frees every node and points the head back at itself.
 	/// </summary>
-	internal static unsafe void ClearTree(std.ei* a)
+	internal static unsafe void ClearTree(std.GroupMapTree* a)
 	{
 		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
 		DestroyTree(a, (std.ep._Node*)*(int*)((nint)head + 4));
@@ -487,17 +487,17 @@ internal partial class Module1
 	/// <summary>
 	/// ~_Tree: clears, then frees the head node (~_Tree_val).
 	/// </summary>
-	internal static unsafe void ese(std.ei* a)
+	internal static unsafe void GroupMapTree_Destroy(std.GroupMapTree* a)
 	{
 		ClearTree(a);
-		DeleteErNode((std.er*)a);
+		DeleteGroupMapHead((std.GroupMapTreeValue*)a);
 	}
 
 	/// <summary>
 	/// _Tree::operator=: clears, then copies _Right's nodes with their colors and re-finds the
 	/// leftmost and rightmost.
 	/// </summary>
-	internal static unsafe std.ei* esy(std.ei* a, std.ei* _Right)
+	internal static unsafe std.GroupMapTree* esy(std.GroupMapTree* a, std.GroupMapTree* _Right)
 	{
 		if ((nint)a == (nint)_Right)
 		{
@@ -536,14 +536,14 @@ internal partial class Module1
 	/// _Copy(_Rootnode, _Wherenode): copies a subtree under the new parent; a copy that throws frees
 	/// what it built.
 	/// </summary>
-	internal static unsafe std.ep._Node* CopySubtree(std.ei* a, std.ep._Node* _Rootnode, std.ep._Node* _Wherenode)
+	internal static unsafe std.ep._Node* CopySubtree(std.GroupMapTree* a, std.ep._Node* _Rootnode, std.ep._Node* _Wherenode)
 	{
 		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
 		std.ep._Node* newRoot = head;
 		if (*(sbyte*)((nint)_Rootnode + 29) == 0)
 		{
 			// _Buynode: links to the head, the key and list iterator copied, color kept.
-			std.ep._Node* node = AllocateNodes((std.ew*)a, 1u);
+			std.ep._Node* node = AllocateNodes((std.GroupMapNodeAllocator*)a, 1u);
 			*(int*)node = (int)head;
 			*(int*)((nint)node + 4) = (int)_Wherenode;
 			*(int*)((nint)node + 8) = (int)head;
@@ -570,7 +570,7 @@ internal partial class Module1
 	/// list::clear: unlinks all nodes, releasing each connection body's shared count (+12 in the
 	/// node) before freeing the node.
 	/// </summary>
-	internal static unsafe void etg(std.eh* a)
+	internal static unsafe void etg(std.ConnectionBodyList* a)
 	{
 		std.eo._Node* head = (std.eo._Node*)*(int*)a;
 		std.eo._Node* node = (std.eo._Node*)*(int*)head;
@@ -580,15 +580,15 @@ internal partial class Module1
 		while ((nint)node != (nint)head)
 		{
 			std.eo._Node* next = (std.eo._Node*)*(int*)node;
-			eet((boost.detail.shared_count*)((nint)node + 12));
+			SharedCount_Destroy((boost.detail.shared_count*)((nint)node + 12));
 			delete((void*)node);
 			node = next;
 		}
 	}
 
-	internal static unsafe std.ex* esq(std.ex* a)
+	internal static unsafe std.GroupMapIteratorBase* ConstructGroupMapIteratorBase(std.GroupMapIteratorBase* a)
 	{
-		return ClearExNode(a);
+		return ClearGroupMapIteratorBase(a);
 	}
 
 	// ---- registration and boost.format ----
@@ -596,17 +596,17 @@ internal partial class Module1
 	/// <summary>
 	/// ~RegInfo: its two narrow strings, the second (at +28) first.
 	/// </summary>
-	internal static unsafe void eof(RegInfo* a)
+	internal static unsafe void RegInfo_Destroy(RegInfo* a)
 	{
-		ReleaseString((std.fj*)((nint)a + 28));
-		ReleaseString((std.fj*)a);
+		ReleaseString((std.NarrowString*)((nint)a + 28));
+		ReleaseString((std.NarrowString*)a);
 	}
 
 	/// <summary>
 	/// ~format_item for the 120-byte items of the format vector.
 	/// </summary>
-	internal static unsafe void eyh(boost.io.detail.dq* a)
+	internal static unsafe void eyh(boost.io.detail.CharFormatItem* a)
 	{
-		iyw((boost.io.detail.format_item_t*)a);
+		FormatItem_Destroy((boost.io.detail.format_item_t*)a);
 	}
 }

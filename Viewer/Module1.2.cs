@@ -10,19 +10,19 @@ using Forms = System.Windows.Forms;
 internal partial class Module1
 {
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool VisitEnd(int internalWhich, int logicalWhich, boost.detail.variant.lj* visitor, void* storage, boost.mpl.bf step, boost.bg.has_fallback_type_ noBackupFlag, boost.mpl.jz* nextState, boost.detail.variant.ka* nextStep)
+	internal static unsafe bool VisitEnd(int internalWhich, int logicalWhich, boost.detail.variant.lj* visitor, void* storage, boost.mpl.TrueTag step, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, boost.mpl.jz* nextState, boost.detail.variant.ka* nextStep)
 	{
 		return false;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool Visit(int internal_which, int logical_which, boost.detail.variant.lj* visitor, void* storage, boost.mpl.bb step, boost.bg.has_fallback_type_ no_backup_flag, boost.mpl.kb* nextState, boost.detail.variant.kc* nextStep)
+	internal static unsafe bool Visit(int internal_which, int logical_which, boost.detail.variant.lj* visitor, void* storage, boost.mpl.FalseTag step, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.kb* nextState, boost.detail.variant.kc* nextStep)
 	{
 		// Only indexes 0 and 1 dispatch to a handler; every other index yields false.
 		switch (logical_which) 
 		{
 		case 0:
 			{
-				return ftl(internal_which, visitor, storage, 0, no_backup_flag, 1);
+				return IsWeakPtrExpired(internal_which, visitor, storage, 0, no_backup_flag, 1);
 			}
 	default:
 			{
@@ -30,7 +30,7 @@ internal partial class Module1
 			}
 	case 1:
 			{
-				return ftv(internal_which, visitor, storage, 0, no_backup_flag, 1);
+				return IsForeignWeakPtrExpired(internal_which, visitor, storage, 0, no_backup_flag, 1);
 			}
 	case 2:
 			{
@@ -111,18 +111,18 @@ internal partial class Module1
 	{
 		return storage;
 	}
-	internal static unsafe boost.bg* IteratorPointer(std.bx* iterator)
+	internal static unsafe boost.VoidWeakPtrVariant* IteratorPointer(std.bx* iterator)
 	{
-		return (boost.bg*)*(int*)iterator;
+		return (boost.VoidWeakPtrVariant*)*(int*)iterator;
 	}
 	internal static unsafe boost.function_base* InitFunction(boost.function_base* function)
 	{
 		*(int*)function = 0;
 		return function;
 	}
-	internal static unsafe boost.bg* AllocateElements(std.es* allocator, uint _Count)
+	internal static unsafe boost.VoidWeakPtrVariant* AllocateElements(std.es* allocator, uint _Count)
 	{
-		return fui(_Count, 0);
+		return AllocateTrackedVariantArray(_Count, 0);
 	}
 	internal static unsafe uint AllocatorMaxSize(std.es* allocator)
 	{
@@ -138,7 +138,7 @@ internal partial class Module1
 		*(int*)result = *(int*)vector;
 		return result;
 	}
-	internal static unsafe std.bx* ConstructVectorIterator(std.bx* iterator, boost.bg* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.bx* ConstructVectorIterator(std.bx* iterator, boost.VoidWeakPtrVariant* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
@@ -196,7 +196,7 @@ internal partial class Module1
 		// The lowest bit of the first word flags a function object that can be copied bitwise.
 		return (byte)(*(int*)function & 1) != 0;
 	}
-	internal static unsafe void DeallocateElements(std.es* allocator, boost.bg* _Ptr, uint count)
+	internal static unsafe void DeallocateElements(std.es* allocator, boost.VoidWeakPtrVariant* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
@@ -226,7 +226,7 @@ internal partial class Module1
 	}
 	internal static unsafe void* DeletingDestructor(boost.detail.variant.jw* value, uint flags)
 	{
-		fvt(value);
+		WeakPtr_Destroy(value);
 		// Bit 0 of the flags asks for the memory to be freed after destruction; without it only
 		// the destructor runs.
 		if ((flags & 1) != 0)
@@ -237,7 +237,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyOperand(boost.detail.variant.destroyer* destroyer, boost.detail.variant.jw* operand, int tag)
 	{
-		fvt(operand);
+		WeakPtr_Destroy(operand);
 		return;
 	}
 	internal static unsafe boost.detail.variant.jw* CastToTracked(void* storage)
@@ -252,7 +252,7 @@ internal partial class Module1
 	{
 		return (boost.detail.variant.jy*)storage;
 	}
-	internal static unsafe void VisitDestroyerUnrolled(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* tag, boost.bg.has_fallback_type_ noBackupFlag, int step)
+	internal static unsafe void VisitDestroyerUnrolled(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* tag, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, int step)
 	{
 		ForcedReturn();
 		return;
@@ -265,7 +265,7 @@ internal partial class Module1
 	{
 		return;
 	}
-	internal static unsafe void VisitDestroyerEnd(int internalWhich, int logicalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.bf step, boost.bg.has_fallback_type_ noBackupFlag, boost.mpl.jz* nextState, boost.detail.variant.ka* nextStep)
+	internal static unsafe void VisitDestroyerEnd(int internalWhich, int logicalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.TrueTag step, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, boost.mpl.jz* nextState, boost.detail.variant.ka* nextStep)
 	{
 		ForcedReturn();
 		return;
@@ -279,13 +279,13 @@ internal partial class Module1
 		return storage;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool UsingBackup(boost.bg* variant)
+	internal static unsafe bool UsingBackup(boost.VoidWeakPtrVariant* variant)
 	{
 		// A negative index marks a value held in backup storage; the real index is recovered in
 		// Which.
 		return (byte)(*(int*)variant < 0 ? 1 : 0) != 0;
 	}
-	internal static unsafe int Which(boost.bg* variant)
+	internal static unsafe int Which(boost.VoidWeakPtrVariant* variant)
 	{
 		int value = *(int*)variant;
 		if ((byte)(value < 0 ? 1 : 0) != 0)
@@ -295,32 +295,32 @@ internal partial class Module1
 		}
 		return value;
 	}
-	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(boost.bg* first, boost.bg* last)
+	internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(boost.VoidWeakPtrVariant* first, boost.VoidWeakPtrVariant* last)
 	{
 		std._Nonscalar_ptr_iterator_tag category;
 		return category;
 	}
-	internal static unsafe void DestroyRange(boost.bg* _First, boost.bg* _Last, std.es* _Al)
+	internal static unsafe void DestroyRange(boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last, std.es* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category;
 		std._Nonscalar_ptr_iterator_tag unused;
 		category = unused;
-		fwy(_First, _Last, _Al, category);
+		DestroyTrackedObjectsRange(_First, _Last, _Al, category);
 		return;
 	}
-	internal static unsafe void DestroyVectorRange(std.ct* vector, boost.bg* _First, boost.bg* _Last)
+	internal static unsafe void DestroyVectorRange(std.ct* vector, boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last)
 	{
 		std._Nonscalar_ptr_iterator_tag category;
 		std._Nonscalar_ptr_iterator_tag unused;
 		category = unused;
-		fwy(_First, _Last, (std.es*)((nint)vector + 12), category);
+		DestroyTrackedObjectsRange(_First, _Last, (std.es*)((nint)vector + 12), category);
 		return;
 	}
 	internal static unsafe char* StringIteratorPointer(std.ax* iterator)
 	{
 		return (char*)*(int*)iterator;
 	}
-	internal static unsafe char* WideStringIteratorPointer(std.bt* iterator)
+	internal static unsafe char* WideStringIteratorPointer(std.WideStringIterator* iterator)
 	{
 		return (char*)*(int*)iterator;
 	}
@@ -337,12 +337,12 @@ internal partial class Module1
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
-	internal static unsafe std.bt* ConstructWideStringIterator(std.bt* iterator, char* _Parg, std._Container_base0* _Pstring)
+	internal static unsafe std.WideStringIterator* ConstructWideStringIterator(std.WideStringIterator* iterator, char* _Parg, std._Container_base0* _Pstring)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
-	internal static unsafe std.bt* WideStringEnd(std.cr* text, std.bt* result)
+	internal static unsafe std.WideStringIterator* WideStringEnd(std.WideString* text, std.WideStringIterator* result)
 	{
 		char* data;
 		// Capacity below 8 means the characters sit inline in the first 16 bytes; at 8 or more the
@@ -358,11 +358,11 @@ internal partial class Module1
 		*(int*)result = (int)(*(int*)((nint)text + 16) * 2 + (nint)data);
 		return result;
 	}
-	internal static unsafe void DestroyNarrowStringValue(std.lh* value)
+	internal static unsafe void DestroyNarrowStringValue(std.NarrowStringValue* value)
 	{
 		return;
 	}
-	internal static unsafe void DeallocateChars(std.lf* allocator, sbyte* _Ptr, uint count)
+	internal static unsafe void DeallocateChars(std.NarrowCharAllocator* allocator, sbyte* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
@@ -371,7 +371,7 @@ internal partial class Module1
 		*_Left = *_Right;
 		return;
 	}
-	internal static unsafe void ReleaseString(std.fj* text)
+	internal static unsafe void ReleaseString(std.NarrowString* text)
 	{
 		// Narrow strings use a 16-byte inline buffer, so heap storage starts at capacity 16, not 8
 		// as with wide strings.
@@ -384,11 +384,11 @@ internal partial class Module1
 		*(sbyte*)text = 0;
 		return;
 	}
-	internal static unsafe std.cr* MoveAssignWideString(std.cr* text, std.cr* _Right)
+	internal static unsafe std.WideString* MoveAssignWideString(std.WideString* text, std.WideString* _Right)
 	{
 		return MoveWideString(text, _Right);
 	}
-	internal static unsafe std.cr* ConstructWideString(std.cr* text)
+	internal static unsafe std.WideString* ConstructWideString(std.WideString* text)
 	{
 		*(int*)((nint)text + 20) = 7;
 		*(int*)((nint)text + 16) = 0;
@@ -427,7 +427,7 @@ internal partial class Module1
 		}
 		return _First;
 	}
-	internal static unsafe void FillWideString(std.cr* text, uint _Off, uint _Count, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+	internal static unsafe void FillWideString(std.WideString* text, uint _Off, uint _Count, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
 	{
 		char* cursor;
 		uint remaining;
@@ -471,48 +471,48 @@ internal partial class Module1
 		}
 		return;
 	}
-	internal static unsafe std.cr* AppendWideChar(std.cr* text, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+	internal static unsafe std.WideString* AppendWideChar(std.WideString* text, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
 	{
-		return fcq(text, 1u, _Ch);
+		return WideString_Append(text, 1u, _Ch);
 	}
 	/// <summary>
 	/// The string is first made a valid empty one so the assign below can free or grow it safely.
 	/// </summary>
-	internal static unsafe std.cr* ConstructWideString(std.cr* text, char* _Ptr, uint _Count)
+	internal static unsafe std.WideString* ConstructWideString(std.WideString* text, char* _Ptr, uint _Count)
 	{
 		*(int*)((nint)text + 20) = 7;
 		*(int*)((nint)text + 16) = 0;
 		*(short*)text = 0;
-		fyf(text, _Ptr, _Count);
+		WideString_Assign(text, _Ptr, _Count);
 		return text;
 	}
-	internal static unsafe std.fm* ForwardAllocator(std.fm* _Arg)
+	internal static unsafe std.WideStringAllocator* ForwardAllocator(std.WideStringAllocator* _Arg)
 	{
 		return _Arg;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool AllocatorsEqual(std.fm* left, std.fm* right)
+	internal static unsafe bool AllocatorsEqual(std.WideStringAllocator* left, std.WideStringAllocator* right)
 	{
 		return true;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool AllocatorsDiffer(std.fm* _Left, std.fm* _Right)
+	internal static unsafe bool AllocatorsDiffer(std.WideStringAllocator* _Left, std.WideStringAllocator* _Right)
 	{
 		return false;
 	}
-	internal static unsafe std.fm* GetAllocator(std.cr* text, std.fm* result)
+	internal static unsafe std.WideStringAllocator* GetAllocator(std.WideString* text, std.WideStringAllocator* result)
 	{
 		return result;
 	}
-	internal static unsafe std.cr* AssignWideString(std.cr* text, std.cr* _Right)
+	internal static unsafe std.WideString* AssignWideString(std.WideString* text, std.WideString* _Right)
 	{
-		return fyf(text, _Right, 0u, uint.MaxValue);
+		return WideString_Assign(text, _Right, 0u, uint.MaxValue);
 	}
-	internal static unsafe std.cr* CopyAssignWideString(std.cr* text, std.cr* _Right)
+	internal static unsafe std.WideString* CopyAssignWideString(std.WideString* text, std.WideString* _Right)
 	{
-		return fyf(text, _Right, 0u, uint.MaxValue);
+		return WideString_Assign(text, _Right, 0u, uint.MaxValue);
 	}
-	internal static unsafe std.cr* MoveWideString(std.cr* text, std.cr* _Right)
+	internal static unsafe std.WideString* MoveWideString(std.WideString* text, std.WideString* _Right)
 	{
 		// Self-move returns early; without this check the string would free its own buffer and
 		// then read it.
@@ -546,11 +546,11 @@ internal partial class Module1
 		}
 		return text;
 	}
-	internal static unsafe std.cr* MoveWideStringRef(std.cr* _Arg)
+	internal static unsafe std.WideString* MoveWideStringRef(std.WideString* _Arg)
 	{
 		return _Arg;
 	}
-	internal static unsafe std.cr* MoveConstructWideString(std.cr* text, std.cr* _Right)
+	internal static unsafe std.WideString* MoveConstructWideString(std.WideString* text, std.WideString* _Right)
 	{
 		*(int*)((nint)text + 20) = 7;
 		*(int*)((nint)text + 16) = 0;
@@ -558,7 +558,7 @@ internal partial class Module1
 		MoveWideString(text, _Right);
 		return text;
 	}
-	internal static unsafe void DestroyWideString(std.cr* text)
+	internal static unsafe void DestroyWideString(std.WideString* text)
 	{
 		if (8u <= (uint)(*(int*)((nint)text + 20)))
 		{
@@ -570,24 +570,24 @@ internal partial class Module1
 		return;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.fm* AssignAllocator(std.fm* allocator, std.fm* other)
+	internal static unsafe std.WideStringAllocator* AssignAllocator(std.WideStringAllocator* allocator, std.WideStringAllocator* other)
 	{
 		return allocator;
 	}
-	internal static unsafe std.lu* ConstructWideStringValue(std.lu* value, std.fm* _Al)
+	internal static unsafe std.WideStringValue* ConstructWideStringValue(std.WideStringValue* value, std.WideStringAllocator* _Al)
 	{
 		return value;
 	}
-	internal static unsafe std.fm* ConstructAllocator(std.fm* allocator)
+	internal static unsafe std.WideStringAllocator* ConstructAllocator(std.WideStringAllocator* allocator)
 	{
 		return allocator;
 	}
-	internal static unsafe void DestroyWideStringValue(std.lu* value)
+	internal static unsafe void DestroyWideStringValue(std.WideStringValue* value)
 	{
 		return;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool IsInside(std.cr* text, char* _Ptr)
+	internal static unsafe bool IsInside(std.WideString* text, char* _Ptr)
 	{
 		if (_Ptr != null)
 		{
@@ -623,7 +623,7 @@ internal partial class Module1
 		}
 		return false;
 	}
-	internal static unsafe uint WideStringLength(std.cr* text)
+	internal static unsafe uint WideStringLength(std.WideString* text)
 	{
 		return (uint)(*(int*)((nint)text + 16));
 	}
@@ -637,21 +637,21 @@ internal partial class Module1
 	{
 		return (char*)memmove((void*)_First1, (void*)_First2, _Count << 1);
 	}
-	internal static unsafe uint AllocatorMaxChars(std.fm* allocator)
+	internal static unsafe uint AllocatorMaxChars(std.WideStringAllocator* allocator)
 	{
 		// Largest count of 2-byte characters whose byte size fits in a signed 32-bit length.
 		return 2147483647u;
 	}
-	internal static unsafe uint WideStringMaxSize(std.cr* text)
+	internal static unsafe uint WideStringMaxSize(std.WideString* text)
 	{
 		// One less than the allocator bound, leaving room for the terminating character.
 		return 2147483646u;
 	}
-	internal static unsafe char* AllocateChars(std.fm* allocator, uint _Count)
+	internal static unsafe char* AllocateChars(std.WideStringAllocator* allocator, uint _Count)
 	{
-		return fyy(_Count, 0);
+		return AllocateWideCharArray(_Count, 0);
 	}
-	internal static unsafe void DeallocateWideChars(std.fm* allocator, char* _Ptr, uint count)
+	internal static unsafe void DeallocateWideChars(std.WideStringAllocator* allocator, char* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
@@ -660,7 +660,7 @@ internal partial class Module1
 		*(short*)_Left = *(short*)_Right;
 		return;
 	}
-	internal static unsafe void SetWideStringLength(std.cr* text, uint _Newsize)
+	internal static unsafe void SetWideStringLength(std.WideString* text, uint _Newsize)
 	{
 		*(int*)((nint)text + 16) = (int)_Newsize;
 		char* data;
@@ -695,7 +695,7 @@ internal partial class Module1
 	/// <summary>
 	/// The length is measured the same way before assigning, so the source must be zero-terminated.
 	/// </summary>
-	internal static unsafe std.cr* AssignWideString(std.cr* text, char* _Ptr)
+	internal static unsafe std.WideString* AssignWideString(std.WideString* text, char* _Ptr)
 	{
 		char* end;
 		uint length;
@@ -708,9 +708,9 @@ internal partial class Module1
 			} while (*(short*)end != 0);
 		}
 		length = (uint)(int)((nint)end - (nint)_Ptr >> 1);
-		return fyf(text, _Ptr, length);
+		return WideString_Assign(text, _Ptr, length);
 	}
-	internal static unsafe std.cr* ConstructWideString(std.cr* text, char* _Ptr)
+	internal static unsafe std.WideString* ConstructWideString(std.WideString* text, char* _Ptr)
 	{
 		*(int*)((nint)text + 20) = 7;
 		*(int*)((nint)text + 16) = 0;
@@ -726,10 +726,10 @@ internal partial class Module1
 			} while (*(short*)end != 0);
 		}
 		length = (uint)(int)((nint)end - (nint)_Ptr >> 1);
-		fyf(text, _Ptr, length);
+		WideString_Assign(text, _Ptr, length);
 		return text;
 	}
-	internal static unsafe void OnEmailSupport(z.mj* handler)
+	internal static unsafe void OnEmailSupport(z.EmailSupportHandler* handler)
 	{
 		start_email_support();
 		return;
@@ -738,14 +738,14 @@ internal partial class Module1
 	/// Stores only the controller pointer; the call later passes that pointer on, so the controller
 	/// must outlive the binding.
 	/// </summary>
-	internal static unsafe z.mk* BindController(z.mk* binding, AppController* _This)
+	internal static unsafe z.ControllerBinding* BindController(z.ControllerBinding* binding, AppController* _This)
 	{
 		*(int*)binding = (int)_This;
 		return binding;
 	}
-	internal static unsafe void InvokeBound(z.mk* binding)
+	internal static unsafe void InvokeBound(z.ControllerBinding* binding)
 	{
-		fzx(*(int*)binding);
+		AppController_ShowRegistrationDialog(*(int*)binding);
 		return;
 	}
 	/// <summary>
@@ -756,11 +756,11 @@ internal partial class Module1
 	{
 		if (*(int*)summary != 0)
 		{
-			mdf((std._Container_base0*)summary);
+			OrphanAllIterators((std._Container_base0*)summary);
 			std._Nonscalar_ptr_iterator_tag category;
 			std._Nonscalar_ptr_iterator_tag unused;
 			category = unused;
-			glj(*(int*)summary, *(int*)((nint)summary + 4), (std.oc*)((nint)summary + 12), category);
+			DestroySolutionNodes(*(int*)summary, *(int*)((nint)summary + 4), (std.SummarySolutionAllocator*)((nint)summary + 12), category);
 			delete((void*)*(int*)summary);
 		}
 		*(int*)summary = 0;
@@ -771,11 +771,11 @@ internal partial class Module1
 	internal static unsafe void CenterDialog(AppController* controller, System.Windows.Window dialog)
 	{
 		// The owner is the main window kept by the controller at offset +8.
-		dialog.Owner = hii((MainWindow*)*(int*)((nint)controller + 8));
+		dialog.Owner = MainWindow_GetWindow((MainWindow*)*(int*)((nint)controller + 8));
 		System.Windows.WindowStartupLocation location;
 		// A minimized or maximized owner does not give a useful area to center on, so the dialog
 		// is centered on the screen instead.
-		if (hii((MainWindow*)*(int*)((nint)controller + 8)).WindowState != System.Windows.WindowState.Normal)
+		if (MainWindow_GetWindow((MainWindow*)*(int*)((nint)controller + 8)).WindowState != System.Windows.WindowState.Normal)
 		{
 			location = System.Windows.WindowStartupLocation.CenterScreen;
 		}
@@ -803,7 +803,7 @@ internal partial class Module1
 		return;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool IsWideStringEmpty(std.cr* text)
+	internal static unsafe bool IsWideStringEmpty(std.WideString* text)
 	{
 		return (byte)(*(int*)((nint)text + 16) == 0 ? 1 : 0) != 0;
 	}
@@ -827,7 +827,7 @@ internal partial class Module1
 	/// The first byte is the initialized flag and is cleared without destroying the payload stored
 	/// at +4.
 	/// </summary>
-	internal static unsafe void ResetOptional(boost.mp* optional)
+	internal static unsafe void ResetOptional(boost.OptionalInt* optional)
 	{
 		if (*(byte*)optional != 0)
 		{
@@ -835,11 +835,11 @@ internal partial class Module1
 		}
 		return;
 	}
-	internal static unsafe uint* OptionalStorage(boost.mp* optional)
+	internal static unsafe uint* OptionalStorage(boost.OptionalInt* optional)
 	{
 		return (uint*)((nint)optional + 4);
 	}
-	internal static unsafe RegInfo* RegInfoValue(boost.cz* optional)
+	internal static unsafe RegInfo* RegInfoValue(boost.OptionalRegInfo* optional)
 	{
 		return (RegInfo*)((nint)optional + 4);
 	}
@@ -855,15 +855,15 @@ internal partial class Module1
 		*(int*)holder = 0;
 		return;
 	}
-	internal static unsafe void TidyActivityList(std.mx* list)
+	internal static unsafe void TidyActivityList(std.SummarySolutionVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			std._Nonscalar_ptr_iterator_tag category;
 			std._Nonscalar_ptr_iterator_tag unused;
 			category = unused;
-			glj(*(int*)list, *(int*)((nint)list + 4), (std.oc*)((nint)list + 12), category);
+			DestroySolutionNodes(*(int*)list, *(int*)((nint)list + 4), (std.SummarySolutionAllocator*)((nint)list + 12), category);
 			delete((void*)*(int*)list);
 		}
 		*(int*)list = 0;
@@ -871,15 +871,15 @@ internal partial class Module1
 		*(int*)((nint)list + 8) = 0;
 		return;
 	}
-	internal static unsafe void TidyEntryList(std.my* list)
+	internal static unsafe void TidyEntryList(std.SummaryDocumentVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			std._Nonscalar_ptr_iterator_tag category;
 			std._Nonscalar_ptr_iterator_tag unused;
 			category = unused;
-			glk(*(int*)list, *(int*)((nint)list + 4), (std.nj*)((nint)list + 12), category);
+			DestroyDocumentNodes(*(int*)list, *(int*)((nint)list + 4), (std.SummaryDocumentAllocator*)((nint)list + 12), category);
 			delete((void*)*(int*)list);
 		}
 		*(int*)list = 0;
@@ -887,20 +887,20 @@ internal partial class Module1
 		*(int*)((nint)list + 8) = 0;
 		return;
 	}
-	internal static unsafe void DestroyProjectList(std.mz* list)
+	internal static unsafe void DestroyProjectList(std.SummaryProjectVector* list)
 	{
 		TidyProjectList(list);
 		return;
 	}
-	internal static unsafe void TidyRecordList(std.na* list)
+	internal static unsafe void TidyRecordList(std.SummaryWindowVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			std._Nonscalar_ptr_iterator_tag category;
 			std._Nonscalar_ptr_iterator_tag unused;
 			category = unused;
-			glm(*(int*)list, *(int*)((nint)list + 4), (std.nn*)((nint)list + 12), category);
+			DestroyWindowNodes(*(int*)list, *(int*)((nint)list + 4), (std.SummaryWindowAllocator*)((nint)list + 12), category);
 			delete((void*)*(int*)list);
 		}
 		*(int*)list = 0;
@@ -908,19 +908,19 @@ internal partial class Module1
 		*(int*)((nint)list + 8) = 0;
 		return;
 	}
-	internal static unsafe void DestroySessionSpansList(std.nb* list)
+	internal static unsafe void DestroySessionSpansList(std.SessionSpansVector* list)
 	{
 		TidySessionSpansList(list);
 		return;
 	}
-	internal static unsafe void TidyActivityIdsList(std.mn* list)
+	internal static unsafe void TidyActivityIdsList(std.ActivityIdsVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			// This list is destroyed without the iterator-category argument used by the other
 			// lists.
-			glo(*(int*)list, *(int*)((nint)list + 4), (std.og*)((nint)list + 12));
+			DestroyActivityIdsRange(*(int*)list, *(int*)((nint)list + 4), (std.ActivityIdsAllocator*)((nint)list + 12));
 			delete((void*)*(int*)list);
 		}
 		*(int*)list = 0;
@@ -928,33 +928,33 @@ internal partial class Module1
 		*(int*)((nint)list + 8) = 0;
 		return;
 	}
-	internal static unsafe std.mb* ActivityIdsBegin(std.mn* list, std.mb* result)
+	internal static unsafe std.ActivityIdsIterator* ActivityIdsBegin(std.ActivityIdsVector* list, std.ActivityIdsIterator* result)
 	{
 		*(int*)result = *(int*)list;
 		return result;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool IsActivityIdsEmpty(std.mn* list)
+	internal static unsafe bool IsActivityIdsEmpty(std.ActivityIdsVector* list)
 	{
 		// Empty when begin and end coincide; a list never allocated has both zero and counts as
 		// empty.
 		return (byte)(*(int*)list == *(int*)((nint)list + 4) ? 1 : 0) != 0;
 	}
-	internal static unsafe UserActivityIDs* ActivityIdsPointer(std.mb* iterator)
+	internal static unsafe UserActivityIDs* ActivityIdsPointer(std.ActivityIdsIterator* iterator)
 	{
 		return (UserActivityIDs*)*(int*)iterator;
 	}
-	internal static unsafe std.na* AsRecordList(boost.foreach_detail_.nf* container)
+	internal static unsafe std.SummaryWindowVector* AsRecordList(boost.foreach_detail_.nf* container)
 	{
-		return (std.na*)container;
+		return (std.SummaryWindowVector*)container;
 	}
-	internal static unsafe std.mz* AsProjectList(boost.foreach_detail_.ng* container)
+	internal static unsafe std.SummaryProjectVector* AsProjectList(boost.foreach_detail_.ng* container)
 	{
-		return (std.mz*)container;
+		return (std.SummaryProjectVector*)container;
 	}
-	internal static unsafe std.my* AsEntryList(boost.foreach_detail_.nh* container)
+	internal static unsafe std.SummaryDocumentVector* AsEntryList(boost.foreach_detail_.nh* container)
 	{
-		return (std.my*)container;
+		return (std.SummaryDocumentVector*)container;
 	}
 	internal static unsafe void ResetOptional(boost.optional_detail.np* optional)
 	{
@@ -969,7 +969,7 @@ internal partial class Module1
 		return (uint*)((nint)optional + 4);
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool HasConnection(msclr.mr* handle)
+	internal static unsafe bool HasConnection(msclr.ConnectionRoot* handle)
 	{
 		int result;
 		if (GetConnection((nq*)handle) == null)
@@ -1008,7 +1008,7 @@ internal partial class Module1
 		return (SqlCeConnection)handle.Target;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool HasCommand(msclr.ms* handle)
+	internal static unsafe bool HasCommand(msclr.CommandRoot* handle)
 	{
 		int result;
 		if (GetCommand((nr*)handle) == null)
@@ -1042,15 +1042,15 @@ internal partial class Module1
 		handle = (System.Runtime.InteropServices.GCHandle)pointer;
 		return (SqlCeCommand)handle.Target;
 	}
-	internal static unsafe boost.signals2.detail.ns* GetPointee(boost.ni* pointer)
+	internal static unsafe boost.signals2.detail.ReportPeriodSignalImpl* GetPointee(boost.ni* pointer)
 	{
-		return (boost.signals2.detail.ns*)*(int*)pointer;
+		return (boost.signals2.detail.ReportPeriodSignalImpl*)*(int*)pointer;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool HasButton(msclr.mv* handle)
+	internal static unsafe bool HasButton(msclr.ButtonRoot* handle)
 	{
 		int result;
-		if (GetButton((nt*)handle) == null)
+		if (GetButton((ButtonHandle*)handle) == null)
 		{
 			result = 0;
 		}
@@ -1062,7 +1062,7 @@ internal partial class Module1
 	}
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void FreeHandle(nt* holder)
+	internal static unsafe void FreeHandle(ButtonHandle* holder)
 	{
 		System.IntPtr pointer;
 		System.Runtime.InteropServices.GCHandle handle;
@@ -1073,7 +1073,7 @@ internal partial class Module1
 		return;
 	}
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe Button GetButton(nt* holder)
+	internal static unsafe Button GetButton(ButtonHandle* holder)
 	{
 		System.IntPtr pointer;
 		System.Runtime.InteropServices.GCHandle handle;
@@ -1081,19 +1081,19 @@ internal partial class Module1
 		handle = (System.Runtime.InteropServices.GCHandle)pointer;
 		return (Button)handle.Target;
 	}
-	internal static unsafe RegInfo* RegInfoStorage(boost.cz* optional)
+	internal static unsafe RegInfo* RegInfoStorage(boost.OptionalRegInfo* optional)
 	{
 		return (RegInfo*)((nint)optional + 4);
 	}
-	internal static unsafe void ClearActivityList(std.mx* list)
+	internal static unsafe void ClearActivityList(std.SummarySolutionVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			std._Nonscalar_ptr_iterator_tag category;
 			std._Nonscalar_ptr_iterator_tag unused;
 			category = unused;
-			glj(*(int*)list, *(int*)((nint)list + 4), (std.oc*)((nint)list + 12), category);
+			DestroySolutionNodes(*(int*)list, *(int*)((nint)list + 4), (std.SummarySolutionAllocator*)((nint)list + 12), category);
 			delete((void*)*(int*)list);
 		}
 		*(int*)list = 0;
@@ -1105,15 +1105,15 @@ internal partial class Module1
 	{
 		return;
 	}
-	internal static unsafe void ClearEntryList(std.my* list)
+	internal static unsafe void ClearEntryList(std.SummaryDocumentVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			std._Nonscalar_ptr_iterator_tag category;
 			std._Nonscalar_ptr_iterator_tag unused;
 			category = unused;
-			glk(*(int*)list, *(int*)((nint)list + 4), (std.nj*)((nint)list + 12), category);
+			DestroyDocumentNodes(*(int*)list, *(int*)((nint)list + 4), (std.SummaryDocumentAllocator*)((nint)list + 12), category);
 			delete((void*)*(int*)list);
 		}
 		*(int*)list = 0;
@@ -1126,15 +1126,15 @@ internal partial class Module1
 		return;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.nj* AssignAllocator(std.nj* allocator, std.nj* other)
+	internal static unsafe std.SummaryDocumentAllocator* AssignAllocator(std.SummaryDocumentAllocator* allocator, std.SummaryDocumentAllocator* other)
 	{
 		return allocator;
 	}
-	internal static unsafe void TidyProjectList(std.mz* list)
+	internal static unsafe void TidyProjectList(std.SummaryProjectVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			UserActivitySummarySorted.Project* current;
 			UserActivitySummarySorted.Project* end;
 			end = (UserActivitySummarySorted.Project*)*(int*)((nint)list + 4);
@@ -1143,7 +1143,7 @@ internal partial class Module1
 			{
 				do 
 				{
-					gtv(current);
+					SummaryProject_Destroy(current);
 					// Each project record is 28 bytes, so the walk steps by that size from begin
 					// to end.
 					current = (UserActivitySummarySorted.Project*)((nint)current + 28);
@@ -1165,15 +1165,15 @@ internal partial class Module1
 	{
 		return allocator;
 	}
-	internal static unsafe void ClearRecordList(std.na* list)
+	internal static unsafe void ClearRecordList(std.SummaryWindowVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			std._Nonscalar_ptr_iterator_tag category;
 			std._Nonscalar_ptr_iterator_tag unused;
 			category = unused;
-			glm(*(int*)list, *(int*)((nint)list + 4), (std.nn*)((nint)list + 12), category);
+			DestroyWindowNodes(*(int*)list, *(int*)((nint)list + 4), (std.SummaryWindowAllocator*)((nint)list + 12), category);
 			delete((void*)*(int*)list);
 		}
 		*(int*)list = 0;
@@ -1186,15 +1186,15 @@ internal partial class Module1
 		return;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.nn* AssignAllocator(std.nn* allocator, std.nn* other)
+	internal static unsafe std.SummaryWindowAllocator* AssignAllocator(std.SummaryWindowAllocator* allocator, std.SummaryWindowAllocator* other)
 	{
 		return allocator;
 	}
-	internal static unsafe void TidySessionSpansList(std.nb* list)
+	internal static unsafe void TidySessionSpansList(std.SessionSpansVector* list)
 	{
 		if (*(int*)list != 0)
 		{
-			mdf((std._Container_base0*)list);
+			OrphanAllIterators((std._Container_base0*)list);
 			SessionSpans* current;
 			SessionSpans* end;
 			end = (SessionSpans*)*(int*)((nint)list + 4);
@@ -1203,7 +1203,7 @@ internal partial class Module1
 			{
 				do 
 				{
-					gtx(current);
+					SessionSpans_Destroy(current);
 					// Each session span record is 20 bytes; an empty list skips the loop but still
 					// resets the pointers.
 					current = (SessionSpans*)((nint)current + 20);
@@ -1222,7 +1222,7 @@ internal partial class Module1
 	}
 	[System.Security.SecurityCritical]
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void FreeHandle(nz* holder)
+	internal static unsafe void FreeHandle(TextBoxHandle* holder)
 	{
 		System.IntPtr pointer;
 		System.Runtime.InteropServices.GCHandle handle;
@@ -1233,7 +1233,7 @@ internal partial class Module1
 		return;
 	}
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe TextBox GetTextBox(nz* holder)
+	internal static unsafe TextBox GetTextBox(TextBoxHandle* holder)
 	{
 		System.IntPtr pointer;
 		System.Runtime.InteropServices.GCHandle handle;

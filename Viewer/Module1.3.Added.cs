@@ -19,15 +19,15 @@ internal partial class Module1
         byte* text = stackalloc byte[28];
         fixed (char* chars = command)
         {
-            ConstructWideString((std.cr*)text, chars);
+            ConstructWideString((std.WideString*)text, chars);
         }
         try
         {
-            start_shell_command((std.cr*)text);
+            start_shell_command((std.WideString*)text);
         }
         finally
         {
-            DestroyWideString((std.cr*)text);
+            DestroyWideString((std.WideString*)text);
         }
     }
 
@@ -37,13 +37,13 @@ internal partial class Module1
     /// <summary>
     /// boost::detail::variant::forced_return&lt;void&gt;: the same empty function as ForcedReturn.
     /// </summary>
-    internal static void fwk() => ForcedReturn();
+    internal static void ForcedReturnVoid() => ForcedReturn();
 
     /// <summary>
     /// std::tr1::function&lt;void()&gt;::operator(): calls _Do_call (vtable slot 2) of the
     /// implementation object kept at offset 16.
     /// </summary>
-    internal static unsafe void gzo(std.tr1.tn* self)
+    internal static unsafe void Tr1Function_Call(std.tr1.VoidFunctionImpl* self)
     {
         void* impl = (void*)((int*)self)[4];
         if (impl == null) throw new InvalidOperationException("bad function call");
@@ -55,86 +55,86 @@ internal partial class Module1
     /// memory only when it is not in the inline space), then clones _Right's (_Copy, slot 0), which
     /// places a small callable in the inline space at offset 0.
     /// </summary>
-    internal static unsafe void gzr(std.tr1.tn* self, std.tr1.tn* _Right)
+    internal static unsafe void Tr1Function_Assign(std.tr1.VoidFunctionImpl* self, std.tr1.VoidFunctionImpl* _Right)
     {
         if (self == _Right) return;
         void* impl = (void*)((int*)self)[4];
         if (impl != null)
         {
-            ((delegate*<void*, bool, void>)(void*)((int*)*(int*)impl)[4])(impl, !gzt(self));
-            gzu(self, null);
+            ((delegate*<void*, bool, void>)(void*)((int*)*(int*)impl)[4])(impl, !Function_IsLocal(self));
+            Function_SetImpl(self, null);
         }
         void* right = (void*)((int*)_Right)[4];
         if (right != null)
-            gzu(self, (std.tr1.to*)((delegate*<void*, void*, void*>)(void*)((int*)*(int*)right)[0])(right, self));
+            Function_SetImpl(self, (std.tr1.to*)((delegate*<void*, void*, void*>)(void*)((int*)*(int*)right)[0])(right, self));
     }
 
     /// <summary>
     /// signal_impl&lt;void ()&gt;::operator() of the action and link signals: the slot invoker
     /// holds nothing.
     /// </summary>
-    internal static unsafe void hat(int impl)
+    internal static unsafe void VoidSignal_Call(int impl)
     {
-        boost.signals2.detail.pi cache;
-        hbi((boost.signals2.detail.dj.slot_invoker*)((byte*)&cache + 136));
-        CallSlots<boost.signals2.detail.ts>(impl, &cache, &hct);
+        boost.signals2.detail.SlotCallIteratorCache cache;
+        SlotInvoker_Construct((boost.signals2.detail.VoidSignalImpl.slot_invoker*)((byte*)&cache + 136));
+        CallSlots<boost.signals2.detail.VoidSlotCallIterator>(impl, &cache, &Combiner_Invoke);
     }
 
     /// <summary>
     /// The signal's implementation call that CleanupSignal makes (disconnects every slot).
     /// </summary>
-    internal static unsafe void hbg(int impl) => dlt((boost.signals2.detail.pg*)impl);
+    internal static unsafe void VoidSignal_DisconnectAllSlots(int impl) => SignalImpl_DisconnectAllSlots((boost.signals2.detail.VoidSignalImplAlt*)impl);
 
     /// <summary>
-    /// Same call as hbg, for the signal carrying a ReportPeriod; it does not depend on the signature.
+    /// Same call as VoidSignal_DisconnectAllSlots, for the signal carrying a ReportPeriod; it does not depend on the signature.
     /// </summary>
-    internal static unsafe void hjv(int impl) => dlt((boost.signals2.detail.pg*)impl);
+    internal static unsafe void ReportPeriodSignal_DisconnectAllSlots(int impl) => SignalImpl_DisconnectAllSlots((boost.signals2.detail.VoidSignalImplAlt*)impl);
 
     /// <summary>
-    /// auto_buffer::destroy_back_n, the recorder's dob.
+    /// auto_buffer::destroy_back_n, the recorder's TrackedBuffer_DestroyBackN.
     /// </summary>
-    internal static unsafe void hcb(boost.signals2.detail.uf* self, uint n, boost.lm* x) => dob((boost.signals2.detail.pj*)self, n, (boost.gq*)x);
+    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBuffer* self, uint n, boost.lm* x) => TrackedBuffer_DestroyBackN((boost.signals2.detail.LockedObjectsBufferAlt*)self, n, (boost.gq*)x);
 
     /// <summary>
     /// auto_buffer::push_back (the back_inserter's target). A full buffer grows to
     /// max(capacity × 4, size + 1): the elements are copied into the new storage, which is freed
     /// again if the copy throws, and the old buffer is torn down.
     /// </summary>
-    internal static unsafe void hdb(int container, boost.bh* x)
+    internal static unsafe void TrackedBuffer_PushBack(int container, boost.VoidSharedPtrVariant* x)
     {
-        boost.signals2.detail.uf* self = (boost.signals2.detail.uf*)container;
+        boost.signals2.detail.LockedObjectsBuffer* self = (boost.signals2.detail.LockedObjectsBuffer*)container;
         uint size = (uint)((int*)self)[32];
         uint capacity = (uint)((int*)self)[30];
         if (size == capacity)
         {
-            uint new_capacity = Math.Max(hdt(capacity), size + 1);
-            boost.bh* new_buffer = hdi(self, new_capacity);
+            uint new_capacity = Math.Max(GrowPolicy_NewCapacity(capacity), size + 1);
+            boost.VoidSharedPtrVariant* new_buffer = AutoBuffer_Allocate(self, new_capacity);
             try
             {
-                hdv(hdj(self), hdk(self), new_buffer);
+                AutoBuffer_CopyImpl(AutoBuffer_Begin(self), AutoBuffer_End(self), new_buffer);
             }
             catch
             {
-                hca(self, new_buffer, new_capacity);
+                AutoBuffer_Deallocate(self, new_buffer, new_capacity);
                 throw;
             }
-            hbq(self, null);
+            AutoBuffer_Destroy(self, null);
             ((int*)self)[31] = (int)new_buffer;
             ((int*)self)[30] = (int)new_capacity;
         }
         std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag();
-        hfx(x, (boost.bh*)((byte*)x + 12), (boost.bh*)(((int*)self)[31] + (int)size * 12), categ);
+        UninitializedCopyImpl(x, (boost.VoidSharedPtrVariant*)((byte*)x + 12), (boost.VoidSharedPtrVariant*)(((int*)self)[31] + (int)size * 12), categ);
         ((int*)self)[32] = (int)(size + 1);
     }
 
     /// <summary>
     /// optional_last_value&lt;void&gt;: calls every slot in [first, last) and drops the results.
     /// </summary>
-    internal static unsafe void hdp(boost.signals2.ty* combiner, boost.signals2.detail.ts first, boost.signals2.detail.ts last)
+    internal static unsafe void CombineVoidSlots(boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.VoidSlotCallIterator first, boost.signals2.detail.VoidSlotCallIterator last)
     {
-        while (hen((boost.up*)&first, (boost.up*)&last))
+        while (BoundFunction_NotEqual((boost.up*)&first, (boost.up*)&last))
         {
-            hdx((boost.up*)&first);
+            BoundFunction_Call((boost.up*)&first);
             SlotCallIteratorIncrement((int*)&first);
         }
     }
@@ -142,7 +142,7 @@ internal partial class Module1
     /// <summary>
     /// The same combiner for the signal carrying a ReportPeriod.
     /// </summary>
-    internal static unsafe void hko(boost.signals2.ty* combiner, boost.signals2.detail.vk first, boost.signals2.detail.vk last)
+    internal static unsafe void CombineReportPeriodSlots(boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.ReportPeriodSlotCallIterator first, boost.signals2.detail.ReportPeriodSlotCallIterator last)
     {
         while (BoundFunction_NotEqual((boost.vu*)&first, (boost.vu*)&last))
         {
@@ -156,33 +156,33 @@ internal partial class Module1
     /// The iterator holds the list node at 0, the end at 4, the cache at 8 and the callable node at
     /// 12; the cache holds the optional result at 0 and the slot invoker at 136.
     /// </summary>
-    internal static unsafe boost.signals2.detail.void_type* het(boost.signals2.detail.ts* self)
+    internal static unsafe boost.signals2.detail.void_type* VoidSlotCallIterator_Dereference(boost.signals2.detail.VoidSlotCallIterator* self)
     {
         int* it = (int*)self;
         boost.ug* result = (boost.ug*)it[2];
-        if (hex(result))
+        if (OptionalVoid_IsEmpty(result))
         {
             boost.signals2.detail.void_type value;
-            hev((boost.signals2.detail.dj.slot_invoker*)(it[2] + 136), &value, (boost.dv*)(it[0] + 8));
-            hey((boost.optional_detail.ui*)result, &value);
+            SlotInvoker_Call((boost.signals2.detail.VoidSignalImpl.slot_invoker*)(it[2] + 136), &value, (boost.dv*)(it[0] + 8));
+            OptionalBase_Reset((boost.optional_detail.OptionalVoidResultBase*)result, &value);
         }
-        return hew(result);
+        return OptionalVoid_Get(result);
     }
 
     /// <summary>
     /// The same dereference for the signal carrying a ReportPeriod.
     /// </summary>
-    internal static unsafe boost.signals2.detail.void_type* hld(boost.signals2.detail.vk* self)
+    internal static unsafe boost.signals2.detail.void_type* ReportPeriodSlotCallIterator_Dereference(boost.signals2.detail.ReportPeriodSlotCallIterator* self)
     {
         int* it = (int*)self;
         boost.ug* result = (boost.ug*)it[2];
-        if (hex(result))
+        if (OptionalVoid_IsEmpty(result))
         {
             boost.signals2.detail.void_type value;
-            SlotInvoker_Call((boost.signals2.detail.ns.slot_invoker*)(it[2] + 136), &value, (boost.ok*)(it[0] + 8));
-            hey((boost.optional_detail.ui*)result, &value);
+            SlotInvoker_Call((boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker*)(it[2] + 136), &value, (boost.ok*)(it[0] + 8));
+            OptionalBase_Reset((boost.optional_detail.OptionalVoidResultBase*)result, &value);
         }
-        return hew(result);
+        return OptionalVoid_Get(result);
     }
 
     /// <summary>
@@ -193,7 +193,7 @@ internal partial class Module1
     {
         it[0] = *(int*)it[0];
         SlotCallIteratorLockNextCallable(it);
-        hbk((boost.ug*)it[2]);
+        OptionalVoid_Reset((boost.ug*)it[2]);
     }
 
     /// <summary>
@@ -205,21 +205,21 @@ internal partial class Module1
     {
         if (it[0] == it[3]) return;
         byte* cache = (byte*)it[2];
-        boost.signals2.detail.uf* tracked = (boost.signals2.detail.uf*)(cache + 4);
+        boost.signals2.detail.LockedObjectsBuffer* tracked = (boost.signals2.detail.LockedObjectsBuffer*)(cache + 4);
         for (; it[0] != it[1]; it[0] = *(int*)it[0])
         {
-            boost.signals2.detail.ec* body = (boost.signals2.detail.ec*)*(int*)(it[0] + 8);
+            boost.signals2.detail.ConnectionBody* body = (boost.signals2.detail.ConnectionBody*)*(int*)(it[0] + 8);
             LockConnectionBody(body);
             try
             {
                 // auto_buffer::clear: heap storage is freed and the inline storage taken back.
                 if (((int*)tracked)[31] == (int)tracked)
                 {
-                    hcb(tracked, (uint)((int*)tracked)[32], null);
+                    TrackedBuffer_DestroyBackN(tracked, (uint)((int*)tracked)[32], null);
                 }
                 else
                 {
-                    hbq(tracked, null);
+                    AutoBuffer_Destroy(tracked, null);
                     ((int*)tracked)[31] = (int)tracked;
                     ((int*)tracked)[30] = 10;
                 }
@@ -249,7 +249,7 @@ internal partial class Module1
     /// vector at offset 16, 12-byte elements) is locked and pushed into the buffer; the first one
     /// that has expired disconnects the slot instead.
     /// </summary>
-    static unsafe void GrabTrackedObjects(boost.signals2.detail.ec* body, boost.signals2.detail.uf* tracked)
+    static unsafe void GrabTrackedObjects(boost.signals2.detail.ConnectionBody* body, boost.signals2.detail.LockedObjectsBuffer* tracked)
     {
         byte* end = (byte*)*(int*)((byte*)body + 20);
         int* locked = stackalloc int[3];
@@ -281,10 +281,10 @@ internal partial class Module1
             {
                 if (expired)
                 {
-                    hic((boost.signals2.detail.connection_body_base*)body);
+                    ConnectionBody_Disconnect((boost.signals2.detail.connection_body_base*)body);
                     return;
                 }
-                hdb((int)tracked, (boost.bh*)locked);
+                TrackedBuffer_PushBack((int)tracked, (boost.VoidSharedPtrVariant*)locked);
             }
             finally
             {
@@ -310,7 +310,7 @@ internal partial class Module1
     /// boost::function0&lt;void&gt;::operator(): calls the invoker (second word of the vtable, whose
     /// low bit only flags a trivially copyable functor) on the functor buffer at offset 4.
     /// </summary>
-    internal static unsafe void hfj(int self)
+    internal static unsafe void VoidFunction_Call(int self)
     {
         int vtable = *(int*)self;
         if (vtable == 0) throw new InvalidOperationException("call to empty boost::function");
@@ -318,9 +318,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// boost::function1 operator() for the ReportPeriod slots: as hfj, passing the period on.
+    /// boost::function1 operator() for the ReportPeriod slots: as VoidFunction_Call, passing the period on.
     /// </summary>
-    internal static unsafe void hlj(int* self, int arg1)
+    internal static unsafe void ReportPeriodFunction_Call(int* self, int arg1)
     {
         int vtable = *self;
         if (vtable == 0) throw new InvalidOperationException("call to empty boost::function");
@@ -330,27 +330,27 @@ internal partial class Module1
     /// <summary>
     /// Visitation step for alternative 1 (foreign_void_shared_ptr), direct or in a backup holder.
     /// </summary>
-    internal static unsafe int hgn(int internal_which, boost.bh.convert_copy_into* visitor, void* storage, boost.signals2.detail.foreign_void_shared_ptr* t, boost.bh.has_fallback_type_ backup_flag, int depth) => (internal_which >= 0) ? hgs(visitor, (boost.signals2.detail.foreign_void_shared_ptr*)storage, 1) : hgs(visitor, (boost.detail.variant.ld*)storage, 1);
+    internal static unsafe int ConvertCopyInto_VisitForeign(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.signals2.detail.foreign_void_shared_ptr* t, boost.VoidSharedPtrVariant.has_fallback_type_ backup_flag, int depth) => (internal_which >= 0) ? ConvertCopyInto_Apply(visitor, (boost.signals2.detail.foreign_void_shared_ptr*)storage, 1) : ConvertCopyInto_Apply(visitor, (boost.detail.variant.ld*)storage, 1);
 
     /// <summary>
     /// convert_copy_into: copy-constructs a shared_ptr&lt;void&gt; into the visitor's storage (the
     /// count is shared, not duplicated) and returns its index, 0.
     /// </summary>
-    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.cx* operand, int unused)
+    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.VoidSharedPtr* operand, int unused)
     {
         int* target = *(int**)visitor;
         target[0] = *(int*)operand;
-        dzu((boost.detail.shared_count*)(target + 1), (boost.detail.shared_count*)((byte*)operand + 4));
+        SharedCount_Initialize((boost.detail.shared_count*)(target + 1), (boost.detail.shared_count*)((byte*)operand + 4));
         return 0;
     }
 
-    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.detail.variant.lb* operand, int unused) => hgs(visitor, hgy(operand), 1);
+    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.detail.variant.lb* operand, int unused) => ConvertCopyInto_Apply(visitor, BackupHolder_Get(operand), 1);
 
     /// <summary>
     /// convert_copy_into for foreign_void_shared_ptr: the copy owns a clone (slot 1) of the impl;
     /// index 1.
     /// </summary>
-    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.signals2.detail.foreign_void_shared_ptr* operand, int unused)
+    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.signals2.detail.foreign_void_shared_ptr* operand, int unused)
     {
         int* target = *(int**)visitor;
         target[0] = 0;
@@ -359,28 +359,28 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe int hgs(boost.bh.convert_copy_into* visitor, boost.detail.variant.ld* operand, int unused) => hgs(visitor, hgx(operand), 1);
+    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.detail.variant.ld* operand, int unused) => ConvertCopyInto_Apply(visitor, BackupHolder_Get(operand), 1);
 
     /// <summary>
     /// _Uninitialized_copy0 for the tracked-pointer variants: each one is copy-constructed in place
     /// through the convert_copy_into visitation; if a copy throws, the ones built are destroyed.
     /// </summary>
-    internal static unsafe boost.bh* hfx(boost.bh* _First, boost.bh* _Last, boost.bh* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.VoidSharedPtrVariant* UninitializedCopyImpl(boost.VoidSharedPtrVariant* _First, boost.VoidSharedPtrVariant* _Last, boost.VoidSharedPtrVariant* _Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
-        boost.bh* next = _Dest;
+        boost.VoidSharedPtrVariant* next = _Dest;
         try
         {
-            for (; _First != _Last; _Dest = (boost.bh*)((byte*)_Dest + 12), _First = (boost.bh*)((byte*)_First + 12))
+            for (; _First != _Last; _Dest = (boost.VoidSharedPtrVariant*)((byte*)_Dest + 12), _First = (boost.VoidSharedPtrVariant*)((byte*)_First + 12))
             {
                 void* visitor_storage;
-                boost.bh.convert_copy_into* visitor = hgi((boost.bh.convert_copy_into*)&visitor_storage, (byte*)_Dest + 4);
+                boost.VoidSharedPtrVariant.convert_copy_into* visitor = ConvertCopyInto_Construct((boost.VoidSharedPtrVariant.convert_copy_into*)&visitor_storage, (byte*)_Dest + 4);
                 int which = *(int*)_First;
-                *(int*)_Dest = hgl(which, which >= 0 ? which : -1 - which, visitor, (byte*)_First + 4, new boost.mpl.bb(), new boost.bh.has_fallback_type_(), null, null);
+                *(int*)_Dest = VariantVisitationImpl(which, which >= 0 ? which : -1 - which, visitor, (byte*)_First + 4, new boost.mpl.FalseTag(), new boost.VoidSharedPtrVariant.has_fallback_type_(), null, null);
             }
         }
         catch
         {
-            for (; next != _Dest; next = (boost.bh*)((byte*)next + 12))
+            for (; next != _Dest; next = (boost.VoidSharedPtrVariant*)((byte*)next + 12))
                 SharedVariantDestroy(next);
             throw;
         }
@@ -390,15 +390,15 @@ internal partial class Module1
     /// <summary>
     /// std::_Allocate for the 12-byte variants: a count whose byte size would overflow is refused.
     /// </summary>
-    internal static unsafe boost.bh* hhi(uint _Count, int unused)
+    internal static unsafe boost.VoidSharedPtrVariant* AllocateTrackedVariants(uint _Count, int unused)
     {
-        return (boost.bh*)AllocateCount(_Count, 12);
+        return (boost.VoidSharedPtrVariant*)AllocateCount(_Count, 12);
     }
 
     /// <summary>
     /// std::_Allocate for container proxies (8 bytes: container and first iterator).
     /// </summary>
-    internal static unsafe std._Container_proxy* hpp(uint _Count, std._Container_proxy* unused)
+    internal static unsafe std._Container_proxy* AllocateContainerProxies(uint _Count, std._Container_proxy* unused)
     {
         return (std._Container_proxy*)AllocateCount(_Count, 8);
     }
@@ -406,7 +406,7 @@ internal partial class Module1
     /// <summary>
     /// std::_Allocate for the deque's map of block pointers.
     /// </summary>
-    internal static unsafe sbyte** hrb(uint _Count, sbyte** unused)
+    internal static unsafe sbyte** AllocateCharDequeMap(uint _Count, sbyte** unused)
     {
         return (sbyte**)AllocateCount(_Count, 4);
     }
@@ -415,7 +415,7 @@ internal partial class Module1
     /// Deque const_iterator dereference: the iterator's proxy (offset 0) leads to the deque, whose
     /// map (offset 4) holds blocks of 16 chars; the block index wraps at the map size (offset 8).
     /// </summary>
-    internal static unsafe sbyte* hqo(std.xi* self)
+    internal static unsafe sbyte* CharDequeConstIterator_Dereference(std.CharDequeConstIterator* self)
     {
         int deque = *(int*)*(int*)self;
         uint offset = (uint)((int*)self)[2];
@@ -424,21 +424,21 @@ internal partial class Module1
         return (sbyte*)(*(int*)(*(int*)(deque + 4) + (int)block * 4) + (int)(offset % 16));
     }
 
-    internal static unsafe System.Windows.Controls.DatePicker hjn(vr* self) => DatePickerHandle_Get(self);
+    internal static unsafe System.Windows.Controls.DatePicker DatePickerHandle_Target(DatePickerHandle* self) => DatePickerHandle_Get(self);
 
-    internal static unsafe System.Windows.Controls.TreeView hjs(vs* self) => TreeViewHandle_Get(self);
+    internal static unsafe System.Windows.Controls.TreeView TreeViewHandle_Target(TreeViewHandle* self) => TreeViewHandle_Get(self);
 
-    internal static unsafe System.Windows.Window emj(dl* self) => GetWindowTarget(self);
+    internal static unsafe System.Windows.Window WindowHandle_Target(WindowHandle* self) => GetWindowTarget(self);
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Windows.Controls.Button gbu(nt* self)
+    internal static unsafe System.Windows.Controls.Button ButtonHandle_Get(ButtonHandle* self)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
         return (System.Windows.Controls.Button)handle.Target;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Windows.Controls.TextBox gck(nz* self)
+    internal static unsafe System.Windows.Controls.TextBox TextBoxHandle_Get(TextBoxHandle* self)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
         return (System.Windows.Controls.TextBox)handle.Target;
@@ -447,39 +447,39 @@ internal partial class Module1
     /// <summary>
     /// marshal_as&lt;String^&gt;(std::wstring): the characters are inline below capacity 8.
     /// </summary>
-    internal static unsafe string gza(std.cr* s)
+    internal static unsafe string MarshalWideString(std.WideString* s)
     {
         char* data = (8u <= (uint)((int*)s)[5]) ? (char*)((int*)s)[0] : (char*)s;
-        return gyy(data, gyz(s));
+        return WideCharsToString(data, WideStringSize(s));
     }
 
     /// <summary>
     /// The period keeps its start and end as boxed DateTime handles at offsets 0 and 4; an empty
     /// handle gives no date.
     /// </summary>
-    internal static unsafe DateTime? kmk(ReportPeriod* self) => (DateTime?)jex((aa.GCHandleCookie*)self);
+    internal static unsafe DateTime? ReportPeriod_Start(ReportPeriod* self) => (DateTime?)TimeHandle_Get((aa.GCHandleCookie*)self);
 
-    internal static unsafe DateTime? kml(ReportPeriod* self) => (DateTime?)jex((aa.GCHandleCookie*)((byte*)self + 4));
+    internal static unsafe DateTime? ReportPeriod_End(ReportPeriod* self) => (DateTime?)TimeHandle_Get((aa.GCHandleCookie*)((byte*)self + 4));
 
     /// <summary>
-    /// std::exception destructor, the recorder's ffv.
+    /// std::exception destructor, the recorder's Exception_Destroy.
     /// </summary>
-    internal static unsafe void mdm(std.exception* self) => ffv(self);
+    internal static unsafe void ExceptionBase_Destroy(std.exception* self) => Exception_Destroy(self);
 
     /// <summary>
     /// Copy constructor of RegInfo: the two strings at 0 and 28; if the second copy throws, the
     /// first is released.
     /// </summary>
-    internal static unsafe RegInfo* hms(RegInfo* self, RegInfo* other)
+    internal static unsafe RegInfo* RegInfo_CopyConstruct(RegInfo* self, RegInfo* other)
     {
-        frz((std.fj*)self, (std.fj*)other);
+        NarrowString_CopyConstruct((std.NarrowString*)self, (std.NarrowString*)other);
         try
         {
-            frz((std.fj*)((byte*)self + 28), (std.fj*)((byte*)other + 28));
+            NarrowString_CopyConstruct((std.NarrowString*)((byte*)self + 28), (std.NarrowString*)((byte*)other + 28));
         }
         catch
         {
-            ReleaseString((std.fj*)self);
+            ReleaseString((std.NarrowString*)self);
             throw;
         }
         return self;

@@ -12,8 +12,8 @@ internal partial class Module1
       // The start picker, end picker and report button are read through handles stored at fixed
       // byte offsets 52, 56 and 60 in the window object. These offsets must match the native
       // layout of MainWindow.
-      Module1.vr* startPicker = (Module1.vr*)((nint)self + 52);
-      Module1.vr* endPicker = (Module1.vr*)((nint)self + 56);
+      Module1.DatePickerHandle* startPicker = (Module1.DatePickerHandle*)((nint)self + 52);
+      Module1.DatePickerHandle* endPicker = (Module1.DatePickerHandle*)((nint)self + 56);
       bool isRangeValid = false;
       // The start date is checked for HasValue before the end date is read, so Value is only taken
       // on dates known to be set.
@@ -29,7 +29,7 @@ internal partial class Module1
           isRangeValid = Module1.DatePickerHandle_Get(startPicker).SelectedDate.Value <= end;
         }
       }
-      ((System.Windows.Controls.Control)Module1.gbu((Module1.nt*)((nint)self + 60))).IsEnabled = isRangeValid;
+      ((System.Windows.Controls.Control)Module1.ButtonHandle_Get((Module1.ButtonHandle*)((nint)self + 60))).IsEnabled = isRangeValid;
     }
     catch (System.Exception exception)
     {
@@ -45,7 +45,7 @@ internal partial class Module1
     {
       // The handle passed on is stored at offset 24 of the window, a different slot from the one
       // at offset 40 used by the second action.
-      Module1.hat(*(int*)((nint)self + 24));
+      Module1.VoidSignal_Call(*(int*)((nint)self + 24));
     }
     catch (System.Exception exception)
     {
@@ -57,7 +57,7 @@ internal partial class Module1
   {
     try
     {
-      Module1.hat(*(int*)((nint)self + 40));
+      Module1.VoidSignal_Call(*(int*)((nint)self + 40));
     }
     catch (System.Exception exception)
     {
@@ -65,14 +65,14 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static void ReportPeriodSlot_Invoke(boost.signals2.mt* self, ReportPeriod* arg1)
+  unsafe internal static void ReportPeriodSlot_Invoke(boost.signals2.ReportPeriodSignal* self, ReportPeriod* arg1)
   {
     // The slot forwards the report period to the target held at offset 8. This is the same slot
     // that ReportPeriodSlot_Release frees.
-    Module1.hjj(*(int*)((nint)self + 8), arg1);
+    Module1.ReportSignal_Invoke(*(int*)((nint)self + 8), arg1);
   }
 
-  unsafe internal static msclr.vp* DatePickerRoot_Construct(msclr.vp* self, System.Windows.Controls.DatePicker _ptr)
+  unsafe internal static msclr.DatePickerRoot* DatePickerRoot_Construct(msclr.DatePickerRoot* self, System.Windows.Controls.DatePicker _ptr)
   {
     // GCHandle.Alloc pins nothing, but it keeps the picker reachable from native memory until the
     // handle is freed. Only the low 32 bits of the handle are kept, so this layout assumes a
@@ -82,62 +82,62 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static System.Windows.Controls.DatePicker DatePickerRoot_Arrow(msclr.vp* self)
+  unsafe internal static System.Windows.Controls.DatePicker DatePickerRoot_Arrow(msclr.DatePickerRoot* self)
   {
-    return Module1.DatePickerHandle_Get((Module1.vr*)self);
+    return Module1.DatePickerHandle_Get((Module1.DatePickerHandle*)self);
   }
 
-  unsafe internal static System.Windows.Controls.DatePicker DatePickerRoot_Get(msclr.vp* self)
+  unsafe internal static System.Windows.Controls.DatePicker DatePickerRoot_Get(msclr.DatePickerRoot* self)
   {
-    return Module1.DatePickerHandle_Get((Module1.vr*)self);
+    return Module1.DatePickerHandle_Get((Module1.DatePickerHandle*)self);
   }
 
-  unsafe internal static msclr.mv* ButtonRoot_Construct(msclr.mv* self, System.Windows.Controls.Button _ptr)
-  {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
-    *(int*)self = (int)handle;
-    return self;
-  }
-
-  unsafe internal static System.Windows.Controls.Button ButtonRoot_Arrow(msclr.mv* self)
-  {
-    return Module1.gbu((Module1.nt*)self);
-  }
-
-  unsafe internal static System.Windows.Controls.Button ButtonRoot_Get(msclr.mv* self)
-  {
-    return Module1.gbu((Module1.nt*)self);
-  }
-
-  unsafe internal static msclr.vq* TreeViewRoot_Construct(msclr.vq* self, System.Windows.Controls.TreeView _ptr)
+  unsafe internal static msclr.ButtonRoot* ButtonRoot_Construct(msclr.ButtonRoot* self, System.Windows.Controls.Button _ptr)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
     *(int*)self = (int)handle;
     return self;
   }
 
-  unsafe internal static System.Windows.Controls.TreeView TreeViewRoot_Arrow(msclr.vq* self)
+  unsafe internal static System.Windows.Controls.Button ButtonRoot_Arrow(msclr.ButtonRoot* self)
   {
-    return Module1.TreeViewHandle_Get((Module1.vs*)self);
+    return Module1.ButtonHandle_Get((Module1.ButtonHandle*)self);
   }
 
-  unsafe internal static System.Windows.Controls.TreeView TreeViewRoot_Get(msclr.vq* self)
+  unsafe internal static System.Windows.Controls.Button ButtonRoot_Get(msclr.ButtonRoot* self)
   {
-    return Module1.TreeViewHandle_Get((Module1.vs*)self);
+    return Module1.ButtonHandle_Get((Module1.ButtonHandle*)self);
   }
 
-  unsafe internal static void ReportPeriodSlot_Release(boost.signals2.mt* self)
+  unsafe internal static msclr.TreeViewRoot* TreeViewRoot_Construct(msclr.TreeViewRoot* self, System.Windows.Controls.TreeView _ptr)
   {
-    Module1.hjv(*(int*)((nint)self + 8));
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+    *(int*)self = (int)handle;
+    return self;
   }
 
-  unsafe internal static bool DatePickerRoot_IsSet(msclr.vp* self)
+  unsafe internal static System.Windows.Controls.TreeView TreeViewRoot_Arrow(msclr.TreeViewRoot* self)
+  {
+    return Module1.TreeViewHandle_Get((Module1.TreeViewHandle*)self);
+  }
+
+  unsafe internal static System.Windows.Controls.TreeView TreeViewRoot_Get(msclr.TreeViewRoot* self)
+  {
+    return Module1.TreeViewHandle_Get((Module1.TreeViewHandle*)self);
+  }
+
+  unsafe internal static void ReportPeriodSlot_Release(boost.signals2.ReportPeriodSignal* self)
+  {
+    Module1.ReportPeriodSignal_DisconnectAllSlots(*(int*)((nint)self + 8));
+  }
+
+  unsafe internal static bool DatePickerRoot_IsSet(msclr.DatePickerRoot* self)
   {
     // This is true only while the stored handle still resolves to a live picker.
-    return (object)Module1.DatePickerHandle_Get((Module1.vr*)self) != null;
+    return (object)Module1.DatePickerHandle_Get((Module1.DatePickerHandle*)self) != null;
   }
 
-  unsafe internal static Module1.vr* DatePickerHandle_Construct(Module1.vr* self, System.Windows.Controls.DatePicker t)
+  unsafe internal static Module1.DatePickerHandle* DatePickerHandle_Construct(Module1.DatePickerHandle* self, System.Windows.Controls.DatePicker t)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
     *(int*)self = (int)handle;
@@ -146,7 +146,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough()]
   [System.Security.SecurityCritical()]
-  unsafe internal static void DatePickerHandle_Free(Module1.vr* self)
+  unsafe internal static void DatePickerHandle_Free(Module1.DatePickerHandle* self)
   {
     // The handle is rebuilt from the 32-bit slot and freed. The slot is then zeroed, so it no
     // longer holds a handle that has been freed.
@@ -157,7 +157,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical()]
-  unsafe internal static System.Windows.Controls.DatePicker DatePickerHandle_Get(Module1.vr* self)
+  unsafe internal static System.Windows.Controls.DatePicker DatePickerHandle_Get(Module1.DatePickerHandle* self)
   {
     // This reads the picker back from the stored handle. The slot must hold a live handle at this
     // point, or the GCHandle conversion fails.
@@ -166,19 +166,19 @@ internal partial class Module1
     return (System.Windows.Controls.DatePicker)handle.Target;
   }
 
-  unsafe internal static Module1.nt* ButtonHandle_Construct(Module1.nt* self, System.Windows.Controls.Button t)
+  unsafe internal static Module1.ButtonHandle* ButtonHandle_Construct(Module1.ButtonHandle* self, System.Windows.Controls.Button t)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
     *(int*)self = (int)handle;
     return self;
   }
 
-  unsafe internal static bool TreeViewRoot_IsSet(msclr.vq* self)
+  unsafe internal static bool TreeViewRoot_IsSet(msclr.TreeViewRoot* self)
   {
-    return (object)Module1.TreeViewHandle_Get((Module1.vs*)self) != null;
+    return (object)Module1.TreeViewHandle_Get((Module1.TreeViewHandle*)self) != null;
   }
 
-  unsafe internal static Module1.vs* TreeViewHandle_Construct(Module1.vs* self, System.Windows.Controls.TreeView t)
+  unsafe internal static Module1.TreeViewHandle* TreeViewHandle_Construct(Module1.TreeViewHandle* self, System.Windows.Controls.TreeView t)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
     *(int*)self = (int)handle;
@@ -187,7 +187,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough()]
   [System.Security.SecurityCritical()]
-  unsafe internal static void TreeViewHandle_Free(Module1.vs* self)
+  unsafe internal static void TreeViewHandle_Free(Module1.TreeViewHandle* self)
   {
     System.IntPtr pointer = new System.IntPtr(*(int*)self);
     System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -196,7 +196,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical()]
-  unsafe internal static System.Windows.Controls.TreeView TreeViewHandle_Get(Module1.vs* self)
+  unsafe internal static System.Windows.Controls.TreeView TreeViewHandle_Get(Module1.TreeViewHandle* self)
   {
     System.IntPtr pointer = new System.IntPtr(*(int*)self);
     System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -216,22 +216,22 @@ internal partial class Module1
   /// <summary>
   /// Only the report period pointer is stored. Each slot call passes this same pointer on.
   /// </summary>
-  unsafe internal static boost.signals2.detail.ns.slot_invoker* SlotInvoker_Construct(boost.signals2.detail.ns.slot_invoker* self, ReportPeriod* arg1)
+  unsafe internal static boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* SlotInvoker_Construct(boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* self, ReportPeriod* arg1)
   {
     *(int*)self = (int)arg1;
     return self;
   }
 
-  unsafe internal static boost.signals2.ty* InvocationState_GetCombiner(boost.signals2.detail.ns.invocation_state* self)
+  unsafe internal static boost.signals2.VoidResultCombiner* InvocationState_GetCombiner(boost.signals2.detail.ReportPeriodSignalImpl.invocation_state* self)
   {
-    return (boost.signals2.ty*)*(int*)((nint)self + 8);
+    return (boost.signals2.VoidResultCombiner*)*(int*)((nint)self + 8);
   }
 
   /// <summary>
   /// The three pointers are stored in the order cache, signal, connection bodies at offsets 0, 4
   /// and 8.
   /// </summary>
-  unsafe internal static boost.signals2.detail.ns.invocation_janitor* InvocationJanitor_Construct(boost.signals2.detail.ns.invocation_janitor* self, boost.signals2.detail.vt* cache, boost.signals2.detail.ns* sig, boost.signals2.detail.om* connection_bodies)
+  unsafe internal static boost.signals2.detail.ReportPeriodSignalImpl.invocation_janitor* InvocationJanitor_Construct(boost.signals2.detail.ReportPeriodSignalImpl.invocation_janitor* self, boost.signals2.detail.vt* cache, boost.signals2.detail.ReportPeriodSignalImpl* sig, boost.signals2.detail.om* connection_bodies)
   {
     *(int*)self = (int)cache;
     *(int*)((nint)self + 4) = (int)sig;
@@ -249,24 +249,24 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static void Combiner_Invoke(boost.signals2.detail.un* self, boost.signals2.ty* combiner, boost.signals2.detail.vk first, boost.signals2.detail.vk last)
+  unsafe internal static void Combiner_Invoke(boost.signals2.detail.un* self, boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.ReportPeriodSlotCallIterator first, boost.signals2.detail.ReportPeriodSlotCallIterator last)
   {
-    Module1.hko(combiner, first, last);
+    Module1.CombineReportPeriodSlots(combiner, first, last);
   }
 
-  unsafe internal static boost.detail.sp_any_pointer* AnyPointer_FromNi(boost.detail.sp_any_pointer* self, boost.ni* source)
+  unsafe internal static boost.detail.sp_any_pointer* AnyPointer_FromSignalPtr(boost.detail.sp_any_pointer* self, boost.ni* source)
   {
     return self;
   }
 
-  unsafe internal static boost.detail.sp_any_pointer* AnyPointer_FromSignal(boost.detail.sp_any_pointer* self, boost.signals2.detail.ns* source)
+  unsafe internal static boost.detail.sp_any_pointer* AnyPointer_FromSignal(boost.detail.sp_any_pointer* self, boost.signals2.detail.ReportPeriodSignalImpl* source)
   {
     return self;
   }
 
   unsafe internal static boost.signals2.detail.void_type* BoundFunction_Call(boost.vu* self)
   {
-    return Module1.hld((boost.signals2.detail.vk*)self);
+    return Module1.ReportPeriodSlotCallIterator_Dereference((boost.signals2.detail.ReportPeriodSlotCallIterator*)self);
   }
 
   unsafe internal static void* GetDeleter(boost.detail.vv* self, type_info* type)
@@ -274,14 +274,14 @@ internal partial class Module1
     return null;
   }
 
-  unsafe internal static boost.signals2.detail.vk* BoundFunction_GetFunctor(boost.vu* self)
+  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctor(boost.vu* self)
   {
-    return (boost.signals2.detail.vk*)self;
+    return (boost.signals2.detail.ReportPeriodSlotCallIterator*)self;
   }
 
-  unsafe internal static boost.signals2.detail.vk* BoundFunction_GetFunctorConst(boost.vu* self)
+  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctorConst(boost.vu* self)
   {
-    return (boost.signals2.detail.vk*)self;
+    return (boost.signals2.detail.ReportPeriodSlotCallIterator*)self;
   }
 
   /// <summary>
@@ -292,25 +292,25 @@ internal partial class Module1
     return *(int*)lhs != *(int*)rhs;
   }
 
-  unsafe internal static boost.signals2.detail.void_type* Functor_Invoke(boost.signals2.detail.vk* f)
+  unsafe internal static boost.signals2.detail.void_type* Functor_Invoke(boost.signals2.detail.ReportPeriodSlotCallIterator* f)
   {
-    return Module1.hld(f);
+    return Module1.ReportPeriodSlotCallIterator_Dereference(f);
   }
 
-  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_Call(boost.signals2.detail.ns.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ok* connectionBody)
+  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_Call(boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ok* connectionBody)
   {
     // The slot's callable lives at offset 40 inside the connection body. It is called with the
     // stored report period.
-    Module1.hlj((int*)((nint)(*(int*)connectionBody) + 40), *(int*)self);
+    Module1.ReportPeriodFunction_Call((int*)((nint)(*(int*)connectionBody) + 40), *(int*)self);
     return result;
   }
 
   /// <summary>
   /// The previous result is ignored, because each slot returns void.
   /// </summary>
-  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_CallWithResult(boost.signals2.detail.ns.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ok* connectionBody, boost.signals2.detail.void_type* previous)
+  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_CallWithResult(boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ok* connectionBody, boost.signals2.detail.void_type* previous)
   {
-    Module1.hlj((int*)((nint)(*(int*)connectionBody) + 40), *(int*)self);
+    Module1.ReportPeriodFunction_Call((int*)((nint)(*(int*)connectionBody) + 40), *(int*)self);
     return result;
   }
 
@@ -319,24 +319,24 @@ internal partial class Module1
     return (boost.mm*)((nint)self + 24);
   }
 
-  unsafe internal static bool Functors_Equal(boost.signals2.detail.vk* f1, boost.signals2.detail.vk* f2, boost.mpl.bf tag)
+  unsafe internal static bool Functors_Equal(boost.signals2.detail.ReportPeriodSlotCallIterator* f1, boost.signals2.detail.ReportPeriodSlotCallIterator* f2, boost.mpl.TrueTag tag)
   {
     return *(int*)f1 == *(int*)f2;
   }
 
-  unsafe internal static bool Functor_Equals(boost.signals2.detail.vk* self, boost.signals2.detail.vk* other)
+  unsafe internal static bool Functor_Equals(boost.signals2.detail.ReportPeriodSlotCallIterator* self, boost.signals2.detail.ReportPeriodSlotCallIterator* other)
   {
     return *(int*)self == *(int*)other;
   }
 
-  unsafe internal static void start_shell_command(std.cr* command)
+  unsafe internal static void start_shell_command(std.WideString* command)
   {
     try
     {
       // A Win32Exception means no program could be started for the command, for example when there
       // is no handler for it. That case is swallowed so the click does nothing, while other
       // exceptions still reach the caller.
-      System.Diagnostics.Process.Start(Module1.gza(command));
+      System.Diagnostics.Process.Start(Module1.MarshalWideString(command));
     }
     catch (System.ComponentModel.Win32Exception)
     {
@@ -345,14 +345,14 @@ internal partial class Module1
 
   unsafe internal static System.Windows.Controls.Button PasteButton_GetButton(PasteButton* self)
   {
-    return Module1.gbu((Module1.nt*)((nint)self + 4));
+    return Module1.ButtonHandle_Get((Module1.ButtonHandle*)((nint)self + 4));
   }
 
   unsafe internal static void PasteButton_OnClick(PasteButton* self, object sender, System.Windows.RoutedEventArgs e)
   {
     // The text box that receives the pasted text is held at offset 8. The button itself is at
     // offset 4.
-    Module1.paste_from_clipboard(Module1.gck((Module1.nz*)((nint)self + 8)));
+    Module1.paste_from_clipboard(Module1.TextBoxHandle_Get((Module1.TextBoxHandle*)((nint)self + 8)));
   }
 
   /// <summary>
@@ -378,34 +378,34 @@ internal partial class Module1
     catch (System.Exception)
     {
     }
-    ((System.Windows.Controls.Control)Module1.gbu((Module1.nt*)((nint)self + 4))).IsEnabled = hasText;
+    ((System.Windows.Controls.Control)Module1.ButtonHandle_Get((Module1.ButtonHandle*)((nint)self + 4))).IsEnabled = hasText;
   }
 
-  unsafe internal static msclr.wm* TimerRoot_Construct(msclr.wm* self, System.Windows.Threading.DispatcherTimer _ptr)
+  unsafe internal static msclr.TimerRoot* TimerRoot_Construct(msclr.TimerRoot* self, System.Windows.Threading.DispatcherTimer _ptr)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
     *(int*)self = (int)handle;
     return self;
   }
 
-  unsafe internal static System.Windows.Threading.DispatcherTimer TimerRoot_Arrow(msclr.wm* self)
+  unsafe internal static System.Windows.Threading.DispatcherTimer TimerRoot_Arrow(msclr.TimerRoot* self)
   {
-    return Module1.TimerHandle_Get((Module1.wn*)self);
+    return Module1.TimerHandle_Get((Module1.TimerHandle*)self);
   }
 
-  unsafe internal static Module1.nz* TextBoxHandle_Construct(Module1.nz* self, System.Windows.Controls.TextBox t)
+  unsafe internal static Module1.TextBoxHandle* TextBoxHandle_Construct(Module1.TextBoxHandle* self, System.Windows.Controls.TextBox t)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
     *(int*)self = (int)handle;
     return self;
   }
 
-  unsafe internal static bool TimerRoot_IsSet(msclr.wm* self)
+  unsafe internal static bool TimerRoot_IsSet(msclr.TimerRoot* self)
   {
-    return (object)Module1.TimerHandle_Get((Module1.wn*)self) != null;
+    return (object)Module1.TimerHandle_Get((Module1.TimerHandle*)self) != null;
   }
 
-  unsafe internal static Module1.wn* TimerHandle_Construct(Module1.wn* self, System.Windows.Threading.DispatcherTimer t)
+  unsafe internal static Module1.TimerHandle* TimerHandle_Construct(Module1.TimerHandle* self, System.Windows.Threading.DispatcherTimer t)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
     *(int*)self = (int)handle;
@@ -414,7 +414,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough()]
   [System.Security.SecurityCritical()]
-  unsafe internal static void TimerHandle_Free(Module1.wn* self)
+  unsafe internal static void TimerHandle_Free(Module1.TimerHandle* self)
   {
     System.IntPtr pointer = new System.IntPtr(*(int*)self);
     System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -423,7 +423,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical()]
-  unsafe internal static System.Windows.Threading.DispatcherTimer TimerHandle_Get(Module1.wn* self)
+  unsafe internal static System.Windows.Threading.DispatcherTimer TimerHandle_Get(Module1.TimerHandle* self)
   {
     System.IntPtr pointer = new System.IntPtr(*(int*)self);
     System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -432,7 +432,7 @@ internal partial class Module1
 
   unsafe internal static System.Windows.Window RegistrationDialog_GetWindow(RegistrationDialog* self)
   {
-    return Module1.emj((Module1.dl*)((nint)self + 48));
+    return Module1.WindowHandle_Target((Module1.WindowHandle*)((nint)self + 48));
   }
 
   unsafe internal static void RegistrationDialog_OnOrderNowClick(RegistrationDialog* self, object sender, System.Windows.RoutedEventArgs e)
@@ -461,30 +461,30 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static bool String_IsEmpty(std.fj* self)
+  unsafe internal static bool String_IsEmpty(std.NarrowString* self)
   {
     // A string counts as empty when its size field at offset 16 is zero.
     return *(int*)((nint)self + 16) == 0;
   }
 
-  unsafe internal static msclr.nc* TextBoxRoot_Construct(msclr.nc* self, System.Windows.Controls.TextBox _ptr)
+  unsafe internal static msclr.TextBoxRoot* TextBoxRoot_Construct(msclr.TextBoxRoot* self, System.Windows.Controls.TextBox _ptr)
   {
     System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
     *(int*)self = (int)handle;
     return self;
   }
 
-  unsafe internal static System.Windows.Controls.TextBox TextBoxRoot_Arrow(msclr.nc* self)
+  unsafe internal static System.Windows.Controls.TextBox TextBoxRoot_Arrow(msclr.TextBoxRoot* self)
   {
-    return Module1.gck((Module1.nz*)self);
+    return Module1.TextBoxHandle_Get((Module1.TextBoxHandle*)self);
   }
 
-  unsafe internal static System.Windows.Controls.TextBox TextBoxRoot_Get(msclr.nc* self)
+  unsafe internal static System.Windows.Controls.TextBox TextBoxRoot_Get(msclr.TextBoxRoot* self)
   {
-    return Module1.gck((Module1.nz*)self);
+    return Module1.TextBoxHandle_Get((Module1.TextBoxHandle*)self);
   }
 
-  unsafe internal static boost.cz* OptionalRegInfo_Construct(boost.cz* self)
+  unsafe internal static boost.OptionalRegInfo* OptionalRegInfo_Construct(boost.OptionalRegInfo* self)
   {
     *(sbyte*)self = 0;
     return self;
@@ -494,7 +494,7 @@ internal partial class Module1
   /// The copy starts as empty and is marked engaged only after its value has been copied in. If the
   /// copy throws, the flag is still 0.
   /// </summary>
-  unsafe internal static boost.cz* OptionalRegInfo_CopyConstruct(boost.cz* self, boost.cz* rhs)
+  unsafe internal static boost.OptionalRegInfo* OptionalRegInfo_CopyConstruct(boost.OptionalRegInfo* self, boost.OptionalRegInfo* rhs)
   {
     *(sbyte*)self = 0;
     if (*(byte*)rhs != 0)
@@ -512,7 +512,7 @@ internal partial class Module1
         {
           // The value is copy-constructed into the inline storage at offset 4, just after the
           // engaged flag byte.
-          Module1.hms((Module1.RegInfo*)storage, (Module1.RegInfo*)((nint)rhs + 4));
+          Module1.RegInfo_CopyConstruct((Module1.RegInfo*)storage, (Module1.RegInfo*)((nint)rhs + 4));
           constructed = true;
         }
       }
@@ -528,19 +528,19 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static boost.cz* OptionalRegInfo_Assign(boost.cz* self, Module1.RegInfo* val)
+  unsafe internal static boost.OptionalRegInfo* OptionalRegInfo_Assign(boost.OptionalRegInfo* self, Module1.RegInfo* val)
   {
-    Module1.OptionalBase_Assign((boost.optional_detail.dk*)self, val);
+    Module1.OptionalBase_Assign((boost.optional_detail.OptionalRegInfoBase*)self, val);
     return self;
   }
 
-  unsafe internal static boost.optional_detail.dk* OptionalBase_Construct(boost.optional_detail.dk* self)
+  unsafe internal static boost.optional_detail.OptionalRegInfoBase* OptionalBase_Construct(boost.optional_detail.OptionalRegInfoBase* self)
   {
     *(sbyte*)self = 0;
     return self;
   }
 
-  unsafe internal static boost.optional_detail.dk* OptionalBase_CopyConstruct(boost.optional_detail.dk* self, boost.optional_detail.dk* rhs)
+  unsafe internal static boost.optional_detail.OptionalRegInfoBase* OptionalBase_CopyConstruct(boost.optional_detail.OptionalRegInfoBase* self, boost.optional_detail.OptionalRegInfoBase* rhs)
   {
     *(sbyte*)self = 0;
     if (*(byte*)rhs != 0)
@@ -556,7 +556,7 @@ internal partial class Module1
         }
         else
         {
-          Module1.hms((Module1.RegInfo*)storage, (Module1.RegInfo*)((nint)rhs + 4));
+          Module1.RegInfo_CopyConstruct((Module1.RegInfo*)storage, (Module1.RegInfo*)((nint)rhs + 4));
           constructed = true;
         }
       }
@@ -576,15 +576,15 @@ internal partial class Module1
   /// If a value is already present, it is assigned in place, one string field at a time. Otherwise
   /// a new value is constructed and the flag is set afterward.
   /// </summary>
-  unsafe internal static void OptionalBase_Assign(boost.optional_detail.dk* self, Module1.RegInfo* val)
+  unsafe internal static void OptionalBase_Assign(boost.optional_detail.OptionalRegInfoBase* self, Module1.RegInfo* val)
   {
     if (*(byte*)self != 0)
     {
-      boost.optional_detail.dk* target = (boost.optional_detail.dk*)((nint)self + 4);
+      boost.optional_detail.OptionalRegInfoBase* target = (boost.optional_detail.OptionalRegInfoBase*)((nint)self + 4);
       // The RegInfo holds two strings, at offsets 0 and 28. Each is copied whole, from position 0
       // with the largest possible count.
-      Module1.frv((std.fj*)target, (std.fj*)val, 0U, uint.MaxValue);
-      Module1.frv((std.fj*)((nint)target + 28), (std.fj*)((nint)val + 28), 0U, uint.MaxValue);
+      Module1.NarrowString_Assign((std.NarrowString*)target, (std.NarrowString*)val, 0U, uint.MaxValue);
+      Module1.NarrowString_Assign((std.NarrowString*)((nint)target + 28), (std.NarrowString*)((nint)val + 28), 0U, uint.MaxValue);
     }
     else
     {
@@ -600,7 +600,7 @@ internal partial class Module1
         }
         else
         {
-          Module1.hms((Module1.RegInfo*)storage, val);
+          Module1.RegInfo_CopyConstruct((Module1.RegInfo*)storage, val);
           constructed = true;
         }
       }
@@ -615,7 +615,7 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static void OptionalBase_ConstructValue(boost.optional_detail.dk* self, Module1.RegInfo* val)
+  unsafe internal static void OptionalBase_ConstructValue(boost.optional_detail.OptionalRegInfoBase* self, Module1.RegInfo* val)
   {
     void* storage = (void*)((nint)self + 4);
     Module1.RegInfo* value = (Module1.RegInfo*)storage;
@@ -628,7 +628,7 @@ internal partial class Module1
       }
       else
       {
-        Module1.hms((Module1.RegInfo*)storage, val);
+        Module1.RegInfo_CopyConstruct((Module1.RegInfo*)storage, val);
         constructed = true;
       }
     }
@@ -642,31 +642,31 @@ internal partial class Module1
     *(sbyte*)self = 1;
   }
 
-  unsafe internal static void OptionalBase_AssignValue(boost.optional_detail.dk* self, Module1.RegInfo* val, boost.mpl.bb tag)
+  unsafe internal static void OptionalBase_AssignValue(boost.optional_detail.OptionalRegInfoBase* self, Module1.RegInfo* val, boost.mpl.FalseTag tag)
   {
     Module1.RegInfo* target = (Module1.RegInfo*)((nint)self + 4);
-    Module1.frv((std.fj*)target, (std.fj*)val, 0U, uint.MaxValue);
-    Module1.frv((std.fj*)((nint)target + 28), (std.fj*)((nint)val + 28), 0U, uint.MaxValue);
+    Module1.NarrowString_Assign((std.NarrowString*)target, (std.NarrowString*)val, 0U, uint.MaxValue);
+    Module1.NarrowString_Assign((std.NarrowString*)((nint)target + 28), (std.NarrowString*)((nint)val + 28), 0U, uint.MaxValue);
   }
 
-  unsafe internal static Module1.RegInfo* OptionalBase_Get(boost.optional_detail.dk* self)
+  unsafe internal static Module1.RegInfo* OptionalBase_Get(boost.optional_detail.OptionalRegInfoBase* self)
   {
     return (Module1.RegInfo*)((nint)self + 4);
   }
 
   unsafe internal static Module1.RegInfo* RegInfo_Assign(Module1.RegInfo* self, Module1.RegInfo* other)
   {
-    Module1.frv((std.fj*)self, (std.fj*)other, 0U, uint.MaxValue);
-    Module1.frv((std.fj*)((nint)self + 28), (std.fj*)((nint)other + 28), 0U, uint.MaxValue);
+    Module1.NarrowString_Assign((std.NarrowString*)self, (std.NarrowString*)other, 0U, uint.MaxValue);
+    Module1.NarrowString_Assign((std.NarrowString*)((nint)self + 28), (std.NarrowString*)((nint)other + 28), 0U, uint.MaxValue);
     return self;
   }
 
-  unsafe internal static Module1.RegInfo* OptionalBase_GetConst(boost.optional_detail.dk* self)
+  unsafe internal static Module1.RegInfo* OptionalBase_GetConst(boost.optional_detail.OptionalRegInfoBase* self)
   {
     return (Module1.RegInfo*)((nint)self + 4);
   }
 
-  unsafe internal static Module1.RegInfo* OptionalBase_CastPointer(boost.optional_detail.dk* self, Module1.RegInfo* p, boost.mpl.bb tag)
+  unsafe internal static Module1.RegInfo* OptionalBase_CastPointer(boost.optional_detail.OptionalRegInfoBase* self, Module1.RegInfo* p, boost.mpl.FalseTag tag)
   {
     return p;
   }
@@ -680,7 +680,7 @@ internal partial class Module1
   /// The end pointer scans to the terminating zero, so the range excludes the terminator. For
   /// example, "ab" gives begin+2, and an empty string gives begin equal to end.
   /// </summary>
-  unsafe internal static boost.xg* CharRange_FromArray(boost.xg* self, k.aw* arr)
+  unsafe internal static boost.CharRange* CharRange_FromArray(boost.CharRange* self, k.aw* arr)
   {
     k.aw* end = arr;
     if (*(sbyte*)arr != 0)
@@ -696,14 +696,14 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static boost.algorithm.detail.ww* FirstFinder_Construct(boost.algorithm.detail.ww* self, boost.xg* Search, boost.algorithm.is_equal Comp)
+  unsafe internal static boost.algorithm.detail.ww* FirstFinder_Construct(boost.algorithm.detail.ww* self, boost.CharRange* Search, boost.algorithm.is_equal Comp)
   {
     *(int*)self = *(int*)Search;
     *(int*)((nint)self + 4) = *(int*)((nint)Search + 4);
     return self;
   }
 
-  unsafe internal static std.wz* String_Begin(std.wz* self, std.fj* r)
+  unsafe internal static std.NarrowStringIterator* String_Begin(std.NarrowStringIterator* self, std.NarrowString* r)
   {
     sbyte* data;
     // A capacity of 16 or more means the characters are held on the heap through the pointer in
@@ -720,7 +720,7 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static std.wz* String_End(std.wz* self, std.fj* r)
+  unsafe internal static std.NarrowStringIterator* String_End(std.NarrowStringIterator* self, std.NarrowString* r)
   {
     sbyte* data;
     if (16U <= (uint)*(int*)((nint)r + 20))
@@ -745,17 +745,17 @@ internal partial class Module1
     return null;
   }
 
-  unsafe internal static sbyte* CharRange_Begin(boost.xg* self)
+  unsafe internal static sbyte* CharRange_Begin(boost.CharRange* self)
   {
     return (sbyte*)*(int*)self;
   }
 
-  unsafe internal static sbyte* CharRange_End(boost.xg* self)
+  unsafe internal static sbyte* CharRange_End(boost.CharRange* self)
   {
     return (sbyte*)*(int*)((nint)self + 4);
   }
 
-  unsafe internal static boost.xg* CharRange_FromCString(boost.xg* self, sbyte* r, bool tag)
+  unsafe internal static boost.CharRange* CharRange_FromCString(boost.CharRange* self, sbyte* r, bool tag)
   {
     sbyte* end = r;
     if (*r != 0)
@@ -771,24 +771,24 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static sbyte* Range_Begin(boost.xg* r)
+  unsafe internal static sbyte* Range_Begin(boost.CharRange* r)
   {
     return (sbyte*)*(int*)r;
   }
 
-  unsafe internal static sbyte* Range_End(boost.xg* r)
+  unsafe internal static sbyte* Range_End(boost.CharRange* r)
   {
     return (sbyte*)*(int*)((nint)r + 4);
   }
 
-  unsafe internal static boost.xg* CharRange_Construct(boost.xg* self, sbyte* Begin, sbyte* End)
+  unsafe internal static boost.CharRange* CharRange_Construct(boost.CharRange* self, sbyte* Begin, sbyte* End)
   {
     *(int*)self = (int)Begin;
     *(int*)((nint)self + 4) = (int)End;
     return self;
   }
 
-  unsafe internal static std.wz* String_BeginConst(std.wz* self, std.fj* c)
+  unsafe internal static std.NarrowStringIterator* String_BeginConst(std.NarrowStringIterator* self, std.NarrowString* c)
   {
     sbyte* data;
     if (16U <= (uint)*(int*)((nint)c + 20))
@@ -803,7 +803,7 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static std.wz* String_EndConst(std.wz* self, std.fj* c)
+  unsafe internal static std.NarrowStringIterator* String_EndConst(std.NarrowStringIterator* self, std.NarrowString* c)
   {
     sbyte* data;
     if (16U <= (uint)*(int*)((nint)c + 20))
@@ -818,7 +818,7 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static bool CharRange_IsEmpty(boost.xg* r)
+  unsafe internal static bool CharRange_IsEmpty(boost.CharRange* r)
   {
     return *(int*)r == *(int*)((nint)r + 4);
   }
@@ -843,11 +843,11 @@ internal partial class Module1
     return null;
   }
 
-  unsafe internal static void DequeIterator_Destroy(std.xh* self)
+  unsafe internal static void DequeIterator_Destroy(std.CharDequeIterator* self)
   {
   }
 
-  unsafe internal static void DequeConstIterator_Destroy(std.xi* self)
+  unsafe internal static void DequeConstIterator_Destroy(std.CharDequeConstIterator* self)
   {
   }
 
@@ -874,7 +874,7 @@ internal partial class Module1
   /// <summary>
   /// The begin iterator carries the front offset at offset 12 of the deque.
   /// </summary>
-  unsafe internal static std.xh* Deque_Begin(std.xl* self, std.xh* result)
+  unsafe internal static std.CharDequeIterator* Deque_Begin(std.CharDeque* self, std.CharDequeIterator* result)
   {
     uint offset = (uint)*(int*)((nint)self + 12);
     *(int*)((nint)result + 4) = 0;
@@ -883,7 +883,7 @@ internal partial class Module1
     return result;
   }
 
-  unsafe internal static std.xh* Deque_End(std.xl* self, std.xh* result)
+  unsafe internal static std.CharDequeIterator* Deque_End(std.CharDeque* self, std.CharDequeIterator* result)
   {
     // End is the front offset plus the count. For example, front 3 with 4 elements gives offset 7.
     uint offset = (uint)(*(int*)((nint)self + 16) + *(int*)((nint)self + 12));
@@ -893,12 +893,12 @@ internal partial class Module1
     return result;
   }
 
-  unsafe internal static bool Deque_IsEmpty(std.xl* self)
+  unsafe internal static bool Deque_IsEmpty(std.CharDeque* self)
   {
     return *(int*)((nint)self + 16) == 0;
   }
 
-  unsafe internal static std.xh* DequeIterator_Construct(std.xh* self, uint _Off, std._Container_base12* _Pdeque)
+  unsafe internal static std.CharDequeIterator* DequeIterator_Construct(std.CharDequeIterator* self, uint _Off, std._Container_base12* _Pdeque)
   {
     *(int*)self = 0;
     *(int*)((nint)self + 4) = 0;
@@ -914,7 +914,7 @@ internal partial class Module1
   {
   }
 
-  unsafe internal static void Deque_PopBack(std.xl* self)
+  unsafe internal static void Deque_PopBack(std.CharDeque* self)
   {
     // Popping from an empty deque does nothing. When the last element is removed, the front offset
     // goes back to 0.
@@ -930,12 +930,12 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static void CharPointerAllocator_Deallocate(std.xp* self, sbyte** _Ptr, uint count)
+  unsafe internal static void CharPointerAllocator_Deallocate(std.CharPointerAllocator* self, sbyte** _Ptr, uint count)
   {
     Module1.delete((void*)_Ptr);
   }
 
-  unsafe internal static std.xi* DequeConstIterator_Construct(std.xi* self, uint _Off, std._Container_base12* _Pdeque)
+  unsafe internal static std.CharDequeConstIterator* DequeConstIterator_Construct(std.CharDequeConstIterator* self, uint _Off, std._Container_base12* _Pdeque)
   {
     *(int*)self = 0;
     *(int*)((nint)self + 4) = 0;
@@ -947,17 +947,17 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static void ProxyAllocator_Deallocate(std.xq* self, std._Container_proxy* _Ptr, uint count)
+  unsafe internal static void ProxyAllocator_Deallocate(std.ContainerProxyAllocator* self, std._Container_proxy* _Ptr, uint count)
   {
     Module1.delete((void*)_Ptr);
   }
 
-  unsafe internal static std._Container_proxy* ProxyAllocator_Allocate(std.xq* self, uint _Count)
+  unsafe internal static std._Container_proxy* ProxyAllocator_Allocate(std.ContainerProxyAllocator* self, uint _Count)
   {
-    return Module1.hpp(_Count, null);
+    return Module1.AllocateContainerProxies(_Count, null);
   }
 
-  unsafe internal static void DequeConstIterator_Adopt(std.xi* self, std.xl* _Pdeque)
+  unsafe internal static void DequeConstIterator_Adopt(std.CharDequeConstIterator* self, std.CharDeque* _Pdeque)
   {
     if (_Pdeque != null)
     {
@@ -965,48 +965,48 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static sbyte* CharRange_BeginOf(boost.xg* c)
+  unsafe internal static sbyte* CharRange_BeginOf(boost.CharRange* c)
   {
     return (sbyte*)*(int*)c;
   }
 
-  unsafe internal static sbyte* CharRange_EndOf(boost.xg* c)
+  unsafe internal static sbyte* CharRange_EndOf(boost.CharRange* c)
   {
     return (sbyte*)*(int*)((nint)c + 4);
   }
 
-  unsafe internal static std.wz* String_EraseRange(std.wz* self, std.fj* Input, std.wz From, std.wz To)
+  unsafe internal static std.NarrowStringIterator* String_EraseRange(std.NarrowStringIterator* self, std.NarrowString* Input, std.NarrowStringIterator From, std.NarrowStringIterator To)
   {
-    std.ap first;
-    std.ap last = To;
+    std.NarrowStringConstIterator first;
+    std.NarrowStringConstIterator last = To;
     first = From;
-    Module1.fru(Input, self, first, last);
+    Module1.NarrowString_Erase(Input, self, first, last);
     return self;
   }
 
-  unsafe internal static void CharPointerAllocator_Destroy(std.xp* _Alval, sbyte** _Pdest)
+  unsafe internal static void CharPointerAllocator_Destroy(std.CharPointerAllocator* _Alval, sbyte** _Pdest)
   {
   }
 
-  unsafe internal static std.xp* CharPointerAllocator_Construct(std.xp* self, std.lf* other)
-  {
-    return self;
-  }
-
-  unsafe internal static std.xq* ProxyAllocator_Construct(std.xq* self, std.lf* other)
+  unsafe internal static std.CharPointerAllocator* CharPointerAllocator_Construct(std.CharPointerAllocator* self, std.NarrowCharAllocator* other)
   {
     return self;
   }
 
-  unsafe internal static void ProxyAllocator_Destroy(std.xq* _Alval, std._Container_proxy* _Pdest)
+  unsafe internal static std.ContainerProxyAllocator* ProxyAllocator_Construct(std.ContainerProxyAllocator* self, std.NarrowCharAllocator* other)
+  {
+    return self;
+  }
+
+  unsafe internal static void ProxyAllocator_Destroy(std.ContainerProxyAllocator* _Alval, std._Container_proxy* _Pdest)
   {
   }
 
-  unsafe internal static void CharAllocator_Destroy(std.lf* _Alval, sbyte* _Pdest)
+  unsafe internal static void CharAllocator_Destroy(std.NarrowCharAllocator* _Alval, sbyte* _Pdest)
   {
   }
 
-  unsafe internal static void CharAllocator_DestroyAt(std.lf* self, sbyte* _Ptr)
+  unsafe internal static void CharAllocator_DestroyAt(std.NarrowCharAllocator* self, sbyte* _Ptr)
   {
   }
 
@@ -1015,11 +1015,11 @@ internal partial class Module1
     return *(int*)self == *(int*)((nint)self + 4);
   }
 
-  unsafe internal static void CharPointerAllocator_DestroyAt(std.xp* self, sbyte** _Ptr)
+  unsafe internal static void CharPointerAllocator_DestroyAt(std.CharPointerAllocator* self, sbyte** _Ptr)
   {
   }
 
-  unsafe internal static void ProxyAllocator_DestroyAt(std.xq* self, std._Container_proxy* _Ptr)
+  unsafe internal static void ProxyAllocator_DestroyAt(std.ContainerProxyAllocator* self, std._Container_proxy* _Ptr)
   {
   }
 
@@ -1039,7 +1039,7 @@ internal partial class Module1
   /// <summary>
   /// The front offset moves forward by one. It wraps to 0 once it reaches the map size times 16.
   /// </summary>
-  unsafe internal static void Deque_PopFront(std.xl* self)
+  unsafe internal static void Deque_PopFront(std.CharDeque* self)
   {
     uint count = (uint)*(int*)((nint)self + 16);
     if (count != 0U)
@@ -1060,19 +1060,19 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static sbyte* DequeIterator_Dereference(std.xh* self)
+  unsafe internal static sbyte* DequeIterator_Dereference(std.CharDequeIterator* self)
   {
-    return Module1.hqo((std.xi*)self);
+    return Module1.CharDequeConstIterator_Dereference((std.CharDequeConstIterator*)self);
   }
 
-  unsafe internal static uint Deque_MaxSize(std.xl* self)
+  unsafe internal static uint Deque_MaxSize(std.CharDeque* self)
   {
     return uint.MaxValue;
   }
 
-  unsafe internal static sbyte** CharPointerAllocator_Allocate(std.xp* self, uint _Count)
+  unsafe internal static sbyte** CharPointerAllocator_Allocate(std.CharPointerAllocator* self, uint _Count)
   {
-    return Module1.hrb(_Count, null);
+    return Module1.AllocateCharDequeMap(_Count, null);
   }
 
   unsafe internal static std.random_access_iterator_tag* IteratorCategory_OfPointer(std.random_access_iterator_tag* self, sbyte** iterator)
@@ -1080,12 +1080,12 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static std.random_access_iterator_tag* IteratorCategory_OfDequeIterator(std.random_access_iterator_tag* self, std.xh* iterator)
+  unsafe internal static std.random_access_iterator_tag* IteratorCategory_OfDequeIterator(std.random_access_iterator_tag* self, std.CharDequeIterator* iterator)
   {
     return self;
   }
 
-  unsafe internal static void CharAllocator_Construct(std.lf* _Alval, sbyte* _Pdest, sbyte* _Src)
+  unsafe internal static void CharAllocator_Construct(std.NarrowCharAllocator* _Alval, sbyte* _Pdest, sbyte* _Src)
   {
     sbyte* target;
     void* storage = (void*)_Pdest;
@@ -1116,17 +1116,17 @@ internal partial class Module1
   /// This copies the pointers as raw bytes and returns one past the last destination pointer. For
   /// example, 3 pointers move 12 bytes.
   /// </summary>
-  unsafe internal static sbyte** CopyCharPointers(sbyte** _First, sbyte** _Last, sbyte** _Dest, std.xp* _Al)
+  unsafe internal static sbyte** CopyCharPointers(sbyte** _First, sbyte** _Last, sbyte** _Dest, std.CharPointerAllocator* _Al)
   {
     uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
     return (sbyte**)((nint)Module1.memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
   }
 
-  unsafe internal static void DestroyCharPointerRange(sbyte** _First, sbyte** _Last, std.xp* _Al)
+  unsafe internal static void DestroyCharPointerRange(sbyte** _First, sbyte** _Last, std.CharPointerAllocator* _Al)
   {
   }
 
-  unsafe internal static void CharAllocator_ConstructAt(std.lf* self, sbyte* _Ptr, sbyte* _Val)
+  unsafe internal static void CharAllocator_ConstructAt(std.NarrowCharAllocator* self, sbyte* _Ptr, sbyte* _Val)
   {
     sbyte* target;
     void* storage = (void*)_Ptr;
@@ -1153,7 +1153,7 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static int DequeIterator_Difference(std.xi* self, std.xi* _Right)
+  unsafe internal static int DequeIterator_Difference(std.CharDequeConstIterator* self, std.CharDequeConstIterator* _Right)
   {
     uint rightOffset = (uint)*(int*)((nint)_Right + 8);
     uint leftOffset = (uint)*(int*)((nint)self + 8);
@@ -1162,13 +1162,13 @@ internal partial class Module1
     return (int)(rightOffset <= leftOffset ? (leftOffset - rightOffset) : (leftOffset - rightOffset));
   }
 
-  unsafe internal static std.xh* DequeIterator_Advance(std.xh* self, int _Off)
+  unsafe internal static std.CharDequeIterator* DequeIterator_Advance(std.CharDequeIterator* self, int _Off)
   {
     *(int*)((nint)self + 8) = *(int*)((nint)self + 8) + _Off;
     return self;
   }
 
-  unsafe internal static void DequeConstIterator_Compat(std.xi* self, std.xi* other)
+  unsafe internal static void DequeConstIterator_Compat(std.CharDequeConstIterator* self, std.CharDequeConstIterator* other)
   {
   }
 }

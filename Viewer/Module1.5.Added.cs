@@ -11,7 +11,7 @@ internal partial class Module1
     /// std::_Rotate for deque&lt;char&gt; iterators: each of the gcd(shift, count) cycles is walked once,
     /// its first char held aside. The two trailing arguments are the null type-tag pointers.
     /// </summary>
-    internal static unsafe void hst(xc _First, xc _Mid, xc _Last, int __unnamed003, int __unnamed004)
+    internal static unsafe void RotateDequeChars(UncheckedCharDequeIterator _First, UncheckedCharDequeIterator _Mid, UncheckedCharDequeIterator _Last, int __unnamed003, int __unnamed004)
     {
         // Unchecked deque iterator: the deque at offset 0, the element offset at 4.
         void* deque = *(void**)&_First;
@@ -60,7 +60,7 @@ internal partial class Module1
     /// replace(_Off, _N0, _Right, _Roff, _Count): both positions are checked, both counts trimmed;
     /// when _Right is this string the moves are ordered so no char is read after it is overwritten.
     /// </summary>
-    internal static unsafe fj* hsg(fj* a, uint _Off, uint _N0, fj* _Right, uint _Roff, uint _Count)
+    internal static unsafe NarrowString* NarrowString_Replace(NarrowString* a, uint _Off, uint _N0, NarrowString* _Right, uint _Roff, uint _Count)
     {
         uint size = *(uint*)((nint)a + 16);
         if (size < _Off || *(uint*)((nint)_Right + 16) < _Roff)
@@ -80,7 +80,7 @@ internal partial class Module1
         {
             NarrowStringXlen();
         }
-        uint nm = size - _N0 - _Off;
+        uint OptionalDocumentInfo = size - _N0 - _Off;
         uint newsize = size + _Count - _N0;
         if (size < newsize)
         {
@@ -89,29 +89,29 @@ internal partial class Module1
         sbyte* p = NarrowStringPtr(a);
         if (a != _Right)
         {
-            memmove(p + _Off + _Count, p + _Off + _N0, nm);
+            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
             memmove(p + _Off, NarrowStringPtr(_Right) + _Roff, _Count);
         }
         else if (_Count <= _N0)
         {
             memmove(p + _Off, p + _Roff, _Count);
-            memmove(p + _Off + _Count, p + _Off + _N0, nm);
+            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
         }
         else if (_Roff <= _Off)
         {
-            memmove(p + _Off + _Count, p + _Off + _N0, nm);
+            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
             memmove(p + _Off, p + _Roff, _Count);
         }
         else if (_Off + _N0 <= _Roff)
         {
             // The tail move shifts the source up by _Count - _N0 first.
-            memmove(p + _Off + _Count, p + _Off + _N0, nm);
+            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
             memmove(p + _Off, p + (_Roff + _Count - _N0), _Count);
         }
         else
         {
             memmove(p + _Off, p + _Roff, _N0);
-            memmove(p + _Off + _Count, p + _Off + _N0, nm);
+            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
             memmove(p + _Off + _N0, p + _Roff + _Count, _Count - _N0);
         }
         NarrowStringEos(a, newsize);
@@ -121,7 +121,7 @@ internal partial class Module1
     /// <summary>
     /// erase(_Off, _Count): the count is trimmed to what follows _Off; the tail moves down.
     /// </summary>
-    internal static unsafe fj* fru(fj* a, uint _Off, uint _Count)
+    internal static unsafe NarrowString* NarrowString_Erase(NarrowString* a, uint _Off, uint _Count)
     {
         uint size = *(uint*)((nint)a + 16);
         if (size < _Off)
@@ -141,21 +141,21 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe basic_string* fru(basic_string* a, uint _Off, uint _Count)
+    internal static unsafe basic_string* NarrowString_Erase(basic_string* a, uint _Off, uint _Count)
     {
-        return (basic_string*)fru((fj*)a, _Off, _Count);
+        return (basic_string*)NarrowString_Erase((NarrowString*)a, _Off, _Count);
     }
 
     /// <summary>
     /// erase(_First, _Last) by iterators; the result iterator goes to b and points where _First
     /// was. A null iterator counts as position 0 (_Pdif).
     /// </summary>
-    internal static unsafe wz* fru(fj* a, wz* b, ap _First, ap _Last)
+    internal static unsafe NarrowStringIterator* NarrowString_Erase(NarrowString* a, NarrowStringIterator* b, NarrowStringConstIterator _First, NarrowStringConstIterator _Last)
     {
         sbyte* first = *(sbyte**)&_First;
         sbyte* last = *(sbyte**)&_Last;
         uint count = first == null ? 0u : (uint)(first - NarrowStringPtr(a));
-        fru(a, count, last == null ? 0u : (uint)(last - first));
+        NarrowString_Erase(a, count, last == null ? 0u : (uint)(last - first));
         *(sbyte**)b = NarrowStringPtr(a) + count;
         return b;
     }
@@ -163,7 +163,7 @@ internal partial class Module1
     /// <summary>
     /// assign(_Right, _Roff, _Count). Assigning a part of the string to itself erases around it.
     /// </summary>
-    internal static unsafe fj* frv(fj* a, fj* _Right, uint _Roff, uint _Count)
+    internal static unsafe NarrowString* NarrowString_Assign(NarrowString* a, NarrowString* _Right, uint _Roff, uint _Count)
     {
         uint rightSize = *(uint*)((nint)_Right + 16);
         if (rightSize < _Roff)
@@ -177,8 +177,8 @@ internal partial class Module1
         }
         if (a == _Right)
         {
-            fru(a, _Roff + num, uint.MaxValue);
-            fru(a, 0u, _Roff);
+            NarrowString_Erase(a, _Roff + num, uint.MaxValue);
+            NarrowString_Erase(a, 0u, _Roff);
         }
         else if (NarrowStringGrow(a, num))
         {
@@ -188,15 +188,15 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe basic_string* frv(basic_string* a, basic_string* _Right, uint _Roff, uint _Count)
+    internal static unsafe basic_string* NarrowString_Assign(basic_string* a, basic_string* _Right, uint _Roff, uint _Count)
     {
-        return (basic_string*)frv((fj*)a, (fj*)_Right, _Roff, _Count);
+        return (basic_string*)NarrowString_Assign((NarrowString*)a, (NarrowString*)_Right, _Roff, _Count);
     }
 
     /// <summary>
     /// append(_Count, _Ch).
     /// </summary>
-    internal static unsafe fj* fsa(fj* a, uint _Count, sbyte _Ch)
+    internal static unsafe NarrowString* NarrowString_Append(NarrowString* a, uint _Count, sbyte _Ch)
     {
         uint size = *(uint*)((nint)a + 16);
         if (uint.MaxValue - size <= _Count)
@@ -207,27 +207,27 @@ internal partial class Module1
         if (0u < _Count && NarrowStringGrow(a, num))
         {
             sbyte* p = NarrowStringPtr(a) + size;
-            for (uint i = 0u; i < _Count; i++)
+            for (uint WinEvents = 0u; WinEvents < _Count; WinEvents++)
             {
-                p[i] = _Ch;
+                p[WinEvents] = _Ch;
             }
             NarrowStringEos(a, num);
         }
         return a;
     }
 
-    internal static unsafe basic_string* fsa(basic_string* a, uint _Count, sbyte _Ch)
+    internal static unsafe basic_string* NarrowString_Append(basic_string* a, uint _Count, sbyte _Ch)
     {
-        return (basic_string*)fsa((fj*)a, _Count, _Ch);
+        return (basic_string*)NarrowString_Append((NarrowString*)a, _Count, _Ch);
     }
 
     /// <summary>
     /// append(_Ptr, _Count). Chars taken from this string itself are appended as a substring, so a
     /// reallocation cannot leave _Ptr dangling.
     /// </summary>
-    internal static unsafe basic_string* fsa(basic_string* a, sbyte* _Ptr, uint _Count)
+    internal static unsafe basic_string* NarrowString_Append(basic_string* a, sbyte* _Ptr, uint _Count)
     {
-        fj* s = (fj*)a;
+        NarrowString* s = (NarrowString*)a;
         uint size = *(uint*)((nint)s + 16);
         sbyte* p = NarrowStringPtr(s);
         uint roff = 0u;
@@ -258,7 +258,7 @@ internal partial class Module1
     /// <summary>
     /// _Myptr(): the chars are inline until the capacity reaches 16.
     /// </summary>
-    static unsafe sbyte* NarrowStringPtr(fj* a)
+    static unsafe sbyte* NarrowStringPtr(NarrowString* a)
     {
         return 16u <= *(uint*)((nint)a + 20) ? *(sbyte**)a : (sbyte*)a;
     }
@@ -266,7 +266,7 @@ internal partial class Module1
     /// <summary>
     /// _Eos: sets the size and writes the terminator after it.
     /// </summary>
-    static unsafe void NarrowStringEos(fj* a, uint newsize)
+    static unsafe void NarrowStringEos(NarrowString* a, uint newsize)
     {
         *(uint*)((nint)a + 16) = newsize;
         NarrowStringPtr(a)[newsize] = 0;
@@ -276,7 +276,7 @@ internal partial class Module1
     /// _Grow(newsize): reallocates when the capacity is too small, keeping the current chars; an
     /// empty result is only terminated. True when there is something to copy in.
     /// </summary>
-    static unsafe bool NarrowStringGrow(fj* a, uint newsize)
+    static unsafe bool NarrowStringGrow(NarrowString* a, uint newsize)
     {
         // max_size() is the allocator's 0xFFFFFFFF less one.
         if (uint.MaxValue - 1u < newsize)
@@ -298,7 +298,7 @@ internal partial class Module1
     /// _Copy: the new capacity is rounded up to 16k-1, or grown by half when that is larger; a
     /// failed allocation is retried once at the exact size.
     /// </summary>
-    static unsafe void NarrowStringCopy(fj* a, uint newsize, uint oldlen)
+    static unsafe void NarrowStringCopy(NarrowString* a, uint newsize, uint oldlen)
     {
         const uint max = uint.MaxValue - 1u;
         uint res = *(uint*)((nint)a + 20);
@@ -349,7 +349,7 @@ internal partial class Module1
     /// <summary>
     /// _Tidy(true): frees a heap buffer and leaves the empty inline state.
     /// </summary>
-    static unsafe void NarrowStringTidy(fj* a)
+    static unsafe void NarrowStringTidy(NarrowString* a)
     {
         if (16u <= *(uint*)((nint)a + 20))
         {
@@ -378,11 +378,11 @@ internal partial class Module1
     /// <summary>
     /// Writes the protected registration to the file as XML, replacing any earlier file.
     /// </summary>
-    internal static unsafe void hxe(AbsolutePath* file, SerializableProtectedRegInfo data)
+    internal static unsafe void WriteProtectedRegInfoXml(AbsolutePath* file, SerializableProtectedRegInfo data)
     {
         // The path is a wide string at offset 0: inline below capacity 8, size at 16.
         char* chars = 8u <= *(uint*)((nint)file + 20) ? *(char**)file : (char*)file;
-        string path = gyy(chars, *(uint*)((nint)file + 16));
+        string path = WideCharsToString(chars, *(uint*)((nint)file + 16));
         XmlSerializer serializer = new XmlSerializer(typeof(SerializableProtectedRegInfo));
         FileStream stream = new FileStream(path, FileMode.Create);
         try
@@ -400,17 +400,17 @@ internal partial class Module1
     /// 4 (unsigned shorts). Each part is range checked as the greg_year, greg_day and greg_month
     /// constructors do.
     /// </summary>
-    internal static unsafe boost.date_time.bd* hyh(boost.date_time.bd* b, uint dayNumber)
+    internal static unsafe boost.date_time.YearMonthDay* GregorianCalendar_FromDayNumber(boost.date_time.YearMonthDay* b, uint dayNumber)
     {
         uint a = dayNumber + 32044u;
-        uint bb = (4u * a + 3u) / 146097u;
-        uint c = a - 146097u * bb / 4u;
+        uint FalseTag = (4u * a + 3u) / 146097u;
+        uint c = a - 146097u * FalseTag / 4u;
         uint d = (4u * c + 3u) / 1461u;
         uint e = c - 1461u * d / 4u;
         uint m = (5u * e + 2u) / 153u;
         ushort day = (ushort)(e - (153u * m + 2u) / 5u + 1u);
         ushort month = (ushort)(m + 3u - 12u * (m / 10u));
-        ushort year = (ushort)(100u * bb + d - 4800u + m / 10u);
+        ushort year = (ushort)(100u * FalseTag + d - 4800u + m / 10u);
         if (year < 1400 || 10000 < year)
         {
             throw new ArgumentOutOfRangeException(null, "Year is out of valid range: 1400..10000");
@@ -433,7 +433,7 @@ internal partial class Module1
     /// gregorian_calendar::day_number: the day count of the year, month and day at offsets 0, 2
     /// and 4; 2000-01-01 gives 2451545.
     /// </summary>
-    internal static unsafe uint iep(boost.date_time.bd* ymd)
+    internal static unsafe uint GregorianCalendar_DayNumber(boost.date_time.YearMonthDay* ymd)
     {
         ushort year = *(ushort*)ymd;
         ushort month = *(ushort*)((nint)ymd + 2);
@@ -448,7 +448,7 @@ internal partial class Module1
     /// <summary>
     /// int_adapter&lt;unsigned int&gt;::not_a_number(): the largest value less one.
     /// </summary>
-    internal static uint mej()
+    internal static uint DayNumber_NotANumber()
     {
         return uint.MaxValue - 1u;
     }
@@ -456,7 +456,7 @@ internal partial class Module1
     /// <summary>
     /// int_adapter&lt;unsigned int&gt;::pos_infinity(): the largest value.
     /// </summary>
-    internal static uint mcu()
+    internal static uint DayNumber_PosInfinity()
     {
         return uint.MaxValue;
     }
@@ -467,7 +467,7 @@ internal partial class Module1
     /// <summary>
     /// eback().
     /// </summary>
-    internal static unsafe sbyte* meg(zb* a)
+    internal static unsafe sbyte* StreamBuf_Eback(zb* a)
     {
         return **(sbyte***)((nint)a + 16);
     }
@@ -475,7 +475,7 @@ internal partial class Module1
     /// <summary>
     /// gptr().
     /// </summary>
-    internal static unsafe sbyte* mfe(zb* a)
+    internal static unsafe sbyte* StreamBuf_Gptr(zb* a)
     {
         return **(sbyte***)((nint)a + 32);
     }
@@ -483,7 +483,7 @@ internal partial class Module1
     /// <summary>
     /// egptr(): the next pointer plus the count left.
     /// </summary>
-    internal static unsafe sbyte* mef(zb* a)
+    internal static unsafe sbyte* StreamBuf_Egptr(zb* a)
     {
         return **(sbyte***)((nint)a + 32) + **(int**)((nint)a + 48);
     }
@@ -491,20 +491,20 @@ internal partial class Module1
     /// <summary>
     /// pptr().
     /// </summary>
-    internal static unsafe sbyte* mep(zb* a)
+    internal static unsafe sbyte* StreamBuf_Pptr(zb* a)
     {
         return **(sbyte***)((nint)a + 36);
     }
 
-    internal static unsafe sbyte* mep(streambuf* a)
+    internal static unsafe sbyte* StreamBuf_Pptr(streambuf* a)
     {
-        return mep((zb*)a);
+        return StreamBuf_Pptr((zb*)a);
     }
 
     /// <summary>
     /// epptr().
     /// </summary>
-    internal static unsafe sbyte* mdv(zb* a)
+    internal static unsafe sbyte* StreamBuf_Epptr(zb* a)
     {
         return **(sbyte***)((nint)a + 36) + **(int**)((nint)a + 52);
     }
@@ -512,7 +512,7 @@ internal partial class Module1
     /// <summary>
     /// gbump(_Off): the next pointer moves, the count left shrinks by the same amount.
     /// </summary>
-    internal static unsafe void meo(zb* a, int _Off)
+    internal static unsafe void StreamBuf_Gbump(zb* a, int _Off)
     {
         **(int**)((nint)a + 48) -= _Off;
         **(sbyte***)((nint)a + 32) += _Off;
@@ -521,7 +521,7 @@ internal partial class Module1
     /// <summary>
     /// setg(_First, _Next, _Last).
     /// </summary>
-    internal static unsafe void mes(zb* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    internal static unsafe void StreamBuf_Setg(zb* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
     {
         **(sbyte***)((nint)a + 16) = _First;
         **(sbyte***)((nint)a + 32) = _Next;
@@ -531,7 +531,7 @@ internal partial class Module1
     /// <summary>
     /// setp(_First, _Last): the put area starts empty.
     /// </summary>
-    internal static unsafe void mdu(zb* a, sbyte* _First, sbyte* _Last)
+    internal static unsafe void StreamBuf_Setp(zb* a, sbyte* _First, sbyte* _Last)
     {
         **(sbyte***)((nint)a + 20) = _First;
         **(sbyte***)((nint)a + 36) = _First;
@@ -542,10 +542,10 @@ internal partial class Module1
     /// ~basic_ostringstream, entered through its virtual base (basic_ios at offset 80), so the
     /// stringbuf member at offset 4 lies 76 bytes back. ~basic_ostream does nothing.
     /// </summary>
-    internal static unsafe void hyw(zd* a)
+    internal static unsafe void OStringStream_Destroy(OStringStream* a)
     {
         zc* buf = (zc*)((nint)a - 76);
-        hyu(buf);
+        StringBuf_Tidy(buf);
         // ~basic_streambuf deletes the locale it allocated (offset 56).
         DeleteHeapLocale(*(void**)((nint)buf + 56));
     }
@@ -556,7 +556,7 @@ internal partial class Module1
     /// at 40, callback list at 44, locale at 48. _Stdstr (offset 4) is nonzero only for the
     /// runtime's own standard streams, which are never destroyed here.
     /// </summary>
-    internal static unsafe void mew(zl* a)
+    internal static unsafe void BasicIos_Destroy(zl* a)
     {
         // Callback node: next at 0, index at 4, function at 8.
         for (void* node = *(void**)((nint)a + 44); node != null; node = *(void**)node)
@@ -607,9 +607,9 @@ public class SerializableProtectedRegInfo
 
     internal unsafe SerializableProtectedRegInfo(ProtectedRegInfo* info)
     {
-        // Two wide strings, at offsets 0 and 28, as huw copies them.
-        Name = Module1.gza((std.cr*)info);
-        Key = Module1.gza((std.cr*)((byte*)info + 28));
+        // Two wide strings, at offsets 0 and 28, as ProtectedRegInfo_Assign copies them.
+        Name = Module1.MarshalWideString((std.WideString*)info);
+        Key = Module1.MarshalWideString((std.WideString*)((byte*)info + 28));
     }
 
     public string Name { get; set; }

@@ -6,7 +6,7 @@ using boost.foreach_detail_;
 
 internal partial class Module1
 {
-    internal static unsafe sbyte* hrj(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+    internal static unsafe sbyte* CopyNarrowChars(sbyte* _First, sbyte* _Last, sbyte* _Dest)
     {
         // memmove allows overlapping ranges; the return value is the end of the copied data in the
         // destination.
@@ -15,18 +15,18 @@ internal partial class Module1
         return (sbyte*)(count + (nint)_Dest);
     }
 
-    internal static unsafe sbyte* hro(sbyte* _Arg)
+    internal static unsafe sbyte* PassThroughNarrowCharPointer(sbyte* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe _Scalar_ptr_iterator_tag hrp(sbyte** a, sbyte** b)
+    internal static unsafe _Scalar_ptr_iterator_tag MakeCharPointerScalarTag(sbyte** a, sbyte** b)
     {
         _Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe sbyte** hrq(sbyte** _First, sbyte** _Last, sbyte** _Dest, xp* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    internal static unsafe sbyte** CopyCharPointersTagged(sbyte** _First, sbyte** _Last, sbyte** _Dest, CharPointerAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         // Count in bytes: the pointer span is rounded down to whole 4-byte slots, for example a
         // 10-byte span copies 8 bytes.
@@ -34,12 +34,12 @@ internal partial class Module1
         return (sbyte**)((nint)memmove((void*)_Dest, (void*)_First, (uint)count) + (int)count);
     }
 
-    internal static unsafe sbyte** hrr(sbyte** a)
+    internal static unsafe sbyte** ValueType_OfCharPointerIterator(sbyte** a)
     {
         return null;
     }
 
-    internal static unsafe void hra(sbyte** _First, sbyte** _Last, xp* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyCharPointerRangeTagged(sbyte** _First, sbyte** _Last, CharPointerAllocator* _Al, _Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
@@ -47,7 +47,7 @@ internal partial class Module1
     /// When the store fails, the finally block frees the target, so a half-built element is never
     /// left behind.
     /// </summary>
-    internal static unsafe void hrt(sbyte* _Ptr, sbyte* _Val)
+    internal static unsafe void ConstructNarrowCharAt(sbyte* _Ptr, sbyte* _Val)
     {
         sbyte* _Ptr2 = _Ptr;
         void* ptr = (void*)_Ptr;
@@ -69,19 +69,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe wz* hru(wz* a, sbyte* _Right)
+    internal static unsafe NarrowStringIterator* NarrowStringIterator_Rechecked(NarrowStringIterator* a, sbyte* _Right)
     {
         *(int*)a = (int)_Right;
         return a;
     }
 
-    internal static unsafe sbyte* hrv(wz* a)
+    internal static unsafe sbyte* NarrowStringIterator_Unchecked(NarrowStringIterator* a)
     {
         return *(sbyte**)a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hrw(xi* a, xi* _Right)
+    internal static unsafe bool DequeConstIterator_NotEquals(CharDequeConstIterator* a, CharDequeConstIterator* _Right)
     {
         return *(uint*)((nint)a + 8) == *(uint*)((nint)_Right + 8)
             ? false
@@ -89,30 +89,30 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hrx(xi* a, xi* _Right)
+    internal static unsafe bool DequeConstIterator_Equals(CharDequeConstIterator* a, CharDequeConstIterator* _Right)
     {
         return *(uint*)((nint)a + 8) == *(uint*)((nint)_Right + 8);
     }
 
-    internal static unsafe _Scalar_ptr_iterator_tag hry(sbyte* a, sbyte* b)
+    internal static unsafe _Scalar_ptr_iterator_tag MakeNarrowCharScalarTag(sbyte* a, sbyte* b)
     {
         _Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe sbyte* hrj(sbyte* _First, sbyte* _Last, sbyte* _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe sbyte* CopyNarrowChars(sbyte* _First, sbyte* _Last, sbyte* _Dest, _Scalar_ptr_iterator_tag __unnamed003)
     {
         int count = (int)((nint)_Last - (nint)_First);
         memmove((void*)_Dest, (void*)_First, (uint)count);
         return (sbyte*)(count + (nint)_Dest);
     }
 
-    internal static unsafe void hsb(xc _First, xc _Mid, xc _Last, random_access_iterator_tag __unnamed003)
+    internal static unsafe void RotateDequeCharsRandomAccess(UncheckedCharDequeIterator _First, UncheckedCharDequeIterator _Mid, UncheckedCharDequeIterator _Last, random_access_iterator_tag __unnamed003)
     {
-        hst(_First, _Mid, _Last, 0, 0);
+        RotateDequeChars(_First, _Mid, _Last, 0, 0);
     }
 
-    internal static unsafe void hsd(xh* _Where, int _Off)
+    internal static unsafe void AdvanceDequeIterator(CharDequeIterator* _Where, int _Off)
     {
         *(uint*)((nint)_Where + 8) = *(uint*)((nint)_Where + 8) + (uint)_Off;
     }
@@ -120,7 +120,7 @@ internal partial class Module1
     /// <summary>
     /// Fills _Count pointer slots with the same value; a count of 0 writes nothing.
     /// </summary>
-    internal static unsafe void hsf(sbyte** _Dest, uint _Count, sbyte** _Val)
+    internal static unsafe void FillCharPointers(sbyte** _Dest, uint _Count, sbyte** _Val)
     {
         if (0u < _Count)
         {
@@ -134,69 +134,69 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe xc* hsi(xc* a)
+    internal static unsafe UncheckedCharDequeIterator* DequeUncheckedIterator_Increment(UncheckedCharDequeIterator* a)
     {
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 1;
         return a;
     }
 
-    internal static unsafe xc* hsj(xc* a)
+    internal static unsafe UncheckedCharDequeIterator* DequeUncheckedIterator_Decrement(UncheckedCharDequeIterator* a)
     {
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + -1;
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hsk(xu* a, xu* _Right)
+    internal static unsafe bool DequeUncheckedConstIterator_NotEquals(xu* a, xu* _Right)
     {
         return *(uint*)((nint)a + 4) == *(uint*)((nint)_Right + 4)
             ? false
             : true;
     }
 
-    internal static unsafe fj* hsg(fj* a, uint _Off, uint _N0, fj* _Right)
+    internal static unsafe NarrowString* NarrowString_Replace(NarrowString* a, uint _Off, uint _N0, NarrowString* _Right)
     {
-        return hsg(a, _Off, _N0, _Right, 0u, uint.MaxValue);
+        return NarrowString_Replace(a, _Off, _N0, _Right, 0u, uint.MaxValue);
     }
 
-    internal static unsafe xc* hsl(xc* a, uint _Off, _Container_base12* _Pdeque)
+    internal static unsafe UncheckedCharDequeIterator* DequeUncheckedIterator_Construct(UncheckedCharDequeIterator* a, uint _Off, _Container_base12* _Pdeque)
     {
         *(_Container_base12**)a = _Pdeque;
         *(uint*)((nint)a + 4) = _Off;
         return a;
     }
 
-    internal static unsafe xu* hsm(xu* a)
+    internal static unsafe xu* DequeUncheckedConstIterator_Increment(xu* a)
     {
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 1;
         return a;
     }
 
-    internal static unsafe xu* hsn(xu* a)
+    internal static unsafe xu* DequeUncheckedConstIterator_Decrement(xu* a)
     {
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + -1;
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hso(xu* a, xu* _Right)
+    internal static unsafe bool DequeUncheckedConstIterator_Equals(xu* a, xu* _Right)
     {
         return *(uint*)((nint)a + 4) == *(uint*)((nint)_Right + 4);
     }
 
-    internal static unsafe xu* hsp(xu* a, uint _Off, _Container_base12* _Pdeque)
+    internal static unsafe xu* DequeUncheckedConstIterator_Construct(xu* a, uint _Off, _Container_base12* _Pdeque)
     {
         *(_Container_base12**)a = _Pdeque;
         *(uint*)((nint)a + 4) = _Off;
         return a;
     }
 
-    internal static unsafe int* hsr(xc a)
+    internal static unsafe int* DistanceType_OfDequeUncheckedIterator(UncheckedCharDequeIterator a)
     {
         return null;
     }
 
-    internal static unsafe sbyte* hss(xc a)
+    internal static unsafe sbyte* ValueType_OfDequeUncheckedIterator(UncheckedCharDequeIterator a)
     {
         return null;
     }
@@ -205,7 +205,7 @@ internal partial class Module1
     /// Adds the index distance between two positions to *_Off; the unsigned difference wraps when
     /// _Last comes before _First, which makes the result negative once cast.
     /// </summary>
-    internal static unsafe void hsu(xh* _First, xh* _Last, int* _Off, random_access_iterator_tag __unnamed003)
+    internal static unsafe void AddDequeIteratorDistance(CharDequeIterator* _First, CharDequeIterator* _Last, int* _Off, random_access_iterator_tag __unnamed003)
     {
         uint _First2 = *(uint*)((nint)_First + 8);
         uint that = *(uint*)((nint)_Last + 8);
@@ -213,7 +213,7 @@ internal partial class Module1
         *_Off = (int)((uint)(*_Off) + count);
     }
 
-    internal static unsafe void hsv(xh* _Where, int _Off, random_access_iterator_tag __unnamed002)
+    internal static unsafe void AdvanceDequeIterator(CharDequeIterator* _Where, int _Off, random_access_iterator_tag __unnamed002)
     {
         *(uint*)((nint)_Where + 8) = *(uint*)((nint)_Where + 8) + (uint)_Off;
     }
@@ -222,7 +222,7 @@ internal partial class Module1
     /// Position difference from the index at offset 8; the unsigned result cast to int gives
     /// negative values when a comes first.
     /// </summary>
-    internal static unsafe int hsx(xh* a, xi* _Right)
+    internal static unsafe int DequeIterator_Difference(CharDequeIterator* a, CharDequeConstIterator* _Right)
     {
         uint _First = *(uint*)((nint)a + 8);
         uint that = *(uint*)((nint)_Right + 8);
@@ -230,7 +230,7 @@ internal partial class Module1
         return (int)result;
     }
 
-    internal static unsafe int hta(xc* a, xu* _Right)
+    internal static unsafe int DequeUncheckedIterator_Difference(UncheckedCharDequeIterator* a, xu* _Right)
     {
         uint _First = *(uint*)((nint)a + 4);
         uint that = *(uint*)((nint)_Right + 4);
@@ -238,13 +238,13 @@ internal partial class Module1
         return (int)result;
     }
 
-    internal static unsafe xc* htb(xc* a, int _Off)
+    internal static unsafe UncheckedCharDequeIterator* DequeUncheckedIterator_Advance(UncheckedCharDequeIterator* a, int _Off)
     {
         *(uint*)((nint)a + 4) = *(uint*)((nint)a + 4) + (uint)_Off;
         return a;
     }
 
-    internal static unsafe int htd(xu* a, xu* _Right)
+    internal static unsafe int DequeUncheckedConstIterator_Difference(xu* a, xu* _Right)
     {
         uint _First = *(uint*)((nint)a + 4);
         uint that = *(uint*)((nint)_Right + 4);
@@ -252,25 +252,25 @@ internal partial class Module1
         return (int)result;
     }
 
-    internal static unsafe xu* hte(xu* a, int _Off)
+    internal static unsafe xu* DequeUncheckedConstIterator_Advance(xu* a, int _Off)
     {
         *(uint*)((nint)a + 4) = *(uint*)((nint)a + 4) + (uint)_Off;
         return a;
     }
 
-    internal static unsafe xh* htg(xh* a)
+    internal static unsafe CharDequeIterator* DequeIterator_Increment(CharDequeIterator* a)
     {
         *(int*)((nint)a + 8) = *(int*)((nint)a + 8) + 1;
         return a;
     }
 
-    internal static unsafe xi* hth(xi* a)
+    internal static unsafe CharDequeConstIterator* DequeConstIterator_Increment(CharDequeConstIterator* a)
     {
         *(int*)((nint)a + 8) = *(int*)((nint)a + 8) + 1;
         return a;
     }
 
-    internal static unsafe void htj(xh* _First, xh* _Last, uint* _Off, random_access_iterator_tag __unnamed003)
+    internal static unsafe void AddDequeIteratorDistance(CharDequeIterator* _First, CharDequeIterator* _Last, uint* _Off, random_access_iterator_tag __unnamed003)
     {
         uint _First2 = *(uint*)((nint)_First + 8);
         uint that = *(uint*)((nint)_Last + 8);
@@ -278,23 +278,23 @@ internal partial class Module1
         *(uint*)_Off = *(uint*)_Off + count;
     }
 
-    internal static unsafe void htl(sbyte* a)
+    internal static unsafe void DestroyNarrowCharAt(sbyte* a)
     {
     }
 
-    internal static unsafe int htm(ap* a, ap* _Right)
+    internal static unsafe int NarrowStringConstIterator_Difference(NarrowStringConstIterator* a, NarrowStringConstIterator* _Right)
     {
         return *(int*)a - *(int*)_Right;
     }
 
-    internal static unsafe _Iterator_base12* hto(_Iterator_base12* a)
+    internal static unsafe _Iterator_base12* IteratorBase12_Construct(_Iterator_base12* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
         return a;
     }
 
-    internal static unsafe _Container_proxy* htp(_Container_proxy* a)
+    internal static unsafe _Container_proxy* ContainerProxy_Construct(_Container_proxy* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -305,7 +305,7 @@ internal partial class Module1
     /// Takes the proxy from the parent only when a parent is given; with null the iterator keeps
     /// its value.
     /// </summary>
-    internal static unsafe void htq(_Iterator_base12* a, _Container_base12* _Parent)
+    internal static unsafe void IteratorBase12_Adopt(_Iterator_base12* a, _Container_base12* _Parent)
     {
         if (_Parent != null)
         {
@@ -313,14 +313,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hts(_Iterator_base12* a)
+    internal static unsafe void IteratorBase12_Destroy(_Iterator_base12* a)
     {
     }
 
     /// <summary>
     /// Returns a pointer one past the last char, that is the data start plus the size at offset 16.
     /// </summary>
-    internal static unsafe wz* htt(fj* a, wz* b)
+    internal static unsafe NarrowStringIterator* NarrowString_End(NarrowString* a, NarrowStringIterator* b)
     {
         sbyte* ptr;
         // Inline string layout: a capacity at offset 20 of 16 or more means the text lives on the
@@ -338,13 +338,13 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe ap* htu(ap* a, sbyte* _Parg, _Container_base0* _Pstring)
+    internal static unsafe NarrowStringConstIterator* NarrowStringConstIterator_Construct(NarrowStringConstIterator* a, sbyte* _Parg, _Container_base0* _Pstring)
     {
         *(sbyte**)a = _Parg;
         return a;
     }
 
-    internal static unsafe wz* htv(wz* a, sbyte* _Parg, _Container_base0* _Pstring)
+    internal static unsafe NarrowStringIterator* NarrowStringIterator_Construct(NarrowStringIterator* a, sbyte* _Parg, _Container_base0* _Pstring)
     {
         *(sbyte**)a = _Parg;
         return a;
@@ -353,7 +353,7 @@ internal partial class Module1
     /// <summary>
     /// Returns a pointer to the first char, using the same inline-or-heap rule.
     /// </summary>
-    internal static unsafe wz* htw(fj* a, wz* b)
+    internal static unsafe NarrowStringIterator* NarrowString_Begin(NarrowString* a, NarrowStringIterator* b)
     {
         sbyte* ptr;
         if (16u <= *(uint*)((nint)a + 20))
@@ -371,7 +371,7 @@ internal partial class Module1
     /// <summary>
     /// Length of a zero-terminated string without the terminator; an empty string gives 0.
     /// </summary>
-    internal static unsafe uint htx(sbyte* s)
+    internal static unsafe uint NarrowCStringLength(sbyte* s)
     {
         sbyte* ptr = s;
         if (*s != 0)
@@ -385,41 +385,41 @@ internal partial class Module1
         return (uint)(int)((nint)ptr - (nint)s);
     }
 
-    internal static unsafe sbyte* hty(ap* a)
+    internal static unsafe sbyte* NarrowStringConstIterator_Dereference(NarrowStringConstIterator* a)
     {
         return *(sbyte**)a;
     }
 
-    internal static unsafe sbyte* htz(wz* a)
+    internal static unsafe sbyte* NarrowStringIterator_Dereference(NarrowStringIterator* a)
     {
         return *(sbyte**)a;
     }
 
-    internal static unsafe void hua(ap* a, ap* b)
+    internal static unsafe void NarrowStringConstIterator_Compat(NarrowStringConstIterator* a, NarrowStringConstIterator* b)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hub(ap* a, ap* _Right)
+    internal static unsafe bool NarrowStringConstIterator_Equals(NarrowStringConstIterator* a, NarrowStringConstIterator* _Right)
     {
         return *(int*)a == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool huc(ap* a, ap* _Right)
+    internal static unsafe bool NarrowStringConstIterator_NotEquals(NarrowStringConstIterator* a, NarrowStringConstIterator* _Right)
     {
         return *(int*)a == *(int*)_Right
             ? false
             : true;
     }
 
-    internal static unsafe ap* hud(ap* a)
+    internal static unsafe NarrowStringConstIterator* NarrowStringConstIterator_Increment(NarrowStringConstIterator* a)
     {
         *(int*)a = *(int*)a + 1;
         return a;
     }
 
-    internal static unsafe wz* hue(wz* a)
+    internal static unsafe NarrowStringIterator* NarrowStringIterator_Increment(NarrowStringIterator* a)
     {
         *(int*)a = *(int*)a + 1;
         return a;
@@ -436,19 +436,19 @@ internal partial class Module1
     /// from a valid string.
     /// </summary>
     [SpecialName]
-    internal static unsafe fj* frz(fj* a, fj* _Right)
+    internal static unsafe NarrowString* NarrowString_CopyConstruct(NarrowString* a, NarrowString* _Right)
     {
         *(int*)((nint)a + 20) = 15;
         *(int*)((nint)a + 16) = 0;
         *(sbyte*)a = 0;
-        frv(a, _Right, 0u, uint.MaxValue);
+        NarrowString_Assign(a, _Right, 0u, uint.MaxValue);
         return a;
     }
 
     /// <summary>
     /// Counts UTF-16 units up to the terminator; the byte span is halved, so 6 bytes give 3 chars.
     /// </summary>
-    internal static unsafe cr* fxy(cr* a, char* _Ptr)
+    internal static unsafe WideString* WideString_AssignCString(WideString* a, char* _Ptr)
     {
         char* ptr = _Ptr;
         if (*(ushort*)_Ptr != 0)
@@ -460,40 +460,40 @@ internal partial class Module1
             while (*(ushort*)ptr != 0);
         }
         uint count = (uint)((nint)ptr - (nint)_Ptr) >> 1;
-        return fyf(a, _Ptr, count);
+        return WideString_Assign(a, _Ptr, count);
     }
 
     /// <summary>
-    /// Shrinks through fru, or grows by appending the missing count of _Ch; for size 5 and new size
+    /// Shrinks through NarrowString_Erase, or grows by appending the missing count of _Ch; for size 5 and new size
     /// 8, three chars are added.
     /// </summary>
-    internal static unsafe void hui(fj* a, uint _Newsize, sbyte _Ch)
+    internal static unsafe void NarrowString_Resize(NarrowString* a, uint _Newsize, sbyte _Ch)
     {
         uint _Metasize = *(uint*)((nint)a + 16);
         if (_Newsize <= _Metasize)
         {
-            fru(a, _Newsize, uint.MaxValue);
+            NarrowString_Erase(a, _Newsize, uint.MaxValue);
         }
         else
         {
-            fsa(a, _Newsize - _Metasize, _Ch);
+            NarrowString_Append(a, _Newsize - _Metasize, _Ch);
         }
     }
 
-    internal static unsafe void hui(fj* a, uint _Newsize)
+    internal static unsafe void NarrowString_Resize(NarrowString* a, uint _Newsize)
     {
         uint _Metasize = *(uint*)((nint)a + 16);
         if (_Newsize <= _Metasize)
         {
-            fru(a, _Newsize, uint.MaxValue);
+            NarrowString_Erase(a, _Newsize, uint.MaxValue);
         }
         else
         {
-            fsa(a, _Newsize - _Metasize, 0);
+            NarrowString_Append(a, _Newsize - _Metasize, 0);
         }
     }
 
-    internal static unsafe cr* hun(cr* _Arg)
+    internal static unsafe WideString* PassThroughWideString(WideString* _Arg)
     {
         return _Arg;
     }
@@ -503,7 +503,7 @@ internal partial class Module1
     /// string is reset to empty inline (capacity 7) so it can be reused or destroyed twice without
     /// a double free.
     /// </summary>
-    internal static unsafe void hus(FileName* a)
+    internal static unsafe void FileName_Destroy(FileName* a)
     {
         FileName* ptr = (FileName*)((nint)a + 20);
         if (8u <= *(uint*)ptr)
@@ -515,7 +515,7 @@ internal partial class Module1
         *(short*)a = 0;
     }
 
-    internal static unsafe void huu(CredStorage* a)
+    internal static unsafe void CredStorage_Destroy(CredStorage* a)
     {
         CredStorage* ptr = (CredStorage*)((nint)a + 20);
         if (8u <= (uint)(*(int*)ptr))
@@ -530,10 +530,10 @@ internal partial class Module1
     /// <summary>
     /// Copies both strings of the registration data; the second one starts 28 bytes in.
     /// </summary>
-    internal static unsafe ProtectedRegInfo* huw(ProtectedRegInfo* a, ProtectedRegInfo* b)
+    internal static unsafe ProtectedRegInfo* ProtectedRegInfo_Assign(ProtectedRegInfo* a, ProtectedRegInfo* b)
     {
-        fyf((cr*)a, (cr*)b, 0u, uint.MaxValue);
-        fyf((cr*)((nint)a + 28), (cr*)((nint)b + 28), 0u, uint.MaxValue);
+        WideString_Assign((WideString*)a, (WideString*)b, 0u, uint.MaxValue);
+        WideString_Assign((WideString*)((nint)a + 28), (WideString*)((nint)b + 28), 0u, uint.MaxValue);
         return a;
     }
 
@@ -555,23 +555,23 @@ internal partial class Module1
     /// Optional wrappers keep a flag byte at offset 0 and the value from offset 4; the value is
     /// only torn down while the flag is set.
     /// </summary>
-    internal static unsafe void hvd(boost.yc* a)
+    internal static unsafe void OptionalRelativePath_Destroy(boost.OptionalRelativePath* a)
     {
         if (*(sbyte*)a != 0)
         {
-            boost.mpl.bb _U = default(boost.mpl.bb);
-            hwh((boost.optional_detail.yi*)a, _U);
+            boost.mpl.FalseTag _U = default(boost.mpl.FalseTag);
+            OptionalRelativePathBase_DestroyImpl((boost.optional_detail.OptionalRelativePathBase*)a, _U);
         }
     }
 
     /// <summary>
     /// Clears the held wide string, then drops the flag so the optional reads as empty.
     /// </summary>
-    internal static unsafe void hve(boost.yd* a)
+    internal static unsafe void OptionalWideString_Destroy(boost.OptionalWideString* a)
     {
         if (*(sbyte*)a != 0)
         {
-            cr* ptr = (cr*)((nint)a + 4);
+            WideString* ptr = (WideString*)((nint)a + 4);
             CredStorage* ptr2 = (CredStorage*)((nint)ptr + 20);
             if (8u <= (uint)(*(int*)ptr2))
             {
@@ -584,16 +584,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe cr* hvf(boost.yd* a)
+    internal static unsafe WideString* OptionalWideString_Get(boost.OptionalWideString* a)
     {
-        return (cr*)((nint)a + 4);
+        return (WideString*)((nint)a + 4);
     }
 
-    internal static unsafe void hvi(boost.yg* a)
+    internal static unsafe void OptionalNarrowString_Destroy(boost.OptionalNarrowString* a)
     {
         if (*(sbyte*)a != 0)
         {
-            fj* ptr = (fj*)((nint)a + 4);
+            NarrowString* ptr = (NarrowString*)((nint)a + 4);
             ByteArray* ptr2 = (ByteArray*)((nint)ptr + 20);
             if (16u <= (uint)(*(int*)ptr2))
             {
@@ -606,34 +606,34 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe fj* hvj(boost.yg* a)
+    internal static unsafe NarrowString* OptionalNarrowString_Get(boost.OptionalNarrowString* a)
     {
-        return (fj*)((nint)a + 4);
+        return (NarrowString*)((nint)a + 4);
     }
 
-    internal static unsafe fj* hvk(boost.yg* a)
+    internal static unsafe NarrowString* OptionalNarrowString_GetConst(boost.OptionalNarrowString* a)
     {
-        return (fj*)((nint)a + 4);
+        return (NarrowString*)((nint)a + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hvm(boost.yg* a)
+    internal static unsafe bool OptionalNarrowString_IsEmpty(boost.OptionalNarrowString* a)
     {
         return *(sbyte*)a == 0
             ? true
             : false;
     }
 
-    internal static unsafe void hvn(boost.optional_detail.yi* a)
+    internal static unsafe void OptionalRelativePathBase_Destroy(boost.optional_detail.OptionalRelativePathBase* a)
     {
         if (*(sbyte*)a != 0)
         {
-            boost.mpl.bb _U = default(boost.mpl.bb);
-            hwh(a, _U);
+            boost.mpl.FalseTag _U = default(boost.mpl.FalseTag);
+            OptionalRelativePathBase_DestroyImpl(a, _U);
         }
     }
 
-    internal static unsafe void hvo(boost.optional_detail.yj* a)
+    internal static unsafe void OptionalWideStringBase_Destroy(boost.optional_detail.OptionalWideStringBase* a)
     {
         if (*(sbyte*)a != 0)
         {
@@ -649,12 +649,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe cr* hvq(boost.optional_detail.yj* a)
+    internal static unsafe WideString* OptionalWideStringBase_GetImpl(boost.optional_detail.OptionalWideStringBase* a)
     {
-        return (cr*)((nint)a + 4);
+        return (WideString*)((nint)a + 4);
     }
 
-    internal static unsafe void hvs(boost.optional_detail.yk* a)
+    internal static unsafe void OptionalNarrowStringBase_Destroy(boost.optional_detail.OptionalNarrowStringBase* a)
     {
         if (*(sbyte*)a != 0)
         {
@@ -671,41 +671,41 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hvt(boost.optional_detail.yk* a)
+    internal static unsafe bool OptionalNarrowStringBase_IsInitialized(boost.optional_detail.OptionalNarrowStringBase* a)
     {
         return *(sbyte*)a == 0
             ? false
             : true;
     }
 
-    internal static unsafe fj* hvv(boost.optional_detail.yk* a)
+    internal static unsafe NarrowString* OptionalNarrowStringBase_GetImpl(boost.optional_detail.OptionalNarrowStringBase* a)
     {
-        return (fj*)((nint)a + 4);
+        return (NarrowString*)((nint)a + 4);
     }
 
-    internal static unsafe fj* hvw(boost.optional_detail.yk* a)
+    internal static unsafe NarrowString* OptionalNarrowStringBase_GetObject(boost.optional_detail.OptionalNarrowStringBase* a)
     {
-        return (fj*)((nint)a + 4);
+        return (NarrowString*)((nint)a + 4);
     }
 
-    internal static unsafe void hvx(boost.optional_detail.yi* a)
+    internal static unsafe void OptionalRelativePathBase_DestroyIfInitialized(boost.optional_detail.OptionalRelativePathBase* a)
     {
         if (*(sbyte*)a != 0)
         {
-            boost.mpl.bb _U = default(boost.mpl.bb);
-            hwh(a, _U);
+            boost.mpl.FalseTag _U = default(boost.mpl.FalseTag);
+            OptionalRelativePathBase_DestroyImpl(a, _U);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hvy(boost.optional_detail.yj* a)
+    internal static unsafe bool OptionalWideStringBase_IsInitialized(boost.optional_detail.OptionalWideStringBase* a)
     {
         return *(sbyte*)a == 0
             ? false
             : true;
     }
 
-    internal static unsafe void hvz(boost.optional_detail.yj* a)
+    internal static unsafe void OptionalWideStringBase_DestroyIfInitialized(boost.optional_detail.OptionalWideStringBase* a)
     {
         if (*(sbyte*)a != 0)
         {
@@ -721,17 +721,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe cr* hwa(boost.optional_detail.yj* a)
+    internal static unsafe WideString* OptionalWideStringBase_GetObject(boost.optional_detail.OptionalWideStringBase* a)
     {
-        return (cr*)((nint)a + 4);
+        return (WideString*)((nint)a + 4);
     }
 
-    internal static unsafe cr* hwb(boost.optional_detail.yj* a, cr* p, boost.mpl.bb __unnamed001)
+    internal static unsafe WideString* OptionalWideStringBase_CastRef(boost.optional_detail.OptionalWideStringBase* a, WideString* p, boost.mpl.FalseTag __unnamed001)
     {
         return p;
     }
 
-    internal static unsafe void hwd(boost.optional_detail.yk* a)
+    internal static unsafe void OptionalNarrowStringBase_DestroyIfInitialized(boost.optional_detail.OptionalNarrowStringBase* a)
     {
         if (*(sbyte*)a != 0)
         {
@@ -747,17 +747,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe fj* hwe(boost.optional_detail.yk* a)
+    internal static unsafe NarrowString* OptionalNarrowStringBase_GetPtrImpl(boost.optional_detail.OptionalNarrowStringBase* a)
     {
-        return (fj*)((nint)a + 4);
+        return (NarrowString*)((nint)a + 4);
     }
 
-    internal static unsafe fj* hwf(boost.optional_detail.yk* a, fj* p, boost.mpl.bb __unnamed001)
+    internal static unsafe NarrowString* OptionalNarrowStringBase_CastRef(boost.optional_detail.OptionalNarrowStringBase* a, NarrowString* p, boost.mpl.FalseTag __unnamed001)
     {
         return p;
     }
 
-    internal static unsafe fj* hwg(boost.optional_detail.yk* a, fj* p, boost.mpl.bb __unnamed001)
+    internal static unsafe NarrowString* OptionalNarrowStringBase_CastPtr(boost.optional_detail.OptionalNarrowStringBase* a, NarrowString* p, boost.mpl.FalseTag __unnamed001)
     {
         return p;
     }
@@ -766,13 +766,13 @@ internal partial class Module1
     /// Destroys each element and frees the block only when the begin pointer is set; the three
     /// pointers are then zeroed, so an empty list is never freed.
     /// </summary>
-    internal static unsafe void hwh(boost.optional_detail.yi* a, boost.mpl.bb b)
+    internal static unsafe void OptionalRelativePathBase_DestroyImpl(boost.optional_detail.OptionalRelativePathBase* a, boost.mpl.FalseTag b)
     {
         RelativePath* ptr = (RelativePath*)((nint)a + 4);
         if (*(int*)ptr != 0)
         {
-            mdf((_Container_base0*)ptr);
-            hxa(*(FileName**)ptr, *(FileName**)((nint)ptr + 4), (yp*)((nint)ptr + 12));
+            OrphanAllIterators((_Container_base0*)ptr);
+            DestroyFileNameRange(*(FileName**)ptr, *(FileName**)((nint)ptr + 4), (yp*)((nint)ptr + 12));
             delete(*(sbyte**)ptr);
         }
         *(int*)ptr = 0;
@@ -781,7 +781,7 @@ internal partial class Module1
         *(sbyte*)a = 0;
     }
 
-    internal static unsafe void hwi(boost.optional_detail.yj* a, boost.mpl.bb b)
+    internal static unsafe void OptionalWideStringBase_DestroyImpl(boost.optional_detail.OptionalWideStringBase* a, boost.mpl.FalseTag b)
     {
         CredStorage* ptr = (CredStorage*)((nint)a + 4 + 20);
         if (8u <= (uint)(*(int*)ptr))
@@ -794,12 +794,12 @@ internal partial class Module1
         *(sbyte*)a = 0;
     }
 
-    internal static unsafe void* hwj(boost.optional_detail.yl* a)
+    internal static unsafe void* OptionalValueStorage_Address(boost.optional_detail.yl* a)
     {
         return a;
     }
 
-    internal static unsafe void hwk(boost.optional_detail.yk* a, boost.mpl.bb b)
+    internal static unsafe void OptionalNarrowStringBase_DestroyImpl(boost.optional_detail.OptionalNarrowStringBase* a, boost.mpl.FalseTag b)
     {
         ByteArray* ptr = (ByteArray*)((nint)a + 4 + 20);
         if (16u <= (uint)(*(int*)ptr))
@@ -812,17 +812,17 @@ internal partial class Module1
         *(sbyte*)a = 0;
     }
 
-    internal static unsafe void* hwl(boost.optional_detail.ym* a)
+    internal static unsafe void* OptionalValueStorage_Address(boost.optional_detail.ym* a)
     {
         return a;
     }
 
-    internal static unsafe void hwm(RelativePath* a)
+    internal static unsafe void RelativePath_Destroy(RelativePath* a)
     {
         if (*(nint*)a != 0)
         {
-            mdf((_Container_base0*)a);
-            hxa(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
+            OrphanAllIterators((_Container_base0*)a);
+            DestroyFileNameRange(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
             delete(*(sbyte**)a);
         }
         *(int*)a = 0;
@@ -830,12 +830,12 @@ internal partial class Module1
         *(int*)((nint)a + 8) = 0;
     }
 
-    internal static unsafe void hwn(yn* a)
+    internal static unsafe void FileNameVector_Tidy(yn* a)
     {
         if (*(nint*)a != 0)
         {
-            mdf((_Container_base0*)a);
-            hxa(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
+            OrphanAllIterators((_Container_base0*)a);
+            DestroyFileNameRange(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
             delete(*(sbyte**)a);
         }
         *(int*)a = 0;
@@ -843,22 +843,22 @@ internal partial class Module1
         *(int*)((nint)a + 8) = 0;
     }
 
-    internal static unsafe RelativePath* hwo(boost.optional_detail.yi* a)
+    internal static unsafe RelativePath* OptionalRelativePathBase_GetObject(boost.optional_detail.OptionalRelativePathBase* a)
     {
         return (RelativePath*)((nint)a + 4);
     }
 
-    internal static unsafe cr* hwp(boost.optional_detail.yj* a)
+    internal static unsafe WideString* OptionalWideStringBase_GetPtrImpl(boost.optional_detail.OptionalWideStringBase* a)
     {
-        return (cr*)((nint)a + 4);
+        return (WideString*)((nint)a + 4);
     }
 
-    internal static unsafe void hwq(yn* a)
+    internal static unsafe void FileNameVector_Destroy(yn* a)
     {
         if (*(nint*)a != 0)
         {
-            mdf((_Container_base0*)a);
-            hxa(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
+            OrphanAllIterators((_Container_base0*)a);
+            DestroyFileNameRange(*(FileName**)a, *(FileName**)((nint)a + 4), (yp*)((nint)a + 12));
             delete(*(sbyte**)a);
         }
         *(int*)a = 0;
@@ -866,36 +866,36 @@ internal partial class Module1
         *(int*)((nint)a + 8) = 0;
     }
 
-    internal static unsafe void hwr(yo* a)
+    internal static unsafe void FileNameVectorBase_Destroy(yo* a)
     {
     }
 
-    internal static unsafe RelativePath* hws(boost.optional_detail.yi* a)
+    internal static unsafe RelativePath* OptionalRelativePathBase_GetImpl(boost.optional_detail.OptionalRelativePathBase* a)
     {
         return (RelativePath*)((nint)a + 4);
     }
 
-    internal static unsafe RelativePath* hwt(boost.optional_detail.yi* a, RelativePath* p, boost.mpl.bb __unnamed001)
+    internal static unsafe RelativePath* OptionalRelativePathBase_CastRef(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* p, boost.mpl.FalseTag __unnamed001)
     {
         return p;
     }
 
-    internal static unsafe cr* hwu(boost.optional_detail.yj* a, cr* p, boost.mpl.bb __unnamed001)
+    internal static unsafe WideString* OptionalWideStringBase_CastPtr(boost.optional_detail.OptionalWideStringBase* a, WideString* p, boost.mpl.FalseTag __unnamed001)
     {
         return p;
     }
 
-    internal static unsafe void hwv(yn* a, FileName* _First, FileName* _Last)
+    internal static unsafe void FileNameVector_DestroyRange(yn* a, FileName* _First, FileName* _Last)
     {
-        hxa(_First, _Last, (yp*)((nint)a + 12));
+        DestroyFileNameRange(_First, _Last, (yp*)((nint)a + 12));
     }
 
-    internal static unsafe void hww(yp* a, FileName* _Ptr, uint __unnamed001)
+    internal static unsafe void FileNameAllocator_Deallocate(yp* a, FileName* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe void* hwx(boost.optional_detail.yr* a)
+    internal static unsafe void* OptionalValueStorage_Address(boost.optional_detail.yr* a)
     {
         return a;
     }
@@ -904,7 +904,7 @@ internal partial class Module1
     /// Elements are 28 bytes apart; each one is reset in place. An empty range, with _First equal
     /// to _Last, touches nothing.
     /// </summary>
-    internal static unsafe void hxa(FileName* _First, FileName* _Last, yp* _Al)
+    internal static unsafe void DestroyFileNameRange(FileName* _First, FileName* _Last, yp* _Al)
     {
         FileName* ptr = _First;
         if (_First != _Last)
@@ -926,21 +926,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Wraps the registration data in its serializable form before hxe writes it to the file.
+    /// Wraps the registration data in its serializable form before WriteProtectedRegInfoXml writes it to the file.
     /// </summary>
-    internal static unsafe void hxc(AbsolutePath* file, ProtectedRegInfo* data)
+    internal static unsafe void SaveProtectedRegInfo(AbsolutePath* file, ProtectedRegInfo* data)
     {
         SerializableProtectedRegInfo data2 = new SerializableProtectedRegInfo(data);
-        hxe(file, data2);
+        WriteProtectedRegInfoXml(file, data2);
     }
 
-    internal static unsafe _Nonscalar_ptr_iterator_tag hxd(FileName* a, FileName* b)
+    internal static unsafe _Nonscalar_ptr_iterator_tag MakeFileNameNonscalarTag(FileName* a, FileName* b)
     {
         _Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe void hxa(FileName* _First, FileName* _Last, yp* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyFileNameRange(FileName* _First, FileName* _Last, yp* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
     {
         if (_First != _Last)
         {
@@ -960,7 +960,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hxf(yp* _Alval, FileName* _Pdest)
+    internal static unsafe void FileNameAllocator_Destroy(yp* _Alval, FileName* _Pdest)
     {
         FileName* ptr = (FileName*)((nint)_Pdest + 20);
         if (8u <= (uint)(*(int*)ptr))
@@ -972,7 +972,7 @@ internal partial class Module1
         *(short*)_Pdest = 0;
     }
 
-    internal static unsafe void hxg(yp* a, FileName* _Ptr)
+    internal static unsafe void FileNameAllocator_DestroyAt(yp* a, FileName* _Ptr)
     {
         FileName* ptr = (FileName*)((nint)_Ptr + 20);
         if (8u <= (uint)(*(int*)ptr))
@@ -984,7 +984,7 @@ internal partial class Module1
         *(short*)_Ptr = 0;
     }
 
-    internal static unsafe void hxh(FileName* _Ptr)
+    internal static unsafe void DestroyFileNameAt(FileName* _Ptr)
     {
         FileName* ptr = (FileName*)((nint)_Ptr + 20);
         if (8u <= (uint)(*(int*)ptr))
@@ -1000,7 +1000,7 @@ internal partial class Module1
     /// Bit 1 of b asks for the object itself to be freed after its string is cleared, as in a
     /// deleting destructor.
     /// </summary>
-    internal static unsafe void* hxi(FileName* a, uint b)
+    internal static unsafe void* FileName_DeletingDestructor(FileName* a, uint b)
     {
         FileName* ptr = (FileName*)((nint)a + 20);
         if (8u <= (uint)(*(int*)ptr))
@@ -1017,49 +1017,49 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe tm* hxj(long* _Time)
+    internal static unsafe tm* LocalTime64(long* _Time)
     {
         return _localtime64(_Time);
     }
 
-    internal static unsafe long hxz(long* _Time)
+    internal static unsafe long CurrentTime64(long* _Time)
     {
         return _time64(_Time);
     }
 
     /// <summary>
-    /// Stores the day number that iep works out from the year, month and day.
+    /// Stores the day number that GregorianCalendar_DayNumber works out from the year, month and day.
     /// </summary>
-    internal static unsafe boost.date_time.yx* hya(boost.date_time.yx* a, boost.date_time.bd* ymd)
+    internal static unsafe boost.date_time.yx* DateBase_Construct(boost.date_time.yx* a, boost.date_time.YearMonthDay* ymd)
     {
-        *(int*)a = (int)iep(ymd);
+        *(int*)a = (int)GregorianCalendar_DayNumber(ymd);
         return a;
     }
 
-    internal static unsafe boost.gregorian.date* hyb(boost.gregorian.date* a, boost.date_time.bd* ymd)
+    internal static unsafe boost.gregorian.date* GregorianDate_Construct(boost.gregorian.date* a, boost.date_time.YearMonthDay* ymd)
     {
-        *(int*)a = (int)iep(ymd);
+        *(int*)a = (int)GregorianCalendar_DayNumber(ymd);
         return a;
     }
 
     /// <summary>
-    /// Compares against a special day value given by mej, and hyf does the same with mcu.
+    /// Compares against a special day value given by DayNumber_NotANumber, and DateBase_IsPosInfinity does the same with DayNumber_PosInfinity.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hyd(boost.date_time.yx* a)
+    internal static unsafe bool DateBase_IsNotADate(boost.date_time.yx* a)
     {
-        return *(int*)a == (int)mej();
+        return *(int*)a == (int)DayNumber_NotANumber();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hyf(boost.date_time.yx* a)
+    internal static unsafe bool DateBase_IsPosInfinity(boost.date_time.yx* a)
     {
-        return *(int*)a == (int)mcu();
+        return *(int*)a == (int)DayNumber_PosInfinity();
     }
 
-    internal static unsafe boost.date_time.bd* hyi(boost.date_time.yx* a, boost.date_time.bd* b)
+    internal static unsafe boost.date_time.YearMonthDay* DateBase_YearMonthDay(boost.date_time.yx* a, boost.date_time.YearMonthDay* b)
     {
-        hyh(b, *(uint*)a);
+        GregorianCalendar_FromDayNumber(b, *(uint*)a);
         return b;
     }
 
@@ -1067,7 +1067,7 @@ internal partial class Module1
     /// Maps mode flags to a second bit set: bit 1 clear gives 4, bit 2 clear adds 2, 8 stays 8 and
     /// 4 becomes 16. For example, mode 1 gives 2 and mode 3 gives 0.
     /// </summary>
-    internal static unsafe int hyk(zc* a, int _Mode)
+    internal static unsafe int StringBuf_GetState(zc* a, int _Mode)
     {
         int x = 0;
         if ((_Mode & 1) == 0)
@@ -1089,17 +1089,17 @@ internal partial class Module1
         return x;
     }
 
-    internal static unsafe int hyq(zc* a, int _Meta)
+    internal static unsafe int StringBuf_PutBackFail(zc* a, int _Meta)
     {
         // Puts back one character only when a get position exists and is past the buffer start,
         // and either the value is end-of-file (-1), it matches the previous byte, or bit 2 of the
         // mode word at offset 64 is clear; in that last case the buffer byte is overwritten.
-        if (mfe((zb*)a) != null && (nuint)(nint)mfe((zb*)a) > (nuint)(nint)meg((zb*)a) && (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)mfe((zb*)a) - 1) || (*(int*)((nint)a + 64) & 2) == 0))
+        if (StreamBuf_Gptr((zb*)a) != null && (nuint)(nint)StreamBuf_Gptr((zb*)a) > (nuint)(nint)StreamBuf_Eback((zb*)a) && (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)StreamBuf_Gptr((zb*)a) - 1) || (*(int*)((nint)a + 64) & 2) == 0))
         {
-            meo((zb*)a, -1);
+            StreamBuf_Gbump((zb*)a, -1);
             if (-1 != _Meta)
             {
-                *(sbyte*)mfe((zb*)a) = (sbyte)_Meta;
+                *(sbyte*)StreamBuf_Gptr((zb*)a) = (sbyte)_Meta;
             }
             // A put-back of end-of-file reports 0 rather than -1, so callers can tell success from
             // the -1 failure result below.
@@ -1110,31 +1110,31 @@ internal partial class Module1
         return -1;
     }
 
-    internal static unsafe int hyr(zc* a)
+    internal static unsafe int StringBuf_Underflow(zc* a)
     {
-        if (mfe((zb*)a) == null)
+        if (StreamBuf_Gptr((zb*)a) == null)
         {
             return -1;
         }
-        if ((nuint)(nint)mfe((zb*)a) < (nuint)(nint)mef((zb*)a))
+        if ((nuint)(nint)StreamBuf_Gptr((zb*)a) < (nuint)(nint)StreamBuf_Egptr((zb*)a))
         {
             // The byte is widened through byte so that values 128 to 255 come out positive and are
             // never taken for -1.
-            return (byte)(*(sbyte*)mfe((zb*)a));
+            return (byte)(*(sbyte*)StreamBuf_Gptr((zb*)a));
         }
         // When the get area is used up, it is extended only if bit 4 of the mode word is clear and
         // a put area exists whose pointer, or the high-water mark at offset 60, lies beyond the
         // current read position.
-        if ((*(int*)((nint)a + 64) & 4) == 0 && mep((zb*)a) != null && ((nuint)(nint)mep((zb*)a) > (nuint)(nint)mfe((zb*)a) || (*(uint*)((nint)a + 60) > (nuint)(nint)mfe((zb*)a))))
+        if ((*(int*)((nint)a + 64) & 4) == 0 && StreamBuf_Pptr((zb*)a) != null && ((nuint)(nint)StreamBuf_Pptr((zb*)a) > (nuint)(nint)StreamBuf_Gptr((zb*)a) || (*(uint*)((nint)a + 60) > (nuint)(nint)StreamBuf_Gptr((zb*)a))))
         {
             // Keeps the high-water mark at offset 60 at or past the put pointer, so bytes just
             // written stay readable.
-            if (*(uint*)((nint)a + 60) < (nuint)(nint)mep((zb*)a))
+            if (*(uint*)((nint)a + 60) < (nuint)(nint)StreamBuf_Pptr((zb*)a))
             {
-                *(int*)((nint)a + 60) = (int)mep((zb*)a);
+                *(int*)((nint)a + 60) = (int)StreamBuf_Pptr((zb*)a);
             }
-            mes((zb*)a, meg((zb*)a), mfe((zb*)a), (sbyte*)(*(int*)((nint)a + 60)));
-            return (byte)(*(sbyte*)mfe((zb*)a));
+            StreamBuf_Setg((zb*)a, StreamBuf_Eback((zb*)a), StreamBuf_Gptr((zb*)a), (sbyte*)(*(int*)((nint)a + 60)));
+            return (byte)(*(sbyte*)StreamBuf_Gptr((zb*)a));
         }
         return -1;
     }
@@ -1143,48 +1143,48 @@ internal partial class Module1
     /// Bit 1 of the mode word marks a buffer this object allocated; only then is it freed. The
     /// pointers, the high-water mark and that bit are always cleared afterwards.
     /// </summary>
-    internal static unsafe void hyu(zc* a)
+    internal static unsafe void StringBuf_Tidy(zc* a)
     {
         if ((*(int*)((nint)a + 64) & 1) != 0)
         {
-            if (mep((zb*)a) != null)
+            if (StreamBuf_Pptr((zb*)a) != null)
             {
-                mdv((zb*)a);
+                StreamBuf_Epptr((zb*)a);
             }
             else
             {
-                mef((zb*)a);
+                StreamBuf_Egptr((zb*)a);
             }
-            meg((zb*)a);
-            delete(meg((zb*)a));
+            StreamBuf_Eback((zb*)a);
+            delete(StreamBuf_Eback((zb*)a));
         }
-        mes((zb*)a, null, null, null);
-        mdu((zb*)a, null, null);
+        StreamBuf_Setg((zb*)a, null, null, null);
+        StreamBuf_Setp((zb*)a, null, null);
         *(int*)((nint)a + 60) = 0;
         *(int*)((nint)a + 64) &= -2;
     }
 
-    internal static unsafe void hyx(zd* a)
+    internal static unsafe void OStringStream_DestroyVirtualBase(OStringStream* a)
     {
-        zd* ptr = (zd*)((nint)a + 80);
-        hyw(ptr);
-        mew((zl*)ptr);
+        OStringStream* ptr = (OStringStream*)((nint)a + 80);
+        OStringStream_Destroy(ptr);
+        BasicIos_Destroy((zl*)ptr);
     }
 
     /// <summary>
     /// Date separator char.
     /// </summary>
-    internal static sbyte hyy()
+    internal static sbyte DateFormat_DateSeparator()
     {
         return 45;
     }
 
-    internal static boost.date_time.month_format_spec hyz()
+    internal static boost.date_time.month_format_spec DateFormat_MonthFormat()
     {
         return boost.date_time.month_format_spec.month_as_short_string;
     }
 
-    internal static unsafe ushort hzb(boost.gregorian.greg_month* a)
+    internal static unsafe ushort GregMonth_AsNumber(boost.gregorian.greg_month* a)
     {
         return *(ushort*)a;
     }

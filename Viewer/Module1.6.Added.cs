@@ -28,7 +28,7 @@ internal partial class Module1
 	internal static unsafe Uri make_resource_uri(std.ElementRecord* resource_name)
 	{
 		char* chars = 8u <= *(uint*)((byte*)resource_name + 20) ? *(char**)resource_name : (char*)resource_name;
-		return new Uri("pack://application:,,,/VisualTimeSpent;component/" + gyy(chars, *(uint*)((byte*)resource_name + 16)), UriKind.Absolute);
+		return new Uri("pack://application:,,,/VisualTimeSpent;component/" + WideCharsToString(chars, *(uint*)((byte*)resource_name + 16)), UriKind.Absolute);
 	}
 
 	/// <summary>
@@ -56,7 +56,7 @@ internal partial class Module1
 		return @new(_Count * size);
 	}
 
-	internal static unsafe int* ioj(uint _Count, int* _Hint) => (int*)AllocateCount(_Count, 4);
+	internal static unsafe int* AllocateInts(uint _Count, int* _Hint) => (int*)AllocateCount(_Count, 4);
 
 	/// <summary>
 	/// The node is a tr1 function implementation: its vtable pointer, then the stored callable at
@@ -64,18 +64,18 @@ internal partial class Module1
 	/// files; the heap path is only taken when the node does not fit the function's 16-byte local
 	/// space, so 20 bytes is the least it takes.
 	/// </summary>
-	internal static unsafe NodeSentinel* ire(uint _Count, NodeSentinel* _Hint) => (NodeSentinel*)AllocateCount(_Count, 20);
+	internal static unsafe NodeSentinel* AllocateFunctionImplNodes(uint _Count, NodeSentinel* _Hint) => (NodeSentinel*)AllocateCount(_Count, 20);
 
 	/// <summary>
 	/// FileName is a 28-byte wide string.
 	/// </summary>
-	internal static unsafe FileName* kti(uint _Count, uint _Hint) => (FileName*)AllocateCount(_Count, 28);
+	internal static unsafe FileName* AllocateFileNames(uint _Count, uint _Hint) => (FileName*)AllocateCount(_Count, 28);
 
 	/// <summary>
 	/// Copy-constructs [_First, _Last) into raw storage at _Dest. If a copy throws, the elements
 	/// already built are destroyed before the exception goes on.
 	/// </summary>
-	internal static unsafe int* ipb(ElementIterator _First, ElementIterator _Last, int* _Dest, BlockAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static unsafe int* UninitializedCopyInts(ElementIterator _First, ElementIterator _Last, int* _Dest, BlockAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		int* next = _Dest;
 		try
@@ -100,7 +100,7 @@ internal partial class Module1
 	/// vector&lt;wchar_t&gt;::_Reserve: makes room for _Count more chars, growing by half (or to the
 	/// size needed) when the capacity is short.
 	/// </summary>
-	internal static unsafe void isk(WideBuffer* a, uint _Count)
+	internal static unsafe void WideBuffer_Reserve(WideBuffer* a, uint _Count)
 	{
 		uint size = GetSize(a);
 		if (GetMaxSize(a) - _Count < size)
@@ -141,7 +141,7 @@ internal partial class Module1
 	/// vector&lt;wchar_t&gt;::_Construct for an iterator range: inserts it at begin, and frees the
 	/// storage if the insert throws.
 	/// </summary>
-	internal static unsafe void itg(WideBuffer* a, std.CharRangeIterator _First, std.CharRangeIterator _Last, std.input_iterator_tag _Iter_cat)
+	internal static unsafe void WideBuffer_ConstructRange(WideBuffer* a, std.CharRangeIterator _First, std.CharRangeIterator _Last, std.input_iterator_tag _Iter_cat)
 	{
 		try
 		{
@@ -156,7 +156,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void iti(WideBuffer* a, std.CharRangeIteratorAlt _First, std.CharRangeIteratorAlt _Last, std.input_iterator_tag _Iter_cat)
+	internal static unsafe void WideBuffer_ConstructRange(WideBuffer* a, std.CharRangeIteratorAlt _First, std.CharRangeIteratorAlt _Last, std.input_iterator_tag _Iter_cat)
 	{
 		try
 		{
@@ -171,10 +171,10 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void its(WideBuffer* a, WideInsertPosition _Where, std.CharRangeIterator _First, std.CharRangeIterator _Last, std.forward_iterator_tag tag) =>
+	internal static unsafe void WideBuffer_InsertForwardRange(WideBuffer* a, WideInsertPosition _Where, std.CharRangeIterator _First, std.CharRangeIterator _Last, std.forward_iterator_tag tag) =>
 		InsertWideChars(a, *(char**)&_Where, *(char**)&_First, *(char**)&_Last);
 
-	internal static unsafe void itt(WideBuffer* a, WideInsertPosition _Where, std.CharRangeIteratorAlt _First, std.CharRangeIteratorAlt _Last, std.forward_iterator_tag tag) =>
+	internal static unsafe void WideBuffer_InsertForwardRange(WideBuffer* a, WideInsertPosition _Where, std.CharRangeIteratorAlt _First, std.CharRangeIteratorAlt _Last, std.forward_iterator_tag tag) =>
 		InsertWideChars(a, *(char**)&_Where, *(char**)&_First, *(char**)&_Last);
 
 	/// <summary>
@@ -262,16 +262,16 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal static unsafe char* iuk(std.CharRangeIterator _First, std.CharRangeIterator _Last, char* _Dest, std.CharAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag) =>
+	internal static unsafe char* UninitializedCopyWideChars(std.CharRangeIterator _First, std.CharRangeIterator _Last, char* _Dest, std.CharAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag) =>
 		CopyWideChars(*(char**)&_First, *(char**)&_Last, _Dest, _Al);
 
 	/// <summary>
 	/// ~Storage: its msclr::auto_gcroot of the connection at offset 0 deletes (disposes) the
 	/// connection it still holds, and the gcroot then frees its handle.
 	/// </summary>
-	internal static unsafe void fzm(Storage* a)
+	internal static unsafe void Storage_Destroy(Storage* a)
 	{
-		if (HasConnection((msclr.mr*)a))
+		if (HasConnection((msclr.ConnectionRoot*)a))
 		{
 			SqlCeConnection connection = GetConnection((boost.optional_detail.nq*)a);
 			((IDisposable)connection).Dispose();
@@ -290,7 +290,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.locale._Locimp* LocaleGetClassic()
 	{
-		ffs(0);
+		Lockit_Lock(0);
 		try
 		{
 			std.locale._Locimp* ptr = global_locale;
@@ -319,7 +319,7 @@ internal partial class Module1
 		}
 		finally
 		{
-			ffr(0);
+			Lockit_Unlock(0);
 		}
 	}
 
@@ -336,7 +336,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void LocaleFacetRelease(std.locale.facet* a)
 	{
-		ffs(0);
+		Lockit_Lock(0);
 		try
 		{
 			if (*(uint*)((byte*)a + 4) < uint.MaxValue)
@@ -346,7 +346,7 @@ internal partial class Module1
 		}
 		finally
 		{
-			ffr(0);
+			Lockit_Unlock(0);
 		}
 	}
 
@@ -359,26 +359,26 @@ internal partial class Module1
 	/// SolutionInfo and WindowInfo: nothing in the files copies or reads them, so their layout is
 	/// taken as one wide string at 0 (the solution's name, the window's caption).
 	/// </summary>
-	internal static unsafe void fzu(SolutionInfo* a) => DestroyWideString((std.cr*)a);
+	internal static unsafe void SolutionInfo_Destroy(SolutionInfo* a) => DestroyWideString((std.WideString*)a);
 
-	internal static unsafe void kng(WindowInfo* a) => DestroyWideString((std.cr*)a);
+	internal static unsafe void WindowInfo_Destroy(WindowInfo* a) => DestroyWideString((std.WideString*)a);
 
 	/// <summary>
 	/// ProjectInfo: two wide strings, at 0 and 28, destroyed in reverse order.
 	/// </summary>
-	internal static unsafe void fzv(ProjectInfo* a)
+	internal static unsafe void ProjectInfo_Destroy(ProjectInfo* a)
 	{
-		DestroyWideString((std.cr*)((byte*)a + 28));
-		DestroyWideString((std.cr*)a);
+		DestroyWideString((std.WideString*)((byte*)a + 28));
+		DestroyWideString((std.WideString*)a);
 	}
 
 	/// <summary>
 	/// DocumentInfo: a wide string at 0 and an optional ProjectInfo at 28.
 	/// </summary>
-	internal static unsafe void knt(DocumentInfo* a)
+	internal static unsafe void DocumentInfo_Destroy(DocumentInfo* a)
 	{
-		DisposeAskProject((boost.ask*)((byte*)a + 28));
-		DestroyWideString((std.cr*)a);
+		OptionalProjectInfo_Destroy((boost.ask*)((byte*)a + 28));
+		DestroyWideString((std.WideString*)a);
 	}
 
 	/// <summary>
@@ -386,7 +386,7 @@ internal partial class Module1
 	/// as ints.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool jyz(boost.mp* x, boost.mp* y)
+	internal static unsafe bool OptionalInt_Equal(boost.OptionalInt* x, boost.OptionalInt* y)
 	{
 		if ((*(sbyte*)x == 0) != (*(sbyte*)y == 0))
 		{
@@ -396,20 +396,20 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool kpz(std.ElementRecord* path) => *(uint*)((byte*)path + 16) == 0;
+	internal static unsafe bool IsWideStringEmpty(std.ElementRecord* path) => *(uint*)((byte*)path + 16) == 0;
 
 	/// <summary>
 	/// True when every char is white space (boost::algorithm::all with is_space); an empty string
 	/// passes too.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool kqa(std.ElementRecord* path)
+	internal static unsafe bool IsWideStringBlank(std.ElementRecord* path)
 	{
 		char* chars = 8u <= *(uint*)((byte*)path + 20) ? *(char**)path : (char*)path;
 		uint size = *(uint*)((byte*)path + 16);
-		for (uint i = 0; i < size; i++)
+		for (uint WinEvents = 0; WinEvents < size; WinEvents++)
 		{
-			if (!char.IsWhiteSpace(chars[i]))
+			if (!char.IsWhiteSpace(chars[WinEvents]))
 			{
 				return false;
 			}
@@ -421,9 +421,9 @@ internal partial class Module1
 	/// AbsolutePath equality: the wide string at 0, then the optional RelativePath at 28.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool kqq(AbsolutePath* a, AbsolutePath* rhs)
+	internal static unsafe bool AbsolutePath_Equal(AbsolutePath* a, AbsolutePath* rhs)
 	{
-		return WideStringsEqual((std.ElementRecord*)a, (std.ElementRecord*)rhs) && IsOptionalEqual((boost.yc*)((byte*)a + 28), (boost.yc*)((byte*)rhs + 28));
+		return WideStringsEqual((std.ElementRecord*)a, (std.ElementRecord*)rhs) && IsOptionalEqual((boost.OptionalRelativePath*)((byte*)a + 28), (boost.OptionalRelativePath*)((byte*)rhs + 28));
 	}
 
 	/// <summary>
@@ -432,20 +432,20 @@ internal partial class Module1
 	static unsafe bool WideStringsEqual(std.ElementRecord* left, std.ElementRecord* right)
 	{
 		char* chars = 8u <= *(uint*)((byte*)right + 20) ? *(char**)right : (char*)right;
-		return ktw(left, 0u, *(uint*)((byte*)left + 16), chars, *(uint*)((byte*)right + 16)) == 0;
+		return WideString_Compare(left, 0u, *(uint*)((byte*)left + 16), chars, *(uint*)((byte*)right + 16)) == 0;
 	}
 
 	static unsafe bool WideStringLess(std.ElementRecord* left, std.ElementRecord* right)
 	{
 		char* chars = 8u <= *(uint*)((byte*)right + 20) ? *(char**)right : (char*)right;
-		return ktw(left, 0u, *(uint*)((byte*)left + 16), chars, *(uint*)((byte*)right + 16)) < 0;
+		return WideString_Compare(left, 0u, *(uint*)((byte*)left + 16), chars, *(uint*)((byte*)right + 16)) < 0;
 	}
 
 	/// <summary>
 	/// vector&lt;FileName&gt; copy constructor: storage for exactly the source's size, then the
 	/// names copied in; if a copy throws the new vector is freed again.
 	/// </summary>
-	internal static unsafe void kqx(std.yn* a, std.yn* b)
+	internal static unsafe void FileNameVector_CopyConstruct(std.yn* a, std.yn* b)
 	{
 		uint count = CountElements(b);
 		if (BuyFileNames(a, count))
@@ -453,13 +453,13 @@ internal partial class Module1
 			try
 			{
 				std.asu first, last;
-				CopyIteratorFirstAsu(b, &first);
-				CopyIteratorLastAsu(b, &last);
+				FileNameVector_ConstBegin(b, &first);
+				FileNameVector_ConstEnd(b, &last);
 				*(FileName**)((byte*)a + 4) = CopyRangeToFileNames(a, first, last, *(FileName**)a);
 			}
 			catch
 			{
-				hwn(a);
+				FileNameVector_Tidy(a);
 				throw;
 			}
 		}
@@ -493,7 +493,7 @@ internal partial class Module1
 	/// constructed; surplus ones are destroyed; a source larger than the capacity gets new
 	/// storage.
 	/// </summary>
-	internal static unsafe void kqy(std.yn* a, std.yn* b)
+	internal static unsafe void FileNameVector_Assign(std.yn* a, std.yn* b)
 	{
 		if (a == b)
 		{
@@ -505,13 +505,13 @@ internal partial class Module1
 		uint rsize = CountElements(b);
 		if (rsize == 0)
 		{
-			hwv(a, *(FileName**)a, *(FileName**)((byte*)a + 4));
+			FileNameVector_DestroyRange(a, *(FileName**)a, *(FileName**)((byte*)a + 4));
 			*(int*)((byte*)a + 4) = *(int*)a;
 		}
 		else if (rsize <= CountElements(a))
 		{
 			FileName* ptr = CopyFileNameRange(rfirst, rlast, *(FileName**)a);
-			hwv(a, ptr, *(FileName**)((byte*)a + 4));
+			FileNameVector_DestroyRange(a, ptr, *(FileName**)((byte*)a + 4));
 			*(FileName**)((byte*)a + 4) = (FileName*)((byte*)*(FileName**)a + rsize * 28);
 		}
 		else if (rsize <= CountRangeElements(a))
@@ -519,22 +519,22 @@ internal partial class Module1
 			FileName* ptr = (FileName*)((byte*)rfirst + CountElements(a) * 28);
 			CopyFileNameRange(rfirst, ptr, *(FileName**)a);
 			std.asu first, last;
-			InitIteratorAsuFromPtr(&first, ptr, (std._Container_base0*)b);
-			InitIteratorAsuFromPtr(&last, rlast, (std._Container_base0*)b);
+			FileNameConstIterator_Construct(&first, ptr, (std._Container_base0*)b);
+			FileNameConstIterator_Construct(&last, rlast, (std._Container_base0*)b);
 			*(FileName**)((byte*)a + 4) = CopyRangeToFileNames(a, first, last, *(FileName**)((byte*)a + 4));
 		}
 		else
 		{
 			if (*(int*)a != 0)
 			{
-				hwv(a, *(FileName**)a, *(FileName**)((byte*)a + 4));
-				hww((std.yp*)((byte*)a + 12), *(FileName**)a, CountRangeElements(a));
+				FileNameVector_DestroyRange(a, *(FileName**)a, *(FileName**)((byte*)a + 4));
+				FileNameAllocator_Deallocate((std.yp*)((byte*)a + 12), *(FileName**)a, CountRangeElements(a));
 			}
 			if (BuyFileNames(a, rsize))
 			{
 				std.asu first, last;
-				InitIteratorAsuFromPtr(&first, rfirst, (std._Container_base0*)b);
-				InitIteratorAsuFromPtr(&last, rlast, (std._Container_base0*)b);
+				FileNameConstIterator_Construct(&first, rfirst, (std._Container_base0*)b);
+				FileNameConstIterator_Construct(&last, rlast, (std._Container_base0*)b);
 				*(FileName**)((byte*)a + 4) = CopyRangeToFileNames(a, first, last, *(FileName**)a);
 			}
 		}
@@ -544,21 +544,21 @@ internal partial class Module1
 	/// Copy-constructs the names of [_First, _Last) into raw storage at _Dest; on a throw the ones
 	/// already built are destroyed.
 	/// </summary>
-	internal static unsafe FileName* kuj(std.asu _First, std.asu _Last, FileName* _Dest, std.yp* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static unsafe FileName* UninitializedCopyFileNames(std.asu _First, std.asu _Last, FileName* _Dest, std.yp* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		FileName* next = _Dest;
 		try
 		{
-			for (; IsIteratorNotEqual(&_First, &_Last); _Dest = (FileName*)((byte*)_Dest + 28), AdvanceIteratorAsu(&_First, 1))
+			for (; IsIteratorNotEqual(&_First, &_Last); _Dest = (FileName*)((byte*)_Dest + 28), FileNameConstIterator_Advance(&_First, 1))
 			{
-				CopyFileName(_Dest, IteratorAsuCurrent(&_First));
+				CopyFileName(_Dest, FileNameConstIterator_Dereference(&_First));
 			}
 		}
 		catch
 		{
 			for (; next != _Dest; next = (FileName*)((byte*)next + 28))
 			{
-				hxf(_Al, next);
+				FileNameAllocator_Destroy(_Al, next);
 			}
 			throw;
 		}
@@ -569,21 +569,21 @@ internal partial class Module1
 	/// Move-constructs the names into raw storage: each target takes the source's buffer and the
 	/// source is left empty.
 	/// </summary>
-	internal static unsafe FileName* kuk(FileName* _First, FileName* _Last, FileName* _Dest, std.yp* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static unsafe FileName* UninitializedMoveFileNames(FileName* _First, FileName* _Last, FileName* _Dest, std.yp* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		FileName* next = _Dest;
 		try
 		{
 			for (; _First != _Last; _Dest = (FileName*)((byte*)_Dest + 28), _First = (FileName*)((byte*)_First + 28))
 			{
-				MoveConstructWideString((std.cr*)_Dest, (std.cr*)_First);
+				MoveConstructWideString((std.WideString*)_Dest, (std.WideString*)_First);
 			}
 		}
 		catch
 		{
 			for (; next != _Dest; next = (FileName*)((byte*)next + 28))
 			{
-				hxf(_Al, next);
+				FileNameAllocator_Destroy(_Al, next);
 			}
 			throw;
 		}
@@ -594,7 +594,7 @@ internal partial class Module1
 	/// vector&lt;FileName&gt; ==: equal sizes and equal names in order.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ldl(RelativePath* a, RelativePath* b)
+	internal static unsafe bool RelativePath_Equal(RelativePath* a, RelativePath* b)
 	{
 		if (CountElements((std.yn*)a) != CountElements((std.yn*)b))
 		{
@@ -617,7 +617,7 @@ internal partial class Module1
 	/// vector&lt;FileName&gt; &lt;: lexicographical compare of the names; a proper prefix is less.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ldn(RelativePath* a, RelativePath* b)
+	internal static unsafe bool RelativePath_Less(RelativePath* a, RelativePath* b)
 	{
 		byte* first1 = *(byte**)a;
 		byte* last1 = *(byte**)((byte*)a + 4);
@@ -641,7 +641,7 @@ internal partial class Module1
 	/// basic_string::compare(_Off, _N0, _Ptr, _Count): [_Off, _Off + _N0) of this string against
 	/// _Count chars at _Ptr, char by char as unsigned values; on a tie the shorter is less.
 	/// </summary>
-	internal static unsafe int ktw(std.ElementRecord* a, uint _Off, uint _N0, char* _Ptr, uint _Count)
+	internal static unsafe int WideString_Compare(std.ElementRecord* a, uint _Off, uint _N0, char* _Ptr, uint _Count)
 	{
 		uint size = *(uint*)((byte*)a + 16);
 		if (size < _Off)
@@ -654,11 +654,11 @@ internal partial class Module1
 		}
 		char* chars = (8u <= *(uint*)((byte*)a + 20) ? *(char**)a : (char*)a) + _Off;
 		uint n = _N0 < _Count ? _N0 : _Count;
-		for (uint i = 0; i < n; i++)
+		for (uint WinEvents = 0; WinEvents < n; WinEvents++)
 		{
-			if (chars[i] != _Ptr[i])
+			if (chars[WinEvents] != _Ptr[WinEvents])
 			{
-				return chars[i] < _Ptr[i] ? -1 : 1;
+				return chars[WinEvents] < _Ptr[WinEvents] ? -1 : 1;
 			}
 		}
 		return _N0 < _Count ? -1 : _N0 == _Count ? 0 : 1;
@@ -668,7 +668,7 @@ internal partial class Module1
 	/// basic_string::insert(_Off, _Right, _Roff, _Count): opens a hole at _Off and fills it from
 	/// _Right; when _Right is this string the source is read after the move, past the hole.
 	/// </summary>
-	internal static unsafe std.ElementRecord* ktj(std.ElementRecord* a, uint _Off, std.ElementRecord* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.ElementRecord* WideString_Insert(std.ElementRecord* a, uint _Off, std.ElementRecord* _Right, uint _Roff, uint _Count)
 	{
 		uint size = *(uint*)((byte*)a + 16);
 		uint rsize = *(uint*)((byte*)_Right + 16);
@@ -698,7 +698,7 @@ internal partial class Module1
 				char* rchars = 8u <= *(uint*)((byte*)_Right + 20) ? *(char**)_Right : (char*)_Right;
 				memmove(chars + _Off, rchars + _Roff, _Count * 2);
 			}
-			SetWideStringLength((std.cr*)a, num);
+			SetWideStringLength((std.WideString*)a, num);
 		}
 		return a;
 	}
@@ -707,12 +707,12 @@ internal partial class Module1
 	/// basic_string::insert(_Off, _Ptr, _Count). Chars from inside this string go through the
 	/// substring form.
 	/// </summary>
-	internal static unsafe std.ElementRecord* ktj(std.ElementRecord* a, uint _Off, char* _Ptr, uint _Count)
+	internal static unsafe std.ElementRecord* WideString_Insert(std.ElementRecord* a, uint _Off, char* _Ptr, uint _Count)
 	{
-		if (IsInside((std.cr*)a, _Ptr))
+		if (IsInside((std.WideString*)a, _Ptr))
 		{
 			char* own = 8u <= *(uint*)((byte*)a + 20) ? *(char**)a : (char*)a;
-			return ktj(a, _Off, a, (uint)(_Ptr - own), _Count);
+			return WideString_Insert(a, _Off, a, (uint)(_Ptr - own), _Count);
 		}
 		uint size = *(uint*)((byte*)a + 16);
 		if (size < _Off)
@@ -729,7 +729,7 @@ internal partial class Module1
 			char* chars = 8u <= *(uint*)((byte*)a + 20) ? *(char**)a : (char*)a;
 			MoveChars(chars + _Off + _Count, chars + _Off, size - _Off);
 			memmove(chars + _Off, _Ptr, _Count * 2);
-			SetWideStringLength((std.cr*)a, num);
+			SetWideStringLength((std.WideString*)a, num);
 		}
 		return a;
 	}
@@ -740,7 +740,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe bool GrowWideString(std.ElementRecord* a, uint _Newsize)
 	{
-		uint max = WideStringMaxSize((std.cr*)a);
+		uint max = WideStringMaxSize((std.WideString*)a);
 		if (max < _Newsize)
 		{
 			throw new InvalidOperationException("string too long");
@@ -780,7 +780,7 @@ internal partial class Module1
 				}
 				catch
 				{
-					DestroyWideString((std.cr*)a);
+					DestroyWideString((std.WideString*)a);
 					throw;
 				}
 			}
@@ -788,14 +788,14 @@ internal partial class Module1
 			{
 				memmove(ptr, 8u <= res ? *(char**)a : (char*)a, oldlen * 2);
 			}
-			DestroyWideString((std.cr*)a);
+			DestroyWideString((std.WideString*)a);
 			*(char**)a = ptr;
 			*(uint*)((byte*)a + 20) = newres;
-			SetWideStringLength((std.cr*)a, oldlen);
+			SetWideStringLength((std.WideString*)a, oldlen);
 		}
 		else if (_Newsize == 0)
 		{
-			SetWideStringLength((std.cr*)a, 0);
+			SetWideStringLength((std.WideString*)a, 0);
 		}
 		return 0 < _Newsize;
 	}

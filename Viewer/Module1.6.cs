@@ -109,7 +109,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint MaxSize(MemoryBlock* a) => 1073741823U;
 
-	internal static unsafe int* AllocateNodes(BlockAllocator* a, uint _Count) => ioj(_Count, null);
+	internal static unsafe int* AllocateNodes(BlockAllocator* a, uint _Count) => AllocateInts(_Count, null);
 
 	internal static unsafe ElementIterator* InitIterator(ElementIterator* a, int* _Parg, _Container_base0* _Pvector)
 	{
@@ -133,7 +133,7 @@ internal partial class Module1
 	{
 		_Nonscalar_ptr_iterator_tag _Unchecked__Tag = default;
 		// The allocator sits at offset 12, just past the three pointer words.
-		return ipb(_First, _Last, _Ptr, (BlockAllocator*)((byte*)a + 12), _Unchecked__Tag);
+		return UninitializedCopyInts(_First, _Last, _Ptr, (BlockAllocator*)((byte*)a + 12), _Unchecked__Tag);
 	}
 
 	internal static unsafe void FreeHolderBuffer(HolderBase* a) => delete((void*)*(int*)((byte*)a + 12));
@@ -145,7 +145,7 @@ internal partial class Module1
 	internal static unsafe int* CopyRangeToBuffer(ElementIterator _First, ElementIterator _Last, int* _Dest, BlockAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag @checked = default;
-		return ipb(_First, _Last, _Dest, _Al, @checked);
+		return UninitializedCopyInts(_First, _Last, _Dest, _Al, @checked);
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag MakeNonscalarTag(ElementIterator* a, int** b) => default;
@@ -577,7 +577,7 @@ internal partial class Module1
 			} while (*(ushort*)ptr != 0);
 		}
 		uint count = (uint)(ptr - _Ptr);
-		return fcq(a, _Ptr, count);
+		return WideString_Append(a, _Ptr, count);
 	}
 
 	internal static unsafe ElementRecord* InitFromWideCString(ElementRecord* a, char* _Ptr)
@@ -591,7 +591,7 @@ internal partial class Module1
 			} while (*(ushort*)ptr != 0);
 		}
 		uint count = (uint)(ptr - _Ptr);
-		return fcq(a, _Ptr, count);
+		return WideString_Append(a, _Ptr, count);
 	}
 
 	internal static unsafe TrAllocatorBase* PassThroughAllocator(TrAllocatorBase* a) => a;
@@ -609,7 +609,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe NativeSwapHelperL* AssignNodeAllocator(NativeSwapHelperL* a, NativeSwapHelperL* b) => a;
 
-	internal static unsafe NodeSentinel* AllocateTr1Nodes(NativeSwapHelperL* a, uint _Count) => ire(_Count, null);
+	internal static unsafe NodeSentinel* AllocateTr1Nodes(NativeSwapHelperL* a, uint _Count) => AllocateFunctionImplNodes(_Count, null);
 
 	internal static unsafe NativeSwapHelperL* RebindAllocator(NativeSwapHelperL* a, TrAllocatorBase* b) => a;
 
@@ -619,11 +619,11 @@ internal partial class Module1
 	/// </summary>
 	internal static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
 	{
-		Exception ex = e.ExceptionObject as Exception;
-		handle_unhandled_exception((ex != null) ? ex : new Exception(e.ExceptionObject.ToString()));
+		Exception GroupMapIteratorBase = e.ExceptionObject as Exception;
+		handle_unhandled_exception((GroupMapIteratorBase != null) ? GroupMapIteratorBase : new Exception(e.ExceptionObject.ToString()));
 	}
 
-	internal static unsafe void DisposeController(AppController* a) => fzm((Storage*)a);
+	internal static unsafe void DisposeController(AppController* a) => Storage_Destroy((Storage*)a);
 
 	internal static unsafe void ReleaseByteBuffer(ByteBuffer* a)
 	{
@@ -676,7 +676,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The flag byte at offset 0 is cleared first and set to 1 only after fyf has copied val. If
+	/// The flag byte at offset 0 is cleared first and set to 1 only after WideString_Assign has copied val. If
 	/// the copy throws, the optional still reads as empty. The value lives at offset 4.
 	/// </summary>
 	internal static unsafe NarrowOptional* InitNarrowOptionalValue(NarrowOptional* a, ElementRecord* val)
@@ -692,7 +692,7 @@ internal partial class Module1
 				*(int*)((byte*)ptr + 20) = 7;
 				*(int*)((byte*)ptr + 16) = 0;
 				*(ushort*)ptr = 0;
-				fyf((ElementRecord*)ptr, val, 0U, uint.MaxValue);
+				WideString_Assign((ElementRecord*)ptr, val, 0U, uint.MaxValue);
 			}
 			flag = true;
 		}
@@ -708,7 +708,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Appends one char. When _Val points into this buffer, its index is taken before isk may
+	/// Appends one char. When _Val points into this buffer, its index is taken before WideBuffer_Reserve may
 	/// reallocate, and the char is read again through the new base. Otherwise the stored pointer
 	/// would be left pointing into freed storage.
 	/// </summary>
@@ -727,7 +727,7 @@ internal partial class Module1
 			// before the write.
 			if ((int)last == *(int*)((byte*)a + 8))
 			{
-				isk(a, 1U);
+				WideBuffer_Reserve(a, 1U);
 			}
 			char* ptr4 = (char*)(index * 2 + *(int*)a);
 			char* ptr5 = (char*)*(int*)((byte*)a + 4);
@@ -753,7 +753,7 @@ internal partial class Module1
 		// _Val lies outside the buffer here, so growing does not move it.
 		if ((int)last == *(int*)((byte*)a + 8))
 		{
-			isk(a, 1U);
+			WideBuffer_Reserve(a, 1U);
 		}
 		ptr = (char*)*(int*)((byte*)a + 4);
 		ptr2 = ptr;
@@ -812,7 +812,7 @@ internal partial class Module1
 				*(int*)((byte*)ptr + 20) = 7;
 				*(int*)((byte*)ptr + 16) = 0;
 				*(ushort*)ptr = 0;
-				fyf((ElementRecord*)ptr, val, 0U, uint.MaxValue);
+				WideString_Assign((ElementRecord*)ptr, val, 0U, uint.MaxValue);
 			}
 			flag = true;
 		}
@@ -881,7 +881,7 @@ internal partial class Module1
 				*(int*)((byte*)ptr + 20) = 7;
 				*(int*)((byte*)ptr + 16) = 0;
 				*(ushort*)ptr = 0;
-				fyf((ElementRecord*)ptr, val, 0U, uint.MaxValue);
+				WideString_Assign((ElementRecord*)ptr, val, 0U, uint.MaxValue);
 			}
 			flag = true;
 		}
@@ -934,7 +934,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The buffer is zeroed before itg fills it. If the fill throws, the three words still hold a
+	/// The buffer is zeroed before WideBuffer_ConstructRange fills it. If the fill throws, the three words still hold a
 	/// valid empty state.
 	/// </summary>
 	internal static unsafe WideBuffer* InitFromRange(WideBuffer* a, CharRangeIterator _First, CharRangeIterator _Last)
@@ -943,7 +943,7 @@ internal partial class Module1
 		*(int*)((byte*)a + 4) = 0;
 		*(int*)((byte*)a + 8) = 0;
 		input_iterator_tag _Iter_cat = default;
-		itg(a, _First, _Last, _Iter_cat);
+		WideBuffer_ConstructRange(a, _First, _Last, _Iter_cat);
 		return a;
 	}
 
@@ -953,7 +953,7 @@ internal partial class Module1
 		*(int*)((byte*)a + 4) = 0;
 		*(int*)((byte*)a + 8) = 0;
 		input_iterator_tag _Iter_cat = default;
-		iti(a, _First, _Last, _Iter_cat);
+		WideBuffer_ConstructRange(a, _First, _Last, _Iter_cat);
 		return a;
 	}
 
@@ -1067,13 +1067,13 @@ internal partial class Module1
 	internal static unsafe void InsertRange(WideBuffer* a, WideInsertPosition _Where, CharRangeIterator _First, CharRangeIterator _Last)
 	{
 		forward_iterator_tag _Unchecked__Tag = default;
-		its(a, _Where, _First, _Last, _Unchecked__Tag);
+		WideBuffer_InsertForwardRange(a, _Where, _First, _Last, _Unchecked__Tag);
 	}
 
 	internal static unsafe void InsertRangeAlt(WideBuffer* a, WideInsertPosition _Where, CharRangeIteratorAlt _First, CharRangeIteratorAlt _Last)
 	{
 		forward_iterator_tag _Unchecked__Tag = default;
-		itt(a, _Where, _First, _Last, _Unchecked__Tag);
+		WideBuffer_InsertForwardRange(a, _Where, _First, _Last, _Unchecked__Tag);
 	}
 
 	internal static unsafe char* NullCharPointer(char* a) => null;
@@ -1087,6 +1087,6 @@ internal partial class Module1
 	internal static unsafe char* CopyRangeWithPointer(WideBuffer* a, CharRangeIterator _First, CharRangeIterator _Last, char* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag @checked = default;
-		return iuk(_First, _Last, _Ptr, (CharAllocator*)((byte*)a + 12), @checked);
+		return UninitializedCopyWideChars(_First, _Last, _Ptr, (CharAllocator*)((byte*)a + 12), @checked);
 	}
 }

@@ -11,7 +11,7 @@ internal partial class Module1
 	{
 		// Compares four 8-byte fields at offsets 0, 8, 16 and 24 in order, and stops at the first
 		// field that differs.
-		return jyz((boost.mp*)a, (boost.mp*)other) && jyz((boost.mp*)((byte*)a + 8), (boost.mp*)((byte*)other + 8)) && jyz((boost.mp*)((byte*)a + 16), (boost.mp*)((byte*)other + 16)) && jyz((boost.mp*)((byte*)a + 24), (boost.mp*)((byte*)other + 24));
+		return OptionalInt_Equal((boost.OptionalInt*)a, (boost.OptionalInt*)other) && OptionalInt_Equal((boost.OptionalInt*)((byte*)a + 8), (boost.OptionalInt*)((byte*)other + 8)) && OptionalInt_Equal((boost.OptionalInt*)((byte*)a + 16), (boost.OptionalInt*)((byte*)other + 16)) && OptionalInt_Equal((boost.OptionalInt*)((byte*)a + 24), (boost.OptionalInt*)((byte*)other + 24));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -20,83 +20,83 @@ internal partial class Module1
 		return !AreWorkItemIdsEqual(a, other);
 	}
 
-	internal unsafe static boost.asc* ResetAsc(boost.asc* a)
+	internal unsafe static boost.asc* OptionalSolutionInfo_Construct(boost.asc* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void DisposeAsc(boost.asc* a)
+	internal unsafe static void OptionalSolutionInfo_Destroy(boost.asc* a)
 	{
 		// Optional layout: a flag byte at offset 0 and the value at offset 4. The value is
 		// destroyed only when the flag is set, and clearing the flag makes a second call do
 		// nothing.
 		if (*(sbyte*)a != 0)
 		{
-			fzu((SolutionInfo*)((byte*)a + 4));
+			SolutionInfo_Destroy((SolutionInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static boost.asd* ResetAsd(boost.asd* a)
+	internal unsafe static boost.asd* OptionalWindowInfo_Construct(boost.asd* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void DisposeAsd(boost.asd* a)
+	internal unsafe static void OptionalWindowInfo_Destroy(boost.asd* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			kng((WindowInfo*)((byte*)a + 4));
+			WindowInfo_Destroy((WindowInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static boost.optional_detail.ase* ResetOptionalAse(boost.optional_detail.ase* a)
+	internal unsafe static boost.optional_detail.OptionalSolutionInfoBaseAlt* OptionalSolutionInfoBase_Construct(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void DisposeOptionalAse(boost.optional_detail.ase* a)
+	internal unsafe static void OptionalSolutionInfoBase_Destroy(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			fzu((SolutionInfo*)((byte*)a + 4));
+			SolutionInfo_Destroy((SolutionInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static boost.optional_detail.asf* ResetOptionalAsf(boost.optional_detail.asf* a)
+	internal unsafe static boost.optional_detail.OptionalWindowInfoBaseAlt* OptionalWindowInfoBase_Construct(boost.optional_detail.OptionalWindowInfoBaseAlt* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void DisposeOptionalAsf(boost.optional_detail.asf* a)
+	internal unsafe static void OptionalWindowInfoBase_Destroy(boost.optional_detail.OptionalWindowInfoBaseAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			kng((WindowInfo*)((byte*)a + 4));
+			WindowInfo_Destroy((WindowInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static void ClearOptionalAseSolution(boost.optional_detail.ase* a)
+	internal unsafe static void OptionalSolutionInfoBase_Reset(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			fzu((SolutionInfo*)((byte*)a + 4));
+			SolutionInfo_Destroy((SolutionInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static void ClearOptionalAsfWindow(boost.optional_detail.asf* a)
+	internal unsafe static void OptionalWindowInfoBase_Reset(boost.optional_detail.OptionalWindowInfoBaseAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			kng((WindowInfo*)((byte*)a + 4));
+			WindowInfo_Destroy((WindowInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
@@ -105,9 +105,9 @@ internal partial class Module1
 	/// Destroys the value without checking the flag. The caller must already know that a value is
 	/// present.
 	/// </summary>
-	internal unsafe static void ResetOptionalAseSolution(boost.optional_detail.ase* a, boost.mpl.bb b)
+	internal unsafe static void OptionalSolutionInfoBase_DestroyValue(boost.optional_detail.OptionalSolutionInfoBaseAlt* a, boost.mpl.FalseTag b)
 	{
-		fzu((SolutionInfo*)((byte*)a + 4));
+		SolutionInfo_Destroy((SolutionInfo*)((byte*)a + 4));
 		*(sbyte*)a = 0;
 	}
 
@@ -115,133 +115,76 @@ internal partial class Module1
 	/// Destroys the value without checking the flag. The caller must already know that a value is
 	/// present.
 	/// </summary>
-	internal unsafe static void ResetOptionalAsfWindow(boost.optional_detail.asf* a, boost.mpl.bb b)
+	internal unsafe static void OptionalWindowInfoBase_DestroyValue(boost.optional_detail.OptionalWindowInfoBaseAlt* a, boost.mpl.FalseTag b)
 	{
-		kng((WindowInfo*)((byte*)a + 4));
+		WindowInfo_Destroy((WindowInfo*)((byte*)a + 4));
 		*(sbyte*)a = 0;
 	}
 
-	internal unsafe static void DisposeAsgDocument(boost.asg* a)
+	internal unsafe static void OptionalDocumentInfo_Destroy(boost.asg* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			knt((DocumentInfo*)((byte*)a + 4));
+			DocumentInfo_Destroy((DocumentInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static SolutionInfo* GetOptionalAseSolution(boost.optional_detail.ase* a)
+	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_Get(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
 	{
 		return (SolutionInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static WindowInfo* GetOptionalAsfWindow(boost.optional_detail.asf* a)
+	internal unsafe static WindowInfo* OptionalWindowInfoBase_Get(boost.optional_detail.OptionalWindowInfoBaseAlt* a)
 	{
 		return (WindowInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static void DisposeOptionalAshDocument(boost.optional_detail.ash* a)
+	internal unsafe static void OptionalDocumentInfoBase_Destroy(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			knt((DocumentInfo*)((byte*)a + 4));
+			DocumentInfo_Destroy((DocumentInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static SolutionInfo* GetOptionalAseSolutionPtr(boost.optional_detail.ase* a)
+	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_GetPtr(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
 	{
 		return (SolutionInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static SolutionInfo* SetOptionalAseSolution(boost.optional_detail.ase* a, SolutionInfo* p, boost.mpl.bb __unnamed001)
+	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_CastPtr(boost.optional_detail.OptionalSolutionInfoBaseAlt* a, SolutionInfo* p, boost.mpl.FalseTag __unnamed001)
 	{
 		// Returns p unchanged and ignores a.
 		return p;
 	}
 
-	internal unsafe static WindowInfo* GetOptionalAsfWindowPtr(boost.optional_detail.asf* a)
+	internal unsafe static WindowInfo* OptionalWindowInfoBase_GetPtr(boost.optional_detail.OptionalWindowInfoBaseAlt* a)
 	{
 		return (WindowInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static WindowInfo* SetOptionalAsfWindow(boost.optional_detail.asf* a, WindowInfo* p, boost.mpl.bb __unnamed001)
+	internal unsafe static WindowInfo* OptionalWindowInfoBase_CastPtr(boost.optional_detail.OptionalWindowInfoBaseAlt* a, WindowInfo* p, boost.mpl.FalseTag __unnamed001)
 	{
 		return p;
 	}
 
-	internal unsafe static void DisposeOptionalAshDoc(boost.optional_detail.ash* a)
+	internal unsafe static void OptionalDocumentInfoBase_Reset(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
-			knt((DocumentInfo*)((byte*)a + 4));
+			DocumentInfo_Destroy((DocumentInfo*)((byte*)a + 4));
 			*(sbyte*)a = 0;
 		}
 	}
 
-	internal unsafe static void* AsVoidPtrAsi(boost.optional_detail.asi* a)
+	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asi* a)
 	{
 		return (void*)a;
 	}
 
-	internal unsafe static void* AsVoidPtrAsj(boost.optional_detail.asj* a)
-	{
-		return (void*)a;
-	}
-
-	/// <summary>
-	/// Destroys the value without checking the flag. The caller must already know that a value is
-	/// present.
-	/// </summary>
-	internal unsafe static void ResetOptionalAshDocument(boost.optional_detail.ash* a, boost.mpl.bb b)
-	{
-		knt((DocumentInfo*)((byte*)a + 4));
-		*(sbyte*)a = 0;
-	}
-
-	internal unsafe static void DisposeAskProject(boost.ask* a)
-	{
-		if (*(sbyte*)a != 0)
-		{
-			fzv((ProjectInfo*)((byte*)a + 4));
-			*(sbyte*)a = 0;
-		}
-	}
-
-	internal unsafe static DocumentInfo* GetOptionalAshDocument(boost.optional_detail.ash* a)
-	{
-		return (DocumentInfo*)((byte*)a + 4);
-	}
-
-	internal unsafe static void DisposeOptionalAslProject(boost.optional_detail.asl* a)
-	{
-		if (*(sbyte*)a != 0)
-		{
-			fzv((ProjectInfo*)((byte*)a + 4));
-			*(sbyte*)a = 0;
-		}
-	}
-
-	internal unsafe static DocumentInfo* GetOptionalAshDocumentPtr(boost.optional_detail.ash* a)
-	{
-		return (DocumentInfo*)((byte*)a + 4);
-	}
-
-	internal unsafe static DocumentInfo* SetOptionalAshDocument(boost.optional_detail.ash* a, DocumentInfo* p, boost.mpl.bb __unnamed001)
-	{
-		return p;
-	}
-
-	internal unsafe static void DisposeOptionalAslProjectPtr(boost.optional_detail.asl* a)
-	{
-		if (*(sbyte*)a != 0)
-		{
-			fzv((ProjectInfo*)((byte*)a + 4));
-			*(sbyte*)a = 0;
-		}
-	}
-
-	internal unsafe static void* AsVoidPtrAsm(boost.optional_detail.asm* a)
+	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asj* a)
 	{
 		return (void*)a;
 	}
@@ -250,28 +193,85 @@ internal partial class Module1
 	/// Destroys the value without checking the flag. The caller must already know that a value is
 	/// present.
 	/// </summary>
-	internal unsafe static void ResetOptionalAslProject(boost.optional_detail.asl* a, boost.mpl.bb b)
+	internal unsafe static void OptionalDocumentInfoBase_DestroyValue(boost.optional_detail.OptionalDocumentInfoBaseAlt* a, boost.mpl.FalseTag b)
 	{
-		fzv((ProjectInfo*)((byte*)a + 4));
+		DocumentInfo_Destroy((DocumentInfo*)((byte*)a + 4));
 		*(sbyte*)a = 0;
 	}
 
-	internal unsafe static ProjectInfo* GetOptionalAslProject(boost.optional_detail.asl* a)
+	internal unsafe static void OptionalProjectInfo_Destroy(boost.ask* a)
 	{
-		return (ProjectInfo*)((byte*)a + 4);
+		if (*(sbyte*)a != 0)
+		{
+			ProjectInfo_Destroy((ProjectInfo*)((byte*)a + 4));
+			*(sbyte*)a = 0;
+		}
 	}
 
-	internal unsafe static ProjectInfo* GetOptionalAslProjectPtr(boost.optional_detail.asl* a)
+	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_Get(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
 	{
-		return (ProjectInfo*)((byte*)a + 4);
+		return (DocumentInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static ProjectInfo* SetOptionalAslProject(boost.optional_detail.asl* a, ProjectInfo* p, boost.mpl.bb __unnamed001)
+	internal unsafe static void OptionalProjectInfoBase_Destroy(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	{
+		if (*(sbyte*)a != 0)
+		{
+			ProjectInfo_Destroy((ProjectInfo*)((byte*)a + 4));
+			*(sbyte*)a = 0;
+		}
+	}
+
+	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_GetPtr(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
+	{
+		return (DocumentInfo*)((byte*)a + 4);
+	}
+
+	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_CastPtr(boost.optional_detail.OptionalDocumentInfoBaseAlt* a, DocumentInfo* p, boost.mpl.FalseTag __unnamed001)
 	{
 		return p;
 	}
 
-	internal unsafe static void* AsVoidPtrAsn(boost.optional_detail.asn* a)
+	internal unsafe static void OptionalProjectInfoBase_Reset(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	{
+		if (*(sbyte*)a != 0)
+		{
+			ProjectInfo_Destroy((ProjectInfo*)((byte*)a + 4));
+			*(sbyte*)a = 0;
+		}
+	}
+
+	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asm* a)
+	{
+		return (void*)a;
+	}
+
+	/// <summary>
+	/// Destroys the value without checking the flag. The caller must already know that a value is
+	/// present.
+	/// </summary>
+	internal unsafe static void OptionalProjectInfoBase_DestroyValue(boost.optional_detail.OptionalProjectInfoBaseAlt* a, boost.mpl.FalseTag b)
+	{
+		ProjectInfo_Destroy((ProjectInfo*)((byte*)a + 4));
+		*(sbyte*)a = 0;
+	}
+
+	internal unsafe static ProjectInfo* OptionalProjectInfoBase_Get(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	{
+		return (ProjectInfo*)((byte*)a + 4);
+	}
+
+	internal unsafe static ProjectInfo* OptionalProjectInfoBase_GetPtr(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	{
+		return (ProjectInfo*)((byte*)a + 4);
+	}
+
+	internal unsafe static ProjectInfo* OptionalProjectInfoBase_CastPtr(boost.optional_detail.OptionalProjectInfoBaseAlt* a, ProjectInfo* p, boost.mpl.FalseTag __unnamed001)
+	{
+		return p;
+	}
+
+	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asn* a)
 	{
 		return (void*)a;
 	}
@@ -336,7 +336,7 @@ internal partial class Module1
 		return (std.tr1.regex_constants.match_flag_type)((uint)_Left | (uint)_Right);
 	}
 
-	internal unsafe static int ParseDigit(std.tr1.ath* a, [MarshalAs(UnmanagedType.U2)] char ch, int @base)
+	internal unsafe static int ParseDigit(std.tr1.RegexTraits* a, [MarshalAs(UnmanagedType.U2)] char ch, int @base)
 	{
 		// Bases other than 8 accept '0'..'9' first; only base 16 goes on to test letters, so in
 		// base 10 a letter returns -1.
@@ -405,7 +405,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsPathEmpty(std.ElementRecord* path)
 	{
-		return kpz(path) || kqa(path);
+		return IsWideStringEmpty(path) || IsWideStringBlank(path);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -431,20 +431,20 @@ internal partial class Module1
 
 	internal unsafe static RelativePath* AssignRelativePath(RelativePath* a, RelativePath* b)
 	{
-		kqy((std.yn*)a, (std.yn*)b);
+		FileNameVector_Assign((std.yn*)a, (std.yn*)b);
 		return a;
 	}
 
 	[SpecialName]
 	internal unsafe static RelativePath* CopyRelativePath(RelativePath* a, RelativePath* b)
 	{
-		kqx((std.yn*)a, (std.yn*)b);
+		FileNameVector_CopyConstruct((std.yn*)a, (std.yn*)b);
 		return a;
 	}
 
 	/// <summary>
 	/// Resets the target to an empty inline string (capacity 7 at offset 20, size 0 at offset 16,
-	/// terminator at offset 0) before fyf copies the whole of b into it.
+	/// terminator at offset 0) before WideString_Assign copies the whole of b into it.
 	/// </summary>
 	[SpecialName]
 	internal unsafe static FileName* CopyFileName(FileName* a, FileName* b)
@@ -452,14 +452,14 @@ internal partial class Module1
 		*(int*)((byte*)a + 20) = 7;
 		*(int*)((byte*)a + 16) = 0;
 		*(short*)a = 0;
-		fyf((std.ElementRecord*)a, (std.ElementRecord*)b, 0u, uint.MaxValue);
+		WideString_Assign((std.ElementRecord*)a, (std.ElementRecord*)b, 0u, uint.MaxValue);
 		return a;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsNotEqualAbsolutePath(AbsolutePath* a, AbsolutePath* rhs)
 	{
-		return !kqq(a, rhs);
+		return !AbsolutePath_Equal(a, rhs);
 	}
 
 	internal unsafe static std.ati* CopyIteratorFirst(std.yn* a, std.ati* b)
@@ -494,17 +494,17 @@ internal partial class Module1
 		return *(FileName**)a;
 	}
 
-	internal unsafe static boost.yc* ResetOptionalYc(boost.yc* a)
+	internal unsafe static boost.OptionalRelativePath* OptionalRelativePath_Construct(boost.OptionalRelativePath* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
 	/// <summary>
-	/// The flag is cleared before the copy and set only after kqx returns, so if the copy throws
+	/// The flag is cleared before the copy and set only after FileNameVector_CopyConstruct returns, so if the copy throws
 	/// the optional reads as empty.
 	/// </summary>
-	internal unsafe static boost.yc* SetOptionalYcValue(boost.yc* a, RelativePath* val)
+	internal unsafe static boost.OptionalRelativePath* OptionalRelativePath_ConstructFrom(boost.OptionalRelativePath* a, RelativePath* val)
 	{
 		bool flag = false;
 		*(sbyte*)a = 0;
@@ -514,7 +514,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				kqx((std.yn*)ptr, (std.yn*)val);
+				FileNameVector_CopyConstruct((std.yn*)ptr, (std.yn*)val);
 			}
 			flag = true;
 		}
@@ -530,7 +530,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static boost.yc* CopyOptionalYc(boost.yc* a, boost.yc* rhs)
+	internal unsafe static boost.OptionalRelativePath* OptionalRelativePath_CopyConstruct(boost.OptionalRelativePath* a, boost.OptionalRelativePath* rhs)
 	{
 		*(sbyte*)a = 0;
 		// An empty source leaves this optional empty; otherwise the value is copy-constructed at
@@ -544,7 +544,7 @@ internal partial class Module1
 			{
 				if (ptr != (IntPtr)0)
 				{
-					kqx((std.yn*)ptr, (std.yn*)((byte*)rhs + 4));
+					FileNameVector_CopyConstruct((std.yn*)ptr, (std.yn*)((byte*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -560,29 +560,29 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static boost.yc* AssignOptionalYcValue(boost.yc* a, RelativePath* val)
+	internal unsafe static boost.OptionalRelativePath* OptionalRelativePath_Assign(boost.OptionalRelativePath* a, RelativePath* val)
 	{
-		AssignOptionalYiValue((boost.optional_detail.yi*)a, val);
+		OptionalRelativePathBase_Assign((boost.optional_detail.OptionalRelativePathBase*)a, val);
 		return a;
 	}
 
-	internal unsafe static RelativePath* GetOptionalYcValue(boost.yc* a)
+	internal unsafe static RelativePath* OptionalRelativePath_Get(boost.OptionalRelativePath* a)
 	{
 		return (RelativePath*)((byte*)a + 4);
 	}
 
-	internal unsafe static RelativePath* GetOptionalYcValuePtr(boost.yc* a)
+	internal unsafe static RelativePath* OptionalRelativePath_GetPtr(boost.OptionalRelativePath* a)
 	{
 		return (RelativePath*)((byte*)a + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsOptionalYcEmpty(boost.yc* a)
+	internal unsafe static bool OptionalRelativePath_IsEmpty(boost.OptionalRelativePath* a)
 	{
 		return (*(sbyte*)a) == 0;
 	}
 
-	internal unsafe static std.tr1.ath* InitRegexTraits(std.tr1.ath* a)
+	internal unsafe static std.tr1.RegexTraits* InitRegexTraits(std.tr1.RegexTraits* a)
 	{
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
@@ -596,7 +596,7 @@ internal partial class Module1
 		*(int*)((byte*)a + 20) = 7;
 		*(int*)((byte*)a + 16) = 0;
 		*(short*)a = 0;
-		fyf(a, _Right, _Roff, _Count);
+		WideString_Assign(a, _Right, _Roff, _Count);
 		return a;
 	}
 
@@ -607,7 +607,7 @@ internal partial class Module1
 		return (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 28);
 	}
 
-	internal unsafe static std.asu* CopyIteratorFirstAsu(std.yn* a, std.asu* b)
+	internal unsafe static std.asu* FileNameVector_ConstBegin(std.yn* a, std.asu* b)
 	{
 		(*(IntPtr*)b) = (*(IntPtr*)a);
 		return b;
@@ -619,7 +619,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.asu* CopyIteratorLastAsu(std.yn* a, std.asu* b)
+	internal unsafe static std.asu* FileNameVector_ConstEnd(std.yn* a, std.asu* b)
 	{
 		(*(IntPtr*)b) = (*(IntPtr*)((byte*)a + 4));
 		return b;
@@ -639,17 +639,17 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static boost.optional_detail.yi* ResetOptionalYi(boost.optional_detail.yi* a)
+	internal unsafe static boost.optional_detail.OptionalRelativePathBase* OptionalRelativePathBase_Construct(boost.optional_detail.OptionalRelativePathBase* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
 	/// <summary>
-	/// The flag is cleared before the copy and set only after kqx returns, so if the copy throws
+	/// The flag is cleared before the copy and set only after FileNameVector_CopyConstruct returns, so if the copy throws
 	/// the optional reads as empty.
 	/// </summary>
-	internal unsafe static boost.optional_detail.yi* SetOptionalYiValue(boost.optional_detail.yi* a, RelativePath* val)
+	internal unsafe static boost.optional_detail.OptionalRelativePathBase* OptionalRelativePathBase_ConstructFrom(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* val)
 	{
 		bool flag = false;
 		*(sbyte*)a = 0;
@@ -659,7 +659,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				kqx((std.yn*)ptr, (std.yn*)val);
+				FileNameVector_CopyConstruct((std.yn*)ptr, (std.yn*)val);
 			}
 			flag = true;
 		}
@@ -675,7 +675,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static boost.optional_detail.yi* CopyOptionalYi(boost.optional_detail.yi* a, boost.optional_detail.yi* rhs)
+	internal unsafe static boost.optional_detail.OptionalRelativePathBase* OptionalRelativePathBase_CopyConstruct(boost.optional_detail.OptionalRelativePathBase* a, boost.optional_detail.OptionalRelativePathBase* rhs)
 	{
 		*(sbyte*)a = 0;
 		// An empty source leaves this optional empty; otherwise the value is copy-constructed at
@@ -689,7 +689,7 @@ internal partial class Module1
 			{
 				if (ptr != (IntPtr)0)
 				{
-					kqx((std.yn*)ptr, (std.yn*)((byte*)rhs + 4));
+					FileNameVector_CopyConstruct((std.yn*)ptr, (std.yn*)((byte*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -705,14 +705,14 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void AssignOptionalYiValue(boost.optional_detail.yi* a, RelativePath* val)
+	internal unsafe static void OptionalRelativePathBase_Assign(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* val)
 	{
-		// When a value is present it is assigned in place with kqy. When none is present it is
-		// constructed with kqx, and the flag is set only after that succeeds.
+		// When a value is present it is assigned in place with FileNameVector_Assign. When none is present it is
+		// constructed with FileNameVector_CopyConstruct, and the flag is set only after that succeeds.
 		if ((*(sbyte*)a) != 0)
 		{
-			boost.optional_detail.yi* b = (boost.optional_detail.yi*)((byte*)a + 4);
-			kqy((std.yn*)b, (std.yn*)val);
+			boost.optional_detail.OptionalRelativePathBase* b = (boost.optional_detail.OptionalRelativePathBase*)((byte*)a + 4);
+			FileNameVector_Assign((std.yn*)b, (std.yn*)val);
 			return;
 		}
 		void* ptr = (void*)((byte*)a + 4);
@@ -722,7 +722,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				kqx((std.yn*)ptr, (std.yn*)val);
+				FileNameVector_CopyConstruct((std.yn*)ptr, (std.yn*)val);
 			}
 			flag = true;
 		}
@@ -737,17 +737,17 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasOptionalYiValue(boost.optional_detail.yi* a)
+	internal unsafe static bool OptionalRelativePathBase_IsInitialized(boost.optional_detail.OptionalRelativePathBase* a)
 	{
 		return (*(sbyte*)a) != 0;
 	}
 
-	internal unsafe static RelativePath* GetOptionalYiValuePtr(boost.optional_detail.yi* a)
+	internal unsafe static RelativePath* OptionalRelativePathBase_GetPtr(boost.optional_detail.OptionalRelativePathBase* a)
 	{
 		return (RelativePath*)((byte*)a + 4);
 	}
 
-	internal unsafe static RelativePath* GetOptionalYiValueRef(boost.optional_detail.yi* a)
+	internal unsafe static RelativePath* OptionalRelativePathBase_Get(boost.optional_detail.OptionalRelativePathBase* a)
 	{
 		return (RelativePath*)((byte*)a + 4);
 	}
@@ -817,14 +817,14 @@ internal partial class Module1
 
 	internal unsafe static FileName* AllocateElements(std.yp* a, uint _Count)
 	{
-		return kti(_Count, 0u);
+		return AllocateFileNames(_Count, 0u);
 	}
 
 	/// <summary>
 	/// Leaves the flag untouched until construction succeeds. The caller must not have a value
 	/// already in place, because any existing value is overwritten without being destroyed.
 	/// </summary>
-	internal unsafe static void InitOptionalYiValue(boost.optional_detail.yi* a, RelativePath* val)
+	internal unsafe static void OptionalRelativePathBase_ConstructValue(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* val)
 	{
 		bool flag = false;
 		void* ptr = (void*)((byte*)a + 4);
@@ -833,7 +833,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				kqx((std.yn*)ptr, (std.yn*)val);
+				FileNameVector_CopyConstruct((std.yn*)ptr, (std.yn*)val);
 			}
 			flag = true;
 		}
@@ -850,22 +850,22 @@ internal partial class Module1
 	/// <summary>
 	/// Assigns into an existing value; the caller must ensure that the flag is already set.
 	/// </summary>
-	internal unsafe static void AssignOptionalYiNoInit(boost.optional_detail.yi* a, RelativePath* val, boost.mpl.bb __unnamed001)
+	internal unsafe static void OptionalRelativePathBase_AssignValue(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* val, boost.mpl.FalseTag __unnamed001)
 	{
-		kqy((std.yn*)((byte*)a + 4), (std.yn*)val);
+		FileNameVector_Assign((std.yn*)((byte*)a + 4), (std.yn*)val);
 	}
 
-	internal unsafe static RelativePath* GetOptionalYiValueAlt(boost.optional_detail.yi* a)
+	internal unsafe static RelativePath* OptionalRelativePathBase_GetAlt(boost.optional_detail.OptionalRelativePathBase* a)
 	{
 		return (RelativePath*)((byte*)a + 4);
 	}
 
-	internal unsafe static RelativePath* SetOptionalYiPassthrough(boost.optional_detail.yi* a, RelativePath* p, boost.mpl.bb __unnamed001)
+	internal unsafe static RelativePath* OptionalRelativePathBase_CastPtr(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* p, boost.mpl.FalseTag __unnamed001)
 	{
 		return p;
 	}
 
-	internal unsafe static RelativePath* SetOptionalYiPassthroughAlt(boost.optional_detail.yi* a, RelativePath* p, boost.mpl.bb __unnamed001)
+	internal unsafe static RelativePath* OptionalRelativePathBase_CastPtrAlt(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* p, boost.mpl.FalseTag __unnamed001)
 	{
 		return p;
 	}
@@ -876,18 +876,18 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.asu* InitIteratorAsuFromPtr(std.asu* a, FileName* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.asu* FileNameConstIterator_Construct(std.asu* a, FileName* _Parg, std._Container_base0* _Pvector)
 	{
 		*(FileName**)a = _Parg;
 		return a;
 	}
 
-	internal unsafe static FileName* IteratorAsuCurrent(std.asu* a)
+	internal unsafe static FileName* FileNameConstIterator_Dereference(std.asu* a)
 	{
 		return *(FileName**)a;
 	}
 
-	internal unsafe static std.asu* AdvanceIteratorAsu(std.asu* a, int _Off)
+	internal unsafe static std.asu* FileNameConstIterator_Advance(std.asu* a, int _Off)
 	{
 		*(byte**)a = *(byte**)a + _Off * 28;
 		return a;
@@ -904,12 +904,12 @@ internal partial class Module1
 		return 153391689u;
 	}
 
-	internal unsafe static RelativePath* GetOptionalYiValueAlt2(boost.optional_detail.yi* a)
+	internal unsafe static RelativePath* OptionalRelativePathBase_GetAlt2(boost.optional_detail.OptionalRelativePathBase* a)
 	{
 		return (RelativePath*)((byte*)a + 4);
 	}
 
-	internal unsafe static void* AsVoidPtrYr(boost.optional_detail.yr* a)
+	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.yr* a)
 	{
 		return (void*)a;
 	}
@@ -918,7 +918,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static RelativePath* SetOptionalYiPassthroughAlt2(boost.optional_detail.yi* a, RelativePath* p, boost.mpl.bb __unnamed001)
+	internal unsafe static RelativePath* OptionalRelativePathBase_CastPtrAlt2(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* p, boost.mpl.FalseTag __unnamed001)
 	{
 		return p;
 	}
@@ -938,17 +938,17 @@ internal partial class Module1
 			while ((*(short*)(void*)ptr) != 0);
 		}
 		uint count = (uint)(ptr - _Right);
-		return ktw(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) == 0;
+		return WideString_Compare(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) == 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsOptionalEqual(boost.yc* x, boost.yc* y)
+	internal unsafe static bool IsOptionalEqual(boost.OptionalRelativePath* x, boost.OptionalRelativePath* y)
 	{
 		return IsOptionalValueEqual(x, y);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsOptionalLessThan(boost.yc* x, boost.yc* y)
+	internal unsafe static bool IsOptionalLessThan(boost.OptionalRelativePath* x, boost.OptionalRelativePath* y)
 	{
 		return IsOptionalValueLessThan(x, y);
 	}
@@ -959,7 +959,7 @@ internal partial class Module1
 		std.asu result = _Last;
 		std.asu result2 = _First;
 		// The allocator is the vector member at offset 12.
-		return kuj(result2, result, _Ptr, (std.yp*)((byte*)a + 12), _);
+		return UninitializedCopyFileNames(result2, result, _Ptr, (std.yp*)((byte*)a + 12), _);
 	}
 
 	internal unsafe static FileName* CopyFileNameRange(FileName* _First, FileName* _Last, FileName* _Dest)
@@ -972,7 +972,7 @@ internal partial class Module1
 		{
 			do
 			{
-				fyf((std.ElementRecord*)ptr, (std.ElementRecord*)result, 0u, uint.MaxValue);
+				WideString_Assign((std.ElementRecord*)ptr, (std.ElementRecord*)result, 0u, uint.MaxValue);
 				ptr = (FileName*)((byte*)ptr + 28);
 				result = (FileName*)((byte*)result + 28);
 			}
@@ -985,7 +985,7 @@ internal partial class Module1
 	{
 		std._Nonscalar_ptr_iterator_tag _ = default(std._Nonscalar_ptr_iterator_tag);
 		std._Nonscalar_ptr_iterator_tag fromTag = _;
-		return kuk(_First, _Last, _Ptr, (std.yp*)((byte*)a + 12), fromTag);
+		return UninitializedMoveFileNames(_First, _Last, _Ptr, (std.yp*)((byte*)a + 12), fromTag);
 	}
 
 	internal unsafe static FileName* CopyFileNameRangeAlt(FileName* _First, FileName* _Last, FileName* _Dest)
@@ -996,7 +996,7 @@ internal partial class Module1
 		{
 			do
 			{
-				fyf((std.ElementRecord*)ptr, (std.ElementRecord*)result, 0u, uint.MaxValue);
+				WideString_Assign((std.ElementRecord*)ptr, (std.ElementRecord*)result, 0u, uint.MaxValue);
 				ptr = (FileName*)((byte*)ptr + 28);
 				result = (FileName*)((byte*)result + 28);
 			}
@@ -1007,14 +1007,14 @@ internal partial class Module1
 
 	internal unsafe static std.ElementRecord* AppendFileName(std.ElementRecord* a, uint _Off, std.ElementRecord* _Right)
 	{
-		return ktj(a, _Off, _Right, 0u, uint.MaxValue);
+		return WideString_Insert(a, _Off, _Right, 0u, uint.MaxValue);
 	}
 
 	internal unsafe static std.ElementRecord* AppendString(std.ElementRecord* a, uint _Off, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		// Finds the terminator of _Ptr, which must not be null; the character count is passed on
-		// to ktj.
+		// to WideString_Insert.
 		if ((*(short*)_Ptr) != 0)
 		{
 			do
@@ -1024,7 +1024,7 @@ internal partial class Module1
 			while ((*(short*)(void*)ptr) != 0);
 		}
 		uint count = (uint)(ptr - _Ptr);
-		return ktj(a, _Off, _Ptr, count);
+		return WideString_Insert(a, _Off, _Ptr, count);
 	}
 
 	internal unsafe static uint FileNameLength(std.ElementRecord* a)
@@ -1047,18 +1047,18 @@ internal partial class Module1
 			while ((*(short*)(void*)ptr) != 0);
 		}
 		uint count = (uint)(ptr - _Right);
-		return ktw(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) != 0;
+		return WideString_Compare(_Left, 0u, *(uint*)((byte*)_Left + 16), _Right, count) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsOptionalValueEqual(boost.yc* x, boost.yc* y)
+	internal unsafe static bool IsOptionalValueEqual(boost.OptionalRelativePath* x, boost.OptionalRelativePath* y)
 	{
 		bool condition;
 		// Two empty optionals are equal, an empty one never equals one that holds a value, and two
-		// filled optionals are compared with ldl.
+		// filled optionals are compared with RelativePath_Equal.
 		if (((*(sbyte*)x) == 0) == ((*(sbyte*)y) == 0))
 		{
-			condition = ((*(sbyte*)x) == 0) || ldl((RelativePath*)((byte*)x + 4), (RelativePath*)((byte*)y + 4));
+			condition = ((*(sbyte*)x) == 0) || RelativePath_Equal((RelativePath*)((byte*)x + 4), (RelativePath*)((byte*)y + 4));
 		}
 		else
 		{
@@ -1068,14 +1068,14 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsOptionalValueLessThan(boost.yc* x, boost.yc* y)
+	internal unsafe static bool IsOptionalValueLessThan(boost.OptionalRelativePath* x, boost.OptionalRelativePath* y)
 	{
 		bool condition;
 		// An empty optional is less than a filled one, nothing is less than an empty one, and two
-		// filled optionals are compared with ldn.
+		// filled optionals are compared with RelativePath_Less.
 		if ((*(sbyte*)y) != 0)
 		{
-			condition = ((*(sbyte*)x) == 0) || ldn((RelativePath*)((byte*)x + 4), (RelativePath*)((byte*)y + 4));
+			condition = ((*(sbyte*)x) == 0) || RelativePath_Less((RelativePath*)((byte*)x + 4), (RelativePath*)((byte*)y + 4));
 		}
 		else
 		{
@@ -1087,7 +1087,7 @@ internal partial class Module1
 	internal unsafe static FileName* CopyRangeWithAllocator(std.asu _First, std.asu _Last, FileName* _Dest, std.yp* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _ = default(std._Nonscalar_ptr_iterator_tag);
-		return kuj(_First, _Last, _Dest, _Al, _);
+		return UninitializedCopyFileNames(_First, _Last, _Dest, _Al, _);
 	}
 
 	internal unsafe static FileName* CopyFileNameRangeTagged(FileName* _First, FileName* _Last, FileName* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
@@ -1096,7 +1096,7 @@ internal partial class Module1
 		{
 			do
 			{
-				fyf((std.ElementRecord*)_Dest, (std.ElementRecord*)_First, 0u, uint.MaxValue);
+				WideString_Assign((std.ElementRecord*)_Dest, (std.ElementRecord*)_First, 0u, uint.MaxValue);
 				_Dest = (FileName*)((byte*)_Dest + 28);
 				_First = (FileName*)((byte*)_First + 28);
 			}
@@ -1109,7 +1109,7 @@ internal partial class Module1
 	{
 		std._Nonscalar_ptr_iterator_tag _ = default(std._Nonscalar_ptr_iterator_tag);
 		std._Nonscalar_ptr_iterator_tag fromTag = _;
-		return kuk(_First, _Last, _Dest, _Al, fromTag);
+		return UninitializedMoveFileNames(_First, _Last, _Dest, _Al, fromTag);
 	}
 
 	internal unsafe static FileName* CopyFileNameRangeTaggedAlt(FileName* _First, FileName* _Last, FileName* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
@@ -1118,7 +1118,7 @@ internal partial class Module1
 		{
 			do
 			{
-				fyf((std.ElementRecord*)_Dest, (std.ElementRecord*)_First, 0u, uint.MaxValue);
+				WideString_Assign((std.ElementRecord*)_Dest, (std.ElementRecord*)_First, 0u, uint.MaxValue);
 				_Dest = (FileName*)((byte*)_Dest + 28);
 				_First = (FileName*)((byte*)_First + 28);
 			}
@@ -1129,7 +1129,7 @@ internal partial class Module1
 
 	internal unsafe static FileName* CopyFileNameAssign(FileName* a, FileName* b)
 	{
-		fyf((std.ElementRecord*)a, (std.ElementRecord*)b, 0u, uint.MaxValue);
+		WideString_Assign((std.ElementRecord*)a, (std.ElementRecord*)b, 0u, uint.MaxValue);
 		return a;
 	}
 
@@ -1147,21 +1147,21 @@ internal partial class Module1
 			while ((*(short*)(void*)ptr) != 0);
 		}
 		uint count = (uint)(ptr - _Ptr);
-		return ktw(a, 0u, *(uint*)((byte*)a + 16), _Ptr, count);
+		return WideString_Compare(a, 0u, *(uint*)((byte*)a + 16), _Ptr, count);
 	}
 
-	internal unsafe static RelativePath* GetOptionalValuePtr(boost.yc* a)
+	internal unsafe static RelativePath* GetOptionalValuePtr(boost.OptionalRelativePath* a)
 	{
 		return (RelativePath*)((byte*)a + 4);
 	}
 
-	internal unsafe static std.tr1._Root_node* GetRootNode(std.tr1.atk* a)
+	internal unsafe static std.tr1._Root_node* GetRootNode(std.tr1.BasicRegex* a)
 	{
 		return *(std.tr1._Root_node**)a;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsRootNodeNull(std.tr1.atk* a)
+	internal unsafe static bool IsRootNodeNull(std.tr1.BasicRegex* a)
 	{
 		return (*(IntPtr*)a) == (IntPtr)0;
 	}

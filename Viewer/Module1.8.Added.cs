@@ -22,14 +22,14 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe SqlCeConnection gbl(ConnectionHandleRef* a)
+    internal static unsafe SqlCeConnection ConnectionHandleRef_Get(ConnectionHandleRef* a)
     {
         IntPtr value = new IntPtr(*(int*)a);
         GCHandle handle = (GCHandle)value;
         return (SqlCeConnection)handle.Target;
     }
 
-    internal static unsafe SqlCeCommand gbo(CommandHandleRef* a)
+    internal static unsafe SqlCeCommand CommandHandleRef_Get(CommandHandleRef* a)
     {
         IntPtr value = new IntPtr(*(int*)a);
         GCHandle handle = (GCHandle)value;
@@ -39,20 +39,20 @@ internal partial class Module1
     /// <summary>
     /// vector&lt;UserActivityIDs&gt;::_Tidy: the same vector as TidyActivityIdsList's.
     /// </summary>
-    internal static unsafe void gcn(DequeContainer* a) => TidyActivityIdsList((std.mn*)a);
+    internal static unsafe void ActivityIdsVector_Tidy(DequeContainer* a) => TidyActivityIdsList((std.ActivityIdsVector*)a);
 
     /// <summary>
     /// UserActivityIDs copy constructor. Laid out like UserActivitySpan (see SessionStatus in
-    /// jeb) without the end time: a uint at 0, the time's handle at 4 (the copy gets a handle of
+    /// SessionStatus_Assign) without the end time: a uint at 0, the time's handle at 4 (the copy gets a handle of
     /// its own to the same object) and the WorkItemIDs at 8.
     /// </summary>
-    internal static unsafe UserActivityIDs* kms(UserActivityIDs* a, UserActivityIDs* b)
+    internal static unsafe UserActivityIDs* UserActivityIds_CopyConstruct(UserActivityIDs* a, UserActivityIDs* b)
     {
         *(int*)a = *(int*)b;
-        jev((GCHandleCookie*)((nint)a + 4), jex((GCHandleCookie*)((nint)b + 4)));
-        for (int i = 8; i < 40; i += 8)
+        TimeHandle_Construct((GCHandleCookie*)((nint)a + 4), TimeHandle_Get((GCHandleCookie*)((nint)b + 4)));
+        for (int WinEvents = 8; WinEvents < 40; WinEvents += 8)
         {
-            jey((optional_uint*)((nint)a + i), (optional_uint*)((nint)b + i));
+            OptionalUint_Construct((optional_uint*)((nint)a + WinEvents), (optional_uint*)((nint)b + WinEvents));
         }
         return a;
     }
@@ -62,7 +62,7 @@ internal partial class Module1
     /// wide chars match. Begin at 0, end at 4.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool lny(ComparableRef* l, ComparableRef* r)
+    internal static unsafe bool WideIteratorRange_Equal(ComparableRef* l, ComparableRef* r)
     {
         char* first = *(char**)l;
         char* last = *(char**)((nint)l + 4);
@@ -78,7 +78,7 @@ internal partial class Module1
     /// vector&lt;UserActivityIDs&gt;::_Reserve(_Count): makes room for _Count more elements. When
     /// the capacity is short, reserve moves the elements into a block grown by CalculateGrowth.
     /// </summary>
-    internal static unsafe void lqr(DequeContainer* a, uint _Count)
+    internal static unsafe void ActivityIdsVector_Reserve(DequeContainer* a, uint _Count)
     {
         uint size = GetUsedElements(a);
         if (GetMaxElementCount(a) - _Count < size)
@@ -102,7 +102,7 @@ internal partial class Module1
         }
         uint used = GetUsedElements(a);
         // The old elements are destroyed and their block freed before the new one is taken on.
-        gcn(a);
+        ActivityIdsVector_Tidy(a);
         *(int*)((nint)a + 8) = (int)ptr + (int)(capacity * 40u);
         *(int*)((nint)a + 4) = (int)ptr + (int)(used * 40u);
         *(int*)a = (int)ptr;
@@ -112,13 +112,13 @@ internal partial class Module1
     /// _Copy_impl: assigns [_First, _Last) to _Dest front to back with UserActivityIDs'
     /// operator= (the uint, the time's target, the WorkItemIDs) and returns the end written.
     /// </summary>
-    internal static unsafe UserActivityIDs* ltk(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe UserActivityIDs* AssignActivityIdsRange(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
     {
         for (; _First != _Last; _First = (UserActivityIDs*)((nint)_First + 40), _Dest = (UserActivityIDs*)((nint)_Dest + 40))
         {
             *(int*)_Dest = *(int*)_First;
-            jew((GCHandleCookie*)((nint)_Dest + 4), (GCHandleCookie*)((nint)_First + 4));
-            jec((WorkItemIDs*)((nint)_Dest + 8), (WorkItemIDs*)((nint)_First + 8));
+            TimeHandle_Assign((GCHandleCookie*)((nint)_Dest + 4), (GCHandleCookie*)((nint)_First + 4));
+            WorkItemIds_Assign((WorkItemIDs*)((nint)_Dest + 8), (WorkItemIDs*)((nint)_First + 8));
         }
         return _Dest;
     }
@@ -126,7 +126,7 @@ internal partial class Module1
     /// <summary>
     /// _Allocate for 40-byte UserActivityIDs: bad_alloc when the byte count would not fit.
     /// </summary>
-    internal static unsafe UserActivityIDs* ltl(uint _Count, int unused)
+    internal static unsafe UserActivityIDs* AllocateUserActivityIds(uint _Count, int unused)
     {
         return (UserActivityIDs*)AllocateCount(_Count, 40);
     }
@@ -134,7 +134,7 @@ internal partial class Module1
     /// <summary>
     /// _Allocate for the deque's map of 4-byte block pointers.
     /// </summary>
-    internal static unsafe ElementRecord** ltm(uint _Count, int unused)
+    internal static unsafe ElementRecord** AllocateWideStringDequeMap(uint _Count, int unused)
     {
         return (ElementRecord**)AllocateCount(_Count, 4);
     }
@@ -145,7 +145,7 @@ internal partial class Module1
     /// 28-byte string. The leading elements are assigned, then the surplus is popped from the back
     /// or the rest of _Right pushed there (popped again if a push throws).
     /// </summary>
-    internal static unsafe void ltp(DequeLayout* a, DequeLayout* _Right)
+    internal static unsafe void WideStringDeque_Assign(DequeLayout* a, DequeLayout* _Right)
     {
         if (a == _Right)
         {
@@ -161,12 +161,12 @@ internal partial class Module1
             }
             ElementRecord** map = *(ElementRecord***)((nint)a + 4);
             uint mapsize = *(uint*)((nint)a + 8);
-            for (uint i = mapsize; 0u < i;)
+            for (uint WinEvents = mapsize; 0u < WinEvents;)
             {
-                --i;
-                if (map[i] != null)
+                --WinEvents;
+                if (map[WinEvents] != null)
                 {
-                    delete((void*)map[i]);
+                    delete((void*)map[WinEvents]);
                 }
             }
             if (map != null)
@@ -178,9 +178,9 @@ internal partial class Module1
             return;
         }
         uint size = *(uint*)((nint)a + 16);
-        for (uint i = 0u; i < size && i < rightSize; i++)
+        for (uint WinEvents = 0u; WinEvents < size && WinEvents < rightSize; WinEvents++)
         {
-            fyf((cr*)At(a, i), (cr*)At(_Right, i), 0u, uint.MaxValue);
+            WideString_Assign((WideString*)At(a, WinEvents), (WideString*)At(_Right, WinEvents), 0u, uint.MaxValue);
         }
         while (rightSize < *(uint*)((nint)a + 16))
         {
@@ -188,9 +188,9 @@ internal partial class Module1
         }
         try
         {
-            for (uint i = size; i < rightSize; i++)
+            for (uint WinEvents = size; WinEvents < rightSize; WinEvents++)
             {
-                PushBack(a, At(_Right, i));
+                PushBack(a, At(_Right, WinEvents));
             }
         }
         catch
@@ -203,9 +203,9 @@ internal partial class Module1
         }
 
         // Element i sits in block _Myoff + i, counted round the map.
-        static ElementRecord* At(DequeLayout* d, uint i)
+        static ElementRecord* At(DequeLayout* d, uint WinEvents)
         {
-            uint block = *(uint*)((nint)d + 12) + i;
+            uint block = *(uint*)((nint)d + 12) + WinEvents;
             if (*(uint*)((nint)d + 8) <= block)
             {
                 block -= *(uint*)((nint)d + 8);
@@ -218,7 +218,7 @@ internal partial class Module1
             uint count = *(uint*)((nint)d + 16);
             if (count != 0u)
             {
-                DestroyWideString((cr*)At(d, count - 1u));
+                DestroyWideString((WideString*)At(d, count - 1u));
                 *(uint*)((nint)d + 16) = --count;
                 if (count == 0u)
                 {
@@ -274,22 +274,22 @@ internal partial class Module1
             if (boff <= _Count)
             {
                 ptr = MoveBytes(map, map + boff, ptr, almap);
-                for (uint i = 0u; i < _Count - boff; i++)
+                for (uint WinEvents = 0u; WinEvents < _Count - boff; WinEvents++)
                 {
-                    ptr[i] = null;
+                    ptr[WinEvents] = null;
                 }
-                for (uint i = 0u; i < boff; i++)
+                for (uint WinEvents = 0u; WinEvents < boff; WinEvents++)
                 {
-                    newmap[i] = null;
+                    newmap[WinEvents] = null;
                 }
             }
             else
             {
                 MoveBytes(map, map + _Count, ptr, almap);
                 ptr = MoveBytes(map + _Count, map + boff, newmap, almap);
-                for (uint i = 0u; i < _Count; i++)
+                for (uint WinEvents = 0u; WinEvents < _Count; WinEvents++)
                 {
-                    ptr[i] = null;
+                    ptr[WinEvents] = null;
                 }
             }
             NoOpDeallocate(map + boff, map + mapsize, almap);
@@ -306,7 +306,7 @@ internal partial class Module1
     /// _Uninit_copy of vector&lt;wstring&gt; const_iterators (28-byte stride) into raw storage; on
     /// a throw the strings built so far are destroyed.
     /// </summary>
-    internal static unsafe ElementRecord* lvq(ConstIteratorHandle _First, ConstIteratorHandle _Last, ElementRecord* _Dest, DequeElementAllocator* _Al, _Nonscalar_ptr_iterator_tag __unnamed004)
+    internal static unsafe ElementRecord* UninitializedCopyWideStrings(ConstIteratorHandle _First, ConstIteratorHandle _Last, ElementRecord* _Dest, DequeElementAllocator* _Al, _Nonscalar_ptr_iterator_tag __unnamed004)
     {
         ElementRecord* first = *(ElementRecord**)&_First;
         ElementRecord* last = *(ElementRecord**)&_Last;
@@ -322,7 +322,7 @@ internal partial class Module1
         {
             for (; next != _Dest; next = (ElementRecord*)((nint)next + 28))
             {
-                DestroyWideString((cr*)next);
+                DestroyWideString((WideString*)next);
             }
             throw;
         }
@@ -333,7 +333,7 @@ internal partial class Module1
     /// _Uninit_copy of UserActivityIDs into raw storage; on a throw the copies made so far are
     /// destroyed (their time handle freed).
     /// </summary>
-    internal static unsafe UserActivityIDs* lvs(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Dest, NativeSwapHelperF* _Al, int __unnamed004, _Nonscalar_ptr_iterator_tag __unnamed005)
+    internal static unsafe UserActivityIDs* UninitializedCopyActivityIds(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Dest, NativeSwapHelperF* _Al, int __unnamed004, _Nonscalar_ptr_iterator_tag __unnamed005)
     {
         UserActivityIDs* next = _Dest;
         try
@@ -347,7 +347,7 @@ internal partial class Module1
         {
             for (; next != _Dest; next = (UserActivityIDs*)((nint)next + 40))
             {
-                FreeHandle((nz*)((nint)next + 4));
+                FreeHandle((TextBoxHandle*)((nint)next + 4));
             }
             throw;
         }
@@ -361,7 +361,7 @@ internal partial class Module1
     /// optional&lt;locale&gt;::assign(rhs): a held locale is assigned or destroyed, an empty one
     /// copy-constructed from rhs.
     /// </summary>
-    internal static unsafe void fgx(optional_base* a, optional_base* rhs)
+    internal static unsafe void OptionalLocale_Assign(optional_base* a, optional_base* rhs)
     {
         int* value = (int*)((nint)a + 4);
         int other = *(int*)((nint)rhs + 4);
@@ -374,7 +374,7 @@ internal partial class Module1
             }
             else
             {
-                fei((locale*)value, (locale*)((nint)rhs + 4));
+                Locale_Assign((locale*)value, (locale*)((nint)rhs + 4));
             }
         }
         else if (*(byte*)rhs != 0)
@@ -396,7 +396,7 @@ internal partial class Module1
             return;
         }
         bool last;
-        ffs(0);
+        Lockit_Lock(0);
         try
         {
             uint* refs = (uint*)((nint)imp + 4);
@@ -408,7 +408,7 @@ internal partial class Module1
         }
         finally
         {
-            ffr(0);
+            Lockit_Unlock(0);
         }
         if (last)
         {
@@ -420,9 +420,9 @@ internal partial class Module1
     /// string::reserve(_Newcap): never below the size; a heap buffer asked for less than 16 chars
     /// goes back inline (_Grow's trim), otherwise _Grow reallocates as needed.
     /// </summary>
-    internal static unsafe void fso(basic_string* a, uint _Newcap)
+    internal static unsafe void NarrowString_Reserve(basic_string* a, uint _Newcap)
     {
-        fj* s = (fj*)a;
+        NarrowString* s = (NarrowString*)a;
         uint size = *(uint*)((nint)s + 16);
         uint res = *(uint*)((nint)s + 20);
         if (_Newcap < size || res == _Newcap)
@@ -456,37 +456,37 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ValueType gmp(ValueRoot* a) => jfc(a);
+    internal static unsafe ValueType ValueRoot_GetTarget(ValueRoot* a) => TimeSpentHandle_Get(a);
 
     /// <summary>
     /// ~format_item: the optional locale, then appendix_, then res_.
     /// </summary>
-    internal static unsafe void iyw(format_item_t* a)
+    internal static unsafe void FormatItem_Destroy(format_item_t* a)
     {
         if (*(byte*)((nint)a + 96) != 0)
         {
             ReleaseLocaleImp((void*)*(int*)((nint)a + 100));
             *(sbyte*)((nint)a + 96) = 0;
         }
-        ReleaseString((fj*)((nint)a + 32));
-        ReleaseString((fj*)((nint)a + 4));
+        ReleaseString((NarrowString*)((nint)a + 32));
+        ReleaseString((NarrowString*)((nint)a + 4));
     }
 
     /// <summary>
     /// format_item copy constructor, member by member. If appendix_ cannot be copied, res_ is
     /// destroyed again.
     /// </summary>
-    internal static unsafe format_item_t* iyy(format_item_t* a, format_item_t* b)
+    internal static unsafe format_item_t* FormatItem_CopyConstruct(format_item_t* a, format_item_t* b)
     {
         *(int*)a = *(int*)b;
-        frz((fj*)((nint)a + 4), (fj*)((nint)b + 4));
+        NarrowString_CopyConstruct((NarrowString*)((nint)a + 4), (NarrowString*)((nint)b + 4));
         try
         {
-            frz((fj*)((nint)a + 32), (fj*)((nint)b + 32));
+            NarrowString_CopyConstruct((NarrowString*)((nint)a + 32), (NarrowString*)((nint)b + 32));
         }
         catch
         {
-            ReleaseString((fj*)((nint)a + 4));
+            ReleaseString((NarrowString*)((nint)a + 4));
             throw;
         }
         *(long*)((nint)a + 64) = *(long*)((nint)b + 64);
@@ -512,7 +512,7 @@ internal partial class Module1
     /// items go to a block half again larger; with room the tail is moved up and the gap filled
     /// from a copy of *_Val, which may itself lie in the vector.
     /// </summary>
-    internal static unsafe void izh(format_item_vector* a, vector_const_iterator _Where, uint _Count, format_item_t* _Val)
+    internal static unsafe void FormatItemVector_InsertN(format_item_vector* a, vector_const_iterator _Where, uint _Count, format_item_t* _Val)
     {
         const uint max = 35791394u;
         byte* first = (byte*)*(int*)a;
@@ -542,11 +542,11 @@ internal partial class Module1
             int ncopied = 0;
             try
             {
-                jau((format_item_t*)fill, _Count, _Val, al);
+                UninitFillFormatItems((format_item_t*)fill, _Count, _Val, al);
                 ++ncopied;
-                jbl((format_item_t*)first, (format_item_t*)where, (format_item_t*)newvec, al);
+                UninitCopyFormatItems((format_item_t*)first, (format_item_t*)where, (format_item_t*)newvec, al);
                 ++ncopied;
-                jbl((format_item_t*)where, (format_item_t*)last, (format_item_t*)(fill + _Count * 120u), al);
+                UninitCopyFormatItems((format_item_t*)where, (format_item_t*)last, (format_item_t*)(fill + _Count * 120u), al);
             }
             catch
             {
@@ -573,17 +573,17 @@ internal partial class Module1
         }
         byte* tmpItem = stackalloc byte[120];
         format_item_t* tmp = (format_item_t*)tmpItem;
-        iyy(tmp, _Val);
+        FormatItem_CopyConstruct(tmp, _Val);
         try
         {
             uint after = (uint)((last - where) / 120);
             if (after < _Count)
             {
                 // The new items spill past the old end.
-                jbl((format_item_t*)where, (format_item_t*)last, (format_item_t*)(where + _Count * 120u), al);
+                UninitCopyFormatItems((format_item_t*)where, (format_item_t*)last, (format_item_t*)(where + _Count * 120u), al);
                 try
                 {
-                    jau((format_item_t*)last, _Count - after, tmp, al);
+                    UninitFillFormatItems((format_item_t*)last, _Count - after, tmp, al);
                 }
                 catch
                 {
@@ -591,26 +591,26 @@ internal partial class Module1
                     throw;
                 }
                 *(int*)((nint)a + 4) = (int)(last + _Count * 120u);
-                jas((format_item_t*)where, (format_item_t*)last, tmp);
+                FillFormatItems((format_item_t*)where, (format_item_t*)last, tmp);
             }
             else
             {
                 byte* oldend = last;
-                *(int*)((nint)a + 4) = (int)jbl((format_item_t*)(oldend - _Count * 120u), (format_item_t*)oldend, (format_item_t*)oldend, al);
-                jat((format_item_t*)where, (format_item_t*)(oldend - _Count * 120u), (format_item_t*)oldend);
-                jas((format_item_t*)where, (format_item_t*)(where + _Count * 120u), tmp);
+                *(int*)((nint)a + 4) = (int)UninitCopyFormatItems((format_item_t*)(oldend - _Count * 120u), (format_item_t*)oldend, (format_item_t*)oldend, al);
+                CopyFormatItemsBackward((format_item_t*)where, (format_item_t*)(oldend - _Count * 120u), (format_item_t*)oldend);
+                FillFormatItems((format_item_t*)where, (format_item_t*)(where + _Count * 120u), tmp);
             }
         }
         finally
         {
-            iyw(tmp);
+            FormatItem_Destroy(tmp);
         }
 
         static void DestroyItems(byte* from, byte* to)
         {
             for (; from != to; from += 120)
             {
-                iyw((format_item_t*)from);
+                FormatItem_Destroy((format_item_t*)from);
             }
         }
     }
@@ -619,7 +619,7 @@ internal partial class Module1
     /// vector&lt;format_item&gt;::resize(_Newsize, *_Val): grows by inserting at the end, shrinks
     /// by destroying the tail.
     /// </summary>
-    internal static unsafe void jaz(format_item_vector* a, uint _Newsize, format_item_t* _Val)
+    internal static unsafe void FormatItemVector_ResizeImpl(format_item_vector* a, uint _Newsize, format_item_t* _Val)
     {
         byte* first = (byte*)*(int*)a;
         byte* last = (byte*)*(int*)((nint)a + 4);
@@ -628,14 +628,14 @@ internal partial class Module1
         {
             vector_const_iterator end = default;
             *(byte**)&end = last;
-            izh(a, end, _Newsize - size, _Val);
+            FormatItemVector_InsertN(a, end, _Newsize - size, _Val);
         }
         else if (_Newsize < size)
         {
             byte* newlast = first + _Newsize * 120u;
             for (byte* p = newlast; p != last; p += 120)
             {
-                iyw((format_item_t*)p);
+                FormatItem_Destroy((format_item_t*)p);
             }
             *(int*)((nint)a + 4) = (int)newlast;
         }
@@ -644,13 +644,13 @@ internal partial class Module1
     /// <summary>
     /// _Copy_backward: assigns back to front, so _Dest may overlap the end of the source.
     /// </summary>
-    internal static unsafe format_item_t* jat(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe format_item_t* CopyFormatItemsBackward(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
     {
         while (_First != _Last)
         {
             _Dest = (format_item_t*)((nint)_Dest - 120);
             _Last = (format_item_t*)((nint)_Last - 120);
-            jbs(_Dest, _Last);
+            FormatItem_Assign(_Dest, _Last);
         }
         return _Dest;
     }
@@ -658,21 +658,21 @@ internal partial class Module1
     /// <summary>
     /// _Uninit_fill_n: _Count copies of *_Pval into raw storage, undone if one throws.
     /// </summary>
-    internal static unsafe void jbp(format_item_t* _First, uint _Count, format_item_t* _Pval, _Wrap_alloc* _Al, int __unnamed004, _Nonscalar_ptr_iterator_tag __unnamed005)
+    internal static unsafe void UninitializedFillFormatItems(format_item_t* _First, uint _Count, format_item_t* _Pval, _Wrap_alloc* _Al, int __unnamed004, _Nonscalar_ptr_iterator_tag __unnamed005)
     {
         format_item_t* next = _First;
         try
         {
             for (; 0u < _Count; --_Count, _First = (format_item_t*)((nint)_First + 120))
             {
-                jcm(_Al, _First, _Pval);
+                FormatItemAllocator_Construct(_Al, _First, _Pval);
             }
         }
         catch
         {
             for (; next != _First; next = (format_item_t*)((nint)next + 120))
             {
-                jax(_Al, next);
+                FormatItemAllocator_DestroyAt(_Al, next);
             }
             throw;
         }
@@ -681,21 +681,21 @@ internal partial class Module1
     /// <summary>
     /// _Uninit_copy of format items into raw storage, undone if a copy throws.
     /// </summary>
-    internal static unsafe format_item_t* jcl(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Wrap_alloc* _Al, int __unnamed004, _Nonscalar_ptr_iterator_tag __unnamed005)
+    internal static unsafe format_item_t* UninitializedCopyFormatItems(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Wrap_alloc* _Al, int __unnamed004, _Nonscalar_ptr_iterator_tag __unnamed005)
     {
         format_item_t* next = _Dest;
         try
         {
             for (; _First != _Last; _First = (format_item_t*)((nint)_First + 120), _Dest = (format_item_t*)((nint)_Dest + 120))
             {
-                jco(_Al, _Dest, _First);
+                FormatItemAllocator_ConstructAt(_Al, _Dest, _First);
             }
         }
         catch
         {
             for (; next != _Dest; next = (format_item_t*)((nint)next + 120))
             {
-                jax(_Al, next);
+                FormatItemAllocator_DestroyAt(_Al, next);
             }
             throw;
         }
@@ -708,7 +708,7 @@ internal partial class Module1
     /// ~shared_ptr: sp_counted_base::release, dispose (slot 1) with the last use and destroy
     /// (slot 2) with the last weak reference.
     /// </summary>
-    internal static unsafe void jbx(stringbuf_shared_ptr* a)
+    internal static unsafe void StringBufSharedPtr_Destroy(stringbuf_shared_ptr* a)
     {
         int counted = *(int*)((nint)a + 4);
         if (counted != 0 && Interlocked.Decrement(ref *(int*)(counted + 4)) == 0)
@@ -725,7 +725,7 @@ internal partial class Module1
     /// shared_ptr(p, No_Op): a 20-byte sp_counted_impl_pd (vtable, use and weak counts of 1, the
     /// pointer at 12, the deleter at 16). If it cannot be allocated the deleter still runs.
     /// </summary>
-    internal static unsafe stringbuf_shared_ptr* jcr(stringbuf_shared_ptr* a, altstringbuf* x0, oaltstringstream.No_Op x1)
+    internal static unsafe stringbuf_shared_ptr* StringBufSharedPtr_Construct(stringbuf_shared_ptr* a, altstringbuf* x0, oaltstringstream.No_Op x1)
     {
         *(int*)a = (int)x0;
         void* counted;
@@ -735,7 +735,7 @@ internal partial class Module1
         }
         catch
         {
-            jdc(&x1, &x0);
+            NoOpDeleter_Invoke(&x1, &x0);
             throw;
         }
         *(void***)counted = no_op_counted_vtable;
@@ -772,7 +772,7 @@ internal partial class Module1
 
     static unsafe void NoOpCountedDispose(void* self)
     {
-        jdc((oaltstringstream.No_Op*)((nint)self + 16), (altstringbuf**)((nint)self + 12));
+        NoOpDeleter_Invoke((oaltstringstream.No_Op*)((nint)self + 16), (altstringbuf**)((nint)self + 12));
     }
 
     static unsafe void NoOpCountedDestroy(void* self)
@@ -788,14 +788,14 @@ internal partial class Module1
     /// UserActivitySpan copy constructor: each time handle of the copy is a new handle to the same
     /// object, and the four optional ids are copied.
     /// </summary>
-    internal static unsafe UserActivitySpan* kcp(UserActivitySpan* a, UserActivitySpan* b)
+    internal static unsafe UserActivitySpan* UserActivitySpan_CopyConstruct(UserActivitySpan* a, UserActivitySpan* b)
     {
         *(int*)a = *(int*)b;
-        jev((GCHandleCookie*)((nint)a + 4), jex((GCHandleCookie*)((nint)b + 4)));
-        jev((GCHandleCookie*)((nint)a + 8), jex((GCHandleCookie*)((nint)b + 8)));
-        for (int i = 12; i < 44; i += 8)
+        TimeHandle_Construct((GCHandleCookie*)((nint)a + 4), TimeHandle_Get((GCHandleCookie*)((nint)b + 4)));
+        TimeHandle_Construct((GCHandleCookie*)((nint)a + 8), TimeHandle_Get((GCHandleCookie*)((nint)b + 8)));
+        for (int WinEvents = 12; WinEvents < 44; WinEvents += 8)
         {
-            jey((optional_uint*)((nint)a + i), (optional_uint*)((nint)b + i));
+            OptionalUint_Construct((optional_uint*)((nint)a + WinEvents), (optional_uint*)((nint)b + WinEvents));
         }
         return a;
     }
@@ -803,19 +803,19 @@ internal partial class Module1
     /// <summary>
     /// _Destroy_range of 44-byte session records: both time handles are freed.
     /// </summary>
-    internal static unsafe void jup(int _First, int _Last, session_allocator* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroySpanRange(int _First, int _Last, session_allocator* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
     {
         for (; _First != _Last; _First += 44)
         {
-            FreeHandle((nz*)(_First + 4));
-            FreeHandle((nz*)(_First + 8));
+            FreeHandle((TextBoxHandle*)(_First + 4));
+            FreeHandle((TextBoxHandle*)(_First + 8));
         }
     }
 
     /// <summary>
-    /// vector&lt;UserActivitySpan&gt;::_Reserve(_Count), as lqr for 44-byte spans.
+    /// vector&lt;UserActivitySpan&gt;::_Reserve(_Count), as ActivityIdsVector_Reserve for 44-byte spans.
     /// </summary>
-    internal static unsafe void jgt(span_vector* a, uint _Count)
+    internal static unsafe void SpanVector_Reserve(span_vector* a, uint _Count)
     {
         VectorReserve((int*)a, _Count, 44, &CopySpan, &DestroySpans);
     }
@@ -823,32 +823,32 @@ internal partial class Module1
     /// <summary>
     /// Window copy constructor: the optional id, and a new handle to the same time spent.
     /// </summary>
-    internal static unsafe UserActivitySummary.Window* jdj(UserActivitySummary.Window* a, UserActivitySummary.Window* b)
+    internal static unsafe UserActivitySummary.Window* SummaryWindow_CopyConstruct(UserActivitySummary.Window* a, UserActivitySummary.Window* b)
     {
-        jey((optional_uint*)a, (optional_uint*)b);
-        jfa((ValueRoot*)((nint)a + 8), (ValueRoot*)((nint)b + 8));
+        OptionalUint_Construct((optional_uint*)a, (optional_uint*)b);
+        TimeSpentHandle_Construct((ValueRoot*)((nint)a + 8), (ValueRoot*)((nint)b + 8));
         return a;
     }
 
     /// <summary>
-    /// vector&lt;Window&gt;::_Reserve(_Count), as lqr for 12-byte windows.
+    /// vector&lt;Window&gt;::_Reserve(_Count), as ActivityIdsVector_Reserve for 12-byte windows.
     /// </summary>
-    internal static unsafe void jgw(window_vector* a, uint _Count)
+    internal static unsafe void SummaryWindowVector_Reserve(window_vector* a, uint _Count)
     {
         VectorReserve((int*)a, _Count, 12, &CopyWindow, &DestroyWindows);
     }
 
-    static unsafe void CopySpan(byte* dest, byte* source) => kcp((UserActivitySpan*)dest, (UserActivitySpan*)source);
+    static unsafe void CopySpan(byte* dest, byte* source) => UserActivitySpan_CopyConstruct((UserActivitySpan*)dest, (UserActivitySpan*)source);
 
-    static unsafe void DestroySpans(byte* first, byte* last) => jup((int)first, (int)last, null, default);
+    static unsafe void DestroySpans(byte* first, byte* last) => DestroySpanRange((int)first, (int)last, null, default);
 
-    static unsafe void CopyWindow(byte* dest, byte* source) => jdj((UserActivitySummary.Window*)dest, (UserActivitySummary.Window*)source);
+    static unsafe void CopyWindow(byte* dest, byte* source) => SummaryWindow_CopyConstruct((UserActivitySummary.Window*)dest, (UserActivitySummary.Window*)source);
 
     static unsafe void DestroyWindows(byte* first, byte* last)
     {
         for (byte* p = first; p != last; p += 12)
         {
-            FreeHandle((nz*)(p + 8));
+            FreeHandle((TextBoxHandle*)(p + 8));
         }
     }
 
@@ -905,7 +905,7 @@ internal partial class Module1
     /// <summary>
     /// UserActivitySummary::operator=: its only member is the vector of solutions.
     /// </summary>
-    internal static unsafe vector_base* jfj(vector_base* a, vector_base* _Right)
+    internal static unsafe vector_base* UserActivitySummary_Assign(vector_base* a, vector_base* _Right)
     {
         AssignSummaryNodes((int*)a, (int*)_Right, 0);
         return a;
@@ -974,10 +974,10 @@ internal partial class Module1
         {
             for (; from != rightLast; from += element_size, next += element_size)
             {
-                jdj((UserActivitySummary.Window*)next, (UserActivitySummary.Window*)from);
+                SummaryWindow_CopyConstruct((UserActivitySummary.Window*)next, (UserActivitySummary.Window*)from);
                 if (level < 3)
                 {
-                    jel((UserActivitySummary*)(next + 12));
+                    UserActivitySummary_Construct((UserActivitySummary*)(next + 12));
                     AssignSummaryNodes((int*)(next + 12), (int*)(from + 12), level + 1);
                 }
             }
@@ -991,8 +991,8 @@ internal partial class Module1
 
         static void Assign(byte* to, byte* source, int level)
         {
-            jez((optional_uint*)to, (optional_uint*)source);
-            jfb((ValueRoot*)(to + 8), (ValueRoot*)(source + 8));
+            OptionalUint_Assign((optional_uint*)to, (optional_uint*)source);
+            TimeSpentHandle_Assign((ValueRoot*)(to + 8), (ValueRoot*)(source + 8));
             if (level < 3)
             {
                 AssignSummaryNodes((int*)(to + 12), (int*)(source + 12), level + 1);
@@ -1004,19 +1004,19 @@ internal partial class Module1
             switch (level)
             {
                 case 0:
-                    glj((int)from, (int)to, null, default);
+                    DestroySolutionNodes((int)from, (int)to, null, default);
                     break;
                 case 1:
                     for (; from != to; from += 28)
                     {
-                        gtv((UserActivitySummarySorted.Project*)from);
+                        SummaryProject_Destroy((UserActivitySummarySorted.Project*)from);
                     }
                     break;
                 case 2:
-                    glk((int)from, (int)to, null, default);
+                    DestroyDocumentNodes((int)from, (int)to, null, default);
                     break;
                 default:
-                    glm((int)from, (int)to, null, default);
+                    DestroyWindowNodes((int)from, (int)to, null, default);
                     break;
             }
         }
@@ -1032,7 +1032,7 @@ internal partial class Module1
     /// operator&lt;&lt;(ostream&amp;, const char*): the string padded to the width with the fill,
     /// after it when left-adjusted, else before; the width then goes back to 0.
     /// </summary>
-    internal static unsafe ostream* hza(ostream* os, int _Val)
+    internal static unsafe ostream* Ostream_InsertCString(ostream* os, int _Val)
     {
         sbyte* text = (sbyte*)_Val;
         byte* ios = StreamIos(os);
@@ -1107,16 +1107,16 @@ internal partial class Module1
     /// <summary>
     /// ostream::operator&lt;&lt;(int), through num_put of the "C" locale.
     /// </summary>
-    internal static unsafe ostream* mec(ostream* os, int _Val)
+    internal static unsafe ostream* Ostream_InsertInt(ostream* os, int _Val)
     {
         InsertInt(os, _Val, false);
         return os;
     }
 
     /// <summary>
-    /// wostream::operator&lt;&lt;(int): as mec, each char widened and the fill a wchar_t.
+    /// wostream::operator&lt;&lt;(int): as Ostream_InsertInt, each char widened and the fill a wchar_t.
     /// </summary>
-    internal static unsafe wostream* mbk(wostream* os, int _Val)
+    internal static unsafe wostream* WideOstream_InsertInt(wostream* os, int _Val)
     {
         InsertInt(os, _Val, true);
         return os;
@@ -1125,7 +1125,7 @@ internal partial class Module1
     /// <summary>
     /// basic_streambuf::pbase().
     /// </summary>
-    internal static unsafe sbyte* mee(streambuf* a)
+    internal static unsafe sbyte* StreamBuf_Pbase(streambuf* a)
     {
         return **(sbyte***)((nint)a + 20);
     }
@@ -1135,7 +1135,7 @@ internal partial class Module1
     /// the facet's vtable and count and the table's locale id and code page).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfm(ctype* fac, short _Maskval, sbyte _Ch)
+    internal static unsafe bool CtypeChar_Is(ctype* fac, short _Maskval, sbyte _Ch)
     {
         return (*(short*)(*(int*)((nint)fac + 16) + (byte)_Ch * 2) & _Maskval) != 0;
     }
@@ -1143,7 +1143,7 @@ internal partial class Module1
     /// <summary>
     /// ctype&lt;char&gt;::narrow(c, dflt) calls do_narrow, which for char gives c back.
     /// </summary>
-    internal static unsafe sbyte mfo(ctype* fac, sbyte _Ch, sbyte _Dflt)
+    internal static unsafe sbyte CtypeChar_Narrow(ctype* fac, sbyte _Ch, sbyte _Dflt)
     {
         return _Ch;
     }
@@ -1204,18 +1204,18 @@ internal partial class Module1
                     int at = adjust == 256 ? prefix : adjust == 64 ? text.Length : 0;
                     // Once a put fails, the rest of the output is dropped.
                     bool failed = false;
-                    for (int i = 0; i <= text.Length; i++)
+                    for (int WinEvents = 0; WinEvents <= text.Length; WinEvents++)
                     {
-                        if (i == at)
+                        if (WinEvents == at)
                         {
                             for (; 0 < pad && !failed; --pad)
                             {
                                 failed = !StreamPut(buf, fill, wide);
                             }
                         }
-                        if (i < text.Length && !failed)
+                        if (WinEvents < text.Length && !failed)
                         {
-                            failed = !StreamPut(buf, text[i], wide);
+                            failed = !StreamPut(buf, text[WinEvents], wide);
                         }
                     }
                     *(long*)(ios + 32) = 0;
@@ -1373,18 +1373,18 @@ partial class NativePointerHandle
     /// (virtual slot 4), freeing its memory too unless it lives inside the function object, then
     /// the function object is freed.
     /// </summary>
-    private unsafe void mhi()
+    private unsafe void DeleteFunctionObject()
     {
         if (m_ptr == null)
         {
             return;
         }
-        std.tr1.tn* function = (std.tr1.tn*)m_ptr;
+        std.tr1.VoidFunctionImpl* function = (std.tr1.VoidFunctionImpl*)m_ptr;
         void* impl = (void*)((int*)function)[4];
         if (impl != null)
         {
-            ((delegate*<void*, bool, void>)(*(void***)impl)[4])(impl, !Module1.gzt(function));
-            Module1.gzu(function, null);
+            ((delegate*<void*, bool, void>)(*(void***)impl)[4])(impl, !Module1.Function_IsLocal(function));
+            Module1.Function_SetImpl(function, null);
         }
         Module1.delete((void*)m_ptr);
     }

@@ -54,7 +54,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool EqualsWithTag(ParseState* f1, ParseState* f2, boost.mpl.bf tag)
+    internal static unsafe bool EqualsWithTag(ParseState* f1, ParseState* f2, boost.mpl.TrueTag tag)
     {
         return AreStatesEqual(f1, f2);
     }
@@ -72,9 +72,9 @@ internal partial class Module1
                 return false;
             }
 
-            // Both states are set here, so they are equal only if the values at +32 match by lny
+            // Both states are set here, so they are equal only if the values at +32 match by WideIteratorRange_Equal
             // and the ints at +40 and +44 match.
-            return lny((ComparableRef*)((byte*)self + 32), (ComparableRef*)((byte*)Other + 32))
+            return WideIteratorRange_Equal((ComparableRef*)((byte*)self + 32), (ComparableRef*)((byte*)Other + 32))
                 && *(int*)((byte*)self + 40) == *(int*)((byte*)Other + 40)
                 && *(int*)((byte*)self + 44) == *(int*)((byte*)Other + 44);
         }
@@ -106,10 +106,10 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ForwardCompare(ComparableRef* l, ComparableRef* r)
     {
-        return lny(l, r);
+        return WideIteratorRange_Equal(l, r);
     }
 
-    internal static unsafe std.lu._Bxty* PassThroughBxty(std.lu._Bxty* _Arg)
+    internal static unsafe std.WideStringValue._Bxty* PassThroughBxty(std.WideStringValue._Bxty* _Arg)
     {
         return _Arg;
     }
@@ -201,12 +201,12 @@ internal partial class Module1
 
     internal static unsafe SqlCeConnection GetConnectionFromHandle(ConnectionHandleSlot* self)
     {
-        return gbl((ConnectionHandleRef*)self);
+        return ConnectionHandleRef_Get((ConnectionHandleRef*)self);
     }
 
     internal static unsafe SqlCeConnection ReadConnectionHandle(ConnectionHandleSlot* self)
     {
-        return gbl((ConnectionHandleRef*)self);
+        return ConnectionHandleRef_Get((ConnectionHandleRef*)self);
     }
 
     internal static unsafe CommandHandleSlot* AllocCommandHandle(CommandHandleSlot* self, SqlCeCommand _ptr)
@@ -219,7 +219,7 @@ internal partial class Module1
 
     internal static unsafe SqlCeCommand GetCommandFromHandle(CommandHandleSlot* self)
     {
-        return gbo((CommandHandleRef*)self);
+        return CommandHandleRef_Get((CommandHandleRef*)self);
     }
 
     internal static unsafe IteratorCarrier* CastToIterator(boost.foreach_detail_.ayb* self)
@@ -245,11 +245,11 @@ internal partial class Module1
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
-        // Self has already been zeroed. Its old pointers go to gcn before self takes over _Right's
+        // Self has already been zeroed. Its old pointers go to ActivityIdsVector_Tidy before self takes over _Right's
         // three pointers.
         if (self != _Right)
         {
-            gcn(self);
+            ActivityIdsVector_Tidy(self);
             ContainerBaseSwap((std._Container_base0*)self, (std._Container_base0*)_Right);
             *(int*)self = *(int*)_Right;
             *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
@@ -271,7 +271,7 @@ internal partial class Module1
 
         if (isInside)
         {
-            // The index is taken before lqr can move the storage, then used to find the source
+            // The index is taken before ActivityIdsVector_Reserve can move the storage, then used to find the source
             // again at the new base. For example, _Val at first + 80 gives index 2, and the source
             // becomes newFirst + 80.
             int index = ((int)_Val - *(int*)self) / 40;
@@ -279,7 +279,7 @@ internal partial class Module1
             // element is made first.
             if (last == (uint)*(int*)((byte*)self + 8))
             {
-                lqr(self, 1u);
+                ActivityIdsVector_Reserve(self, 1u);
             }
 
             UserActivityIDs* source = (UserActivityIDs*)(index * 40 + *(int*)self);
@@ -288,7 +288,7 @@ internal partial class Module1
             {
                 if (destination != null)
                 {
-                    kms(destination, source);
+                    UserActivityIds_CopyConstruct(destination, source);
                 }
             }
             catch
@@ -305,7 +305,7 @@ internal partial class Module1
         {
             if (last == (uint)*(int*)((byte*)self + 8))
             {
-                lqr(self, 1u);
+                ActivityIdsVector_Reserve(self, 1u);
             }
 
             UserActivityIDs* destination = (UserActivityIDs*)*(int*)((byte*)self + 4);
@@ -313,7 +313,7 @@ internal partial class Module1
             {
                 if (destination != null)
                 {
-                    kms(destination, _Val);
+                    UserActivityIds_CopyConstruct(destination, _Val);
                 }
             }
             catch
@@ -326,22 +326,22 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ProjectInfo* GetOptionalProjectInfoPointer(boost.optional_detail.asl* self)
+    internal static unsafe ProjectInfo* GetOptionalProjectInfoPointer(boost.optional_detail.OptionalProjectInfoBaseAlt* self)
     {
         return (ProjectInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe DocumentInfo* GetOptionalDocumentInfoPointer(boost.optional_detail.ash* self)
+    internal static unsafe DocumentInfo* GetOptionalDocumentInfoPointer(boost.optional_detail.OptionalDocumentInfoBaseAlt* self)
     {
         return (DocumentInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe SolutionInfo* GetOptionalSolutionInfoPointer(boost.optional_detail.ase* self)
+    internal static unsafe SolutionInfo* GetOptionalSolutionInfoPointer(boost.optional_detail.OptionalSolutionInfoBaseAlt* self)
     {
         return (SolutionInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe WindowInfo* GetOptionalWindowInfoPointer(boost.optional_detail.asf* self)
+    internal static unsafe WindowInfo* GetOptionalWindowInfoPointer(boost.optional_detail.OptionalWindowInfoBaseAlt* self)
     {
         return (WindowInfo*)((void*)((byte*)self + 4));
     }
@@ -377,7 +377,7 @@ internal partial class Module1
         // Assigning a container to itself leaves it unchanged.
         if (self != _Right)
         {
-            gcn(self);
+            ActivityIdsVector_Tidy(self);
             ContainerBaseSwap((std._Container_base0*)self, (std._Container_base0*)_Right);
             *(int*)self = *(int*)_Right;
             *(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
@@ -420,67 +420,67 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasProjectValue(boost.optional_detail.asl* self)
+    internal static unsafe bool HasProjectValue(boost.optional_detail.OptionalProjectInfoBaseAlt* self)
     {
-        // For boost.optional_detail.asl, byte 0 is the has-value flag and the payload starts at
+        // For boost.optional_detail.OptionalProjectInfoBaseAlt, byte 0 is the has-value flag and the payload starts at
         // +4. The other optional helpers here use the same layout.
         return *(byte*)self != 0;
     }
 
-    internal static unsafe ProjectInfo* GetProjectInfo(boost.optional_detail.asl* self)
+    internal static unsafe ProjectInfo* GetProjectInfo(boost.optional_detail.OptionalProjectInfoBaseAlt* self)
     {
         return (ProjectInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe ProjectInfo* SetProjectInfo(boost.optional_detail.asl* self, ProjectInfo* p, boost.mpl.bb tag)
+    internal static unsafe ProjectInfo* SetProjectInfo(boost.optional_detail.OptionalProjectInfoBaseAlt* self, ProjectInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasDocumentValue(boost.optional_detail.ash* self)
+    internal static unsafe bool HasDocumentValue(boost.optional_detail.OptionalDocumentInfoBaseAlt* self)
     {
         return *(byte*)self != 0;
     }
 
-    internal static unsafe DocumentInfo* GetDocumentInfo(boost.optional_detail.ash* self)
+    internal static unsafe DocumentInfo* GetDocumentInfo(boost.optional_detail.OptionalDocumentInfoBaseAlt* self)
     {
         return (DocumentInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe DocumentInfo* SetDocumentInfo(boost.optional_detail.ash* self, DocumentInfo* p, boost.mpl.bb tag)
+    internal static unsafe DocumentInfo* SetDocumentInfo(boost.optional_detail.OptionalDocumentInfoBaseAlt* self, DocumentInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasSolutionValue(boost.optional_detail.ase* self)
+    internal static unsafe bool HasSolutionValue(boost.optional_detail.OptionalSolutionInfoBaseAlt* self)
     {
         return *(byte*)self != 0;
     }
 
-    internal static unsafe SolutionInfo* GetSolutionInfo(boost.optional_detail.ase* self)
+    internal static unsafe SolutionInfo* GetSolutionInfo(boost.optional_detail.OptionalSolutionInfoBaseAlt* self)
     {
         return (SolutionInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe SolutionInfo* SetSolutionInfo(boost.optional_detail.ase* self, SolutionInfo* p, boost.mpl.bb tag)
+    internal static unsafe SolutionInfo* SetSolutionInfo(boost.optional_detail.OptionalSolutionInfoBaseAlt* self, SolutionInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasWindowValue(boost.optional_detail.asf* self)
+    internal static unsafe bool HasWindowValue(boost.optional_detail.OptionalWindowInfoBaseAlt* self)
     {
         return *(byte*)self != 0;
     }
 
-    internal static unsafe WindowInfo* GetWindowInfo(boost.optional_detail.asf* self)
+    internal static unsafe WindowInfo* GetWindowInfo(boost.optional_detail.OptionalWindowInfoBaseAlt* self)
     {
         return (WindowInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe WindowInfo* SetWindowInfo(boost.optional_detail.asf* self, WindowInfo* p, boost.mpl.bb tag)
+    internal static unsafe WindowInfo* SetWindowInfo(boost.optional_detail.OptionalWindowInfoBaseAlt* self, WindowInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
@@ -509,7 +509,7 @@ internal partial class Module1
             int index = ((int)_Val - *(int*)self) / 40;
             if (last == (uint)*(int*)((byte*)self + 8))
             {
-                lqr(self, 1u);
+                ActivityIdsVector_Reserve(self, 1u);
             }
 
             UserActivityIDs* source = (UserActivityIDs*)(index * 40 + *(int*)self);
@@ -518,7 +518,7 @@ internal partial class Module1
             {
                 if (destination != null)
                 {
-                    kms(destination, source);
+                    UserActivityIds_CopyConstruct(destination, source);
                 }
             }
             catch
@@ -533,7 +533,7 @@ internal partial class Module1
         {
             if (last == (uint)*(int*)((byte*)self + 8))
             {
-                lqr(self, 1u);
+                ActivityIdsVector_Reserve(self, 1u);
             }
 
             UserActivityIDs* destination = (UserActivityIDs*)*(int*)((byte*)self + 4);
@@ -541,7 +541,7 @@ internal partial class Module1
             {
                 if (destination != null)
                 {
-                    kms(destination, _Val);
+                    UserActivityIds_CopyConstruct(destination, _Val);
                 }
             }
             catch
@@ -605,7 +605,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.mb* AdvanceActivityPointer(std.mb* self)
+    internal static unsafe std.ActivityIdsIterator* AdvanceActivityPointer(std.ActivityIdsIterator* self)
     {
         *(int*)self += 40;
         return self;
@@ -617,29 +617,29 @@ internal partial class Module1
         return *(int*)self != *(int*)_Right;
     }
 
-    internal static unsafe void* ViewAsVoidPointerN(boost.optional_detail.asn* self)
+    internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asn* self)
     {
         return (void*)self;
     }
 
-    internal static unsafe void* ViewAsVoidPointerM(boost.optional_detail.asm* self)
+    internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asm* self)
     {
         return (void*)self;
     }
 
-    internal static unsafe void* ViewAsVoidPointerI(boost.optional_detail.asi* self)
+    internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asi* self)
     {
         return (void*)self;
     }
 
-    internal static unsafe void* ViewAsVoidPointerJ(boost.optional_detail.asj* self)
+    internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asj* self)
     {
         return (void*)self;
     }
 
     internal static unsafe UserActivityIDs* AllocateActivities(NativeSwapHelperF* self, uint _Count)
     {
-        return ltl(_Count, 0);
+        return AllocateUserActivityIds(_Count, 0);
     }
 
     internal static unsafe uint MaxAllocatorSize(NativeSwapHelperF* self)
@@ -655,7 +655,7 @@ internal partial class Module1
 
     internal static unsafe ElementRecord** AllocatePointers(PointerAllocator* self, uint _Count)
     {
-        return ltm(_Count, 0);
+        return AllocateWideStringDequeMap(_Count, 0);
     }
 
     internal static unsafe boost.ayg* GetNullBoostHandle(IteratorCarrier* range)
@@ -668,53 +668,53 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe boost.mpl.bb* GetNullMplBb(IteratorCarrier* range, int unused)
+    internal static unsafe boost.mpl.FalseTag* GetNullMplBb(IteratorCarrier* range, int unused)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.ayi* CombineNullMpl(boost.mpl.ayh* first, boost.mpl.bb* second)
+    internal static unsafe boost.mpl.ayi* CombineNullMpl(boost.mpl.ayh* first, boost.mpl.FalseTag* second)
     {
         return null;
     }
 
-    internal static unsafe boost.@foreach.ayj* CreateNullForeachA(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
+    internal static unsafe boost.@foreach.ayj* ForeachIsNoncopyable(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.ayk* GetNullMplAyk(boost.@foreach.ayj* value)
+    internal static unsafe boost.mpl.ayk* ForeachNotNoncopyable(boost.@foreach.ayj* value)
     {
         return null;
     }
 
-    internal static unsafe boost.@foreach.ayl* CreateNullForeachB(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
+    internal static unsafe boost.@foreach.ayl* ForeachIsLightweightProxy(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.aym* CombineNullMplAym(boost.mpl.ayk* first, boost.@foreach.ayl* second)
+    internal static unsafe boost.mpl.aym* ForeachAndLightweightProxy(boost.mpl.ayk* first, boost.@foreach.ayl* second)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.ayn* CombineNullMplAyn(boost.mpl.ayi* first, boost.mpl.aym* second)
+    internal static unsafe boost.mpl.ayn* ForeachOrShouldCopy(boost.mpl.ayi* first, boost.mpl.aym* second)
     {
         return null;
     }
 
-    internal static unsafe boost.foreach_detail_.ayo* InitForeachState(boost.foreach_detail_.ayo* self, IteratorCarrier* t, boost.mpl.bb* tag)
+    internal static unsafe boost.foreach_detail_.ayo* InitForeachState(boost.foreach_detail_.ayo* self, IteratorCarrier* t, boost.mpl.FalseTag* tag)
     {
         *(int*)self = (int)t;
         return self;
     }
 
-    internal static unsafe boost.ayp* GetNullPtrAyp(IteratorCarrier* range)
+    internal static unsafe boost.ayp* ForeachIsConst(IteratorCarrier* range)
     {
         return null;
     }
 
-    internal static unsafe boost.foreach_detail_.ayq* GetNullForeachAyq(IteratorCarrier* range, boost.mpl.bb* tag)
+    internal static unsafe boost.foreach_detail_.ayq* ForeachEncodeType(IteratorCarrier* range, boost.mpl.FalseTag* tag)
     {
         return null;
     }
@@ -735,7 +735,7 @@ internal partial class Module1
         return (ElementRecord*)*(int*)cur;
     }
 
-    internal static unsafe boost.mp* AssignOptionalInt(boost.mp* self, int* expr)
+    internal static unsafe boost.OptionalInt* AssignOptionalInt(boost.OptionalInt* self, int* expr)
     {
         int* storage = (int*)((byte*)self + 4);
         // If a value is already present, it is overwritten in place and the flag is left as it is.
@@ -762,10 +762,10 @@ internal partial class Module1
         ConstIteratorHandle last = _Last;
         ConstIteratorHandle first = _First;
         // The allocator used for the copy sits at +12 in the carrier.
-        return lvq(first, last, _Ptr, (DequeElementAllocator*)((byte*)self + 12), iteratorTag);
+        return UninitializedCopyWideStrings(first, last, _Ptr, (DequeElementAllocator*)((byte*)self + 12), iteratorTag);
     }
 
-    internal static unsafe DequeContainer* PassThroughMn(DequeContainer* _Arg)
+    internal static unsafe DequeContainer* PassThroughActivityIdsVector(DequeContainer* _Arg)
     {
         return _Arg;
     }
@@ -781,7 +781,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                kms(_Pdest, _Src);
+                UserActivityIds_CopyConstruct(_Pdest, _Src);
             }
         }
         catch
@@ -797,7 +797,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                kms(_Pdest, _Src);
+                UserActivityIds_CopyConstruct(_Pdest, _Src);
             }
         }
         catch
@@ -811,7 +811,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.xq* PassThroughXq(std.xq* self, DequeElementAllocator* allocator)
+    internal static unsafe std.ContainerProxyAllocator* ProxyAllocator_Construct(std.ContainerProxyAllocator* self, DequeElementAllocator* allocator)
     {
         return self;
     }
@@ -836,7 +836,7 @@ internal partial class Module1
                 *(int*)((byte*)_Pdest + 20) = 7;
                 *(int*)((byte*)_Pdest + 16) = 0;
                 *(short*)_Pdest = 0;
-                fyf(_Pdest, _Src, 0u, uint.MaxValue);
+                WideString_Assign(_Pdest, _Src, 0u, uint.MaxValue);
             }
         }
         catch
@@ -857,7 +857,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                kms(_Pdest, _Src);
+                UserActivityIds_CopyConstruct(_Pdest, _Src);
             }
         }
         catch
@@ -871,7 +871,7 @@ internal partial class Module1
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         // The allocator for the uninitialised copy sits at +12 in the container.
-        return lvs(_First, _Last, _Ptr, (NativeSwapHelperF*)((byte*)self + 12), 0, iteratorTag);
+        return UninitializedCopyActivityIds(_First, _Last, _Ptr, (NativeSwapHelperF*)((byte*)self + 12), 0, iteratorTag);
     }
 
     internal static unsafe ElementRecord** MoveBytes(ElementRecord** _First, ElementRecord** _Last, ElementRecord** _Dest, PointerAllocator* _Al)
@@ -891,13 +891,13 @@ internal partial class Module1
     internal static unsafe UserActivityIDs* CopyActivityRange(UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Dest)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return ltk(_First, _Last, _Dest, iteratorTag);
+        return AssignActivityIdsRange(_First, _Last, _Dest, iteratorTag);
     }
 
     [SpecialName]
-    internal static unsafe boost.assign_detail.axv* AssignAxv(boost.assign_detail.axv* self, boost.assign_detail.axv* other)
+    internal static unsafe boost.assign_detail.axv* StringGenericList_Assign(boost.assign_detail.axv* self, boost.assign_detail.axv* other)
     {
-        ltp((DequeLayout*)self, (DequeLayout*)other);
+        WideStringDeque_Assign((DequeLayout*)self, (DequeLayout*)other);
         return self;
     }
 
@@ -905,8 +905,8 @@ internal partial class Module1
     internal static unsafe boost.algorithm.detail.is_classifiedF* AssignIsClassified(boost.algorithm.detail.is_classifiedF* self, boost.algorithm.detail.is_classifiedF* other)
     {
         *(short*)self = *(short*)other;
-        // The locale at offset 4 is assigned through fei (locale::operator=).
-        fei((std.locale*)((byte*)self + 4), (std.locale*)((byte*)other + 4));
+        // The locale at offset 4 is assigned through Locale_Assign (locale::operator=).
+        Locale_Assign((std.locale*)((byte*)self + 4), (std.locale*)((byte*)other + 4));
         return self;
     }
 
@@ -919,7 +919,7 @@ internal partial class Module1
                 *(int*)((byte*)_Ptr + 20) = 7;
                 *(int*)((byte*)_Ptr + 16) = 0;
                 *(short*)_Ptr = 0;
-                fyf(_Ptr, _Val, 0u, uint.MaxValue);
+                WideString_Assign(_Ptr, _Val, 0u, uint.MaxValue);
             }
         }
         catch
@@ -945,7 +945,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                kms(_Ptr, _Val);
+                UserActivityIds_CopyConstruct(_Ptr, _Val);
             }
         }
         catch
@@ -961,7 +961,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                kms(_Ptr, _Val);
+                UserActivityIds_CopyConstruct(_Ptr, _Val);
             }
         }
         catch

@@ -42,7 +42,7 @@ internal partial class Module1
 
     /// <summary>
     /// Opens the database, creating it with its schema and Version row when the file is new. The
-    /// connection handle is kept at offset 0, where fzm closes and frees it.
+    /// connection handle is kept at offset 0, where Storage_Destroy closes and frees it.
     /// </summary>
     internal static unsafe Storage* Storage_Construct(Storage* storage, string file)
     {

@@ -11,7 +11,7 @@ using System.Xml.Serialization;
 
 /// <summary>
 /// The About and Registration dialogs, their Link and PasteButtons, and the registration file.
-/// Layouts (32-bit): Link: signal&lt;void()&gt; 0 (16 bytes), Hyperlink 16, TextBlock 20 (gzx),
+/// Layouts (32-bit): Link: signal&lt;void()&gt; 0 (16 bytes), Hyperlink 16, TextBlock 20 (Link_GetTextBlock),
 /// click handler 24. AboutDialog: window 0, email support Link 4, accepted flag 60.
 /// PasteButton: timer 0, button 4, text box 8. RegistrationDialog: name box 0, key box 4, their
 /// PasteButtons 8 and 20, window 48.
@@ -20,32 +20,32 @@ internal partial class Module1
 {
     internal static unsafe Link* Link_Construct(Link* self, string text)
     {
-        Signal_Construct((boost.signals2.pa*)self);
+        Signal_Construct((boost.signals2.VoidSignal*)self);
         Hyperlink hyperlink = new Hyperlink(new Run(text));
-        hav((uc*)((byte*)self + 16), hyperlink);
-        haz((ud*)((byte*)self + 20), new TextBlock(hyperlink));
-        RoutedEventHandler handler = (sender, e) => gzz(self, sender, e);
+        HyperlinkHandle_Construct((HyperlinkHandle*)((byte*)self + 16), hyperlink);
+        TextBlockHandle_Construct((TextBlockHandle*)((byte*)self + 20), new TextBlock(hyperlink));
+        RoutedEventHandler handler = (sender, e) => Link_OnClick(self, sender, e);
         hyperlink.Click += handler;
-        hal((ub*)((byte*)self + 24), handler);
+        ClickHandlerHandle_Construct((ClickHandlerHandle*)((byte*)self + 24), handler);
         return self;
     }
 
     internal static unsafe void Link_Destroy(Link* self)
     {
-        hax((uc*)((byte*)self + 16)).Click -= han((ub*)((byte*)self + 24));
-        ham((ub*)((byte*)self + 24));
-        hba((ud*)((byte*)self + 20));
-        haw((uc*)((byte*)self + 16));
-        dkx((boost.signals2.pa*)self);
+        HyperlinkHandle_Get((HyperlinkHandle*)((byte*)self + 16)).Click -= ClickHandlerHandle_Get((ClickHandlerHandle*)((byte*)self + 24));
+        ClickHandlerHandle_Free((ClickHandlerHandle*)((byte*)self + 24));
+        TextBlockHandle_Free((TextBlockHandle*)((byte*)self + 20));
+        HyperlinkHandle_Free((HyperlinkHandle*)((byte*)self + 16));
+        Signal_Destroy((boost.signals2.VoidSignal*)self);
     }
 
     internal static unsafe AboutDialog* AboutDialog_Construct(AboutDialog* self)
     {
         *(sbyte*)((byte*)self + 60) = 0;
         Link* link = Link_Construct((Link*)((byte*)self + 4), "Email support");
-        Signal_Connect(link, (void*)(delegate*<z.mj*, void>)&OnEmailSupport, null, null);
+        Signal_Connect(link, (void*)(delegate*<z.EmailSupportHandler*, void>)&OnEmailSupport, null, null);
         Window window = new Window();
-        AllocateWindowHandleAt((dl*)self, window);
+        AllocateWindowHandleAt((WindowHandle*)self, window);
         window.Title = "About Visual Time Spent";
         window.SizeToContent = SizeToContent.WidthAndHeight;
         init_dialog(window);
@@ -59,7 +59,7 @@ internal partial class Module1
         text.TextAlignment = TextAlignment.Center;
         init_centered_text_block(text);
         add_child(grid, text, 0, 0);
-        TextBlock link_block = gzx(link);
+        TextBlock link_block = Link_GetTextBlock(link);
         init_centered_text_block(link_block);
         add_top_related_control_margin(link_block);
         add_child(grid, link_block, 1, 0);
@@ -89,7 +89,7 @@ internal partial class Module1
     internal static unsafe void AboutDialog_Destroy(AboutDialog* self)
     {
         Link_Destroy((Link*)((byte*)self + 4));
-        FreeWindowHandle((dl*)self);
+        FreeWindowHandle((WindowHandle*)self);
     }
 
     internal static unsafe void AppController_ShowAboutDialog(AppController* controller)
@@ -113,16 +113,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe PasteButton* PasteButton_Construct(PasteButton* self, TextBox box)
     {
-        TextBoxHandle_Construct((nz*)((byte*)self + 8), box);
+        TextBoxHandle_Construct((TextBoxHandle*)((byte*)self + 8), box);
         Button button = new Button();
         button.Content = "Paste";
         init_button(button);
         button.Click += (sender, e) => PasteButton_OnClick(self, sender, e);
-        ButtonHandle_Construct((nt*)((byte*)self + 4), button);
+        ButtonHandle_Construct((ButtonHandle*)((byte*)self + 4), button);
         DispatcherTimer timer = new DispatcherTimer();
         timer.Interval = TimeSpan.FromMilliseconds(500);
         timer.Tick += (sender, e) => PasteButton_OnTimerTick(self, sender, e);
-        TimerHandle_Construct((wn*)self, timer);
+        TimerHandle_Construct((TimerHandle*)self, timer);
         PasteButton_UpdateEnabled(self);
         timer.Start();
         return self;
@@ -131,10 +131,10 @@ internal partial class Module1
     internal static unsafe void PasteButton_Destroy(PasteButton* self)
     {
         // A running timer would tick on the freed object.
-        TimerHandle_Get((wn*)self).Stop();
-        TimerHandle_Free((wn*)self);
-        FreeHandle((nt*)((byte*)self + 4));
-        FreeHandle((nz*)((byte*)self + 8));
+        TimerHandle_Get((TimerHandle*)self).Stop();
+        TimerHandle_Free((TimerHandle*)self);
+        FreeHandle((ButtonHandle*)((byte*)self + 4));
+        FreeHandle((TextBoxHandle*)((byte*)self + 8));
     }
 
     /// <summary>
@@ -151,7 +151,7 @@ internal partial class Module1
         init_text_box(box);
         box.MinWidth = 250.0;
         label.Target = box;
-        TextBoxHandle_Construct((nz*)((byte*)self + row * 4), box);
+        TextBoxHandle_Construct((TextBoxHandle*)((byte*)self + row * 4), box);
         PasteButton* paste = PasteButton_Construct((PasteButton*)((byte*)self + 8 + row * 12), box);
         Button button = PasteButton_GetButton(paste);
         init_left_margin(button);
@@ -186,7 +186,7 @@ internal partial class Module1
     internal static unsafe RegistrationDialog* RegistrationDialog_Construct(RegistrationDialog* self)
     {
         Window window = new Window();
-        AllocateWindowHandleAt((dl*)((byte*)self + 48), window);
+        AllocateWindowHandleAt((WindowHandle*)((byte*)self + 48), window);
         window.Title = "Registration";
         window.SizeToContent = SizeToContent.WidthAndHeight;
         init_dialog(window);
@@ -234,26 +234,26 @@ internal partial class Module1
     {
         PasteButton_Destroy((PasteButton*)((byte*)self + 20));
         PasteButton_Destroy((PasteButton*)((byte*)self + 8));
-        FreeHandle((nz*)((byte*)self + 4));
-        FreeHandle((nz*)self);
-        FreeWindowHandle((dl*)((byte*)self + 48));
+        FreeHandle((TextBoxHandle*)((byte*)self + 4));
+        FreeHandle((TextBoxHandle*)self);
+        FreeWindowHandle((WindowHandle*)((byte*)self + 48));
     }
 
     /// <summary>
     /// The name and key as typed, in the narrow strings marshal_as makes (the ANSI code page);
     /// empty when either is empty.
     /// </summary>
-    internal static unsafe boost.cz* RegistrationDialog_GetRegInfo(RegistrationDialog* self, boost.cz* result)
+    internal static unsafe boost.OptionalRegInfo* RegistrationDialog_GetRegInfo(RegistrationDialog* self, boost.OptionalRegInfo* result)
     {
         OptionalRegInfo_Construct(result);
         RegInfo info;
-        NarrowString_FromBytes((std.fj*)&info, Encoding.Default.GetBytes(gck((nz*)self).Text));
-        NarrowString_FromBytes((std.fj*)((byte*)&info + 28), Encoding.Default.GetBytes(gck((nz*)((byte*)self + 4)).Text));
-        if (!String_IsEmpty((std.fj*)&info) && !String_IsEmpty((std.fj*)((byte*)&info + 28)))
+        NarrowString_FromBytes((std.NarrowString*)&info, Encoding.Default.GetBytes(TextBoxHandle_Get((TextBoxHandle*)self).Text));
+        NarrowString_FromBytes((std.NarrowString*)((byte*)&info + 28), Encoding.Default.GetBytes(TextBoxHandle_Get((TextBoxHandle*)((byte*)self + 4)).Text));
+        if (!String_IsEmpty((std.NarrowString*)&info) && !String_IsEmpty((std.NarrowString*)((byte*)&info + 28)))
         {
             OptionalRegInfo_Assign(result, &info);
         }
-        eof(&info);
+        RegInfo_Destroy(&info);
         return result;
     }
 
@@ -261,7 +261,7 @@ internal partial class Module1
     /// The controller's "register" action: a registration entered and accepted is kept in the
     /// registration file and by the controller, and the user is thanked.
     /// </summary>
-    internal static unsafe void fzx(int controller)
+    internal static unsafe void AppController_ShowRegistrationDialog(int controller)
     {
         RegistrationDialog dialog;
         RegistrationDialog_Construct(&dialog);
@@ -271,15 +271,15 @@ internal partial class Module1
             CenterDialog((AppController*)controller, window);
             if (window.ShowDialog() == true)
             {
-                boost.cz reg_info;
+                boost.OptionalRegInfo reg_info;
                 RegistrationDialog_GetRegInfo(&dialog, &reg_info);
                 try
                 {
                     if (!IsOptionalEmpty(&reg_info))
                     {
                         save_registration(GetOptionalValuePointer(&reg_info));
-                        OptionalRegInfo_Assign((boost.cz*)(controller + 12), GetOptionalValuePointer(&reg_info));
-                        ShowRegistrationThanks(hii(*(MainWindow**)(controller + 8)));
+                        OptionalRegInfo_Assign((boost.OptionalRegInfo*)(controller + 12), GetOptionalValuePointer(&reg_info));
+                        ShowRegistrationThanks(MainWindow_GetWindow(*(MainWindow**)(controller + 8)));
                     }
                 }
                 finally
@@ -302,21 +302,21 @@ internal partial class Module1
         return Path.Combine(Path.GetDirectoryName(DatabaseFileName()), "Registration.xml");
     }
 
-    internal static unsafe void NarrowString_FromBytes(std.fj* text, byte[] bytes)
+    internal static unsafe void NarrowString_FromBytes(std.NarrowString* text, byte[] bytes)
     {
         *(int*)((byte*)text + 20) = 15;
         *(int*)((byte*)text + 16) = 0;
         *(sbyte*)text = 0;
         fixed (byte* chars = bytes)
         {
-            fsa((std.basic_string*)text, (sbyte*)chars, (uint)bytes.Length);
+            NarrowString_Append((std.basic_string*)text, (sbyte*)chars, (uint)bytes.Length);
         }
     }
 
     /// <summary>
     /// DPAPI for the current user, as base64 text in a wide string.
     /// </summary>
-    static unsafe void ProtectString(std.cr* target, std.fj* text)
+    static unsafe void ProtectString(std.WideString* target, std.NarrowString* text)
     {
         byte[] bytes = new byte[*(int*)((byte*)text + 16)];
         Marshal.Copy((IntPtr)NarrowStringPtr(text), bytes, 0, bytes.Length);
@@ -327,43 +327,43 @@ internal partial class Module1
         }
     }
 
-    static unsafe void UnprotectString(std.fj* target, string protected_text)
+    static unsafe void UnprotectString(std.NarrowString* target, string protected_text)
     {
         NarrowString_FromBytes(target, ProtectedData.Unprotect(Convert.FromBase64String(protected_text), null, DataProtectionScope.CurrentUser));
     }
 
     /// <summary>
-    /// Writes the registration, protected, to the registration file through hxc.
+    /// Writes the registration, protected, to the registration file through SaveProtectedRegInfo.
     /// </summary>
     internal static unsafe void save_registration(RegInfo* info)
     {
         ProtectedRegInfo protected_info;
-        ProtectString((std.cr*)&protected_info, (std.fj*)info);
-        ProtectString((std.cr*)((byte*)&protected_info + 28), (std.fj*)((byte*)info + 28));
+        ProtectString((std.WideString*)&protected_info, (std.NarrowString*)info);
+        ProtectString((std.WideString*)((byte*)&protected_info + 28), (std.NarrowString*)((byte*)info + 28));
         // The whole path is the root string at 0; the optional RelativePath at 28 stays empty.
         AbsolutePath file;
         string path = RegistrationFileName();
         fixed (char* chars = path)
         {
-            ConstructWideString((std.cr*)&file, chars, (uint)path.Length);
+            ConstructWideString((std.WideString*)&file, chars, (uint)path.Length);
         }
         *(sbyte*)((byte*)&file + 28) = 0;
         try
         {
-            hxc(&file, &protected_info);
+            SaveProtectedRegInfo(&file, &protected_info);
         }
         finally
         {
-            DestroyWideString((std.cr*)&file);
-            DestroyWideString((std.cr*)((byte*)&protected_info + 28));
-            DestroyWideString((std.cr*)&protected_info);
+            DestroyWideString((std.WideString*)&file);
+            DestroyWideString((std.WideString*)((byte*)&protected_info + 28));
+            DestroyWideString((std.WideString*)&protected_info);
         }
     }
 
     /// <summary>
     /// Reads the registration file back into the optional, which stays empty without a file.
     /// </summary>
-    internal static unsafe boost.cz* load_registration(boost.cz* result)
+    internal static unsafe boost.OptionalRegInfo* load_registration(boost.OptionalRegInfo* result)
     {
         OptionalRegInfo_Construct(result);
         string path = RegistrationFileName();
@@ -377,18 +377,18 @@ internal partial class Module1
             data = (SerializableProtectedRegInfo)new XmlSerializer(typeof(SerializableProtectedRegInfo)).Deserialize(stream);
         }
         RegInfo info;
-        UnprotectString((std.fj*)&info, data.Name);
+        UnprotectString((std.NarrowString*)&info, data.Name);
         try
         {
-            UnprotectString((std.fj*)((byte*)&info + 28), data.Key);
+            UnprotectString((std.NarrowString*)((byte*)&info + 28), data.Key);
         }
         catch
         {
-            ReleaseString((std.fj*)&info);
+            ReleaseString((std.NarrowString*)&info);
             throw;
         }
         OptionalRegInfo_Assign(result, &info);
-        eof(&info);
+        RegInfo_Destroy(&info);
         return result;
     }
 }

@@ -21,7 +21,7 @@ internal partial class Module1
         AppController* controller = AppController_Construct((AppController*)@new(72));
         try
         {
-            application.Run(hii(*(MainWindow**)((byte*)controller + 8)));
+            application.Run(MainWindow_GetWindow(*(MainWindow**)((byte*)controller + 8)));
         }
         finally
         {
@@ -34,26 +34,26 @@ internal partial class Module1
     /// Opens the database, reads the registration back, builds the main window and joins its
     /// signals: the report to Report
     /// (bind(&amp;AppController::Report, this, _1): the member at 0, the object at 4), the first
-    /// action to the Registration dialog (fzx), the second to email support. The pickers start at
+    /// action to the Registration dialog (AppController_ShowRegistrationDialog), the second to email support. The pickers start at
     /// today.
     /// </summary>
     internal static unsafe AppController* AppController_Construct(AppController* self)
     {
         Storage_Construct((Storage*)self, DatabaseFileName());
         *(int*)((byte*)self + 4) = 0;
-        load_registration((boost.cz*)((byte*)self + 12));
+        load_registration((boost.OptionalRegInfo*)((byte*)self + 12));
         MainWindow* window = MainWindow_Construct((MainWindow*)@new(68), self);
         *(MainWindow**)((byte*)self + 8) = window;
         Signal_Connect(window, (void*)(delegate*<void*, ReportPeriod*, void>)&ReportSlot_Call, (void*)(delegate*<AppController*, ReportPeriod*, void>)&AppController_Report, self);
         int binding;
-        BindController((z.mk*)&binding, self);
-        Signal_Connect((byte*)window + 16, (void*)(delegate*<z.mk*, void>)&InvokeBound, (void*)binding, null);
-        Signal_Connect((byte*)window + 32, (void*)(delegate*<z.mj*, void>)&OnEmailSupport, null, null);
+        BindController((z.ControllerBinding*)&binding, self);
+        Signal_Connect((byte*)window + 16, (void*)(delegate*<z.ControllerBinding*, void>)&InvokeBound, (void*)binding, null);
+        Signal_Connect((byte*)window + 32, (void*)(delegate*<z.EmailSupportHandler*, void>)&OnEmailSupport, null, null);
         ReportPeriod period;
         ReportPeriod_Construct(&period, DateTime.Today, DateTime.Today);
         try
         {
-            hik(window, &period);
+            MainWindow_SetReportPeriod(window, &period);
         }
         finally
         {
@@ -67,7 +67,7 @@ internal partial class Module1
         MainWindow* window = *(MainWindow**)((byte*)self + 8);
         MainWindow_Destroy(window);
         delete(window);
-        ResetOptionalFlag((boost.cz*)((byte*)self + 12));
+        ResetOptionalFlag((boost.OptionalRegInfo*)((byte*)self + 12));
         DisposeController(self);
     }
 
@@ -85,14 +85,14 @@ internal partial class Module1
     internal static unsafe void AppController_Report(AppController* self, ReportPeriod* period)
     {
         AutoWaitCursor cursor;
-        gzb(&cursor);
+        AutoWaitCursor_Construct(&cursor);
         try
         {
-            hij(*(MainWindow**)((byte*)self + 8), ReportSpanNodes((Storage*)self, period));
+            MainWindow_SetDataContext(*(MainWindow**)((byte*)self + 8), ReportSpanNodes((Storage*)self, period));
         }
         finally
         {
-            gzc(&cursor);
+            AutoWaitCursor_Destroy(&cursor);
         }
     }
 
@@ -102,9 +102,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe MainWindow* MainWindow_Construct(MainWindow* self, AppController* controller)
     {
-        Signal_Construct((boost.signals2.pa*)self);
-        Signal_Construct((boost.signals2.pa*)((byte*)self + 16));
-        Signal_Construct((boost.signals2.pa*)((byte*)self + 32));
+        Signal_Construct((boost.signals2.VoidSignal*)self);
+        Signal_Construct((boost.signals2.VoidSignal*)((byte*)self + 16));
+        Signal_Construct((boost.signals2.VoidSignal*)((byte*)self + 32));
         Window window = new Window();
         window.Title = "Visual Time Spent";
         window.Width = 640.0;
@@ -194,11 +194,11 @@ internal partial class Module1
         root.Children.Add(menu);
         root.Children.Add(grid);
         window.Content = root;
-        AllocateWindowHandleAt((dl*)((byte*)self + 48), window);
-        DatePickerHandle_Construct((vr*)((byte*)self + 52), start);
-        DatePickerHandle_Construct((vr*)((byte*)self + 56), end);
-        ButtonHandle_Construct((nt*)((byte*)self + 60), report);
-        TreeViewHandle_Construct((vs*)((byte*)self + 64), tree);
+        AllocateWindowHandleAt((WindowHandle*)((byte*)self + 48), window);
+        DatePickerHandle_Construct((DatePickerHandle*)((byte*)self + 52), start);
+        DatePickerHandle_Construct((DatePickerHandle*)((byte*)self + 56), end);
+        ButtonHandle_Construct((ButtonHandle*)((byte*)self + 60), report);
+        TreeViewHandle_Construct((TreeViewHandle*)((byte*)self + 64), tree);
         start.SelectedDateChanged += (sender, e) => MainWindow_OnDateSelectionChanged(self, sender, e);
         end.SelectedDateChanged += (sender, e) => MainWindow_OnDateSelectionChanged(self, sender, e);
         report.Click += (sender, e) => MainWindow_OnReportClick(self, sender, e);
@@ -215,7 +215,7 @@ internal partial class Module1
         byte* text = stackalloc byte[28];
         fixed (char* chars = name)
         {
-            ConstructWideString((std.cr*)text, chars);
+            ConstructWideString((std.WideString*)text, chars);
         }
         try
         {
@@ -223,21 +223,21 @@ internal partial class Module1
         }
         finally
         {
-            DestroyWideString((std.cr*)text);
+            DestroyWideString((std.WideString*)text);
         }
     }
 
     internal static unsafe void MainWindow_Destroy(MainWindow* self)
     {
-        ReportPeriodSlot_Release((boost.signals2.mt*)self);
+        ReportPeriodSlot_Release((boost.signals2.ReportPeriodSignal*)self);
         ReleaseSignalImplPtr((boost.pe*)((byte*)self + 8));
-        dkx((boost.signals2.pa*)((byte*)self + 16));
-        dkx((boost.signals2.pa*)((byte*)self + 32));
-        FreeWindowHandle((dl*)((byte*)self + 48));
-        DatePickerHandle_Free((vr*)((byte*)self + 52));
-        DatePickerHandle_Free((vr*)((byte*)self + 56));
-        FreeHandle((nt*)((byte*)self + 60));
-        TreeViewHandle_Free((vs*)((byte*)self + 64));
+        Signal_Destroy((boost.signals2.VoidSignal*)((byte*)self + 16));
+        Signal_Destroy((boost.signals2.VoidSignal*)((byte*)self + 32));
+        FreeWindowHandle((WindowHandle*)((byte*)self + 48));
+        DatePickerHandle_Free((DatePickerHandle*)((byte*)self + 52));
+        DatePickerHandle_Free((DatePickerHandle*)((byte*)self + 56));
+        FreeHandle((ButtonHandle*)((byte*)self + 60));
+        TreeViewHandle_Free((TreeViewHandle*)((byte*)self + 64));
     }
 
     /// <summary>
@@ -248,10 +248,10 @@ internal partial class Module1
         try
         {
             ReportPeriod period;
-            ReportPeriod_Construct(&period, hjn((vr*)((byte*)self + 52)).SelectedDate, hjn((vr*)((byte*)self + 56)).SelectedDate);
+            ReportPeriod_Construct(&period, DatePickerHandle_Target((DatePickerHandle*)((byte*)self + 52)).SelectedDate, DatePickerHandle_Target((DatePickerHandle*)((byte*)self + 56)).SelectedDate);
             try
             {
-                ReportPeriodSlot_Invoke((boost.signals2.mt*)self, &period);
+                ReportPeriodSlot_Invoke((boost.signals2.ReportPeriodSignal*)self, &period);
             }
             finally
             {

@@ -32,18 +32,18 @@ internal partial class Module1
     /// <summary>
     /// signal_impl&lt;void (const ReportPeriod&amp;)&gt;::operator(): the slot invoker holds the period.
     /// </summary>
-    internal static unsafe void hjj(int impl, ReportPeriod* period)
+    internal static unsafe void ReportSignal_Invoke(int impl, ReportPeriod* period)
     {
-        boost.signals2.detail.pi cache;
-        SlotInvoker_Construct((boost.signals2.detail.ns.slot_invoker*)((byte*)&cache + 136), period);
-        CallSlots<boost.signals2.detail.vk>(impl, &cache, &Combiner_Invoke);
+        boost.signals2.detail.SlotCallIteratorCache cache;
+        SlotInvoker_Construct((boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker*)((byte*)&cache + 136), period);
+        CallSlots<boost.signals2.detail.ReportPeriodSlotCallIterator>(impl, &cache, &Combiner_Invoke);
     }
 
     /// <summary>
-    /// signal_impl::operator() of hat and hjj, whose slot invoker the caller has built: the
+    /// signal_impl::operator() of VoidSignal_Call and ReportSignal_Invoke, whose slot invoker the caller has built: the
     /// combiner gets the slot-call iterators (same layout in both) over the connection list.
     /// </summary>
-    static unsafe void CallSlots<TIterator>(int impl, boost.signals2.detail.pi* cache, delegate*<boost.signals2.detail.un*, boost.signals2.ty*, TIterator, TIterator, void> combine) where TIterator : unmanaged
+    static unsafe void CallSlots<TIterator>(int impl, boost.signals2.detail.SlotCallIteratorCache* cache, delegate*<boost.signals2.detail.un*, boost.signals2.VoidResultCombiner*, TIterator, TIterator, void> combine) where TIterator : unmanaged
     {
         boost.ph state;
         InvocationStateCopy((void*)impl, &state);
@@ -52,13 +52,13 @@ internal partial class Module1
             // The cache: result 0, tracked objects 4, slot invoker 136, connected and disconnected
             // counts 140 and 144.
             byte* c = (byte*)cache;
-            hbw((boost.ug*)c);
-            hbr((boost.signals2.detail.uf*)(c + 4));
+            OptionalVoid_Construct((boost.ug*)c);
+            AutoBuffer_Construct((boost.signals2.detail.LockedObjectsBuffer*)(c + 4));
             *(uint*)(c + 140) = 0;
             *(uint*)(c + 144) = 0;
             try
             {
-                boost.signals2.detail.pg.invocation_state* invocation = GetInvocationState(&state);
+                boost.signals2.detail.VoidSignalImplAlt.invocation_state* invocation = GetInvocationState(&state);
                 // A list iterator keeps its node at 4.
                 std.oj.ol node;
                 int end = ((int*)ConnectionListEnd(GetConnectionBodies(invocation), &node))[1];
@@ -69,11 +69,11 @@ internal partial class Module1
                 l[0] = l[1] = l[3] = f[1] = f[3] = end;
                 l[2] = f[2] = (int)c;
                 SlotCallIteratorLockNextCallable(f);
-                combine(null, InvocationState_GetCombiner((boost.signals2.detail.ns.invocation_state*)invocation), first, last);
+                combine(null, InvocationState_GetCombiner((boost.signals2.detail.ReportPeriodSignalImpl.invocation_state*)invocation), first, last);
             }
             finally
             {
-                hbq((boost.signals2.detail.uf*)(c + 4), null);
+                AutoBuffer_Destroy((boost.signals2.detail.LockedObjectsBuffer*)(c + 4), null);
             }
         }
         finally
@@ -84,15 +84,15 @@ internal partial class Module1
 
     internal static unsafe ReportPeriod* ReportPeriod_Construct(ReportPeriod* period, DateTime? start, DateTime? end)
     {
-        jev((GCHandleCookie*)period, start);
-        jev((GCHandleCookie*)((byte*)period + 4), end);
+        TimeHandle_Construct((GCHandleCookie*)period, start);
+        TimeHandle_Construct((GCHandleCookie*)((byte*)period + 4), end);
         return period;
     }
 
     internal static unsafe void ReportPeriod_Destroy(ReportPeriod* period)
     {
-        FreeHandle((nz*)period);
-        FreeHandle((nz*)((byte*)period + 4));
+        FreeHandle((TextBoxHandle*)period);
+        FreeHandle((TextBoxHandle*)((byte*)period + 4));
     }
 
     /// <summary>
@@ -101,28 +101,28 @@ internal partial class Module1
     /// </summary>
     internal static unsafe List<SpanNode> ReportSpanNodes(Storage* storage, ReportPeriod* period)
     {
-        DateTime start = kmk(period).Value.Date;
-        DateTime end = kml(period).Value.Date.AddDays(1.0);
+        DateTime start = ReportPeriod_Start(period).Value.Date;
+        DateTime end = ReportPeriod_End(period).Value.Date.AddDays(1.0);
         SqlCeConnection connection = GetConnectionFromHandle((ConnectionHandleSlot*)storage);
         nsession_t sessions = default(nsession_t);
         SessionsManager sessions_manager;
-        jds(&sessions_manager, &sessions);
+        SessionsManager_Construct(&sessions_manager, &sessions);
         UserActivitySummary summary;
-        jel(&summary);
+        UserActivitySummary_Construct(&summary);
         SummaryManager summary_manager;
-        jed(&summary_manager, &summary);
+        SummaryManager_Construct(&summary_manager, &summary);
         // Activity within an idle gap outside the period still ends or starts its spans.
         DequeContainer activities;
         ReadActivity(&activities, connection, start - SessionIdleGap, end + SessionIdleGap);
         try
         {
             List<SpanNode> nodes = new List<SpanNode>();
-            if (IsActivityIdsEmpty((std.mn*)&activities))
+            if (IsActivityIdsEmpty((std.ActivityIdsVector*)&activities))
             {
                 return nodes;
             }
-            std.mb activity;
-            for (ActivityIdsBegin((std.mn*)&activities, &activity); ActivityIdsPointer(&activity) != ((UserActivityIDs**)&activities)[1]; AdvanceActivityPointer(&activity))
+            std.ActivityIdsIterator activity;
+            for (ActivityIdsBegin((std.ActivityIdsVector*)&activities, &activity); ActivityIdsPointer(&activity) != ((UserActivityIDs**)&activities)[1]; AdvanceActivityPointer(&activity))
             {
                 SessionsManager_Add(&sessions_manager, ActivityIdsPointer(&activity));
             }
@@ -140,11 +140,11 @@ internal partial class Module1
         }
         finally
         {
-            TidyActivityIdsList((std.mn*)&activities);
-            jeq(&summary_manager);
+            TidyActivityIdsList((std.ActivityIdsVector*)&activities);
+            SummaryManager_Destroy(&summary_manager);
             TidyUserActivitySummary(&summary);
-            jen(&sessions_manager);
-            DestroySessionSpansList((std.nb*)&sessions);
+            SessionsManager_Destroy(&sessions_manager);
+            DestroySessionSpansList((std.SessionSpansVector*)&sessions);
         }
     }
 
@@ -157,7 +157,7 @@ internal partial class Module1
         ResetContainer(&read);
         UserActivityIDs activity;
         byte* a = (byte*)&activity;
-        jev((GCHandleCookie*)(a + 4));
+        TimeHandle_Construct((GCHandleCookie*)(a + 4));
         try
         {
             using (SqlCeCommand command = new SqlCeCommand("SELECT EnvironmentId, Time, SolutionId, ProjectId, DocumentId, WindowId FROM Activity WHERE Time >= @start AND Time < @end ORDER BY Time", connection))
@@ -169,14 +169,14 @@ internal partial class Module1
                     while (reader.Read())
                     {
                         *(int*)a = reader.GetInt32(0);
-                        jew((GCHandleCookie*)(a + 4), reader.GetDateTime(1));
-                        for (int i = 0; i < 4; i++)
+                        TimeHandle_Assign((GCHandleCookie*)(a + 4), reader.GetDateTime(1));
+                        for (int WinEvents = 0; WinEvents < 4; WinEvents++)
                         {
-                            ResetOptional((boost.optional_detail.np*)(a + 8 + i * 8));
-                            if (!reader.IsDBNull(2 + i))
+                            ResetOptional((boost.optional_detail.np*)(a + 8 + WinEvents * 8));
+                            if (!reader.IsDBNull(2 + WinEvents))
                             {
-                                int id = reader.GetInt32(2 + i);
-                                AssignOptionalInt((boost.mp*)(a + 8 + i * 8), &id);
+                                int id = reader.GetInt32(2 + WinEvents);
+                                AssignOptionalInt((boost.OptionalInt*)(a + 8 + WinEvents * 8), &id);
                             }
                         }
                         AppendActivity(&read, &activity);
@@ -187,8 +187,8 @@ internal partial class Module1
         }
         finally
         {
-            FreeHandle((nz*)(a + 4));
-            TidyActivityIdsList((std.mn*)&read);
+            FreeHandle((TextBoxHandle*)(a + 4));
+            TidyActivityIdsList((std.ActivityIdsVector*)&read);
         }
     }
 
@@ -202,7 +202,7 @@ internal partial class Module1
         int* sessions = *(int**)manager;
         span_vector* statuses = (span_vector*)((byte*)manager + 4);
         uint environment = *(uint*)activity;
-        DateTime time = (DateTime)jex((GCHandleCookie*)((byte*)activity + 4));
+        DateTime time = (DateTime)TimeHandle_Get((GCHandleCookie*)((byte*)activity + 4));
         WorkItemIDs* ids = (WorkItemIDs*)((byte*)activity + 8);
         byte* status = (byte*)*(int*)statuses;
         byte* statuses_end = (byte*)*(int*)((byte*)statuses + 4);
@@ -211,9 +211,9 @@ internal partial class Module1
             status += 44;
         }
         int session;
-        if (status != statuses_end && time - (DateTime)jex((GCHandleCookie*)(status + 8)) <= SessionIdleGap)
+        if (status != statuses_end && time - (DateTime)TimeHandle_Get((GCHandleCookie*)(status + 8)) <= SessionIdleGap)
         {
-            jew((GCHandleCookie*)(status + 8), time);
+            TimeHandle_Assign((GCHandleCookie*)(status + 8), time);
             if (!AreWorkItemIdsNotEqual((WorkItemIDs*)(status + 12), ids))
             {
                 return;
@@ -234,22 +234,22 @@ internal partial class Module1
         SessionStatus pending;
         byte* p = (byte*)&pending;
         *(int*)p = session;
-        jev((GCHandleCookie*)(p + 4), time);
-        jev((GCHandleCookie*)(p + 8), time);
-        for (int i = 0; i < 32; i += 8)
+        TimeHandle_Construct((GCHandleCookie*)(p + 4), time);
+        TimeHandle_Construct((GCHandleCookie*)(p + 8), time);
+        for (int WinEvents = 0; WinEvents < 32; WinEvents += 8)
         {
-            jey((optional_uint*)(p + 12 + i), (optional_uint*)((byte*)ids + i));
+            OptionalUint_Construct((optional_uint*)(p + 12 + WinEvents), (optional_uint*)((byte*)ids + WinEvents));
         }
         if (status != statuses_end)
         {
-            jeb((SessionStatus*)status, &pending);
+            SessionStatus_Assign((SessionStatus*)status, &pending);
         }
         else
         {
-            jfe(statuses, (UserActivitySpan*)p);
+            SpanVector_PushBack(statuses, (UserActivitySpan*)p);
         }
-        FreeHandle((nz*)(p + 4));
-        FreeHandle((nz*)(p + 8));
+        FreeHandle((TextBoxHandle*)(p + 4));
+        FreeHandle((TextBoxHandle*)(p + 8));
     }
 
     /// <summary>
@@ -268,9 +268,9 @@ internal partial class Module1
     /// </summary>
     static unsafe void EmitSpan(int* sessions, UserActivitySpan* span)
     {
-        if ((DateTime)jex((GCHandleCookie*)((byte*)span + 4)) < (DateTime)jex((GCHandleCookie*)((byte*)span + 8)))
+        if ((DateTime)TimeHandle_Get((GCHandleCookie*)((byte*)span + 4)) < (DateTime)TimeHandle_Get((GCHandleCookie*)((byte*)span + 8)))
         {
-            jfe((span_vector*)(sessions[0] + *(int*)span * 20 + 4), span);
+            SpanVector_PushBack((span_vector*)(sessions[0] + *(int*)span * 20 + 4), span);
         }
     }
 
@@ -279,8 +279,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void SummaryManager_Add(SummaryManager* manager, UserActivitySpan* span, DateTime start, DateTime end)
     {
-        DateTime from = jdp((DateTime)jex((GCHandleCookie*)((byte*)span + 4)), start);
-        DateTime to = jdo((DateTime)jex((GCHandleCookie*)((byte*)span + 8)), end);
+        DateTime from = LaterDate((DateTime)TimeHandle_Get((GCHandleCookie*)((byte*)span + 4)), start);
+        DateTime to = EarlierDate((DateTime)TimeHandle_Get((GCHandleCookie*)((byte*)span + 8)), end);
         if (from >= to)
         {
             return;
@@ -289,7 +289,7 @@ internal partial class Module1
         for (int level = 0; level < 4; level++)
         {
             byte* node = SummaryNode(nodes, level, (optional_uint*)((byte*)span + 12 + level * 8));
-            jfb((ValueRoot*)(node + 8), (TimeSpan)jfc((ValueRoot*)(node + 8)) + (to - from));
+            TimeSpentHandle_Assign((ValueRoot*)(node + 8), (TimeSpan)TimeSpentHandle_Get((ValueRoot*)(node + 8)) + (to - from));
             nodes = (int*)(node + 12);
         }
     }
@@ -303,7 +303,7 @@ internal partial class Module1
         uint size = level < 3 ? 28u : 12u;
         for (byte* node = (byte*)nodes[0]; node != (byte*)nodes[1]; node += size)
         {
-            if (jyz((boost.mp*)node, (boost.mp*)id))
+            if (OptionalInt_Equal((boost.OptionalInt*)node, (boost.OptionalInt*)id))
             {
                 return node;
             }
@@ -312,22 +312,22 @@ internal partial class Module1
         {
             UserActivitySummary.Window window;
             byte* w = (byte*)&window;
-            jey((optional_uint*)w, id);
-            jfa((ValueRoot*)(w + 8), TimeSpan.Zero);
-            jfg((window_vector*)nodes, &window);
-            FreeHandle((nz*)(w + 8));
+            OptionalUint_Construct((optional_uint*)w, id);
+            TimeSpentHandle_Construct((ValueRoot*)(w + 8), TimeSpan.Zero);
+            WindowVector_PushBack((window_vector*)nodes, &window);
+            FreeHandle((TextBoxHandle*)(w + 8));
             return (byte*)nodes[1] - 12;
         }
         byte* added = (byte*)AppendRaw(nodes, 28u);
-        jey((optional_uint*)added, id);
-        jfa((ValueRoot*)(added + 8), TimeSpan.Zero);
+        OptionalUint_Construct((optional_uint*)added, id);
+        TimeSpentHandle_Construct((ValueRoot*)(added + 8), TimeSpan.Zero);
         if (level == 2)
         {
-            jff((window_vector*)(added + 12));
+            WindowVector_Construct((window_vector*)(added + 12));
         }
         else
         {
-            jel((UserActivitySummary*)(added + 12));
+            UserActivitySummary_Construct((UserActivitySummary*)(added + 12));
         }
         return added;
     }
@@ -366,7 +366,7 @@ internal partial class Module1
             uint child_level = level;
             if (*node != 0)
             {
-                TimeSpan time = (TimeSpan)jfc((ValueRoot*)(node + 8));
+                TimeSpan time = (TimeSpan)TimeSpentHandle_Get((ValueRoot*)(node + 8));
                 string name;
                 using (SqlCeCommand command = new SqlCeCommand(NodeNameQueries[(int)type], connection))
                 {
@@ -393,7 +393,7 @@ internal partial class Module1
         byte* name = stackalloc byte[28];
         fixed (char* chars = text)
         {
-            ConstructWideString((std.cr*)name, chars, (uint)text.Length);
+            ConstructWideString((std.WideString*)name, chars, (uint)text.Length);
         }
         try
         {
@@ -401,74 +401,74 @@ internal partial class Module1
         }
         finally
         {
-            DestroyWideString((std.cr*)name);
+            DestroyWideString((std.WideString*)name);
         }
     }
 
     /// <summary>
     /// _Destroy_range of the summary's solutions: their projects, then their time.
     /// </summary>
-    internal static unsafe void glj(int first, int last, std.oc* allocator, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroySolutionNodes(int first, int last, std.SummarySolutionAllocator* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; first != last; first += 28)
         {
-            TidyProjectList((std.mz*)(first + 12));
-            FreeHandle((nz*)(first + 8));
+            TidyProjectList((std.SummaryProjectVector*)(first + 12));
+            FreeHandle((TextBoxHandle*)(first + 8));
         }
     }
 
     /// <summary>
     /// _Destroy_range of a project's documents: their windows, then their time.
     /// </summary>
-    internal static unsafe void glk(int first, int last, std.nj* allocator, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyDocumentNodes(int first, int last, std.SummaryDocumentAllocator* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; first != last; first += 28)
         {
-            TidyRecordList((std.na*)(first + 12));
-            FreeHandle((nz*)(first + 8));
+            TidyRecordList((std.SummaryWindowVector*)(first + 12));
+            FreeHandle((TextBoxHandle*)(first + 8));
         }
     }
 
     /// <summary>
     /// _Destroy_range of a document's windows.
     /// </summary>
-    internal static unsafe void glm(int first, int last, std.nn* allocator, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyWindowNodes(int first, int last, std.SummaryWindowAllocator* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; first != last; first += 12)
         {
-            FreeHandle((nz*)(first + 8));
+            FreeHandle((TextBoxHandle*)(first + 8));
         }
     }
 
     /// <summary>
     /// _Destroy_range of UserActivityIDs: the time handle.
     /// </summary>
-    internal static unsafe void glo(int first, int last, std.og* allocator)
+    internal static unsafe void DestroyActivityIdsRange(int first, int last, std.ActivityIdsAllocator* allocator)
     {
         for (; first != last; first += 40)
         {
-            FreeHandle((nz*)(first + 4));
+            FreeHandle((TextBoxHandle*)(first + 4));
         }
     }
 
     /// <summary>
     /// ~Project: its documents, then its time.
     /// </summary>
-    internal static unsafe void gtv(UserActivitySummarySorted.Project* project)
+    internal static unsafe void SummaryProject_Destroy(UserActivitySummarySorted.Project* project)
     {
-        TidyEntryList((std.my*)((byte*)project + 12));
-        FreeHandle((nz*)((byte*)project + 8));
+        TidyEntryList((std.SummaryDocumentVector*)((byte*)project + 12));
+        FreeHandle((TextBoxHandle*)((byte*)project + 8));
     }
 
     /// <summary>
-    /// ~SessionSpans: the span vector at 4 is torn down as jen tears down the same 44-byte records
+    /// ~SessionSpans: the span vector at 4 is torn down as SessionsManager_Destroy tears down the same 44-byte records
     /// at the same offset.
     /// </summary>
-    internal static unsafe void gtx(SessionSpans* spans) => jen((SessionsManager*)spans);
+    internal static unsafe void SessionSpans_Destroy(SessionSpans* spans) => SessionsManager_Destroy((SessionsManager*)spans);
 
     /// <summary>
     /// basic_format::operator%(int): the report formats its times itself and feeds no format, and
     /// boost.format's argument distribution is not in the files, so this is not supported.
     /// </summary>
-    internal static unsafe complex_control* jde(complex_control* format, int* x) => throw new NotSupportedException("boost::format argument feeding");
+    internal static unsafe complex_control* Format_Feed(complex_control* format, int* x) => throw new NotSupportedException("boost::format argument feeding");
 }

@@ -8,7 +8,7 @@ internal partial class Module1 {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-            fwy(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -17,7 +17,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe System.Windows.Window GetDialogWindow(AboutDialog* a) {
-        return GetWindowTarget((dl*)a);
+        return GetWindowTarget((WindowHandle*)a);
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ internal partial class Module1 {
     internal static unsafe void AcceptDialog(AboutDialog* a) {
         *(sbyte*)((byte*)a + 60) = 1;
         System.Nullable<bool> accepted = new System.Nullable<bool>(true);
-        GetWindowTarget((dl*)a).DialogResult = accepted;
+        GetWindowTarget((WindowHandle*)a).DialogResult = accepted;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -43,7 +43,7 @@ internal partial class Module1 {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-            fwy(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -55,19 +55,19 @@ internal partial class Module1 {
     /// Destroys the value at offset 4 only when the flag is set, then clears the flag. A second
     /// call finds it empty and does nothing.
     /// </summary>
-    internal static unsafe void ResetOptionalFlag(boost.cz* a) {
+    internal static unsafe void ResetOptionalFlag(boost.OptionalRegInfo* a) {
         if (*(byte*)a != 0) {
-            eof((RegInfo*)((byte*)a + 4));
+            RegInfo_Destroy((RegInfo*)((byte*)a + 4));
             *(sbyte*)a = 0;
         }
     }
 
-    internal static unsafe RegInfo* GetOptionalValuePointer(boost.cz* a) {
+    internal static unsafe RegInfo* GetOptionalValuePointer(boost.OptionalRegInfo* a) {
         return (RegInfo*)((byte*)a + 4);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsOptionalEmpty(boost.cz* a) {
+    internal static unsafe bool IsOptionalEmpty(boost.OptionalRegInfo* a) {
         return *(byte*)a == 0;
     }
 
@@ -75,18 +75,18 @@ internal partial class Module1 {
     /// A normal GCHandle keeps the window alive until FreeWindowHandle releases it, so every
     /// allocation needs exactly one free. The handle value is kept in a 32-bit slot.
     /// </summary>
-    internal static unsafe msclr.db* AllocateWindowHandle(msclr.db* a, System.Windows.Window _ptr) {
+    internal static unsafe msclr.WindowRoot* AllocateWindowHandle(msclr.WindowRoot* a, System.Windows.Window _ptr) {
         System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
         *(int*)a = (int)handle.ToPointer();
         return a;
     }
 
-    internal static unsafe System.Windows.Window GetWindowFromHandleSlot(msclr.db* a) {
-        return GetWindowTarget((dl*)a);
+    internal static unsafe System.Windows.Window GetWindowFromHandleSlot(msclr.WindowRoot* a) {
+        return GetWindowTarget((WindowHandle*)a);
     }
 
-    internal static unsafe System.Windows.Window GetWindowFromHandleSlotAlt(msclr.db* a) {
-        return GetWindowTarget((dl*)a);
+    internal static unsafe System.Windows.Window GetWindowFromHandleSlotAlt(msclr.WindowRoot* a) {
+        return GetWindowTarget((WindowHandle*)a);
     }
 
     internal static unsafe void DestroyBufferList(std.dc* a) {
@@ -100,7 +100,7 @@ internal partial class Module1 {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-            fwy(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -134,26 +134,26 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe boost.signals2.detail.dj* GetSignalState(boost.df* _funcobj) {
-        return (boost.signals2.detail.dj*)*(int*)_funcobj;
+    internal static unsafe boost.signals2.detail.VoidSignalImpl* GetSignalState(boost.df* _funcobj) {
+        return (boost.signals2.detail.VoidSignalImpl*)*(int*)_funcobj;
     }
 
     /// <summary>
     /// Same guarded reset as ResetOptionalFlag.
     /// </summary>
-    internal static unsafe void ResetOptionalStorage(boost.optional_detail.dk* a) {
+    internal static unsafe void ResetOptionalStorage(boost.optional_detail.OptionalRegInfoBase* a) {
         if (*(byte*)a != 0) {
-            eof((RegInfo*)((byte*)a + 4));
+            RegInfo_Destroy((RegInfo*)((byte*)a + 4));
             *(sbyte*)a = 0;
         }
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasOptionalValue(boost.optional_detail.dk* a) {
+    internal static unsafe bool HasOptionalValue(boost.optional_detail.OptionalRegInfoBase* a) {
         return *(byte*)a != 0;
     }
 
-    internal static unsafe RegInfo* GetOptionalStorageValue(boost.optional_detail.dk* a) {
+    internal static unsafe RegInfo* GetOptionalStorageValue(boost.optional_detail.OptionalRegInfoBase* a) {
         return (RegInfo*)((byte*)a + 4);
     }
 
@@ -161,14 +161,14 @@ internal partial class Module1 {
     /// Resolves through GetWindowTarget, so the slot must already hold a live handle.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasWindowHandle(msclr.db* a) {
-        return (object)GetWindowTarget((dl*)a) != null;
+    internal static unsafe bool HasWindowHandle(msclr.WindowRoot* a) {
+        return (object)GetWindowTarget((WindowHandle*)a) != null;
     }
 
     /// <summary>
     /// Same allocation rule as AllocateWindowHandle, for a dl slot.
     /// </summary>
-    internal static unsafe dl* AllocateWindowHandleAt(dl* a, System.Windows.Window t) {
+    internal static unsafe WindowHandle* AllocateWindowHandleAt(WindowHandle* a, System.Windows.Window t) {
         System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(int*)a = (int)handle.ToPointer();
         return a;
@@ -180,7 +180,7 @@ internal partial class Module1 {
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeWindowHandle(dl* a) {
+    internal static unsafe void FreeWindowHandle(WindowHandle* a) {
         System.IntPtr handle = new System.IntPtr(*(int*)a);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)handle;
         gcHandle.Free();
@@ -192,7 +192,7 @@ internal partial class Module1 {
     /// null.
     /// </summary>
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Windows.Window GetWindowTarget(dl* a) {
+    internal static unsafe System.Windows.Window GetWindowTarget(WindowHandle* a) {
         System.IntPtr handle = new System.IntPtr(*(int*)a);
         System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)handle;
         return (System.Windows.Window)gcHandle.Target;
@@ -206,12 +206,12 @@ internal partial class Module1 {
     internal static unsafe void DestroyBufferRange(std.dc* a) {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
-            boost.io.detail.dq* last = (boost.io.detail.dq*)*(int*)((byte*)a + 4);
-            boost.io.detail.dq* current = (boost.io.detail.dq*)*(int*)a;
+            boost.io.detail.CharFormatItem* last = (boost.io.detail.CharFormatItem*)*(int*)((byte*)a + 4);
+            boost.io.detail.CharFormatItem* current = (boost.io.detail.CharFormatItem*)*(int*)a;
             if (current != last) {
                 do {
                     eyh(current);
-                    current = (boost.io.detail.dq*)((byte*)current + 120);
+                    current = (boost.io.detail.CharFormatItem*)((byte*)current + 120);
                 } while (current != last);
             }
             delete((void*)*(int*)a);
@@ -256,18 +256,18 @@ internal partial class Module1 {
     /// <summary>
     /// Same guarded reset as ResetOptionalFlag.
     /// </summary>
-    internal static unsafe void ClearOptionalStorage(boost.optional_detail.dk* a) {
+    internal static unsafe void ClearOptionalStorage(boost.optional_detail.OptionalRegInfoBase* a) {
         if (*(byte*)a != 0) {
-            eof((RegInfo*)((byte*)a + 4));
+            RegInfo_Destroy((RegInfo*)((byte*)a + 4));
             *(sbyte*)a = 0;
         }
     }
 
-    internal static unsafe RegInfo* GetOptionalStoragePointer(boost.optional_detail.dk* a) {
+    internal static unsafe RegInfo* GetOptionalStoragePointer(boost.optional_detail.OptionalRegInfoBase* a) {
         return (RegInfo*)((byte*)a + 4);
     }
 
-    internal static unsafe RegInfo* ReturnRegistrationInfo(boost.optional_detail.dk* a, RegInfo* p, boost.mpl.bb tag) {
+    internal static unsafe RegInfo* ReturnRegistrationInfo(boost.optional_detail.OptionalRegInfoBase* a, RegInfo* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
@@ -275,17 +275,17 @@ internal partial class Module1 {
     /// Same 120-byte stride and exact-equality stop as DestroyBufferRange, but the storage is not
     /// freed. An empty range, with _First equal to _Last, touches nothing.
     /// </summary>
-    internal static unsafe void DestroyRange(std.dc* a, boost.io.detail.dq* _First, boost.io.detail.dq* _Last) {
-        boost.io.detail.dq* current = _First;
+    internal static unsafe void DestroyRange(std.dc* a, boost.io.detail.CharFormatItem* _First, boost.io.detail.CharFormatItem* _Last) {
+        boost.io.detail.CharFormatItem* current = _First;
         if (_First != _Last) {
             do {
                 eyh(current);
-                current = (boost.io.detail.dq*)((byte*)current + 120);
+                current = (boost.io.detail.CharFormatItem*)((byte*)current + 120);
             } while (current != _Last);
         }
     }
 
-    internal static unsafe void DeallocateBuffer(std.dr* a, boost.io.detail.dq* _Ptr, uint count) {
+    internal static unsafe void DeallocateBuffer(std.dr* a, boost.io.detail.CharFormatItem* _Ptr, uint count) {
         delete((void*)_Ptr);
     }
 
@@ -303,7 +303,7 @@ internal partial class Module1 {
         LeaveCriticalSection((boost.signals2.critical_section*)*(int*)a);
     }
 
-    internal static unsafe void ResetFlagValue(std.dw* a) {
+    internal static unsafe void ResetFlagValue(std.GroupKey* a) {
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
@@ -333,13 +333,13 @@ internal partial class Module1 {
     internal static unsafe void NoOpDestroyHolder(std.dy* a) {
     }
 
-    internal static unsafe std.ea* CopySlotState(boost.signals2.detail.dz* a, std.ea* b) {
+    internal static unsafe std.ea* CopySlotState(boost.signals2.detail.ConnectionList* a, std.ea* b) {
         *(int*)b = *(int*)a;
         return b;
     }
 
-    internal static unsafe boost.signals2.detail.dj.invocation_state* GetInvocationState(boost.du* a) {
-        return (boost.signals2.detail.dj.invocation_state*)*(int*)a;
+    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_state* GetInvocationState(boost.du* a) {
+        return (boost.signals2.detail.VoidSignalImpl.invocation_state*)*(int*)a;
     }
 
     internal static unsafe std.ea* ClearIteratorPointer(std.ea* a) {
@@ -363,8 +363,8 @@ internal partial class Module1 {
     /// Unlike ResetOptionalStorage, this destroys the value without checking the flag, so call it
     /// only on an engaged optional.
     /// </summary>
-    internal static unsafe void ResetOptionalWithTag(boost.optional_detail.dk* a, boost.mpl.bb b) {
-        eof((RegInfo*)((byte*)a + 4));
+    internal static unsafe void ResetOptionalWithTag(boost.optional_detail.OptionalRegInfoBase* a, boost.mpl.FalseTag b) {
+        RegInfo_Destroy((RegInfo*)((byte*)a + 4));
         *(sbyte*)a = 0;
     }
 
@@ -372,31 +372,31 @@ internal partial class Module1 {
         return (void*)a;
     }
 
-    internal static unsafe boost.signals2.detail.dz* GetSlotPointer(boost.signals2.detail.dj.invocation_state* a) {
-        return (boost.signals2.detail.dz*)*(int*)a;
+    internal static unsafe boost.signals2.detail.ConnectionList* GetSlotPointer(boost.signals2.detail.VoidSignalImpl.invocation_state* a) {
+        return (boost.signals2.detail.ConnectionList*)*(int*)a;
     }
 
-    internal static unsafe boost.signals2.detail.ec* GetConnectionBody(boost.dv* h) {
-        return (boost.signals2.detail.ec*)*(int*)h;
+    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBody(boost.dv* CrtImplementationDetails) {
+        return (boost.signals2.detail.ConnectionBody*)*(int*)CrtImplementationDetails;
     }
 
     /// <summary>
     /// The key lives at offset 96 of the connection body and is copied by value, including its
     /// optional part.
     /// </summary>
-    internal static unsafe void SetConnectionKey(boost.signals2.detail.ec* a, std.dw* key) {
-        CopyKeyValue((std.dw*)((byte*)a + 96), key);
+    internal static unsafe void SetConnectionKey(boost.signals2.detail.ConnectionBody* a, std.GroupKey* key) {
+        CopyKeyValue((std.GroupKey*)((byte*)a + 96), key);
     }
 
     /// <summary>
     /// The connection body's critical section sits at offset 72. Pair every call with
     /// UnlockConnectionBody on the same thread.
     /// </summary>
-    internal static unsafe void LockConnectionBody(boost.signals2.detail.ec* a) {
+    internal static unsafe void LockConnectionBody(boost.signals2.detail.ConnectionBody* a) {
         EnterCriticalSection((boost.signals2.critical_section*)((byte*)a + 72));
     }
 
-    internal static unsafe void UnlockConnectionBody(boost.signals2.detail.ec* a) {
+    internal static unsafe void UnlockConnectionBody(boost.signals2.detail.ConnectionBody* a) {
         LeaveCriticalSection((boost.signals2.critical_section*)((byte*)a + 72));
     }
 
@@ -404,7 +404,7 @@ internal partial class Module1 {
     /// Zeroes the int and the flag but leaves the value word as it was. The cleared flag alone
     /// marks the key as empty.
     /// </summary>
-    internal static unsafe std.dw* ClearKeyValue(std.dw* a) {
+    internal static unsafe std.GroupKey* ClearKeyValue(std.GroupKey* a) {
         *(int*)a = 0;
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         *(sbyte*)flag = 0;
@@ -417,7 +417,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe std.locale* GetLocalePointer(boost.optional_detail.dh* a) {
+    internal static unsafe std.locale* GetLocalePointer(boost.optional_detail.OptionalLocaleBase* a) {
         return (std.locale*)((byte*)a + 4);
     }
 
@@ -428,23 +428,23 @@ internal partial class Module1 {
     internal static unsafe void NoOpRangeRelease(std.dn* a, uint* _First, uint* _Last) {
     }
 
-    internal static unsafe std.ea* CopyIteratorPointer(std.eh* a, std.ea* b) {
+    internal static unsafe std.ea* CopyIteratorPointer(std.ConnectionBodyList* a, std.ea* b) {
         *(int*)b = *(int*)a;
         return b;
     }
 
-    internal static unsafe std.eg* GetTreeHeadNode(std.ei* a, std.eg* b) {
+    internal static unsafe std.eg* GetTreeHeadNode(std.GroupMapTree* a, std.eg* b) {
         *(int*)b = *(int*)((byte*)a + 4);
         return b;
     }
 
-    internal static unsafe std.eg* FindKeyNode(std.ei* a, std.eg* b, std.dw* _Keyval) {
-        *(int*)b = (int)eps(a, _Keyval);
+    internal static unsafe std.eg* FindKeyNode(std.GroupMapTree* a, std.eg* b, std.GroupKey* _Keyval) {
+        *(int*)b = (int)GroupMapTree_UpperBound(a, _Keyval);
         return b;
     }
 
-    internal static unsafe std.eg* LowerBoundNode(std.ei* a, std.eg* b, std.dw* _Keyval) {
-        *(int*)b = (int)epu(a, _Keyval);
+    internal static unsafe std.eg* LowerBoundNode(std.GroupMapTree* a, std.eg* b, std.GroupKey* _Keyval) {
+        *(int*)b = (int)GroupMapTree_LowerBound(a, _Keyval);
         return b;
     }
 
@@ -462,8 +462,8 @@ internal partial class Module1 {
         return *(int*)a == *(int*)_Right;
     }
 
-    internal static unsafe boost.signals2.detail.dz* GetSlotStateFromRef(boost.ej* r) {
-        return (boost.signals2.detail.dz*)*(int*)r;
+    internal static unsafe boost.signals2.detail.ConnectionList* GetSlotStateFromRef(boost.ej* r) {
+        return (boost.signals2.detail.ConnectionList*)*(int*)r;
     }
 
     /// <summary>
@@ -472,7 +472,7 @@ internal partial class Module1 {
     /// is emptied. If only the source is engaged the value is written and then the flag set. If
     /// both are empty the target is left unchanged.
     /// </summary>
-    internal static unsafe std.dw* CopyKeyValue(std.dw* a, std.dw* _Right) {
+    internal static unsafe std.GroupKey* CopyKeyValue(std.GroupKey* a, std.GroupKey* _Right) {
         *(int*)a = *(int*)_Right;
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
@@ -501,7 +501,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void ResetOptionalEk(boost.optional_detail.ek* a) {
+    internal static unsafe void ResetOptionalIntBase(boost.optional_detail.ek* a) {
         if (*(byte*)a != 0) {
             *(sbyte*)a = 0;
         }
@@ -512,7 +512,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void ResetLinkFlag(std.el* a) {
+    internal static unsafe void ResetLinkFlag(std.GroupMapValue* a) {
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
@@ -528,26 +528,26 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe boost.signals2.slot_base* AssignSlotBase(boost.signals2.slot_base* a, boost.signals2.slot_base* b) {
-        epg((std.ct*)a, (std.ct*)b);
+        TrackedObjectsVector_Assign((std.ct*)a, (std.ct*)b);
         return a;
     }
 
-    internal static unsafe std.locale* GetLocalePointerAlt(boost.optional_detail.dh* a) {
+    internal static unsafe std.locale* GetLocalePointerAlt(boost.optional_detail.OptionalLocaleBase* a) {
         return (std.locale*)((byte*)a + 4);
     }
 
-    internal static unsafe std.locale* ReturnLocalePointer(boost.optional_detail.dh* a, std.locale* p, boost.mpl.bb tag) {
+    internal static unsafe std.locale* ReturnLocalePointer(boost.optional_detail.OptionalLocaleBase* a, std.locale* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
     /// <summary>
-    /// The target's first word is zeroed before eru copies f into it, so eru starts from a zero
+    /// The target's first word is zeroed before Function_AssignToOwn copies f into it, so Function_AssignToOwn starts from a zero
     /// word rather than leftover bytes.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe boost.cq* AssignSignalBase(boost.cq* a, boost.cq* f) {
         *(int*)a = 0;
-        eru((boost.cy*)a, (boost.cy*)f);
+        Function_AssignToOwn((boost.cy*)a, (boost.cy*)f);
         return a;
     }
 
@@ -558,7 +558,7 @@ internal partial class Module1 {
     /// and any two keys of the same other kind give true.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool CompareSlotKeys(boost.signals2.detail.dz* a, std.dw* arg1, std.dw* arg2) {
+    internal static unsafe bool CompareSlotKeys(boost.signals2.detail.ConnectionList* a, std.GroupKey* arg1, std.GroupKey* arg2) {
         int first = *(int*)arg1;
         int second = *(int*)arg2;
         if (first != second) {
@@ -586,15 +586,15 @@ internal partial class Module1 {
         return (boost.dv*)((byte*)_Pnode + 8);
     }
 
-    internal static unsafe std.ep._Node** GetTreeRootLink(std.ei* a) {
+    internal static unsafe std.ep._Node** GetTreeRootLink(std.GroupMapTree* a) {
         return (std.ep._Node**)*(int*)((byte*)a + 4);
     }
 
-    internal static unsafe boost.signals2.detail.dj.invocation_state* GetInvocationStateAlt(boost.du* a) {
-        return (boost.signals2.detail.dj.invocation_state*)*(int*)a;
+    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_state* GetInvocationStateAlt(boost.du* a) {
+        return (boost.signals2.detail.VoidSignalImpl.invocation_state*)*(int*)a;
     }
 
-    internal static unsafe std.ea* InitIteratorPointer(std.ea* a, std.eo._Node* _Pnode, std.en* _Plist) {
+    internal static unsafe std.ea* InitIteratorPointer(std.ea* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
@@ -604,7 +604,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe boost.ed* ResetEdFlag(boost.ed* a) {
+    internal static unsafe boost.ed* InitEmptyOptionalInt(boost.ed* a) {
         *(sbyte*)a = 0;
         return a;
     }
@@ -629,33 +629,33 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void ClearOptionalEk(boost.optional_detail.ek* a) {
+    internal static unsafe void ClearOptionalIntBase(boost.optional_detail.ek* a) {
         if (*(byte*)a != 0) {
             *(sbyte*)a = 0;
         }
     }
 
-    internal static unsafe std.eg* InitTreeNodePointer(std.eg* a, std.ep._Node* _Pnode, std.er* _Plist) {
+    internal static unsafe std.eg* InitTreeNodePointer(std.eg* a, std.ep._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.el* GetNodeKeyPointer(std.eg* a) {
-        return (std.el*)(*(int*)a + 12);
+    internal static unsafe std.GroupMapValue* GetNodeKeyPointer(std.eg* a) {
+        return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.bw* ClearBwPointer(std.bw* a) {
+    internal static unsafe std.bw* ClearGroupMapIterator(std.bw* a) {
         *(int*)a = 0;
         return a;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsBwEqual(std.bw* a, std.bw* _Right) {
+    internal static unsafe bool IsGroupMapIteratorEqual(std.bw* a, std.bw* _Right) {
         return *(int*)a == *(int*)_Right;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsBwNotEqual(std.bw* a, std.bw* _Right) {
+    internal static unsafe bool IsGroupMapIteratorNotEqual(std.bw* a, std.bw* _Right) {
         return *(int*)a != *(int*)_Right;
     }
 
@@ -676,20 +676,20 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same zeroing before eru as AssignSignalBase.
+    /// Same zeroing before Function_AssignToOwn as AssignSignalBase.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe boost.cy* AssignFunctionBase(boost.cy* a, boost.cy* f) {
         *(int*)a = 0;
-        eru(a, f);
+        Function_AssignToOwn(a, f);
         return a;
     }
 
-    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus8(std.ei* a) {
+    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus8(std.GroupMapTree* a) {
         return (std.ep._Node**)(*(int*)((byte*)a + 4) + 8);
     }
 
-    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus4(std.ei* a) {
+    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus4(std.GroupMapTree* a) {
         return (std.ep._Node**)(*(int*)((byte*)a + 4) + 4);
     }
 
@@ -708,8 +708,8 @@ internal partial class Module1 {
     /// <summary>
     /// A tree node's key starts at offset 12, after the three link words at 0, 4 and 8.
     /// </summary>
-    internal static unsafe std.dw* GetNodeKeyFromNode(std.ep._Node* _Pnode) {
-        return (std.dw*)((byte*)_Pnode + 12);
+    internal static unsafe std.GroupKey* GetNodeKeyFromNode(std.ep._Node* _Pnode) {
+        return (std.GroupKey*)((byte*)_Pnode + 12);
     }
 
     internal static unsafe std.ep._Node** GetNodeLeftLink(std.ep._Node* _Pnode) {
@@ -724,8 +724,8 @@ internal partial class Module1 {
         return (std.ep._Node**)((byte*)_Pnode + 8);
     }
 
-    internal static unsafe std.el* GetNodeValueLink(std.ep._Node* _Pnode) {
-        return (std.el*)((byte*)_Pnode + 12);
+    internal static unsafe std.GroupMapValue* GetNodeValueLink(std.ep._Node* _Pnode) {
+        return (std.GroupMapValue*)((byte*)_Pnode + 12);
     }
 
     /// <summary>
@@ -734,7 +734,7 @@ internal partial class Module1 {
     /// never less than each other whatever follows them.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool CompareKeysLess(boost.signals2.detail.cb* a, std.dw* key1, std.dw* key2) {
+    internal static unsafe bool CompareKeysLess(boost.signals2.detail.GroupKeyLess* a, std.GroupKey* key1, std.GroupKey* key2) {
         int first = *(int*)key1;
         int second = *(int*)key2;
         if (first != second) {
@@ -746,40 +746,40 @@ internal partial class Module1 {
         return *(int*)((byte*)key1 + 8) < *(int*)((byte*)key2 + 8);
     }
 
-    internal static unsafe void DeallocateNode(std.ew* a, std.ep._Node* _Ptr, uint count) {
+    internal static unsafe void DeallocateNode(std.GroupMapNodeAllocator* a, std.ep._Node* _Ptr, uint count) {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.bv* InitIteratorNode(std.bv* a, std.eo._Node* _Pnode, std.en* _Plist) {
+    internal static unsafe std.bv* InitIteratorNode(std.bv* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe boost.signals2.detail.ec* GetConnectionBodyPointer(boost.dv* _slot) {
-        return (boost.signals2.detail.ec*)*(int*)_slot;
+    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBodyPointer(boost.dv* _slot) {
+        return (boost.signals2.detail.ConnectionBody*)*(int*)_slot;
     }
 
     /// <summary>
     /// Same offset 96 that SetConnectionKey writes.
     /// </summary>
-    internal static unsafe std.dw* GetConnectionKeyPointer(boost.signals2.detail.ec* a) {
-        return (std.dw*)((byte*)a + 96);
+    internal static unsafe std.GroupKey* GetConnectionKeyPointer(boost.signals2.detail.ConnectionBody* a) {
+        return (std.GroupKey*)((byte*)a + 96);
     }
 
     /// <summary>
-    /// Tests the slot at offset 16. When fug reports it finished, the byte at offset 4 is cleared
+    /// Tests the slot at offset 16. When SlotBase_Expired reports it finished, the byte at offset 4 is cleared
     /// so the connection reads as no longer connected, and the same result is returned.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool DisconnectIfSlotFinished(boost.signals2.detail.ec* a) {
-        bool expired = fug((boost.signals2.slot_base*)((byte*)a + 16));
+    internal static unsafe bool DisconnectIfSlotFinished(boost.signals2.detail.ConnectionBody* a) {
+        bool expired = SlotBase_Expired((boost.signals2.slot_base*)((byte*)a + 16));
         if (expired) {
             *(sbyte*)((byte*)a + 4) = 0;
         }
         return expired;
     }
 
-    internal static unsafe boost.optional_detail.ek* ClearOptionalEkReturn(boost.optional_detail.ek* a) {
+    internal static unsafe boost.optional_detail.ek* InitEmptyOptionalIntBase(boost.optional_detail.ek* a) {
         *(sbyte*)a = 0;
         return a;
     }
@@ -787,7 +787,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same four-case assignment as AssignOptionalBool.
     /// </summary>
-    internal static unsafe void AssignOptionalEk(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
+    internal static unsafe void AssignOptionalIntBase(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
         if (*(byte*)a != 0) {
             if (*(byte*)rhs != 0) {
                 *(int*)((byte*)a + 4) = *(int*)((byte*)rhs + 4);
@@ -803,39 +803,39 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ResetOptionalEkTagged(boost.optional_detail.ek* a, boost.mpl.bb b) {
+    internal static unsafe void ResetOptionalIntBaseTagged(boost.optional_detail.ek* a, boost.mpl.FalseTag b) {
         *(sbyte*)a = 0;
     }
 
-    internal static unsafe std.el* GetNodeLinkFromEg(std.eg* a) {
-        return (std.el*)(*(int*)a + 12);
+    internal static unsafe std.GroupMapValue* GetGroupMapIteratorValue(std.eg* a) {
+        return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.bw* InitBwPointer(std.bw* a, std.ep._Node* _Pnode, std.er* _Plist) {
+    internal static unsafe std.bw* InitGroupMapIterator(std.bw* a, std.ep._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.bw* ClearBwTree(std.bw* a) {
-        esq((std.ex*)a);
+    internal static unsafe std.bw* ConstructGroupMapIterator(std.bw* a) {
+        ConstructGroupMapIteratorBase((std.GroupMapIteratorBase*)a);
         return a;
     }
 
-    internal static unsafe std.ex* ClearExNode(std.ex* a) {
+    internal static unsafe std.GroupMapIteratorBase* ClearGroupMapIteratorBase(std.GroupMapIteratorBase* a) {
         *(int*)a = 0;
         return a;
     }
 
-    internal static unsafe std.el* GetExNodeLink(std.ex* a) {
-        return (std.el*)(*(int*)a + 12);
+    internal static unsafe std.GroupMapValue* GetGroupMapIteratorBaseValue(std.GroupMapIteratorBase* a) {
+        return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.ep._Node* GetExNodePointer(std.ex* a) {
+    internal static unsafe std.ep._Node* GetGroupMapIteratorBaseNode(std.GroupMapIteratorBase* a) {
         return (std.ep._Node*)*(int*)a;
     }
 
-    internal static unsafe void DestroyEyTree(std.ey* a) {
-        ese((std.ei*)a);
+    internal static unsafe void DestroyGroupMap(std.GroupMap* a) {
+        GroupMapTree_Destroy((std.GroupMapTree*)a);
     }
 
     internal static unsafe std.eo._Node** GetNodeRightPointer(std.eo._Node* _Pnode) {
@@ -843,43 +843,43 @@ internal partial class Module1 {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ey* AssignEyTree(std.ey* a, std.ey* _Right) {
-        esy((std.ei*)a, (std.ei*)_Right);
+    internal static unsafe std.GroupMap* AssignGroupMap(std.GroupMap* a, std.GroupMap* _Right) {
+        esy((std.GroupMapTree*)a, (std.GroupMapTree*)_Right);
         return a;
     }
 
-    internal static unsafe std.bw* GetTreeHeadNode(std.ei* a, std.bw* b) {
+    internal static unsafe std.bw* GetTreeHeadNode(std.GroupMapTree* a, std.bw* b) {
         *(int*)b = *(int*)((byte*)a + 4);
         return b;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsLessInt(std.ez* a, int* _Left, int* _Right) {
+    internal static unsafe bool IsLessInt(std.IntLess* a, int* _Left, int* _Right) {
         return *_Left < *_Right;
     }
 
-    internal static unsafe std.eq* InitNodeLink(std.eq* a, std.eo._Node* _Pnode, std.en* _Plist) {
+    internal static unsafe std.eq* InitNodeLink(std.eq* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.eo._Node* GetEqNodePointer(std.eq* a) {
+    internal static unsafe std.eo._Node* GetConnectionListIteratorNode(std.eq* a) {
         return (std.eo._Node*)*(int*)a;
     }
 
-    internal static unsafe int* GetEdValuePointer(boost.ed* a) {
+    internal static unsafe int* GetOptionalIntValuePointer(boost.ed* a) {
         return (int*)((byte*)a + 4);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasOptionalEkValue(boost.optional_detail.ek* a) {
+    internal static unsafe bool HasOptionalIntBaseValue(boost.optional_detail.ek* a) {
         return *(byte*)a != 0;
     }
 
     /// <summary>
     /// The value is written before the flag is set.
     /// </summary>
-    internal static unsafe void SetOptionalEkValue(boost.optional_detail.ek* a, int* val) {
+    internal static unsafe void SetOptionalIntBaseValue(boost.optional_detail.ek* a, int* val) {
         int* value = (int*)((byte*)a + 4);
         if (value != null) {
             *value = *val;
@@ -891,37 +891,37 @@ internal partial class Module1 {
     /// Writes the value only and leaves the flag at offset 0 as it was, so the caller must set the
     /// flag.
     /// </summary>
-    internal static unsafe void SetOptionalEkValueTagged(boost.optional_detail.ek* a, int* val, boost.mpl.bb tag) {
+    internal static unsafe void SetOptionalIntBaseValueTagged(boost.optional_detail.ek* a, int* val, boost.mpl.FalseTag tag) {
         *(int*)((byte*)a + 4) = *val;
     }
 
-    internal static unsafe int* GetOptionalEkValuePointer(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointer(boost.optional_detail.ek* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* GetOptionalEkValuePointerAlt(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerAlt(boost.optional_detail.ek* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe std.eg* ClearEgNode(std.eg* a) {
-        esq((std.ex*)a);
+    internal static unsafe std.eg* ConstructGroupMapIterator(std.eg* a) {
+        ConstructGroupMapIteratorBase((std.GroupMapIteratorBase*)a);
         return a;
     }
 
-    internal static unsafe std.el* GetBwLink(std.bw* a) {
-        return (std.el*)(*(int*)a + 12);
+    internal static unsafe std.GroupMapValue* GetGroupMapIteratorValue(std.bw* a) {
+        return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.ex* InitExNode(std.ex* a, std.ep._Node* _Pnode, std.er* _Plist) {
+    internal static unsafe std.GroupMapIteratorBase* InitGroupMapIteratorBase(std.GroupMapIteratorBase* a, std.ep._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.el* GetExLink(std.ex* a) {
-        return (std.el*)(*(int*)a + 12);
+    internal static unsafe std.GroupMapValue* GetGroupMapIteratorBaseValueAlt(std.GroupMapIteratorBase* a) {
+        return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.bv* CopyIteratorPointer(std.eh* a, std.bv* b) {
+    internal static unsafe std.bv* CopyIteratorPointer(std.ConnectionBodyList* a, std.bv* b) {
         *(int*)b = *(int*)a;
         return b;
     }
@@ -930,67 +930,67 @@ internal partial class Module1 {
     /// 536870911 is 4294967295 / 8 rounded down, the largest count whose size in 8-byte units fits
     /// in 32 bits.
     /// </summary>
-    internal static unsafe uint GetMaxSizeEh(std.eh* a) {
+    internal static unsafe uint GetConnectionListMaxSize(std.ConnectionBodyList* a) {
         return 536870911u;
     }
 
-    internal static unsafe void ClearEh(std.eh* a) {
+    internal static unsafe void ClearConnectionList(std.ConnectionBodyList* a) {
         etg(a);
     }
 
-    internal static unsafe void DeleteEn(std.en* a) {
+    internal static unsafe void DeleteConnectionListHead(std.ConnectionBodyListValue* a) {
         delete((void*)*(int*)a);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fa* AssignFa(std.fa* a, std.fa* b) {
+    internal static unsafe std.ConnectionBodyAllocator* AssignConnectionAllocator(std.ConnectionBodyAllocator* a, std.ConnectionBodyAllocator* b) {
         return a;
     }
 
-    internal static unsafe void DeallocateFdNode(std.fd* a, std.eo._Node* _Ptr, uint count) {
+    internal static unsafe void DeallocateConnectionListNode(std.ConnectionBodyNodeAllocator* a, std.eo._Node* _Ptr, uint count) {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.eo._Node* AllocateFdNodes(std.fd* a, uint _Count) {
-        return euz(_Count, 0);
+    internal static unsafe std.eo._Node* AllocateConnectionListNodes(std.ConnectionBodyNodeAllocator* a, uint _Count) {
+        return AllocateConnectionListNodeArray(_Count, 0);
     }
 
-    internal static unsafe void DeleteErNode(std.er* a) {
+    internal static unsafe void DeleteGroupMapHead(std.GroupMapTreeValue* a) {
         delete((void*)*(int*)((byte*)a + 4));
     }
 
-    internal static unsafe int* GetEkValuePointerM(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerM(boost.optional_detail.ek* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* GetEkValuePointerB(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerB(boost.optional_detail.ek* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* GetEkValuePointerD(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerD(boost.optional_detail.ek* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* ReturnEkPointer(boost.optional_detail.ek* a, int* p, boost.mpl.bb tag) {
+    internal static unsafe int* ReturnOptionalIntPointer(boost.optional_detail.ek* a, int* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
-    internal static unsafe int* ReturnEkPointerAlt(boost.optional_detail.ek* a, int* p, boost.mpl.bb tag) {
+    internal static unsafe int* ReturnOptionalIntPointerAlt(boost.optional_detail.ek* a, int* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
-    internal static unsafe void* GetFeAddress(boost.optional_detail.fe* a) {
+    internal static unsafe void* GetOptionalIntStorageAddress(boost.optional_detail.fe* a) {
         return (void*)a;
     }
 
-    internal static unsafe std.eo* InitEoAllocator(std.eo* a, std.fa* _Al) {
+    internal static unsafe std.eo* InitConnectionListNodeBase(std.eo* a, std.ConnectionBodyAllocator* _Al) {
         return a;
     }
 
     /// <summary>
-    /// Same limit as GetMaxSizeEh.
+    /// Same limit as GetConnectionListMaxSize.
     /// </summary>
-    internal static unsafe uint GetMaxSizeFa(std.fa* a) {
+    internal static unsafe uint GetConnectionAllocatorMaxSize(std.ConnectionBodyAllocator* a) {
         return 536870911u;
     }
 
@@ -999,11 +999,11 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe int* ReturnEkPointerTagged(boost.optional_detail.ek* a, int* p, boost.mpl.bb tag) {
+    internal static unsafe int* ReturnOptionalIntPointerTagged(boost.optional_detail.ek* a, int* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
-    internal static unsafe void* GetFeAddressAlt(boost.optional_detail.fe* a) {
+    internal static unsafe void* GetOptionalIntStorageAddressAlt(boost.optional_detail.fe* a) {
         return (void*)a;
     }
 
@@ -1012,7 +1012,7 @@ internal partial class Module1 {
     /// target read as engaged, and the value is written before the flag is set.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.dw* InitKeyValueFrom(std.dw* a, std.dw* b) {
+    internal static unsafe std.GroupKey* InitKeyValueFrom(std.GroupKey* a, std.GroupKey* b) {
         *(int*)a = *(int*)b;
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         *(sbyte*)flag = 0;
@@ -1029,12 +1029,12 @@ internal partial class Module1 {
     /// <summary>
     /// The element count sits at offset 8 of the tree, after the head node pointer at offset 4.
     /// </summary>
-    internal static unsafe uint GetTreeSize(std.ei* a) {
+    internal static unsafe uint GetTreeSize(std.GroupMapTree* a) {
         return (uint)*(int*)((byte*)a + 8);
     }
 
-    internal static unsafe std.ep._Node* AllocateNodes(std.ew* a, uint _Count) {
-        return eve(_Count, 0);
+    internal static unsafe std.ep._Node* AllocateNodes(std.GroupMapNodeAllocator* a, uint _Count) {
+        return AllocateGroupMapNodeArray(_Count, 0);
     }
 
     /// <summary>
@@ -1060,7 +1060,7 @@ internal partial class Module1 {
     /// nonzero. It recurses down the link at offset 8 and loops along the link at offset 0, so
     /// stack depth grows only with chains of offset-8 links.
     /// </summary>
-    internal static unsafe void DestroyTree(std.ei* a, std.ep._Node* _Rootnode) {
+    internal static unsafe void DestroyTree(std.GroupMapTree* a, std.ep._Node* _Rootnode) {
         std.ep._Node* _Pnode = _Rootnode;
         if (*(sbyte*)((byte*)_Rootnode + 29) == 0) {
             do {
@@ -1069,7 +1069,7 @@ internal partial class Module1 {
                 // afterwards would touch freed memory.
                 _Pnode = (std.ep._Node*)*(int*)_Pnode;
                 // Clears the stored value's engaged flag before the node memory is released.
-                std.el* value = (std.el*)((byte*)_Rootnode + 12);
+                std.GroupMapValue* value = (std.GroupMapValue*)((byte*)_Rootnode + 12);
                 boost.ed* flag = (boost.ed*)((byte*)value + 4);
                 if (*(byte*)flag != 0) {
                     *(sbyte*)flag = 0;
@@ -1085,7 +1085,7 @@ internal partial class Module1 {
     /// rhs.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.ed* AssignEdFromRhs(boost.ed* a, boost.ed* rhs) {
+    internal static unsafe boost.ed* CopyConstructOptionalInt(boost.ed* a, boost.ed* rhs) {
         *(sbyte*)a = 0;
         if (*(byte*)rhs != 0) {
             int* value = (int*)((byte*)a + 4);
@@ -1098,7 +1098,7 @@ internal partial class Module1 {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.optional_detail.ek* CopyOptionalEk(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
+    internal static unsafe boost.optional_detail.ek* CopyConstructOptionalIntBase(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
         *(sbyte*)a = 0;
         if (*(byte*)rhs != 0) {
             int* value = (int*)((byte*)a + 4);

@@ -35,21 +35,21 @@ namespace std
     internal struct _Iterator_base_aux { }
     internal struct _Nonscalar_ptr_iterator_tag { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct ap
+    internal struct NarrowStringConstIterator
     {
         // The iterator converts to its const form, as in C++: both hold just the character pointer.
-        public static unsafe implicit operator ap(wz it) { return *(ap*)&it; }
+        public static unsafe implicit operator NarrowStringConstIterator(NarrowStringIterator it) { return *(NarrowStringConstIterator*)&it; }
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct asu { }
     internal struct ati { }
     internal struct ax { }
-    internal struct bt { }
+    internal struct WideStringIterator { }
     internal struct bv { }
     internal struct bw { }
     internal struct bx { }
-    internal struct cj { }
-    internal struct cr { }
+    internal struct RecorderWideString { }
+    internal struct WideString { }
     internal struct ct { }
     internal struct dc { }
     internal struct dg { }
@@ -57,17 +57,17 @@ namespace std
     internal struct dm { }
     internal struct dn { }
     internal struct dr { }
-    internal struct dw { }
+    internal struct GroupKey { }
     internal struct dx { }
     internal struct dy { }
     internal struct ea { }
     internal struct ee { }
     internal struct eg { }
-    internal struct eh { }
-    internal struct ei { }
-    internal struct el { }
+    internal struct ConnectionBodyList { }
+    internal struct GroupMapTree { }
+    internal struct GroupMapValue { }
     internal struct em { }
-    internal struct en { }
+    internal struct ConnectionBodyListValue { }
     internal struct eo
     {
         internal struct _Node { }
@@ -77,52 +77,52 @@ namespace std
         internal struct _Node { }
     }
     internal struct eq { }
-    internal struct er { }
+    internal struct GroupMapTreeValue { }
     internal struct es { }
-    internal struct ew { }
-    internal struct ex { }
+    internal struct GroupMapNodeAllocator { }
+    internal struct GroupMapIteratorBase { }
     internal struct exception { }
-    internal struct ey { }
-    internal struct ez { }
-    internal struct fa { }
-    internal struct fd { }
+    internal struct GroupMap { }
+    internal struct IntLess { }
+    internal struct ConnectionBodyAllocator { }
+    internal struct ConnectionBodyNodeAllocator { }
     internal struct ff { }
-    internal struct fj { }
-    internal struct fm { }
+    internal struct NarrowString { }
+    internal struct WideStringAllocator { }
     internal struct jl { }
-    internal struct jm { }
-    internal struct lf { }
-    internal struct lh { }
+    internal struct WideStringVectorIterator { }
+    internal struct NarrowCharAllocator { }
+    internal struct NarrowStringValue { }
     internal struct locale
     {
         internal struct facet { }
         internal struct _Locimp { }
     }
-    internal struct lu
+    internal struct WideStringValue
     {
         internal struct _Bxty { }
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct mb { }
-    internal struct mn { }
-    internal struct mx { }
-    internal struct my { }
-    internal struct mz { }
-    internal struct na { }
-    internal struct nb { }
+    internal struct ActivityIdsIterator { }
+    internal struct ActivityIdsVector { }
+    internal struct SummarySolutionVector { }
+    internal struct SummaryDocumentVector { }
+    internal struct SummaryProjectVector { }
+    internal struct SummaryWindowVector { }
+    internal struct SessionSpansVector { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ne { }
-    internal struct nj { }
+    internal struct TrackedObjectIterator { }
+    internal struct SummaryDocumentAllocator { }
     internal struct nl { }
-    internal struct nn { }
+    internal struct SummaryWindowAllocator { }
     internal struct nu { }
     internal struct nv { }
     internal struct nw { }
     internal struct nx { }
     internal struct ny { }
     internal struct oa { }
-    internal struct oc { }
-    internal struct og { }
+    internal struct SummarySolutionAllocator { }
+    internal struct ActivityIdsAllocator { }
     internal struct oi { }
     internal struct oj
     {
@@ -147,7 +147,7 @@ namespace std
     internal struct qg { }
     internal struct qj { }
     internal struct qk { }
-    internal struct qt { }
+    internal struct TrackedObjectAllocator { }
     internal struct random_access_iterator_tag { }
     internal struct rq { }
     namespace tr1
@@ -155,8 +155,8 @@ namespace std
         internal struct _Bitmap { }
         internal enum _Node_flags { }
         internal struct _Root_node { }
-        internal struct ath { }
-        internal struct atk { }
+        internal struct RegexTraits { }
+        internal struct BasicRegex { }
         internal struct atl { }
         internal struct atn { }
         namespace regex_constants
@@ -165,30 +165,30 @@ namespace std
             internal enum match_flag_type { }
             internal enum syntax_option_type { }
         }
-        internal struct tj { }
-        internal struct tn { }
+        internal struct VoidFunction { }
+        internal struct VoidFunctionImpl { }
         internal struct to { }
     }
     internal struct tt { }
     internal struct uj { }
-    internal struct vl { }
+    internal struct TrackedObjectVector { }
     internal struct vn { }
     internal struct vq { }
     internal struct vr { }
     internal struct vs { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct wz { }
-    internal struct xh { }
-    internal struct xi { }
-    internal struct xl { }
-    internal struct xp { }
-    internal struct xq { }
+    internal struct NarrowStringIterator { }
+    internal struct CharDequeIterator { }
+    internal struct CharDequeConstIterator { }
+    internal struct CharDeque { }
+    internal struct CharPointerAllocator { }
+    internal struct ContainerProxyAllocator { }
     internal struct xu { }
     internal struct xv { }
     internal struct xw { }
-    internal struct xz { }
-    internal struct ye { }
-    internal struct yi { }
+    internal struct RecorderActivityIdsVector { }
+    internal struct WideStringDeque { }
+    internal struct RecorderActivityIdsAllocator { }
     internal struct yn { }
     internal struct yo { }
     internal struct yp { }
@@ -227,23 +227,23 @@ namespace boost
     internal struct ayg { }
     internal struct ayp { }
     internal struct bad_function_call { }
-    internal struct bg
+    internal struct VoidWeakPtrVariant
     {
         internal struct has_fallback_type_ { }
     }
-    internal struct bh
+    internal struct VoidSharedPtrVariant
     {
         internal struct convert_copy_into { }
         internal struct has_fallback_type_ { }
     }
     internal struct cq { }
-    internal struct cx { }
+    internal struct VoidSharedPtr { }
     internal struct cy { }
     [StructLayout(LayoutKind.Sequential, Size = 60)]
-    internal struct cz { }
+    internal struct OptionalRegInfo { }
     namespace date_time
     {
-        internal struct bd { }
+        internal struct YearMonthDay { }
         internal enum month_format_spec { month_as_short_string, month_as_long_string, month_as_integer }
         internal struct yx { }
     }
@@ -330,7 +330,7 @@ namespace boost
         internal struct bad_format_string { }
         namespace detail
         {
-            internal struct dq { }
+            internal struct CharFormatItem { }
             internal struct format_item_t { }
             internal struct stream_format_state { }
         }
@@ -342,7 +342,7 @@ namespace boost
     internal struct ln { }
     internal struct lv { }
     internal struct mm { }
-    internal struct mp { }
+    internal struct OptionalInt { }
     namespace mpl
     {
         internal struct ayh { }
@@ -350,9 +350,9 @@ namespace boost
         internal struct ayk { }
         internal struct aym { }
         internal struct ayn { }
-        internal struct bb { }
-        internal struct bc { }
-        internal struct bf { }
+        internal struct FalseTag { }
+        internal struct FalseTagAlt { }
+        internal struct TrueTag { }
         internal struct jz { }
         internal struct kb { }
         internal struct yt { }
@@ -368,12 +368,12 @@ namespace boost
             internal struct scope_guard_impl_base { }
         }
     }
-    internal struct ng { }
+    internal struct VoidWeakPtrVariantAlt { }
     internal struct ni { }
-    internal struct nj { }
-    internal struct nk { }
-    internal struct nl { }
-    internal struct nm { }
+    internal struct OptionalSolutionInfo { }
+    internal struct OptionalEnvironmentInfo { }
+    internal struct OptionalProjectInfo { }
+    internal struct OptionalDocumentInfo { }
     namespace noncopyable_
     {
         internal struct noncopyable { }
@@ -383,16 +383,16 @@ namespace boost
     namespace optional_detail
     {
         internal struct optional_base { }
-        internal struct ase { }
-        internal struct asf { }
-        internal struct ash { }
+        internal struct OptionalSolutionInfoBaseAlt { }
+        internal struct OptionalWindowInfoBaseAlt { }
+        internal struct OptionalDocumentInfoBaseAlt { }
         internal struct asi { }
         internal struct asj { }
-        internal struct asl { }
+        internal struct OptionalProjectInfoBaseAlt { }
         internal struct asm { }
         internal struct asn { }
-        internal struct dh { }
-        internal struct dk { }
+        internal struct OptionalLocaleBase { }
+        internal struct OptionalRegInfoBase { }
         internal struct eb { }
         internal struct ek { }
         internal struct ev { }
@@ -400,20 +400,20 @@ namespace boost
         internal struct np { }
         internal struct nq { }
         internal struct nr { }
-        internal struct ns { }
-        internal struct nt { }
-        internal struct nu { }
-        internal struct nv { }
-        internal struct nw { }
-        internal struct nx { }
-        internal struct ny { }
+        internal struct OptionalWindowInfoBase { }
+        internal struct OptionalEnvironmentInfoBase { }
+        internal struct ProjectInfoStorage { }
+        internal struct DocumentInfoStorage { }
+        internal struct SolutionInfoStorage { }
+        internal struct WindowInfoStorage { }
+        internal struct EnvironmentInfoStorage { }
         internal struct pq { }
-        internal struct ue { }
-        internal struct ui { }
+        internal struct OptionalUIntBase { }
+        internal struct OptionalVoidResultBase { }
         internal struct um { }
-        internal struct yi { }
-        internal struct yj { }
-        internal struct yk { }
+        internal struct OptionalRelativePathBase { }
+        internal struct OptionalWideStringBase { }
+        internal struct OptionalNarrowStringBase { }
         internal struct yl { }
         internal struct ym { }
         internal struct yr { }
@@ -436,23 +436,23 @@ namespace boost
     {
         internal struct cp { }
         internal struct critical_section { }
-        internal struct cw { }
+        internal struct VoidSignalAlt { }
         namespace detail
         {
-            internal struct cb { }
+            internal struct GroupKeyLess { }
             internal struct connection_body_base { }
-            internal struct dj
+            internal struct VoidSignalImpl
             {
                 internal struct invocation_janitor { }
                 internal struct invocation_state { }
                 internal struct slot_invoker { }
             }
             internal struct dt { }
-            internal struct dz { }
-            internal struct ec { }
+            internal struct ConnectionList { }
+            internal struct ConnectionBody { }
             internal struct foreign_void_shared_ptr { }
             internal struct foreign_void_weak_ptr { }
-            internal struct ns
+            internal struct ReportPeriodSignalImpl
             {
                 internal struct invocation_janitor { }
                 internal struct invocation_state { }
@@ -460,44 +460,44 @@ namespace boost
             }
             internal struct om { }
             internal struct ov { }
-            internal struct pg
+            internal struct VoidSignalImplAlt
             {
                 internal struct invocation_janitor { }
                 internal struct invocation_state { }
                 internal struct slot_invoker { }
             }
             [StructLayout(LayoutKind.Sequential, Size = 148)]
-            internal struct pi { }
-            internal struct pj
+            internal struct SlotCallIteratorCache { }
+            internal struct LockedObjectsBufferAlt
             {
                 internal struct members_type { }
             }
-            internal struct pk { }
-            internal struct pt { }
+            internal struct ConnectionListAlt { }
+            internal struct ConnectionBodyAlt { }
             internal struct tracked_objects_visitor { }
             // slot_call_iterator: current node, end node, cache, callable node.
             [StructLayout(LayoutKind.Sequential, Size = 16)]
-            internal struct ts { }
+            internal struct VoidSlotCallIterator { }
             internal struct ue { }
-            internal struct uf
+            internal struct LockedObjectsBuffer
             {
                 internal struct members_type { }
             }
             internal struct un { }
             // slot_call_iterator: current node, end node, cache, callable node.
             [StructLayout(LayoutKind.Sequential, Size = 16)]
-            internal struct vk { }
+            internal struct ReportPeriodSlotCallIterator { }
             internal struct void_type { }
             internal struct vt { }
         }
         internal struct ml { }
-        internal struct mt { }
+        internal struct ReportPeriodSignal { }
         internal struct mutex { }
         internal struct ox { }
-        internal struct oy { }
-        internal struct pa { }
+        internal struct VoidResultCombinerAlt { }
+        internal struct VoidSignal { }
         internal struct slot_base { }
-        internal struct ty { }
+        internal struct VoidResultCombiner { }
     }
     internal struct tx { }
     internal struct ug { }
@@ -516,27 +516,27 @@ namespace boost
     internal struct vu { }
     internal struct wy { }
     internal struct xf { }
-    internal struct xg { }
-    internal struct yc { }
-    internal struct yd { }
-    internal struct yg { }
+    internal struct CharRange { }
+    internal struct OptionalRelativePath { }
+    internal struct OptionalWideString { }
+    internal struct OptionalNarrowString { }
     internal struct ys { }
     internal struct zb { }
 }
 namespace msclr
 {
-    internal struct db { }
-    internal struct mr { }
-    internal struct ms { }
-    internal struct mv { }
-    internal struct nc { }
+    internal struct WindowRoot { }
+    internal struct ConnectionRoot { }
+    internal struct CommandRoot { }
+    internal struct ButtonRoot { }
+    internal struct TextBoxRoot { }
     internal struct tz { }
     internal struct ua { }
-    internal struct vp { }
-    internal struct vq { }
-    internal struct wm { }
+    internal struct DatePickerRoot { }
+    internal struct TreeViewRoot { }
+    internal struct TimerRoot { }
 }
-namespace i
+namespace WinEvents
 {
     // The monitor's event hook callback (WINEVENTPROC).
     [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
@@ -544,10 +544,10 @@ namespace i
 }
 namespace z
 {
-    internal struct mj { }
-    internal struct mk { }
+    internal struct EmailSupportHandler { }
+    internal struct ControllerBinding { }
 }
-namespace h
+namespace CrtImplementationDetails
 {
     internal class ThisModule { }
 }

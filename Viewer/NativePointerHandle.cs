@@ -4,9 +4,9 @@ using System.Runtime.CompilerServices;
 
 partial class NativePointerHandle : IDisposable
 {
-    private unsafe tj* m_ptr;
+    private unsafe VoidFunction* m_ptr;
 
-    public unsafe NativePointerHandle(tj* ptr)
+    public unsafe NativePointerHandle(VoidFunction* ptr)
     {
         m_ptr = ptr;
     }
@@ -15,7 +15,7 @@ partial class NativePointerHandle : IDisposable
     /// SpecialName lets C++/CLI treat this as an operator yielding the wrapped pointer.
     /// </summary>
     [SpecialName]
-    public unsafe tj* op_PointerDereference()
+    public unsafe VoidFunction* op_PointerDereference()
     {
         return m_ptr;
     }
@@ -24,7 +24,7 @@ partial class NativePointerHandle : IDisposable
     {
         if (disposing)
         {
-            mhi();
+            DeleteFunctionObject();
         }
     }
 

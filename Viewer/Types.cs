@@ -84,16 +84,16 @@ internal struct boost_foreach_argument_dependent_lookup_hack { }
 internal struct mo { }
 internal struct mw { }
 internal struct offset_separator { }
-internal struct tk { }
-internal struct tl { }
+internal struct DispatcherHandle { }
+internal struct DelegateHandle { }
 internal struct tm { }
 internal struct type_info { }
-internal struct ub { }
-internal struct uc { }
-internal struct ud { }
+internal struct ClickHandlerHandle { }
+internal struct HyperlinkHandle { }
+internal struct TextBlockHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct xc { }
-internal struct zd { }
+internal struct UncheckedCharDequeIterator { }
+internal struct OStringStream { }
 internal struct Storage { }
 internal struct ByteArray { }
 internal struct UserActivitySummarySorted
@@ -112,12 +112,12 @@ internal enum NodeType { Solution, Project, Document, Window }
 
 internal partial class Module1
 {
-    internal struct dl { }
-    internal struct nt { }
-    internal struct nz { }
-    internal struct vr { }
-    internal struct vs { }
-    internal struct wn { }
+    internal struct WindowHandle { }
+    internal struct ButtonHandle { }
+    internal struct TextBoxHandle { }
+    internal struct DatePickerHandle { }
+    internal struct TreeViewHandle { }
+    internal struct TimerHandle { }
     [StructLayout(LayoutKind.Sequential, Size = 56)]
     internal struct RegInfo { }
 }

@@ -19,7 +19,7 @@ internal partial class Module1
     /// '0' (48), and flag bits 64 and 128 are replaced by 256. If flag 64 is set, only bit 1 is
     /// dropped.
     /// </summary>
-    internal static unsafe void jaj(format_item_t* a)
+    internal static unsafe void FormatItem_ComputeStates(format_item_t* a)
     {
         uint num = (uint)(*(int*)((nint)a + 112));
         uint num2;
@@ -46,16 +46,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jam(_Wrap_alloc* _Alval, format_item_t* _Pdest)
+    internal static unsafe void FormatItemAllocator_Destroy(_Wrap_alloc* _Alval, format_item_t* _Pdest)
     {
-        iyw(_Pdest);
+        FormatItem_Destroy(_Pdest);
     }
 
     /// <summary>
     /// Resets a format state to width 0, the 64-bit field at offset 8 to 6, the given fill, and
-    /// flags 513. jbc writes the same values at offset 64 and must stay in step with this.
+    /// flags 513. FormatItem_Reset writes the same values at offset 64 and must stay in step with this.
     /// </summary>
-    internal static unsafe void jan(stream_format_state* a, sbyte fill)
+    internal static unsafe void StreamFormatState_Reset(stream_format_state* a, sbyte fill)
     {
         *(long*)a = 0L;
         *(long*)((nint)a + 8) = 6L;
@@ -65,53 +65,53 @@ internal partial class Module1
         *(int*)((nint)a + 24) = 0;
     }
 
-    internal static unsafe format_item_t* jao(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest)
+    internal static unsafe format_item_t* CopyFormatItems(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest)
     {
         _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
-        return jao(_First, _Last, _Dest, __unnamed003);
+        return CopyFormatItems(_First, _Last, _Dest, __unnamed003);
     }
 
-    internal static unsafe format_item_t* jap(format_item_t* _Val)
+    internal static unsafe format_item_t* PassThroughFormatItem(format_item_t* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe format_item_t* jaq(format_item_vector* a, format_item_t* _First, format_item_t* _Last, format_item_t* _Ptr)
+    internal static unsafe format_item_t* FormatItemVector_UninitCopy(format_item_vector* a, format_item_t* _First, format_item_t* _Last, format_item_t* _Ptr)
     {
         _Nonscalar_ptr_iterator_tag __unnamed000 = default(_Nonscalar_ptr_iterator_tag);
-        return jcl(_First, _Last, _Ptr, (_Wrap_alloc*)((nint)a + 12), 0, __unnamed000);
+        return UninitializedCopyFormatItems(_First, _Last, _Ptr, (_Wrap_alloc*)((nint)a + 12), 0, __unnamed000);
     }
 
-    internal static unsafe format_item_t* jar(format_item_t* _Val)
+    internal static unsafe format_item_t* PassThroughFormatItemValue(format_item_t* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void jas(format_item_t* _First, format_item_t* _Last, format_item_t* _Val)
+    internal static unsafe void FillFormatItems(format_item_t* _First, format_item_t* _Last, format_item_t* _Val)
     {
-        jbn(_First, _Last, _Val);
+        FillFormatItemsUnchecked(_First, _Last, _Val);
     }
 
-    internal static unsafe format_item_t* jat(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest)
+    internal static unsafe format_item_t* CopyFormatItemsBackward(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest)
     {
         _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
-        return jat(_First, _Last, _Dest, __unnamed003);
+        return CopyFormatItemsBackward(_First, _Last, _Dest, __unnamed003);
     }
 
-    internal static unsafe void jau(format_item_t* _First, uint _Count, format_item_t* _Pval, _Wrap_alloc* _Al)
+    internal static unsafe void UninitFillFormatItems(format_item_t* _First, uint _Count, format_item_t* _Pval, _Wrap_alloc* _Al)
     {
         _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
-        jbp(_First, _Count, _Pval, _Al, 0, __unnamed003);
+        UninitializedFillFormatItems(_First, _Count, _Pval, _Al, 0, __unnamed003);
     }
 
-    internal static unsafe void jaw(format_item_vector* a, uint _Count, format_item_t* _Val)
+    internal static unsafe void FormatItemVector_Resize(format_item_vector* a, uint _Count, format_item_t* _Val)
     {
-        jaz(a, _Count, _Val);
+        FormatItemVector_ResizeImpl(a, _Count, _Val);
     }
 
-    internal static unsafe void jax(_Wrap_alloc* a, format_item_t* _Ptr)
+    internal static unsafe void FormatItemAllocator_DestroyAt(_Wrap_alloc* a, format_item_t* _Ptr)
     {
-        iyw(_Ptr);
+        FormatItem_Destroy(_Ptr);
     }
 
     /// <summary>
@@ -119,34 +119,34 @@ internal partial class Module1
     /// into the same vector.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1 )]
-    internal static unsafe bool jay(vector_iterator* a, vector_iterator* _Right)
+    internal static unsafe bool VectorIterator_GreaterOrEqual(vector_iterator* a, vector_iterator* _Right)
     {
         return (byte)(((uint)(*(int*)a) >= (uint)(*(int*)_Right)) ? 1 : 0) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1 )]
-    internal static unsafe bool jba(vector_iterator* a, vector_iterator* _Right)
+    internal static unsafe bool VectorIterator_Less(vector_iterator* a, vector_iterator* _Right)
     {
         return (byte)(((uint)(*(int*)a) < (uint)(*(int*)_Right)) ? 1 : 0) != 0;
     }
 
-    internal static unsafe void jbb(format_item_vector* a, vector_const_iterator _Where, uint _Count, format_item_t* _Val)
+    internal static unsafe void FormatItemVector_Insert(format_item_vector* a, vector_const_iterator _Where, uint _Count, format_item_t* _Val)
     {
-        izh(a, _Where, _Count, _Val);
+        FormatItemVector_InsertN(a, _Where, _Count, _Val);
     }
 
     /// <summary>
     /// Default item: the first field is -1, offset 104 holds long.MaxValue, the bit word is 0, both
-    /// strings are emptied, and the state is set as in jan.
+    /// strings are emptied, and the state is set as in StreamFormatState_Reset.
     /// </summary>
-    internal static unsafe void jbc(format_item_t* a, sbyte fill)
+    internal static unsafe void FormatItem_Reset(format_item_t* a, sbyte fill)
     {
         *(int*)a = -1;
         *(long*)((nint)a + 104) = long.MaxValue;
         *(int*)((nint)a + 112) = 0;
         // Erasing from 0 with the largest uint removes the whole string, whatever its length.
-        fru((basic_string*)((nint)a + 4), 0u, 4294967295u);
-        fru((basic_string*)((nint)a + 32), 0u, 4294967295u);
+        NarrowString_Erase((basic_string*)((nint)a + 4), 0u, 4294967295u);
+        NarrowString_Erase((basic_string*)((nint)a + 32), 0u, 4294967295u);
         *(long*)((nint)a + 64) = 0L;
         *(long*)((nint)a + 64 + 8) = 6L;
         *(sbyte*)((nint)a + 64 + 16) = fill;
@@ -156,14 +156,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1 )]
-    internal static unsafe bool jbe(ctype* fac, sbyte c)
+    internal static unsafe bool IsDigitChar(ctype* fac, sbyte c)
     {
-        return mfm(fac, 4, c);
+        return CtypeChar_Is(fac, 4, c);
     }
 
-    internal static unsafe sbyte jbg(ctype* fac, sbyte c, sbyte deflt)
+    internal static unsafe sbyte NarrowChar(ctype* fac, sbyte c, sbyte deflt)
     {
-        return mfo(fac, c, deflt);
+        return CtypeChar_Narrow(fac, c, deflt);
     }
 
     /// <summary>
@@ -172,7 +172,7 @@ internal partial class Module1
     /// strings are assigned, not built. If _Dest starts inside (_First, _Last), source items are
     /// overwritten before they are read.
     /// </summary>
-    internal static unsafe format_item_t* jao(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe format_item_t* CopyFormatItems(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
     {
         // For an empty range, nothing is written and _Dest comes back unchanged. Otherwise _Last
         // must be an exact multiple of 120 bytes past _First, or the loop never meets it.
@@ -183,15 +183,15 @@ internal partial class Module1
             do
             {
                 *(int*)_Dest = *(int*)((nint)ptr - 80);
-                frv((basic_string*)((nint)target - 76), (basic_string*)((nint)ptr - 76), 0u, 4294967295u);
-                frv((basic_string*)((nint)target - 48), (basic_string*)((nint)ptr - 48), 0u, 4294967295u);
+                NarrowString_Assign((basic_string*)((nint)target - 76), (basic_string*)((nint)ptr - 76), 0u, 4294967295u);
+                NarrowString_Assign((basic_string*)((nint)target - 48), (basic_string*)((nint)ptr - 48), 0u, 4294967295u);
                 *(long*)((nint)target - 16) = *(long*)((nint)ptr - 16);
                 *(long*)((nint)target - 8) = *(long*)((nint)ptr - 8);
                 *(sbyte*)target = *(sbyte*)ptr;
                 *(int*)((nint)target + 4) = *(int*)((nint)ptr + 4);
                 *(int*)((nint)target + 8) = *(int*)((nint)ptr + 8);
                 *(int*)((nint)target + 12) = *(int*)((nint)ptr + 12);
-                fgx((optional_base*)((nint)target + 16), (optional_base*)((nint)ptr + 16));
+                OptionalLocale_Assign((optional_base*)((nint)target + 16), (optional_base*)((nint)ptr + 16));
                 *(long*)((nint)target + 24) = *(long*)((nint)ptr + 24);
                 *(int*)((nint)target + 32) = *(int*)((nint)ptr + 32);
                 // Elements are 120 bytes apart. target and ptr run 80 bytes into the element, at
@@ -205,22 +205,22 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe format_item_t* jbl(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Wrap_alloc* _Al)
+    internal static unsafe format_item_t* UninitCopyFormatItems(format_item_t* _First, format_item_t* _Last, format_item_t* _Dest, _Wrap_alloc* _Al)
     {
         _Nonscalar_ptr_iterator_tag __unnamed003 = default(_Nonscalar_ptr_iterator_tag);
-        return jcl(_First, _Last, _Dest, _Al, 0, __unnamed003);
+        return UninitializedCopyFormatItems(_First, _Last, _Dest, _Al, 0, __unnamed003);
     }
 
-    internal static unsafe format_item_t* jbm(format_item_t* _Src)
+    internal static unsafe format_item_t* PassThroughFormatItemSource(format_item_t* _Src)
     {
         return _Src;
     }
 
     /// <summary>
     /// Assigns *_Val to every element of [_First, _Last), using the same 120-byte stride and the
-    /// same end-of-range rule as jao.
+    /// same end-of-range rule as CopyFormatItems.
     /// </summary>
-    internal static unsafe void jbn(format_item_t* _First, format_item_t* _Last, format_item_t* _Val)
+    internal static unsafe void FillFormatItemsUnchecked(format_item_t* _First, format_item_t* _Last, format_item_t* _Val)
     {
         if (_First != _Last)
         {
@@ -241,15 +241,15 @@ internal partial class Module1
             do
             {
                 *(int*)((nint)ptr10 - 80) = *(int*)_Val;
-                frv((basic_string*)((nint)ptr10 - 76), (basic_string*)first, 0u, 4294967295u);
-                frv((basic_string*)((nint)ptr10 - 48), (basic_string*)second, 0u, 4294967295u);
+                NarrowString_Assign((basic_string*)((nint)ptr10 - 76), (basic_string*)first, 0u, 4294967295u);
+                NarrowString_Assign((basic_string*)((nint)ptr10 - 48), (basic_string*)second, 0u, 4294967295u);
                 *(long*)((nint)ptr10 - 16) = *(long*)ptr;
                 *(long*)((nint)ptr10 - 8) = *(long*)ptr2;
                 *(sbyte*)ptr10 = *(sbyte*)ptr3;
                 *(int*)((nint)ptr10 + 4) = *(int*)ptr4;
                 *(int*)((nint)ptr10 + 8) = *(int*)ptr5;
                 *(int*)((nint)ptr10 + 12) = *(int*)ptr6;
-                fgx((optional_base*)((nint)ptr10 + 16), (optional_base*)ptr7);
+                OptionalLocale_Assign((optional_base*)((nint)ptr10 + 16), (optional_base*)ptr7);
                 *(long*)((nint)ptr10 + 24) = *(long*)ptr8;
                 *(int*)((nint)ptr10 + 32) = *(int*)ptr9;
                 ptr10 = (format_item_t*)((nint)ptr10 + 120);
@@ -263,19 +263,19 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void jbq(format_item_t* _Ptr)
+    internal static unsafe void DestroyFormatItem(format_item_t* _Ptr)
     {
-        iyw(_Ptr);
+        FormatItem_Destroy(_Ptr);
     }
 
     /// <summary>
     /// Field-by-field assignment of b into a. Both must be constructed items. Returns a.
     /// </summary>
-    internal static unsafe format_item_t* jbs(format_item_t* a, format_item_t* b)
+    internal static unsafe format_item_t* FormatItem_Assign(format_item_t* a, format_item_t* b)
     {
         *(int*)a = *(int*)b;
-        frv((basic_string*)((nint)a + 4), (basic_string*)((nint)b + 4), 0u, 4294967295u);
-        frv((basic_string*)((nint)a + 32), (basic_string*)((nint)b + 32), 0u, 4294967295u);
+        NarrowString_Assign((basic_string*)((nint)a + 4), (basic_string*)((nint)b + 4), 0u, 4294967295u);
+        NarrowString_Assign((basic_string*)((nint)a + 32), (basic_string*)((nint)b + 32), 0u, 4294967295u);
         stream_format_state* state = (stream_format_state*)((nint)a + 64);
         stream_format_state* state2 = (stream_format_state*)((nint)b + 64);
         *(long*)state = *(long*)state2;
@@ -284,7 +284,7 @@ internal partial class Module1
         *(int*)((nint)state + 20) = *(int*)((nint)state2 + 20);
         *(int*)((nint)state + 24) = *(int*)((nint)state2 + 24);
         *(int*)((nint)state + 28) = *(int*)((nint)state2 + 28);
-        fgx((optional_base*)((nint)state + 32), (optional_base*)((nint)state2 + 32));
+        OptionalLocale_Assign((optional_base*)((nint)state + 32), (optional_base*)((nint)state2 + 32));
         *(long*)((nint)a + 104) = *(long*)((nint)b + 104);
         *(int*)((nint)a + 112) = *(int*)((nint)b + 112);
         return a;
@@ -294,9 +294,9 @@ internal partial class Module1
     /// Destroys the item. When bit 1 of b is set it also frees the memory. The returned pointer
     /// must then not be dereferenced.
     /// </summary>
-    internal static unsafe void* jbt(format_item_t* a, uint b)
+    internal static unsafe void* FormatItem_DeletingDestructor(format_item_t* a, uint b)
     {
-        iyw(a);
+        FormatItem_Destroy(a);
         if ((b & 1) != 0)
         {
             delete((void*)a);
@@ -304,7 +304,7 @@ internal partial class Module1
         return (void*)a;
     }
 
-    internal static unsafe stream_format_state* jbv(stream_format_state* a, stream_format_state* b)
+    internal static unsafe stream_format_state* StreamFormatState_Assign(stream_format_state* a, stream_format_state* b)
     {
         *(long*)a = *(long*)b;
         *(long*)((nint)a + 8) = *(long*)((nint)b + 8);
@@ -312,49 +312,49 @@ internal partial class Module1
         *(int*)((nint)a + 20) = *(int*)((nint)b + 20);
         *(int*)((nint)a + 24) = *(int*)((nint)b + 24);
         *(int*)((nint)a + 28) = *(int*)((nint)b + 28);
-        fgx((optional_base*)((nint)a + 32), (optional_base*)((nint)b + 32));
+        OptionalLocale_Assign((optional_base*)((nint)a + 32), (optional_base*)((nint)b + 32));
         return a;
     }
 
-    internal static unsafe void jbw(stringbuf_member* a)
+    internal static unsafe void StringBufMember_Destroy(stringbuf_member* a)
     {
-        jbx((stringbuf_shared_ptr*)a);
+        StringBufSharedPtr_Destroy((stringbuf_shared_ptr*)a);
     }
 
     /// <summary>
-    /// Distance in bytes between the two pointers returned by mep and mee, truncated to 32 bits.
+    /// Distance in bytes between the two pointers returned by StreamBuf_Pptr and StreamBuf_Pbase, truncated to 32 bits.
     /// </summary>
-    internal static unsafe uint jby(altstringbuf* a)
+    internal static unsafe uint AltStringBuf_PutCount(altstringbuf* a)
     {
-        return (uint)(int)((nint)mep((streambuf*)a) - (nint)mee((streambuf*)a));
+        return (uint)(int)((nint)StreamBuf_Pptr((streambuf*)a) - (nint)StreamBuf_Pbase((streambuf*)a));
     }
 
-    internal static unsafe altstringbuf* jcb(oaltstringstream* a)
+    internal static unsafe altstringbuf* AltStringStream_GetBuffer(oaltstringstream* a)
     {
         return (altstringbuf*)(*(int*)a);
     }
 
-    internal static unsafe altstringbuf* jcc(stringbuf_shared_ptr* a)
+    internal static unsafe altstringbuf* StringBufPtr_Get(stringbuf_shared_ptr* a)
     {
         return (altstringbuf*)(*(int*)a);
     }
 
-    internal static unsafe void jce(ostream* a, sbyte** b)
+    internal static unsafe void FormatPutHead(ostream* a, sbyte** b)
     {
     }
 
-    internal static unsafe void jcf(ostream* os, sbyte** x)
+    internal static unsafe void FormatPutLast(ostream* os, sbyte** x)
     {
-        hza(os, *(int*)x);
+        Ostream_InsertCString(os, *(int*)x);
     }
 
     /// <summary>
     /// Builds res from size bytes at beg, padded to width w. The layout is: leading fill (c), the
     /// optional prefix_space character, the text, then trailing fill (a).
     /// </summary>
-    internal static unsafe void jch(basic_string* res, sbyte* beg, uint size, long w, sbyte fill_char, int f, sbyte prefix_space, [MarshalAs(UnmanagedType.U1 )] bool center)
+    internal static unsafe void MakePaddedString(basic_string* res, sbyte* beg, uint size, long w, sbyte fill_char, int f, sbyte prefix_space, [MarshalAs(UnmanagedType.U1 )] bool center)
     {
-        hui((fj*)res, 0u);
+        NarrowString_Resize((NarrowString*)res, 0u);
         long a = 0L;
         long b;
         long c = 0L;
@@ -379,7 +379,7 @@ internal partial class Module1
                 // The prefix character counts toward the width. For example, w=10, size=3 with a
                 // prefix gives b=6.
                 b = w - size - d;
-                fso(res, num);
+                NarrowString_Reserve(res, num);
                 // Centering puts any odd fill character in front. For example, b=7 gives a=3 after
                 // and c=4 before.
                 if (center)
@@ -399,7 +399,7 @@ internal partial class Module1
                 }
                 if (c != 0)
                 {
-                    fsa(res, (uint)c, fill_char);
+                    NarrowString_Append(res, (uint)c, fill_char);
                 }
             }
         }
@@ -417,44 +417,44 @@ internal partial class Module1
                 num2 = 1;
             }
             int num3 = num2;
-            fso(res, (uint)num3 + size);
+            NarrowString_Reserve(res, (uint)num3 + size);
         }
         // The prefix is written after the leading fill, so it sits next to the text, not at the
         // edge of the field.
         if (prefix_space != 0)
         {
-            fsa(res, 1u, prefix_space);
+            NarrowString_Append(res, 1u, prefix_space);
         }
         if (size != 0)
         {
-            fsa(res, beg, size);
+            NarrowString_Append(res, beg, size);
         }
         if (a != 0)
         {
-            fsa(res, (uint)a, fill_char);
+            NarrowString_Append(res, (uint)a, fill_char);
         }
     }
 
-    internal static unsafe void jci(ostream* a, int* b)
+    internal static unsafe void FormatPutHead(ostream* a, int* b)
     {
     }
 
-    internal static unsafe void jcj(ostream* os, int* x)
+    internal static unsafe void FormatPutLast(ostream* os, int* x)
     {
-        mec(os, *x);
+        Ostream_InsertInt(os, *x);
     }
 
-    internal static unsafe format_item_t* jck(format_item_t* _Arg)
+    internal static unsafe format_item_t* PassThroughFormatItemArg(format_item_t* _Arg)
     {
         return _Arg;
     }
 
     /// <summary>
-    /// Copy-constructs *_Src in place at _Pdest. A null _Pdest is skipped. If iyy throws, the
-    /// placement form of delete runs for the same address and the exception continues. jco, jcp,
-    /// jcs and mlg follow the same pattern.
+    /// Copy-constructs *_Src in place at _Pdest. A null _Pdest is skipped. If FormatItem_CopyConstruct throws, the
+    /// placement form of delete runs for the same address and the exception continues. FormatItemAllocator_ConstructAt, FormatItemAllocator_ConstructCopy,
+    /// ConstructFormatItem and FormatItemAllocator_ConstructCopyAt follow the same pattern.
     /// </summary>
-    internal static unsafe void jcm(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
+    internal static unsafe void FormatItemAllocator_Construct(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
     {
         format_item_t* ptr = _Pdest;
         void* pointer = (void*)_Pdest;
@@ -463,7 +463,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                iyy(_Pdest, _Src);
+                FormatItem_CopyConstruct(_Pdest, _Src);
             }
             flag = true;
         }
@@ -476,13 +476,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe stringbuf_member* jcn(stringbuf_member* a, altstringbuf* x0, oaltstringstream.No_Op x1)
+    internal static unsafe stringbuf_member* StringBufMember_Construct(stringbuf_member* a, altstringbuf* x0, oaltstringstream.No_Op x1)
     {
-        jcr((stringbuf_shared_ptr*)a, x0, x1);
+        StringBufSharedPtr_Construct((stringbuf_shared_ptr*)a, x0, x1);
         return a;
     }
 
-    internal static unsafe void jco(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
+    internal static unsafe void FormatItemAllocator_ConstructAt(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
     {
         format_item_t* ptr = _Ptr;
         void* pointer = (void*)_Ptr;
@@ -491,7 +491,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                iyy(_Ptr, _Val);
+                FormatItem_CopyConstruct(_Ptr, _Val);
             }
             flag = true;
         }
@@ -504,7 +504,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jcp(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
+    internal static unsafe void FormatItemAllocator_ConstructCopy(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
     {
         format_item_t* pointer = _Pdest;
         void* pointer2 = (void*)_Pdest;
@@ -513,7 +513,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                iyy(_Pdest, _Src);
+                FormatItem_CopyConstruct(_Pdest, _Src);
             }
             flag = true;
         }
@@ -526,12 +526,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe format_item_t* jcq(format_item_t* _Arg)
+    internal static unsafe format_item_t* PassThroughFormatItemRef(format_item_t* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void jcs(format_item_t* _Ptr, format_item_t* _Val)
+    internal static unsafe void ConstructFormatItem(format_item_t* _Ptr, format_item_t* _Val)
     {
         format_item_t* ptr = _Ptr;
         void* pointer = (void*)_Ptr;
@@ -540,7 +540,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                iyy(_Ptr, _Val);
+                FormatItem_CopyConstruct(_Ptr, _Val);
             }
             flag = true;
         }
@@ -553,7 +553,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void mlg(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
+    internal static unsafe void FormatItemAllocator_ConstructCopyAt(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
     {
         format_item_t* pointer = _Ptr;
         void* pointer2 = (void*)_Ptr;
@@ -562,7 +562,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                iyy(_Ptr, _Val);
+                FormatItem_CopyConstruct(_Ptr, _Val);
             }
             flag = true;
         }
@@ -575,17 +575,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe format_item_t* jct(format_item_t* _Arg)
+    internal static unsafe format_item_t* PassThroughFormatItemPointer(format_item_t* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe sp_any_pointer* jcv(sp_any_pointer* a, stringbuf_shared_ptr* b)
+    internal static unsafe sp_any_pointer* AnyPointer_FromStringBufPtr(sp_any_pointer* a, stringbuf_shared_ptr* b)
     {
         return a;
     }
 
-    internal static unsafe sp_any_pointer* jcw(sp_any_pointer* a, altstringbuf* b)
+    internal static unsafe sp_any_pointer* AnyPointer_FromAltStringBuf(sp_any_pointer* a, altstringbuf* b)
     {
         return a;
     }
@@ -594,29 +594,29 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe altstringbuf** jdc(oaltstringstream.No_Op* a, altstringbuf** arg)
+    internal static unsafe altstringbuf** NoOpDeleter_Invoke(oaltstringstream.No_Op* a, altstringbuf** arg)
     {
         return arg;
     }
 
-    internal static unsafe complex_control* jdd(complex_control* a, int* x)
+    internal static unsafe complex_control* Format_Modulo(complex_control* a, int* x)
     {
-        return jde(a, x);
+        return Format_Feed(a, x);
     }
 
-    internal static unsafe void jdh(wostream* a, int* b)
+    internal static unsafe void FormatPutHead(wostream* a, int* b)
     {
     }
 
-    internal static unsafe void jdi(wostream* os, int* x)
+    internal static unsafe void FormatPutLast(wostream* os, int* x)
     {
-        mbk(os, *x);
+        WideOstream_InsertInt(os, *x);
     }
 
     /// <summary>
     /// Earlier of the two dates. On a tie, d2 is returned.
     /// </summary>
-    internal static DateTime jdo(DateTime d1, DateTime d2)
+    internal static DateTime EarlierDate(DateTime d1, DateTime d2)
     {
         DateTime result;
         if (d1 < d2)
@@ -633,7 +633,7 @@ internal partial class Module1
     /// <summary>
     /// Later of the two dates. On a tie, d2 is returned.
     /// </summary>
-    internal static DateTime jdp(DateTime d1, DateTime d2)
+    internal static DateTime LaterDate(DateTime d1, DateTime d2)
     {
         DateTime result;
         if (d1 > d2)
@@ -651,7 +651,7 @@ internal partial class Module1
     /// Stores the session_spans pointer as a 32-bit word and starts with an empty session vector
     /// (three null pointers).
     /// </summary>
-    internal static unsafe SessionsManager* jds(SessionsManager* a, nsession_t* session_spans)
+    internal static unsafe SessionsManager* SessionsManager_Construct(SessionsManager* a, nsession_t* session_spans)
     {
         *(int*)a = (int)session_spans;
         session_vector* num = (session_vector*)((nint)a + 4);
@@ -665,16 +665,16 @@ internal partial class Module1
     /// Copies the leading word. Then the targets of b's two handles are placed into a's existing
     /// handles, so a's handles must already be allocated. No new handle is created.
     /// </summary>
-    internal static unsafe SessionStatus* jeb(SessionStatus* a, SessionStatus* b)
+    internal static unsafe SessionStatus* SessionStatus_Assign(SessionStatus* a, SessionStatus* b)
     {
         *(int*)a = *(int*)b;
-        ValueType first = jex((GCHandleCookie*)((nint)b + 4));
+        ValueType first = TimeHandle_Get((GCHandleCookie*)((nint)b + 4));
         GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)a + 4));
         handle.Target = first;
-        ValueType second = jex((GCHandleCookie*)((nint)b + 8));
+        ValueType second = TimeHandle_Get((GCHandleCookie*)((nint)b + 8));
         GCHandle handle2 = (GCHandle)new IntPtr(*(int*)((nint)a + 8));
         handle2.Target = second;
-        jec((WorkItemIDs*)((nint)a + 12), (WorkItemIDs*)((nint)b + 12));
+        WorkItemIds_Assign((WorkItemIDs*)((nint)a + 12), (WorkItemIDs*)((nint)b + 12));
         return a;
     }
 
@@ -683,7 +683,7 @@ internal partial class Module1
     /// empty source clears the flag and leaves the stale value. An engaged source copies the value
     /// before the flag is set.
     /// </summary>
-    internal static unsafe WorkItemIDs* jec(WorkItemIDs* a, WorkItemIDs* b)
+    internal static unsafe WorkItemIDs* WorkItemIds_Assign(WorkItemIDs* a, WorkItemIDs* b)
     {
         if (*(byte*)a != 0)
         {
@@ -771,7 +771,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe SummaryManager* jed(SummaryManager* a, UserActivitySummary* summary)
+    internal static unsafe SummaryManager* SummaryManager_Construct(SummaryManager* a, UserActivitySummary* summary)
     {
         *(int*)a = (int)summary;
         return a;
@@ -780,7 +780,7 @@ internal partial class Module1
     /// <summary>
     /// An empty vector: begin, end and capacity are all null.
     /// </summary>
-    internal static unsafe UserActivitySummary* jel(UserActivitySummary* a)
+    internal static unsafe UserActivitySummary* UserActivitySummary_Construct(UserActivitySummary* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -792,14 +792,14 @@ internal partial class Module1
     /// Destroys the sessions and frees their storage only when the buffer is non-null. The three
     /// pointers are then zeroed, so a second call finds nothing and does nothing.
     /// </summary>
-    internal static unsafe void jen(SessionsManager* a)
+    internal static unsafe void SessionsManager_Destroy(SessionsManager* a)
     {
         session_vector* num = (session_vector*)((nint)a + 4);
         if (*(int*)num != 0)
         {
-            mdf((_Container_base0*)num);
+            OrphanAllIterators((_Container_base0*)num);
             _Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-            jup(*(int*)num, *(int*)((nint)num + 4), (session_allocator*)((nint)num + 12), tag);
+            DestroySpanRange(*(int*)num, *(int*)((nint)num + 4), (session_allocator*)((nint)num + 12), tag);
             delete((void*)*(int*)num);
         }
         *(int*)num = 0;
@@ -808,22 +808,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Does nothing, so the summary pointer stored by jed is never freed here.
+    /// Does nothing, so the summary pointer stored by SummaryManager_Construct is never freed here.
     /// </summary>
-    internal static unsafe void jeq(SummaryManager* a)
+    internal static unsafe void SummaryManager_Destroy(SummaryManager* a)
     {
     }
 
     [SpecialName]
-    internal static unsafe UserActivitySummary* jel(UserActivitySummary* a, UserActivitySummary* b)
+    internal static unsafe UserActivitySummary* UserActivitySummary_Construct(UserActivitySummary* a, UserActivitySummary* b)
     {
-        jfj((vector_base*)a, (vector_base*)b);
+        UserActivitySummary_Assign((vector_base*)a, (vector_base*)b);
         return a;
     }
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe GCHandleCookie* jev(GCHandleCookie* a)
+    internal static unsafe GCHandleCookie* TimeHandle_Construct(GCHandleCookie* a)
     {
         // Each call allocates a new handle, here with a null target. The handle value is kept as a
         // 32-bit int, which is the only reference to it.
@@ -832,7 +832,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe GCHandleCookie* jev(GCHandleCookie* a, ValueType t)
+    internal static unsafe GCHandleCookie* TimeHandle_Construct(GCHandleCookie* a, ValueType t)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(t);
         *(int*)a = (int)value.ToPointer();
@@ -841,7 +841,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe GCHandleCookie* jew(GCHandleCookie* a, ValueType t)
+    internal static unsafe GCHandleCookie* TimeHandle_Assign(GCHandleCookie* a, ValueType t)
     {
         // Reuses the handle already stored in a and only replaces its target.
         IntPtr value = new IntPtr(*(int*)a);
@@ -853,9 +853,9 @@ internal partial class Module1
     /// <summary>
     /// The target object is shared between r's handle and a's handle, not duplicated.
     /// </summary>
-    internal static unsafe GCHandleCookie* jew(GCHandleCookie* a, GCHandleCookie* r)
+    internal static unsafe GCHandleCookie* TimeHandle_Assign(GCHandleCookie* a, GCHandleCookie* r)
     {
-        ValueType target = jex(r);
+        ValueType target = TimeHandle_Get(r);
         IntPtr value = new IntPtr(*(int*)a);
         GCHandle gCHandle = (GCHandle)value;
         gCHandle.Target = target;
@@ -866,14 +866,14 @@ internal partial class Module1
     /// A handle whose target is null yields null.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe ValueType jex(GCHandleCookie* a)
+    internal static unsafe ValueType TimeHandle_Get(GCHandleCookie* a)
     {
         IntPtr value = new IntPtr(*(int*)a);
         GCHandle gCHandle = (GCHandle)value;
         return (ValueType)gCHandle.Target;
     }
 
-    internal static unsafe optional_uint* jey(optional_uint* a)
+    internal static unsafe optional_uint* OptionalUint_Construct(optional_uint* a)
     {
         *(sbyte*)a = 0;
         return a;
@@ -883,7 +883,7 @@ internal partial class Module1
     /// Copy construction: the flag is cleared first, so an empty rhs leaves a empty.
     /// </summary>
     [SpecialName]
-    internal static unsafe optional_uint* jey(optional_uint* a, optional_uint* rhs)
+    internal static unsafe optional_uint* OptionalUint_Construct(optional_uint* a, optional_uint* rhs)
     {
         *(sbyte*)a = 0;
         if (*(byte*)rhs != 0)
@@ -899,9 +899,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same assignment rule as jec, for a single optional_uint.
+    /// Same assignment rule as WorkItemIds_Assign, for a single optional_uint.
     /// </summary>
-    internal static unsafe optional_uint* jez(optional_uint* a, optional_uint* rhs)
+    internal static unsafe optional_uint* OptionalUint_Assign(optional_uint* a, optional_uint* rhs)
     {
         if (*(byte*)a != 0)
         {
@@ -926,7 +926,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe ValueRoot* jfa(ValueRoot* a, ValueType t)
+    internal static unsafe ValueRoot* TimeSpentHandle_Construct(ValueRoot* a, ValueType t)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(t);
         *(int*)a = (int)value.ToPointer();
@@ -934,7 +934,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe ValueRoot* jfa(ValueRoot* a, ValueRoot* r)
+    internal static unsafe ValueRoot* TimeSpentHandle_Construct(ValueRoot* a, ValueRoot* r)
     {
         // Allocates a second handle for the same target object, so a and r refer to one object
         // through two handles.
@@ -947,7 +947,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ValueRoot* jfb(ValueRoot* a, ValueType t)
+    internal static unsafe ValueRoot* TimeSpentHandle_Assign(ValueRoot* a, ValueType t)
     {
         IntPtr value = new IntPtr(*(int*)a);
         GCHandle gCHandle = (GCHandle)value;
@@ -955,9 +955,9 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe ValueRoot* jfb(ValueRoot* a, ValueRoot* r)
+    internal static unsafe ValueRoot* TimeSpentHandle_Assign(ValueRoot* a, ValueRoot* r)
     {
-        ValueType target = gmp(r);
+        ValueType target = ValueRoot_GetTarget(r);
         IntPtr value = new IntPtr(*(int*)a);
         GCHandle gCHandle = (GCHandle)value;
         gCHandle.Target = target;
@@ -965,7 +965,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe ValueType jfc(ValueRoot* a)
+    internal static unsafe ValueType TimeSpentHandle_Get(ValueRoot* a)
     {
         IntPtr value = new IntPtr(*(int*)a);
         GCHandle gCHandle = (GCHandle)value;
@@ -976,7 +976,7 @@ internal partial class Module1
     /// Empty exactly when the begin and end pointers are equal.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1 )]
-    internal static unsafe bool jfd(span_vector* a)
+    internal static unsafe bool SpanVector_IsEmpty(span_vector* a)
     {
         return (byte)((*(int*)a == *(int*)((nint)a + 4)) ? 1 : 0) != 0;
     }
@@ -985,7 +985,7 @@ internal partial class Module1
     /// Appends a copy of *_Val (44-byte spans). Growth happens when the end pointer reaches
     /// capacity, at offset 8.
     /// </summary>
-    internal static unsafe void jfe(span_vector* a, UserActivitySpan* _Val)
+    internal static unsafe void SpanVector_PushBack(span_vector* a, UserActivitySpan* _Val)
     {
         uint num = (uint)(*(int*)((nint)a + 4));
         int num2;
@@ -1000,12 +1000,12 @@ internal partial class Module1
         }
         if ((byte)num2 != 0)
         {
-            // Keep the index instead of the address, so the element can be found again after jgt
+            // Keep the index instead of the address, so the element can be found again after SpanVector_Reserve
             // reallocates.
             nint num3 = ((nint)_Val - *(int*)a) / 44;
             if ((int)num == *(int*)((nint)a + 8))
             {
-                jgt(a, 1u);
+                SpanVector_Reserve(a, 1u);
             }
             // Rebuilt from the index against the possibly new buffer.
             UserActivitySpan* ptr = (UserActivitySpan*)(num3 * 44 + *(int*)a);
@@ -1016,7 +1016,7 @@ internal partial class Module1
             {
                 if (pointer != null)
                 {
-                    kcp(pointer, ptr);
+                    UserActivitySpan_CopyConstruct(pointer, ptr);
                 }
                 flag = true;
             }
@@ -1033,7 +1033,7 @@ internal partial class Module1
         // _Val lies outside the vector, so its address stays valid across growth.
         if ((int)num == *(int*)((nint)a + 8))
         {
-            jgt(a, 1u);
+            SpanVector_Reserve(a, 1u);
         }
         void* pointer2 = (void*)(*(int*)((nint)a + 4));
         UserActivitySpan* ptr3 = (UserActivitySpan*)pointer2;
@@ -1042,7 +1042,7 @@ internal partial class Module1
         {
             if (pointer2 != null)
             {
-                kcp((UserActivitySpan*)pointer2, _Val);
+                UserActivitySpan_CopyConstruct((UserActivitySpan*)pointer2, _Val);
             }
             flag2 = true;
         }
@@ -1056,7 +1056,7 @@ internal partial class Module1
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 44;
     }
 
-    internal static unsafe window_vector* jff(window_vector* a)
+    internal static unsafe window_vector* WindowVector_Construct(window_vector* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -1065,9 +1065,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as jfe, for 12-byte Window elements, growing through jgw.
+    /// Same as SpanVector_PushBack, for 12-byte Window elements, growing through SummaryWindowVector_Reserve.
     /// </summary>
-    internal static unsafe void jfg(window_vector* a, UserActivitySummary.Window* _Val)
+    internal static unsafe void WindowVector_PushBack(window_vector* a, UserActivitySummary.Window* _Val)
     {
         uint num = (uint)(*(int*)((nint)a + 4));
         int num2;
@@ -1084,7 +1084,7 @@ internal partial class Module1
             nint num3 = ((nint)_Val - *(int*)a) / 12;
             if ((int)num == *(int*)((nint)a + 8))
             {
-                jgw(a, 1u);
+                SummaryWindowVector_Reserve(a, 1u);
             }
             UserActivitySummary.Window* ptr = (UserActivitySummary.Window*)(num3 * 12 + *(int*)a);
             UserActivitySummary.Window* pointer = (UserActivitySummary.Window*)(*(int*)((nint)a + 4));
@@ -1094,7 +1094,7 @@ internal partial class Module1
             {
                 if (pointer != null)
                 {
-                    jdj(pointer, ptr);
+                    SummaryWindow_CopyConstruct(pointer, ptr);
                 }
                 flag = true;
             }
@@ -1110,7 +1110,7 @@ internal partial class Module1
         }
         if ((int)num == *(int*)((nint)a + 8))
         {
-            jgw(a, 1u);
+            SummaryWindowVector_Reserve(a, 1u);
         }
         void* pointer2 = (void*)(*(int*)((nint)a + 4));
         UserActivitySummary.Window* ptr3 = (UserActivitySummary.Window*)pointer2;
@@ -1119,7 +1119,7 @@ internal partial class Module1
         {
             if (pointer2 != null)
             {
-                jdj((UserActivitySummary.Window*)pointer2, _Val);
+                SummaryWindow_CopyConstruct((UserActivitySummary.Window*)pointer2, _Val);
             }
             flag2 = true;
         }
@@ -1136,7 +1136,7 @@ internal partial class Module1
     /// <summary>
     /// Starts empty, with three null pointers.
     /// </summary>
-    internal static unsafe day_vector* jfh(day_vector* a)
+    internal static unsafe day_vector* DayVector_Construct(day_vector* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;

@@ -30,7 +30,7 @@ public unsafe class ActivityMonitorTests : IDisposable
 
     void LastFireASecondAgo()
     {
-        Module1.SetLastFireTime((pc*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-1));
+        Module1.SetLastFireTime((LastFireTimeRoot*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-1));
     }
 
     [Fact]

@@ -82,7 +82,7 @@ public unsafe class RecorderTests : IDisposable
         Module1.EnsureApplicationObject(window);
         Module1.EnsureApplicationObject(window);
         Assert.Equal(1, studio.DteRequests);
-        Assert.NotNull(Module1.GetDte((no*)((byte*)window + 4)));
+        Assert.NotNull(Module1.GetDte((DteRoot*)((byte*)window + 4)));
         Module1.ActiveWindow_Destroy(window);
     }
 }

@@ -27,13 +27,13 @@ public unsafe class RegistrationTests : IDisposable
     public void RegistrationIsKeptProtectedAndReadBackOnStart()
     {
         Module1.RegInfo info;
-        Module1.NarrowString_FromBytes((std.fj*)&info, Encoding.ASCII.GetBytes("Jane Doe"));
-        Module1.NarrowString_FromBytes((std.fj*)((byte*)&info + 28), Encoding.ASCII.GetBytes("0123-4567-89AB-CDEF"));
+        Module1.NarrowString_FromBytes((std.NarrowString*)&info, Encoding.ASCII.GetBytes("Jane Doe"));
+        Module1.NarrowString_FromBytes((std.NarrowString*)((byte*)&info + 28), Encoding.ASCII.GetBytes("0123-4567-89AB-CDEF"));
         Module1.save_registration(&info);
-        Module1.eof(&info);
+        Module1.RegInfo_Destroy(&info);
         Assert.DoesNotContain("Jane", File.ReadAllText(Module1.RegistrationFileName()));
 
-        boost.cz loaded;
+        boost.OptionalRegInfo loaded;
         Module1.load_registration(&loaded);
         Assert.False(Module1.IsOptionalEmpty(&loaded));
         byte* value = (byte*)Module1.GetOptionalValuePointer(&loaded);
@@ -45,7 +45,7 @@ public unsafe class RegistrationTests : IDisposable
     [Fact]
     public void MissingFileReadsAsNotRegistered()
     {
-        boost.cz loaded;
+        boost.OptionalRegInfo loaded;
         Module1.load_registration(&loaded);
         Assert.True(Module1.IsOptionalEmpty(&loaded));
     }
@@ -56,9 +56,9 @@ public unsafe class RegistrationTests : IDisposable
         byte* command = stackalloc byte[28];
         fixed (char* chars = "no-such-program-" + Guid.NewGuid().ToString("N"))
         {
-            Module1.ConstructWideString((std.cr*)command, chars);
+            Module1.ConstructWideString((std.WideString*)command, chars);
         }
-        Module1.start_shell_command((std.cr*)command);
-        Module1.DestroyWideString((std.cr*)command);
+        Module1.start_shell_command((std.WideString*)command);
+        Module1.DestroyWideString((std.WideString*)command);
     }
 }

@@ -38,7 +38,7 @@ public unsafe class ReportTests : IDisposable
 
     public void Dispose()
     {
-        Module1.fzm(storage);
+        Module1.Storage_Destroy(storage);
         Module1.delete(storage);
         Directory.Delete(folder, true);
     }
@@ -47,10 +47,10 @@ public unsafe class ReportTests : IDisposable
     {
         using (var command = new SqlCeCommand(text, Module1.GetConnectionFromHandle((ConnectionHandleSlot*)storage)))
         {
-            for (int i = 0; i < values.Length; i++)
+            for (int WinEvents = 0; WinEvents < values.Length; WinEvents++)
             {
-                var parameter = new SqlCeParameter("@p" + i, values[i] is DateTime ? SqlDbType.DateTime : SqlDbType.Int);
-                parameter.Value = values[i] ?? DBNull.Value;
+                var parameter = new SqlCeParameter("@p" + WinEvents, values[WinEvents] is DateTime ? SqlDbType.DateTime : SqlDbType.Int);
+                parameter.Value = values[WinEvents] ?? DBNull.Value;
                 command.Parameters.Add(parameter);
             }
             command.ExecuteNonQuery();
@@ -73,14 +73,14 @@ public unsafe class ReportTests : IDisposable
     string[] Report(string start, string end)
     {
         byte* signal = stackalloc byte[16];
-        Module1.Signal_Construct((boost.signals2.pa*)signal);
+        Module1.Signal_Construct((boost.signals2.VoidSignal*)signal);
         Module1.Signal_Connect(signal, (void*)(delegate*<void*, ReportPeriod*, void>)&Slot, storage, null);
         ReportPeriod period;
         Module1.ReportPeriod_Construct(&period, DateTime.Parse(start), DateTime.Parse(end));
         reported = null;
-        Module1.ReportPeriodSlot_Invoke((boost.signals2.mt*)signal, &period);
+        Module1.ReportPeriodSlot_Invoke((boost.signals2.ReportPeriodSignal*)signal, &period);
         Module1.ReportPeriod_Destroy(&period);
-        Module1.ReportPeriodSlot_Release((boost.signals2.mt*)signal);
+        Module1.ReportPeriodSlot_Release((boost.signals2.ReportPeriodSignal*)signal);
         Module1.ReleaseSignalImplPtr((boost.pe*)(signal + 8));
         return reported.Select(node => node.Level + " " + node.Type + " " + node.Name + " (" + node.TimeSpent.ToString("g") + ")").ToArray();
     }

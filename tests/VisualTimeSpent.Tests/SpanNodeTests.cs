@@ -10,7 +10,7 @@ public unsafe class SpanNodeTests
         Assert.Equal(4, IntPtr.Size);
         foreach (string name in new[] { "Doc", "VisualTimeSpent.sln" })
         {
-            std.cr* text = (std.cr*)Marshal.AllocHGlobal(28);
+            std.WideString* text = (std.WideString*)Marshal.AllocHGlobal(28);
             fixed (char* chars = name)
             {
                 Module1.ConstructWideString(text, chars, (uint)name.Length);

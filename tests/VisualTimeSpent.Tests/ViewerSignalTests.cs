@@ -8,21 +8,21 @@ public unsafe class ViewerSignalTests
     static void CountingSlot(void* functor) => calls[*(int*)functor]++;
 
     /// <summary>
-    /// An action or link signal (hat) calls each connected slot once and skips a disconnected one.
+    /// An action or link signal (VoidSignal_Call) calls each connected slot once and skips a disconnected one.
     /// </summary>
     [Fact]
     public void ActionSignalCallsEachConnectedSlotOnce()
     {
         byte* signal = stackalloc byte[16];
-        Module1.Signal_Construct((boost.signals2.pa*)signal);
+        Module1.Signal_Construct((boost.signals2.VoidSignal*)signal);
         int impl = *(int*)(signal + 8);
-        for (int i = 0; i < 3; i++)
+        for (int WinEvents = 0; WinEvents < 3; WinEvents++)
         {
-            Module1.Signal_Connect(signal, (void*)(delegate*<void*, void>)&CountingSlot, (void*)i, null);
-            if (i == 0) Module1.hbg(impl);
+            Module1.Signal_Connect(signal, (void*)(delegate*<void*, void>)&CountingSlot, (void*)WinEvents, null);
+            if (WinEvents == 0) Module1.VoidSignal_DisconnectAllSlots(impl);
         }
-        Module1.hat(impl);
-        Module1.dkx((boost.signals2.pa*)signal);
+        Module1.VoidSignal_Call(impl);
+        Module1.Signal_Destroy((boost.signals2.VoidSignal*)signal);
         Assert.Equal(new[] { 0, 1, 1 }, calls);
     }
 }
