@@ -12,7 +12,7 @@ using std;
 
 internal partial class Module1
 {
-    // ---- Module1.8: vector<UserActivityIDs> (DequeContainer), deque<wstring> (DequeLayout),
+    // ---- vector<UserActivityIDs> (DequeContainer), deque<wstring> (DequeLayout),
     // vector<wstring> copies, and the managed handles of the storage code ----
 
     /// <summary>
