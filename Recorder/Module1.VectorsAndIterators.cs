@@ -193,7 +193,7 @@ internal partial class Module1
 		return UninitializedCopyTrackedObjects(_First, _Last, _Ptr, (std.TrackedObjectAllocator*)((nint)a + 8));
 	}
 
-	internal static unsafe std.eo* ert(std.eo* a, std.TrackedObjectAllocator* b)
+	internal static unsafe std.eo* AuxContAllocator_Construct(std.eo* a, std.TrackedObjectAllocator* b)
 	{
 		return a;
 	}
@@ -203,7 +203,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe boost.detail.sp_any_pointer* esy(boost.detail.sp_any_pointer* a, System.Int32* b)
+	internal static unsafe boost.detail.sp_any_pointer* AnyPointer_Construct(boost.detail.sp_any_pointer* a, System.Int32* b)
 	{
 		return a;
 	}
@@ -239,7 +239,7 @@ internal partial class Module1
 		return (void*)0;
 	}
 
-	internal static unsafe void etg(boost.detail.vz* a)
+	internal static unsafe void CountedPointer_Destroy(boost.detail.vz* a)
 	{
 		CountedBase_Destroy((boost.detail.sp_counted_base*)a);
 	}
@@ -264,10 +264,10 @@ internal partial class Module1
 
 	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsIterator_UncheckedTagged(std.TrackedObjectIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
 	{
-		return etm(_It);
+		return TrackedObjectsIterator_ElementPointer(_It);
 	}
 
-	internal static unsafe boost.VoidWeakPtrVariantAlt* etm(std.TrackedObjectIterator* a)
+	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsIterator_ElementPointer(std.TrackedObjectIterator* a)
 	{
 		return *(boost.VoidWeakPtrVariantAlt**)((nint)a + 4);
 	}
@@ -387,12 +387,12 @@ internal partial class Module1
 		return (std.jl*)a;
 	}
 
-	internal static unsafe DocumentInfo* fij(boost.optional_detail.nq* a)
+	internal static unsafe DocumentInfo* DocumentOptionalDereference(boost.optional_detail.nq* a)
 	{
 		return DocumentBaseGet(a);
 	}
 
-	internal static unsafe WindowInfo* fim(boost.optional_detail.OptionalWindowInfoBase* a)
+	internal static unsafe WindowInfo* WindowOptionalDereference(boost.optional_detail.OptionalWindowInfoBase* a)
 	{
 		return WindowBaseGet(a);
 	}
@@ -754,7 +754,7 @@ internal partial class Module1
 		return (boost.mpl.yy*)0;
 	}
 
-	internal static unsafe boost.mpl.yz* eyh(boost.mpl.yu* a, boost.mpl.yy* b)
+	internal static unsafe boost.mpl.yz* Foreach_Or(boost.mpl.yu* a, boost.mpl.yy* b)
 	{
 		return (boost.mpl.yz*)0;
 	}
@@ -855,7 +855,7 @@ internal partial class Module1
 		return destFirst;
 	}
 
-	internal static unsafe std.eo* eyz(std.eo* a, std.RecorderActivityIdsAllocator* b)
+	internal static unsafe std.eo* AuxContAllocator_Construct(std.eo* a, std.RecorderActivityIdsAllocator* b)
 	{
 		return a;
 	}

@@ -199,7 +199,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Elements lie 120 bytes apart, and each is destroyed with eyh before the storage is deleted.
+    /// Elements lie 120 bytes apart, and each is destroyed with CharFormatItem_Destroy before the storage is deleted.
     /// With three elements the end word is start + 360. The loop stops only on exact equality, so
     /// end minus start must be a multiple of 120.
     /// </summary>
@@ -210,7 +210,7 @@ internal partial class Module1 {
             boost.io.detail.CharFormatItem* current = (boost.io.detail.CharFormatItem*)*(int*)a;
             if (current != last) {
                 do {
-                    eyh(current);
+                    CharFormatItem_Destroy(current);
                     current = (boost.io.detail.CharFormatItem*)((byte*)current + 120);
                 } while (current != last);
             }
@@ -279,7 +279,7 @@ internal partial class Module1 {
         boost.io.detail.CharFormatItem* current = _First;
         if (_First != _Last) {
             do {
-                eyh(current);
+                CharFormatItem_Destroy(current);
                 current = (boost.io.detail.CharFormatItem*)((byte*)current + 120);
             } while (current != _Last);
         }
@@ -844,7 +844,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.GroupMap* AssignGroupMap(std.GroupMap* a, std.GroupMap* _Right) {
-        esy((std.GroupMapTree*)a, (std.GroupMapTree*)_Right);
+        GroupMapTree_Assign((std.GroupMapTree*)a, (std.GroupMapTree*)_Right);
         return a;
     }
 
@@ -935,7 +935,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ClearConnectionList(std.ConnectionBodyList* a) {
-        etg(a);
+        ConnectionBodyList_FreeNodes(a);
     }
 
     internal static unsafe void DeleteConnectionListHead(std.ConnectionBodyListValue* a) {

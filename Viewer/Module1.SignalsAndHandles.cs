@@ -580,7 +580,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe boost.VoidSharedPtrVariant* hgc(boost.VoidSharedPtrVariant* _Arg) => _Arg;
+    internal static unsafe boost.VoidSharedPtrVariant* PassThroughVoidSharedPtrVariant(boost.VoidSharedPtrVariant* _Arg) => _Arg;
 
     internal static unsafe void ConvertCopyInto_Destroy(boost.VoidSharedPtrVariant.convert_copy_into* self) { }
 

@@ -497,7 +497,7 @@ internal partial class Module1
 	/// _Tree::operator=: clears, then copies _Right's nodes with their colors and re-finds the
 	/// leftmost and rightmost.
 	/// </summary>
-	internal static unsafe std.GroupMapTree* esy(std.GroupMapTree* a, std.GroupMapTree* _Right)
+	internal static unsafe std.GroupMapTree* GroupMapTree_Assign(std.GroupMapTree* a, std.GroupMapTree* _Right)
 	{
 		if ((nint)a == (nint)_Right)
 		{
@@ -570,7 +570,7 @@ internal partial class Module1
 	/// list::clear: unlinks all nodes, releasing each connection body's shared count (+12 in the
 	/// node) before freeing the node.
 	/// </summary>
-	internal static unsafe void etg(std.ConnectionBodyList* a)
+	internal static unsafe void ConnectionBodyList_FreeNodes(std.ConnectionBodyList* a)
 	{
 		std.eo._Node* head = (std.eo._Node*)*(int*)a;
 		std.eo._Node* node = (std.eo._Node*)*(int*)head;
@@ -605,7 +605,7 @@ internal partial class Module1
 	/// <summary>
 	/// ~format_item for the 120-byte items of the format vector.
 	/// </summary>
-	internal static unsafe void eyh(boost.io.detail.CharFormatItem* a)
+	internal static unsafe void CharFormatItem_Destroy(boost.io.detail.CharFormatItem* a)
 	{
 		FormatItem_Destroy((boost.io.detail.format_item_t*)a);
 	}
