@@ -169,8 +169,7 @@ internal unsafe partial class Module1
     internal static boost.OptionalProjectInfo* ProjectOptionalAssign(boost.OptionalProjectInfo* optional, ProjectInfo* val)
     {
         ProjectBaseAssign((boost.optional_detail.np*)optional, val);
-        boost.OptionalProjectInfo* result = optional;
-        return result;
+        return optional;
     }
 
     internal static boost.OptionalDocumentInfo* DocumentOptionalConstruct(boost.OptionalDocumentInfo* optional)
@@ -187,8 +186,7 @@ internal unsafe partial class Module1
     internal static boost.OptionalDocumentInfo* DocumentOptionalAssign(boost.OptionalDocumentInfo* optional, DocumentInfo* val)
     {
         DocumentBaseAssign((boost.optional_detail.nq*)optional, val);
-        boost.OptionalDocumentInfo* result = optional;
-        return result;
+        return optional;
     }
 
     internal static boost.OptionalSolutionInfo* SolutionOptionalConstruct(boost.OptionalSolutionInfo* optional)
@@ -446,8 +444,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ProjectIsInitialized(boost.optional_detail.np* optional)
     {
-        bool result = (*(((byte*)optional)) != 0);
-        return result;
+        return (*(((byte*)optional)) != 0);
     }
 
     internal static void ProjectAssignValue(boost.optional_detail.np* optional, ProjectInfo* val, boost.mpl.FalseTagAlt __unnamed001)
@@ -471,8 +468,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool DocumentIsInitialized(boost.optional_detail.nq* optional)
     {
-        bool result = (*(((byte*)optional)) != 0);
-        return result;
+        return (*(((byte*)optional)) != 0);
     }
 
     internal static void DocumentAssignValue(boost.optional_detail.nq* optional, DocumentInfo* val, boost.mpl.FalseTagAlt __unnamed001)
@@ -524,8 +520,7 @@ internal unsafe partial class Module1
     {
         RecorderWideString_Assign(((std.RecorderWideString*)_Left), ((std.RecorderWideString*)_Right));
         RecorderWideString_Assign(((std.RecorderWideString*)(((byte*)_Left) + 28)), ((std.RecorderWideString*)(((byte*)_Right) + 28)));
-        ProjectInfo* result = _Left;
-        return result;
+        return _Left;
     }
 
     /// <summary>
@@ -536,8 +531,7 @@ internal unsafe partial class Module1
     {
         RecorderWideString_Assign(((std.RecorderWideString*)_Left), ((std.RecorderWideString*)_Right));
         ProjectOptionalAssign(((boost.OptionalProjectInfo*)(((byte*)_Left) + 28)), ((boost.OptionalProjectInfo*)(((byte*)_Right) + 28)));
-        DocumentInfo* result = _Left;
-        return result;
+        return _Left;
     }
 
     [SpecialName()]
@@ -550,8 +544,7 @@ internal unsafe partial class Module1
     internal static boost.OptionalProjectInfo* ProjectOptionalAssign(boost.OptionalProjectInfo* optional, boost.OptionalProjectInfo* rhs)
     {
         ProjectBaseAssign(((boost.optional_detail.np*)optional), ((boost.optional_detail.np*)rhs));
-        boost.OptionalProjectInfo* result = optional;
-        return result;
+        return optional;
     }
 
     internal static ProjectInfo* ProjectGetImpl(boost.optional_detail.np* optional)
@@ -574,8 +567,7 @@ internal unsafe partial class Module1
 
     internal static void* ProjectStorageAddress(boost.optional_detail.ProjectInfoStorage* storage)
     {
-        void* result = ((void*)storage);
-        return result;
+        return ((void*)storage);
     }
 
     [SpecialName()]
@@ -601,8 +593,7 @@ internal unsafe partial class Module1
 
     internal static void* DocumentStorageAddress(boost.optional_detail.DocumentInfoStorage* storage)
     {
-        void* result = ((void*)storage);
-        return result;
+        return ((void*)storage);
     }
 
     internal static void SolutionDestroyImpl(boost.optional_detail.nr* optional, boost.mpl.FalseTagAlt tag)
@@ -613,8 +604,7 @@ internal unsafe partial class Module1
 
     internal static void* SolutionStorageAddress(boost.optional_detail.SolutionInfoStorage* storage)
     {
-        void* result = ((void*)storage);
-        return result;
+        return ((void*)storage);
     }
 
     internal static void WindowDestroyImpl(boost.optional_detail.OptionalWindowInfoBase* optional, boost.mpl.FalseTagAlt tag)
@@ -625,8 +615,7 @@ internal unsafe partial class Module1
 
     internal static void* WindowStorageAddress(boost.optional_detail.WindowInfoStorage* storage)
     {
-        void* result = ((void*)storage);
-        return result;
+        return ((void*)storage);
     }
 
     internal static void EnvironmentDestroyImpl(boost.optional_detail.OptionalEnvironmentInfoBase* optional, boost.mpl.FalseTagAlt tag)
@@ -637,8 +626,7 @@ internal unsafe partial class Module1
 
     internal static void* EnvironmentStorageAddress(boost.optional_detail.EnvironmentInfoStorage* storage)
     {
-        void* result = ((void*)storage);
-        return result;
+        return ((void*)storage);
     }
 
     /// <summary>
@@ -693,14 +681,12 @@ internal unsafe partial class Module1
 
     internal static ProjectInfo* ProjectGetObject(boost.optional_detail.np* optional)
     {
-        ProjectInfo* result = ((ProjectInfo*)(ProjectStorageAddress(((boost.optional_detail.ProjectInfoStorage*)(((byte*)optional) + 4)))));
-        return result;
+        return ((ProjectInfo*)(ProjectStorageAddress(((boost.optional_detail.ProjectInfoStorage*)(((byte*)optional) + 4)))));
     }
 
     internal static ProjectInfo* ProjectCastRef(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        ProjectInfo* result = p;
-        return result;
+        return p;
     }
 
     [SpecialName()]
@@ -724,14 +710,12 @@ internal unsafe partial class Module1
 
     internal static DocumentInfo* DocumentGetObject(boost.optional_detail.nq* optional)
     {
-        DocumentInfo* result = ((DocumentInfo*)(DocumentStorageAddress(((boost.optional_detail.DocumentInfoStorage*)(((byte*)optional) + 4)))));
-        return result;
+        return ((DocumentInfo*)(DocumentStorageAddress(((boost.optional_detail.DocumentInfoStorage*)(((byte*)optional) + 4)))));
     }
 
     internal static DocumentInfo* DocumentCastRef(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        DocumentInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static SolutionInfo* SolutionGetPtrImpl(boost.optional_detail.nr* optional)
@@ -768,8 +752,7 @@ internal unsafe partial class Module1
 
     internal static ProjectInfo* ProjectCastPtr(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        ProjectInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static DocumentInfo* DocumentGetImplConst(boost.optional_detail.nq* optional)
@@ -782,80 +765,67 @@ internal unsafe partial class Module1
 
     internal static DocumentInfo* DocumentCastPtr(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        DocumentInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static SolutionInfo* SolutionGetObject(boost.optional_detail.nr* optional)
     {
-        SolutionInfo* result = ((SolutionInfo*)(SolutionStorageAddress(((boost.optional_detail.SolutionInfoStorage*)(((byte*)optional) + 4)))));
-        return result;
+        return ((SolutionInfo*)(SolutionStorageAddress(((boost.optional_detail.SolutionInfoStorage*)(((byte*)optional) + 4)))));
     }
 
     internal static SolutionInfo* SolutionCastPtr(boost.optional_detail.nr* optional, SolutionInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        SolutionInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static WindowInfo* WindowGetObject(boost.optional_detail.OptionalWindowInfoBase* optional)
     {
-        WindowInfo* result = ((WindowInfo*)(WindowStorageAddress(((boost.optional_detail.WindowInfoStorage*)(((byte*)optional) + 4)))));
-        return result;
+        return ((WindowInfo*)(WindowStorageAddress(((boost.optional_detail.WindowInfoStorage*)(((byte*)optional) + 4)))));
     }
 
     internal static WindowInfo* WindowCastPtr(boost.optional_detail.OptionalWindowInfoBase* optional, WindowInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        WindowInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static EnvironmentInfo* EnvironmentGetObject(boost.optional_detail.OptionalEnvironmentInfoBase* optional)
     {
-        EnvironmentInfo* result = ((EnvironmentInfo*)(EnvironmentStorageAddress(((boost.optional_detail.EnvironmentInfoStorage*)(((byte*)optional) + 4)))));
-        return result;
+        return ((EnvironmentInfo*)(EnvironmentStorageAddress(((boost.optional_detail.EnvironmentInfoStorage*)(((byte*)optional) + 4)))));
     }
 
     internal static EnvironmentInfo* EnvironmentCastPtr(boost.optional_detail.OptionalEnvironmentInfoBase* optional, EnvironmentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        EnvironmentInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static ProjectInfo* ProjectGetObjectConst(boost.optional_detail.np* optional)
     {
-        ProjectInfo* result = ((ProjectInfo*)(ProjectStorageAddressConst(((boost.optional_detail.ProjectInfoStorage*)(((byte*)optional) + 4)))));
-        return result;
+        return ((ProjectInfo*)(ProjectStorageAddressConst(((boost.optional_detail.ProjectInfoStorage*)(((byte*)optional) + 4)))));
     }
 
     internal static ProjectInfo* ProjectCastRefConst(boost.optional_detail.np* optional, ProjectInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        ProjectInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static DocumentInfo* DocumentGetObjectConst(boost.optional_detail.nq* optional)
     {
-        DocumentInfo* result = ((DocumentInfo*)(DocumentStorageAddressConst(((boost.optional_detail.DocumentInfoStorage*)(((byte*)optional) + 4)))));
-        return result;
+        return ((DocumentInfo*)(DocumentStorageAddressConst(((boost.optional_detail.DocumentInfoStorage*)(((byte*)optional) + 4)))));
     }
 
     internal static DocumentInfo* DocumentCastRefConst(boost.optional_detail.nq* optional, DocumentInfo* p, boost.mpl.FalseTagAlt __unnamed001)
     {
-        DocumentInfo* result = p;
-        return result;
+        return p;
     }
 
     internal static void* ProjectStorageAddressConst(boost.optional_detail.ProjectInfoStorage* storage)
     {
-        void* result = ((void*)storage);
-        return result;
+        return ((void*)storage);
     }
 
     internal static void* DocumentStorageAddressConst(boost.optional_detail.DocumentInfoStorage* storage)
     {
-        void* result = ((void*)storage);
-        return result;
+        return ((void*)storage);
     }
 
     /// <summary>
@@ -873,8 +843,7 @@ internal unsafe partial class Module1
         {
             equal = 0;
         }
-        bool result = (equal != 0);
-        return result;
+        return (equal != 0);
     }
 
     internal static void SignalRelease(boost.signals2.ox* signal)
@@ -1022,8 +991,7 @@ internal unsafe partial class Module1
 
     internal static boost.signals2.detail.VoidSignalImplAlt* GetSignalImpl(boost.pe* pointer)
     {
-        boost.signals2.detail.VoidSignalImplAlt* result = *((boost.signals2.detail.VoidSignalImplAlt**)pointer);
-        return result;
+        return *((boost.signals2.detail.VoidSignalImplAlt**)pointer);
     }
 
     internal static void ReleaseInvocationStatePtr(boost.ph* pointer)
@@ -1034,15 +1002,13 @@ internal unsafe partial class Module1
     internal static std.oj.ol* ConnectionListBegin(boost.signals2.detail.ConnectionListAlt* list, std.oj.ol* result)
     {
         ListBegin((std.oj*)list, result);
-        std.oj.ol* result_1 = result;
-        return result_1;
+        return result;
     }
 
     internal static std.oj.ol* ConnectionListEnd(boost.signals2.detail.ConnectionListAlt* list, std.oj.ol* result)
     {
         ListEnd((std.oj*)list, result);
-        std.oj.ol* result_1 = result;
-        return result_1;
+        return result;
     }
 
     /// <summary>
@@ -1057,15 +1023,13 @@ internal unsafe partial class Module1
 
     internal static boost.signals2.detail.VoidSignalImplAlt.invocation_state* GetInvocationState(boost.ph* pointer)
     {
-        boost.signals2.detail.VoidSignalImplAlt.invocation_state* result = *((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)pointer);
-        return result;
+        return *((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)pointer);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInvocationStateUnique(boost.ph* pointer)
     {
-        bool result = SharedCount_Unique(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
-        return result;
+        return SharedCount_Unique(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static std.oj.ol* ListIteratorConstruct(std.oj.ol* iterator)
@@ -1086,14 +1050,12 @@ internal unsafe partial class Module1
 
     internal static boost.signals2.detail.ConnectionListAlt* GetConnectionBodies(boost.signals2.detail.VoidSignalImplAlt.invocation_state* state)
     {
-        boost.signals2.detail.ConnectionListAlt* result = GetConnectionListPointer((boost.pr*)state);
-        return result;
+        return GetConnectionListPointer((boost.pr*)state);
     }
 
     internal static boost.signals2.VoidResultCombinerAlt* GetCombiner(boost.signals2.detail.VoidSignalImplAlt.invocation_state* state)
     {
-        boost.signals2.VoidResultCombinerAlt* result = GetCombinerPointer(((boost.ps*)(((byte*)state) + 8)));
-        return result;
+        return GetCombinerPointer(((boost.ps*)(((byte*)state) + 8)));
     }
 
     /// <summary>
@@ -1153,15 +1115,13 @@ internal unsafe partial class Module1
         // The list's head sentinel is at offset 20. Begin is the sentinel's successor, and end is
         // the sentinel itself, so in an empty list begin equals end.
         ConnectionListIterator_Construct(result, *((int*)ConnectionListNode_Next(*((int*)(((byte*)list) + 20)))), list);
-        std.oj.ol* result_1 = result;
-        return result_1;
+        return result;
     }
 
     internal static std.oj.ol* ListEnd(std.oj* list, std.oj.ol* result)
     {
         ConnectionListIterator_Construct(result, *((int*)(((byte*)list) + 20)), list);
-        std.oj.ol* result_1 = result;
-        return result_1;
+        return result;
     }
 
     internal static boost.signals2.detail.ov* ConstructGroupCompare(boost.signals2.detail.ov* compare, std.oz* group_compare)
@@ -1181,15 +1141,13 @@ internal unsafe partial class Module1
 
     internal static boost.pp* DereferenceIterator(std.oj.ol* pos)
     {
-        boost.pp* result = ConnectionListIterator_Dereference((std.oj.ok*)pos);
-        return result;
+        return ConnectionListIterator_Dereference((std.oj.ok*)pos);
     }
 
     internal static std.oj.ol* IncrementIterator(std.oj.ol* pos)
     {
         ConnectionListIterator_Increment((std.oj.ok*)pos);
-        std.oj.ol* result = pos;
-        return result;
+        return pos;
     }
 
     /// <summary>
@@ -1221,8 +1179,7 @@ internal unsafe partial class Module1
         {
             equal = 0;
         }
-        bool result = (equal != 0);
-        return result;
+        return (equal != 0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1237,8 +1194,7 @@ internal unsafe partial class Module1
         {
             notEqual = 0;
         }
-        bool result = (notEqual != 0);
-        return result;
+        return (notEqual != 0);
     }
 
     internal static boost.pm* SlotResultConstruct(boost.pm* optional)
@@ -1254,20 +1210,17 @@ internal unsafe partial class Module1
 
     internal static boost.signals2.detail.ConnectionListAlt* GetConnectionListPointer(boost.pr* pointer)
     {
-        boost.signals2.detail.ConnectionListAlt* result = *((boost.signals2.detail.ConnectionListAlt**)pointer);
-        return result;
+        return *((boost.signals2.detail.ConnectionListAlt**)pointer);
     }
 
     internal static boost.signals2.VoidResultCombinerAlt* GetCombinerPointer(boost.ps* pointer)
     {
-        boost.signals2.VoidResultCombinerAlt* result = *((boost.signals2.VoidResultCombinerAlt**)pointer);
-        return result;
+        return *((boost.signals2.VoidResultCombinerAlt**)pointer);
     }
 
     internal static boost.signals2.detail.ConnectionBodyAlt* GetConnectionBody(boost.pp* pointer)
     {
-        boost.signals2.detail.ConnectionBodyAlt* result = *((boost.signals2.detail.ConnectionBodyAlt**)pointer);
-        return result;
+        return *((boost.signals2.detail.ConnectionBodyAlt**)pointer);
     }
 
     internal static void DestroyListOuter(std.pu* list)

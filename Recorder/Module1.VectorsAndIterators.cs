@@ -184,8 +184,7 @@ internal partial class Module1
 		// This is the largest count of 12-byte elements that fits in 32 bits: 4294967295 / 12 =
 		// 357913941. The conditional keeps the result at least 1.
 		uint count = 357913941;
-		uint result = (0 < count) ? count : 1;
-		return result;
+		return (0 < count) ? count : 1;
 	}
 
 	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsVector_UninitializedCopy(std.TrackedObjectVector* a, std.TrackedObjectIterator _First, std.TrackedObjectIterator _Last, boost.VoidWeakPtrVariantAlt* _Ptr)
@@ -252,14 +251,12 @@ internal partial class Module1
 	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsIterator_Unchecked(std.TrackedObjectIterator* _It)
 	{
 		std._Different_checked_iterator_base_type_tag tag = default(std._Different_checked_iterator_base_type_tag);
-		boost.VoidWeakPtrVariantAlt* result = TrackedObjectsIterator_UncheckedTagged(_It, tag);
-		return result;
+		return TrackedObjectsIterator_UncheckedTagged(_It, tag);
 	}
 
 	internal static unsafe std._Nonscalar_ptr_iterator_tag TrackedObjectsIterator_PointerCategory(std.TrackedObjectIterator* a, boost.VoidWeakPtrVariantAlt** b)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return tag;
+		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsIterator_UncheckedTagged(std.TrackedObjectIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
@@ -782,8 +779,7 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		// Both cursors must be valid and belong to the same container before their positions are
 		// compared.
-		bool flag = *(boost.foreach_detail_.auto_any_base**)((nint)cur + 4) == *(boost.foreach_detail_.auto_any_base**)((nint)end + 4);
-		return flag;
+		return *(boost.foreach_detail_.auto_any_base**)((nint)cur + 4) == *(boost.foreach_detail_.auto_any_base**)((nint)end + 4);
 	}
 
 	internal static unsafe void ForeachAdvance(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.zc* __unnamed001)
@@ -926,8 +922,7 @@ internal partial class Module1
 
 		if ((uint)(*(int*)((nint)a + 4)) >= (uint)(*(int*)((nint)IteratorBaseAux_GetContainer((std._Iterator_base_aux*)a) + 16)))
 			_invalid_parameter_noinfo();
-		std.RecorderWideString* ptr = *(std.RecorderWideString**)((nint)a + 4);
-		return ptr;
+		return *(std.RecorderWideString**)((nint)a + 4);
 	}
 
 	internal static unsafe std.WideStringVectorIterator* StringVectorIterator_Increment(std.WideStringVectorIterator* a)

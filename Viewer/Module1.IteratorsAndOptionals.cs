@@ -22,8 +22,7 @@ internal partial class Module1
 
     internal static unsafe _Scalar_ptr_iterator_tag MakeCharPointerScalarTag(sbyte** a, sbyte** b)
     {
-        _Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
-        return result;
+        return default(_Scalar_ptr_iterator_tag);
     }
 
     internal static unsafe sbyte** CopyCharPointersTagged(sbyte** _First, sbyte** _Last, sbyte** _Dest, CharPointerAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
@@ -96,8 +95,7 @@ internal partial class Module1
 
     internal static unsafe _Scalar_ptr_iterator_tag MakeNarrowCharScalarTag(sbyte* a, sbyte* b)
     {
-        _Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
-        return result;
+        return default(_Scalar_ptr_iterator_tag);
     }
 
     internal static unsafe sbyte* CopyNarrowChars(sbyte* _First, sbyte* _Last, sbyte* _Dest, _Scalar_ptr_iterator_tag __unnamed003)
@@ -936,8 +934,7 @@ internal partial class Module1
 
     internal static unsafe _Nonscalar_ptr_iterator_tag MakeFileNameNonscalarTag(FileName* a, FileName* b)
     {
-        _Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(_Nonscalar_ptr_iterator_tag);
     }
 
     internal static unsafe void DestroyFileNameRange(FileName* _First, FileName* _Last, yp* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)

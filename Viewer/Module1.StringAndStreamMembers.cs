@@ -441,8 +441,7 @@ internal partial class Module1
         ushort a = (ushort)((14 - month) / 12);
         ushort y = (ushort)(year + 4800 - a);
         ushort m = (ushort)(month + 12 * a - 3);
-        uint d = (uint)(day + (153 * m + 2) / 5 + 365 * y + y / 4 - y / 100 + y / 400 - 32045);
-        return d;
+        return (uint)(day + (153 * m + 2) / 5 + 365 * y + y / 4 - y / 100 + y / 400 - 32045);
     }
 
     /// <summary>
