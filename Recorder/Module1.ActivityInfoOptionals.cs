@@ -65,9 +65,9 @@ internal unsafe partial class Module1
         FacNode_Destroy(_Left);
         if (((flag & 1) != 0))
         {
-            delete(((void*)(_Left)));
+            delete(_Left);
         }
-        return ((void*)(_Left));
+        return _Left;
     }
 
     /// <summary>
@@ -107,7 +107,7 @@ internal unsafe partial class Module1
             // leak; the list head is left unchanged in that case.
             if (!flag)
             {
-                delete(((void*)(_Ptr)));
+                delete(_Ptr);
             }
         }
         // When allocation returned null the head becomes null, which drops any nodes that were
@@ -567,7 +567,7 @@ internal unsafe partial class Module1
 
     internal static void* ProjectStorageAddress(boost.optional_detail.ProjectInfoStorage* storage)
     {
-        return ((void*)storage);
+        return storage;
     }
 
     [SpecialName()]
@@ -593,7 +593,7 @@ internal unsafe partial class Module1
 
     internal static void* DocumentStorageAddress(boost.optional_detail.DocumentInfoStorage* storage)
     {
-        return ((void*)storage);
+        return storage;
     }
 
     internal static void SolutionDestroyImpl(boost.optional_detail.nr* optional, boost.mpl.FalseTagAlt tag)
@@ -604,7 +604,7 @@ internal unsafe partial class Module1
 
     internal static void* SolutionStorageAddress(boost.optional_detail.SolutionInfoStorage* storage)
     {
-        return ((void*)storage);
+        return storage;
     }
 
     internal static void WindowDestroyImpl(boost.optional_detail.OptionalWindowInfoBase* optional, boost.mpl.FalseTagAlt tag)
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
 
     internal static void* WindowStorageAddress(boost.optional_detail.WindowInfoStorage* storage)
     {
-        return ((void*)storage);
+        return storage;
     }
 
     internal static void EnvironmentDestroyImpl(boost.optional_detail.OptionalEnvironmentInfoBase* optional, boost.mpl.FalseTagAlt tag)
@@ -626,7 +626,7 @@ internal unsafe partial class Module1
 
     internal static void* EnvironmentStorageAddress(boost.optional_detail.EnvironmentInfoStorage* storage)
     {
-        return ((void*)storage);
+        return storage;
     }
 
     /// <summary>
@@ -820,12 +820,12 @@ internal unsafe partial class Module1
 
     internal static void* ProjectStorageAddressConst(boost.optional_detail.ProjectInfoStorage* storage)
     {
-        return ((void*)storage);
+        return storage;
     }
 
     internal static void* DocumentStorageAddressConst(boost.optional_detail.DocumentInfoStorage* storage)
     {
-        return ((void*)storage);
+        return storage;
     }
 
     /// <summary>
@@ -882,7 +882,7 @@ internal unsafe partial class Module1
                 // still starts a new one-second window, although the error latch stops later
                 // firing anyway. For example, a call 0.4 s after the last fire is skipped, and one
                 // at 1.0 s fires.
-                SetLastFireTime(((LastFireTimeRoot*)(((byte*)monitor) + 24)), ((System.ValueType)(now)));
+                SetLastFireTime(((LastFireTimeRoot*)(((byte*)monitor) + 24)), now);
                 InvokeSignal((boost.signals2.VoidSignal*)monitor);
             }
         }
@@ -1114,7 +1114,7 @@ internal unsafe partial class Module1
     {
         // The list's head sentinel is at offset 20. Begin is the sentinel's successor, and end is
         // the sentinel itself, so in an empty list begin equals end.
-        ConnectionListIterator_Construct(result, *((int*)ConnectionListNode_Next(*((int*)(((byte*)list) + 20)))), list);
+        ConnectionListIterator_Construct(result, *ConnectionListNode_Next(*((int*)(((byte*)list) + 20))), list);
         return result;
     }
 

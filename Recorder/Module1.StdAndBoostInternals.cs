@@ -455,20 +455,20 @@ internal partial class Module1
         ((delegate*<void*, uint, void*>)VirtualSlot(obj, 0))(obj, 1);
     }
 
-    static unsafe void CountedRelease(boost.detail.sp_counted_base* SlotCallIteratorCache)
+    static unsafe void CountedRelease(boost.detail.sp_counted_base* pi)
     {
-        if (Interlocked.Decrement(ref *(int*)((nint)SlotCallIteratorCache + 4)) == 0)
+        if (Interlocked.Decrement(ref *(int*)((nint)pi + 4)) == 0)
         {
-            ((delegate*<void*, void>)VirtualSlot(SlotCallIteratorCache, 1))(SlotCallIteratorCache);
-            CountedWeakRelease(SlotCallIteratorCache);
+            ((delegate*<void*, void>)VirtualSlot(pi, 1))(pi);
+            CountedWeakRelease(pi);
         }
     }
 
-    static unsafe void CountedWeakRelease(boost.detail.sp_counted_base* SlotCallIteratorCache)
+    static unsafe void CountedWeakRelease(boost.detail.sp_counted_base* pi)
     {
-        if (Interlocked.Decrement(ref *(int*)((nint)SlotCallIteratorCache + 8)) == 0)
+        if (Interlocked.Decrement(ref *(int*)((nint)pi + 8)) == 0)
         {
-            ((delegate*<void*, void>)VirtualSlot(SlotCallIteratorCache, 2))(SlotCallIteratorCache);
+            ((delegate*<void*, void>)VirtualSlot(pi, 2))(pi);
         }
     }
 
@@ -489,10 +489,10 @@ internal partial class Module1
 
     internal static unsafe void SharedCount_Destroy(boost.detail.shared_count* a)
     {
-        boost.detail.sp_counted_base* SlotCallIteratorCache = *(boost.detail.sp_counted_base**)a;
-        if (SlotCallIteratorCache != null)
+        boost.detail.sp_counted_base* pi = *(boost.detail.sp_counted_base**)a;
+        if (pi != null)
         {
-            CountedRelease(SlotCallIteratorCache);
+            CountedRelease(pi);
         }
     }
 
@@ -506,8 +506,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SharedCount_Unique(boost.detail.shared_count* a)
     {
-        int SlotCallIteratorCache = *(int*)a;
-        return (SlotCallIteratorCache != 0 ? *(int*)(SlotCallIteratorCache + 4) : 0) == 1;
+        int pi = *(int*)a;
+        return (pi != 0 ? *(int*)(pi + 4) : 0) == 1;
     }
 
     internal static unsafe void CountedBase_Destroy(boost.detail.sp_counted_base* a)

@@ -245,7 +245,7 @@ internal partial class Module1
 
 	internal static unsafe void CheckedDelete(System.Int32* x)
 	{
-		delete((void*)x);
+		delete(x);
 	}
 
 	internal static unsafe boost.VoidWeakPtrVariantAlt* TrackedObjectsIterator_Unchecked(std.TrackedObjectIterator* _It)
@@ -479,7 +479,7 @@ internal partial class Module1
 		UserActivityIDs* ptr = ActivityIdsAllocator_Allocate((std.RecorderActivityIdsAllocator*)((nint)a + 8), _Capacity);
 		*(UserActivityIDs**)((nint)a + 12) = ptr;
 		*(UserActivityIDs**)((nint)a + 16) = ptr;
-		*(UserActivityIDs**)((nint)a + 20) = (UserActivityIDs*)((nint)(_Capacity * 40) + (nint)(*(int*)((nint)a + 12)));
+		*(UserActivityIDs**)((nint)a + 20) = (UserActivityIDs*)((nint)(_Capacity * 40) + *(int*)((nint)a + 12));
 		return true;
 	}
 
@@ -491,7 +491,7 @@ internal partial class Module1
 			// The entries in use are destroyed first, then the whole block is freed. Last, all
 			// three pointers are zeroed so a later release sees an empty vector.
 			DestroyActivityIdsRange(*(UserActivityIDs**)((nint)a + 12), *(UserActivityIDs**)((nint)a + 16), (std.RecorderActivityIdsAllocator*)((nint)a + 8), tag);
-			delete((void*)*(UserActivityIDs**)((nint)a + 12));
+			delete(*(UserActivityIDs**)((nint)a + 12));
 		}
 
 		*(int*)((nint)a + 12) = 0;
@@ -529,7 +529,7 @@ internal partial class Module1
 
 	internal static unsafe void StringDequeMapAllocator_Deallocate(std.yp* a, std.RecorderWideString** _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe void StringDequeMapAllocator_Destroy(std.yp* a, std.RecorderWideString** _Ptr)
@@ -550,7 +550,7 @@ internal partial class Module1
 
 	internal static unsafe uint ActivityIdsVector_MaxSize(std.RecorderActivityIdsVector* a)
 	{
-		return (uint)((uint)107374182);
+		return (uint)107374182;
 	}
 
 	internal static unsafe void ActivityIdsVector_DestroyRange(std.RecorderActivityIdsVector* a, UserActivityIDs* _First, UserActivityIDs* _Last)
@@ -561,7 +561,7 @@ internal partial class Module1
 
 	internal static unsafe void ActivityIdsAllocator_Deallocate(std.RecorderActivityIdsAllocator* a, UserActivityIDs* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe std.xu* ActivityIdsIterator_Construct(std.xu* a, UserActivityIDs* _Ptr, std._Container_base_aux* _Pvector)
@@ -708,7 +708,7 @@ internal partial class Module1
 
 	internal static unsafe void* AlignedStorage_Address(boost.optional_detail.OptionalVoidResultBase* a)
 	{
-		return (void*)a;
+		return a;
 	}
 
 	internal static unsafe boost.ys* Foreach_IsArray(std.jl* a)

@@ -16,7 +16,7 @@ public sealed class VisualTimeSpentPackage
         active_window = Module1.ActiveWindow_Construct((ActiveWindow*)Module1.@new(8), site);
         storage_controller = Module1.StorageController_Construct((StorageController*)Module1.@new(8), Module1.DatabaseFileName());
         activity_monitor = Module1.ActivityMonitor_Construct((ActivityMonitor*)Module1.@new(40));
-        Module1.Signal_Connect(activity_monitor, (void*)(delegate*<void*, void>)&Module1.ActivitySlot_Invoke, active_window, storage_controller);
+        Module1.Signal_Connect(activity_monitor, (delegate*<void*, void>)&Module1.ActivitySlot_Invoke, active_window, storage_controller);
     }
 
     public unsafe void Close()

@@ -295,7 +295,7 @@ internal partial class Module1
             {
                 // The destination is passed to delete and the exception is rethrown. The used end
                 // is only advanced after the copy succeeds.
-                delete((void*)destination, (void*)destination);
+                delete(destination, destination);
                 throw;
             }
 
@@ -318,7 +318,7 @@ internal partial class Module1
             }
             catch
             {
-                delete((void*)destination, (void*)destination);
+                delete(destination, destination);
                 throw;
             }
 
@@ -494,7 +494,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocatePointers(PointerAllocator* self, ElementRecord** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void AppendActivity(DequeContainer* self, UserActivityIDs* _Val)
@@ -523,7 +523,7 @@ internal partial class Module1
             }
             catch
             {
-                delete((void*)destination, (void*)destination);
+                delete(destination, destination);
                 throw;
             }
 
@@ -546,7 +546,7 @@ internal partial class Module1
             }
             catch
             {
-                delete((void*)destination, (void*)destination);
+                delete(destination, destination);
                 throw;
             }
 
@@ -619,22 +619,22 @@ internal partial class Module1
 
     internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asn* self)
     {
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asm* self)
     {
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asi* self)
     {
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void* AlignedStorage_AddressAlt(boost.optional_detail.asj* self)
     {
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe UserActivityIDs* AllocateActivities(NativeSwapHelperF* self, uint _Count)
@@ -786,7 +786,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)_Pdest, (void*)_Pdest);
+            delete(_Pdest, _Pdest);
             throw;
         }
     }
@@ -802,7 +802,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)_Pdest, (void*)_Pdest);
+            delete(_Pdest, _Pdest);
             throw;
         }
     }
@@ -841,7 +841,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)_Pdest, (void*)_Pdest);
+            delete(_Pdest, _Pdest);
             throw;
         }
     }
@@ -862,7 +862,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)_Pdest, (void*)_Pdest);
+            delete(_Pdest, _Pdest);
             throw;
         }
     }
@@ -879,7 +879,7 @@ internal partial class Module1
         // Each ElementRecord* takes 4 bytes. For example, 3 pointers move 12 bytes.
         uint byteCount = (uint)((int)(_Last - _First) * 4);
         // memmove is used because the source and destination ranges may overlap.
-        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        void* moved = memmove(_Dest, _First, byteCount);
         // Returns one past the last moved pointer, which is the destination's new end.
         return (ElementRecord**)((byte*)moved + byteCount);
     }
@@ -924,7 +924,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)_Ptr, (void*)_Ptr);
+            delete(_Ptr, _Ptr);
             throw;
         }
     }
@@ -950,7 +950,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)_Ptr, (void*)_Ptr);
+            delete(_Ptr, _Ptr);
             throw;
         }
     }
@@ -966,7 +966,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)_Ptr, (void*)_Ptr);
+            delete(_Ptr, _Ptr);
             throw;
         }
     }

@@ -29,7 +29,7 @@ internal partial class Module1
           isRangeValid = Module1.DatePickerHandle_Get(startPicker).SelectedDate.Value <= end;
         }
       }
-      ((System.Windows.Controls.Control)Module1.ButtonHandle_Get((Module1.ButtonHandle*)((nint)self + 60))).IsEnabled = isRangeValid;
+            Module1.ButtonHandle_Get((Module1.ButtonHandle*)((nint)self + 60)).IsEnabled = isRangeValid;
     }
     catch (System.Exception exception)
     {
@@ -77,7 +77,7 @@ internal partial class Module1
     // GCHandle.Alloc pins nothing, but it keeps the picker reachable from native memory until the
     // handle is freed. Only the low 32 bits of the handle are kept, so this layout assumes a
     // 32-bit process.
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr);
     *(int*)self = (int)handle;
     return self;
   }
@@ -94,7 +94,7 @@ internal partial class Module1
 
   unsafe internal static msclr.ButtonRoot* ButtonRoot_Construct(msclr.ButtonRoot* self, System.Windows.Controls.Button _ptr)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr);
     *(int*)self = (int)handle;
     return self;
   }
@@ -111,7 +111,7 @@ internal partial class Module1
 
   unsafe internal static msclr.TreeViewRoot* TreeViewRoot_Construct(msclr.TreeViewRoot* self, System.Windows.Controls.TreeView _ptr)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr);
     *(int*)self = (int)handle;
     return self;
   }
@@ -134,12 +134,12 @@ internal partial class Module1
   unsafe internal static bool DatePickerRoot_IsSet(msclr.DatePickerRoot* self)
   {
     // This is true only while the stored handle still resolves to a live picker.
-    return (object)Module1.DatePickerHandle_Get((Module1.DatePickerHandle*)self) != null;
+    return Module1.DatePickerHandle_Get((Module1.DatePickerHandle*)self) != null;
   }
 
   unsafe internal static Module1.DatePickerHandle* DatePickerHandle_Construct(Module1.DatePickerHandle* self, System.Windows.Controls.DatePicker t)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
     *(int*)self = (int)handle;
     return self;
   }
@@ -168,19 +168,19 @@ internal partial class Module1
 
   unsafe internal static Module1.ButtonHandle* ButtonHandle_Construct(Module1.ButtonHandle* self, System.Windows.Controls.Button t)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
     *(int*)self = (int)handle;
     return self;
   }
 
   unsafe internal static bool TreeViewRoot_IsSet(msclr.TreeViewRoot* self)
   {
-    return (object)Module1.TreeViewHandle_Get((Module1.TreeViewHandle*)self) != null;
+    return Module1.TreeViewHandle_Get((Module1.TreeViewHandle*)self) != null;
   }
 
   unsafe internal static Module1.TreeViewHandle* TreeViewHandle_Construct(Module1.TreeViewHandle* self, System.Windows.Controls.TreeView t)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
     *(int*)self = (int)handle;
     return self;
   }
@@ -378,12 +378,12 @@ internal partial class Module1
     catch (System.Exception)
     {
     }
-    ((System.Windows.Controls.Control)Module1.ButtonHandle_Get((Module1.ButtonHandle*)((nint)self + 4))).IsEnabled = hasText;
+        Module1.ButtonHandle_Get((Module1.ButtonHandle*)((nint)self + 4)).IsEnabled = hasText;
   }
 
   unsafe internal static msclr.TimerRoot* TimerRoot_Construct(msclr.TimerRoot* self, System.Windows.Threading.DispatcherTimer _ptr)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr);
     *(int*)self = (int)handle;
     return self;
   }
@@ -395,19 +395,19 @@ internal partial class Module1
 
   unsafe internal static Module1.TextBoxHandle* TextBoxHandle_Construct(Module1.TextBoxHandle* self, System.Windows.Controls.TextBox t)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
     *(int*)self = (int)handle;
     return self;
   }
 
   unsafe internal static bool TimerRoot_IsSet(msclr.TimerRoot* self)
   {
-    return (object)Module1.TimerHandle_Get((Module1.TimerHandle*)self) != null;
+    return Module1.TimerHandle_Get((Module1.TimerHandle*)self) != null;
   }
 
   unsafe internal static Module1.TimerHandle* TimerHandle_Construct(Module1.TimerHandle* self, System.Windows.Threading.DispatcherTimer t)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
     *(int*)self = (int)handle;
     return self;
   }
@@ -469,7 +469,7 @@ internal partial class Module1
 
   unsafe internal static msclr.TextBoxRoot* TextBoxRoot_Construct(msclr.TextBoxRoot* self, System.Windows.Controls.TextBox _ptr)
   {
-    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+    System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr);
     *(int*)self = (int)handle;
     return self;
   }
@@ -520,7 +520,7 @@ internal partial class Module1
       {
         if (!constructed)
         {
-          Module1.delete((void*)value, storage);
+          Module1.delete(value, storage);
         }
       }
       *(sbyte*)self = 1;
@@ -564,7 +564,7 @@ internal partial class Module1
       {
         if (!constructed)
         {
-          Module1.delete((void*)value, storage);
+          Module1.delete(value, storage);
         }
       }
       *(sbyte*)self = 1;
@@ -608,7 +608,7 @@ internal partial class Module1
       {
         if (!constructed)
         {
-          Module1.delete((void*)value, memory);
+          Module1.delete(value, memory);
         }
       }
       *(sbyte*)self = 1;
@@ -636,7 +636,7 @@ internal partial class Module1
     {
       if (!constructed)
       {
-        Module1.delete((void*)value, storage);
+        Module1.delete(value, storage);
       }
     }
     *(sbyte*)self = 1;
@@ -673,7 +673,7 @@ internal partial class Module1
 
   unsafe internal static void* AlignedStorage_Address(boost.optional_detail.eb* self)
   {
-    return (void*)self;
+    return self;
   }
 
   /// <summary>
@@ -932,7 +932,7 @@ internal partial class Module1
 
   unsafe internal static void CharPointerAllocator_Deallocate(std.CharPointerAllocator* self, sbyte** _Ptr, uint count)
   {
-    Module1.delete((void*)_Ptr);
+    Module1.delete(_Ptr);
   }
 
   unsafe internal static std.CharDequeConstIterator* DequeConstIterator_Construct(std.CharDequeConstIterator* self, uint _Off, std._Container_base12* _Pdeque)
@@ -949,7 +949,7 @@ internal partial class Module1
 
   unsafe internal static void ProxyAllocator_Deallocate(std.ContainerProxyAllocator* self, std._Container_proxy* _Ptr, uint count)
   {
-    Module1.delete((void*)_Ptr);
+    Module1.delete(_Ptr);
   }
 
   unsafe internal static std._Container_proxy* ProxyAllocator_Allocate(std.ContainerProxyAllocator* self, uint _Count)
@@ -1088,7 +1088,7 @@ internal partial class Module1
   unsafe internal static void CharAllocator_Construct(std.NarrowCharAllocator* _Alval, sbyte* _Pdest, sbyte* _Src)
   {
     sbyte* target;
-    void* storage = (void*)_Pdest;
+    void* storage = _Pdest;
     target = _Pdest;
     bool constructed = false;
     try
@@ -1107,7 +1107,7 @@ internal partial class Module1
     {
       if (!constructed)
       {
-        Module1.delete((void*)target, storage);
+        Module1.delete(target, storage);
       }
     }
   }
@@ -1119,7 +1119,7 @@ internal partial class Module1
   unsafe internal static sbyte** CopyCharPointers(sbyte** _First, sbyte** _Last, sbyte** _Dest, std.CharPointerAllocator* _Al)
   {
     uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
-    return (sbyte**)((nint)Module1.memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+    return (sbyte**)((nint)Module1.memmove(_Dest, _First, byteCount) + (int)byteCount);
   }
 
   unsafe internal static void DestroyCharPointerRange(sbyte** _First, sbyte** _Last, std.CharPointerAllocator* _Al)
@@ -1129,7 +1129,7 @@ internal partial class Module1
   unsafe internal static void CharAllocator_ConstructAt(std.NarrowCharAllocator* self, sbyte* _Ptr, sbyte* _Val)
   {
     sbyte* target;
-    void* storage = (void*)_Ptr;
+    void* storage = _Ptr;
     target = _Ptr;
     bool constructed = false;
     try
@@ -1148,7 +1148,7 @@ internal partial class Module1
     {
       if (!constructed)
       {
-        Module1.delete((void*)target, storage);
+        Module1.delete(target, storage);
       }
     }
   }

@@ -43,7 +43,7 @@ internal partial class Module1
     {
         *(sbyte*)((byte*)self + 60) = 0;
         Link* link = Link_Construct((Link*)((byte*)self + 4), "Email support");
-        Signal_Connect(link, (void*)(delegate*<z.EmailSupportHandler*, void>)&OnEmailSupport, null, null);
+        Signal_Connect(link, (delegate*<z.EmailSupportHandler*, void>)&OnEmailSupport, null, null);
         Window window = new Window();
         AllocateWindowHandleAt((WindowHandle*)self, window);
         window.Title = "About Visual Time Spent";

@@ -299,9 +299,9 @@ internal partial class Module1
         FormatItem_Destroy(a);
         if ((b & 1) != 0)
         {
-            delete((void*)a);
+            delete(a);
         }
-        return (void*)a;
+        return a;
     }
 
     internal static unsafe stream_format_state* StreamFormatState_Assign(stream_format_state* a, stream_format_state* b)
@@ -457,7 +457,7 @@ internal partial class Module1
     internal static unsafe void FormatItemAllocator_Construct(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
     {
         format_item_t* ptr = _Pdest;
-        void* pointer = (void*)_Pdest;
+        void* pointer = _Pdest;
         bool flag = false;
         try
         {
@@ -471,7 +471,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, pointer);
+                delete(ptr, pointer);
             }
         }
     }
@@ -485,7 +485,7 @@ internal partial class Module1
     internal static unsafe void FormatItemAllocator_ConstructAt(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
     {
         format_item_t* ptr = _Ptr;
-        void* pointer = (void*)_Ptr;
+        void* pointer = _Ptr;
         bool flag = false;
         try
         {
@@ -499,7 +499,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, pointer);
+                delete(ptr, pointer);
             }
         }
     }
@@ -507,7 +507,7 @@ internal partial class Module1
     internal static unsafe void FormatItemAllocator_ConstructCopy(_Wrap_alloc* _Alval, format_item_t* _Pdest, format_item_t* _Src)
     {
         format_item_t* pointer = _Pdest;
-        void* pointer2 = (void*)_Pdest;
+        void* pointer2 = _Pdest;
         bool flag = false;
         try
         {
@@ -521,7 +521,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)pointer, pointer2);
+                delete(pointer, pointer2);
             }
         }
     }
@@ -534,7 +534,7 @@ internal partial class Module1
     internal static unsafe void ConstructFormatItem(format_item_t* _Ptr, format_item_t* _Val)
     {
         format_item_t* ptr = _Ptr;
-        void* pointer = (void*)_Ptr;
+        void* pointer = _Ptr;
         bool flag = false;
         try
         {
@@ -548,7 +548,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, pointer);
+                delete(ptr, pointer);
             }
         }
     }
@@ -556,7 +556,7 @@ internal partial class Module1
     internal static unsafe void FormatItemAllocator_ConstructCopyAt(_Wrap_alloc* a, format_item_t* _Ptr, format_item_t* _Val)
     {
         format_item_t* pointer = _Ptr;
-        void* pointer2 = (void*)_Ptr;
+        void* pointer2 = _Ptr;
         bool flag = false;
         try
         {
@@ -570,7 +570,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)pointer, pointer2);
+                delete(pointer, pointer2);
             }
         }
     }
@@ -1024,7 +1024,7 @@ internal partial class Module1
             {
                 if (!flag)
                 {
-                    delete((void*)ptr2, (void*)pointer);
+                    delete(ptr2, pointer);
                 }
             }
             *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 44;
@@ -1050,7 +1050,7 @@ internal partial class Module1
         {
             if (!flag2)
             {
-                delete((void*)ptr3, pointer2);
+                delete(ptr3, pointer2);
             }
         }
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 44;
@@ -1102,7 +1102,7 @@ internal partial class Module1
             {
                 if (!flag)
                 {
-                    delete((void*)ptr2, (void*)pointer);
+                    delete(ptr2, pointer);
                 }
             }
             *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 12;
@@ -1127,7 +1127,7 @@ internal partial class Module1
         {
             if (!flag2)
             {
-                delete((void*)ptr3, pointer2);
+                delete(ptr3, pointer2);
             }
         }
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 12;

@@ -181,12 +181,12 @@ internal partial class Module1
 
 	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asi* a)
 	{
-		return (void*)a;
+		return a;
 	}
 
 	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asj* a)
 	{
-		return (void*)a;
+		return a;
 	}
 
 	/// <summary>
@@ -243,7 +243,7 @@ internal partial class Module1
 
 	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asm* a)
 	{
-		return (void*)a;
+		return a;
 	}
 
 	/// <summary>
@@ -273,7 +273,7 @@ internal partial class Module1
 
 	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.asn* a)
 	{
-		return (void*)a;
+		return a;
 	}
 
 	internal static void handle_unhandled_exception(Exception e)
@@ -342,7 +342,7 @@ internal partial class Module1
 		// base 10 a letter returns -1.
 		if (@base != 8)
 		{
-			if ((ushort)ch >= 48 && (ushort)ch <= 57)
+			if (ch >= 48 && ch <= 57)
 			{
 				return ch - 48;
 			}
@@ -399,7 +399,7 @@ internal partial class Module1
 	{
 		// Uses the same byte and bit mapping as SetBitmapBit, so a character tests true only after
 		// it has been set.
-		return (1 << ((int)_Ch & 7) & *(byte*)((byte*)a + (_Ch >> 3))) != 0;
+		return (1 << ((int)_Ch & 7) & *((byte*)a + (_Ch >> 3))) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -508,7 +508,7 @@ internal partial class Module1
 	{
 		bool flag = false;
 		*(sbyte*)a = 0;
-		void* ptr = (void*)((byte*)a + 4);
+		void* ptr = (byte*)a + 4;
 		RelativePath* ptr2 = (RelativePath*)ptr;
 		try
 		{
@@ -653,7 +653,7 @@ internal partial class Module1
 	{
 		bool flag = false;
 		*(sbyte*)a = 0;
-		void* ptr = (void*)((byte*)a + 4);
+		void* ptr = (byte*)a + 4;
 		RelativePath* ptr2 = (RelativePath*)ptr;
 		try
 		{
@@ -715,7 +715,7 @@ internal partial class Module1
 			FileNameVector_Assign((std.yn*)b, (std.yn*)val);
 			return;
 		}
-		void* ptr = (void*)((byte*)a + 4);
+		void* ptr = (byte*)a + 4;
 		RelativePath* ptr3 = (RelativePath*)ptr;
 		bool flag = false;
 		try
@@ -827,7 +827,7 @@ internal partial class Module1
 	internal unsafe static void OptionalRelativePathBase_ConstructValue(boost.optional_detail.OptionalRelativePathBase* a, RelativePath* val)
 	{
 		bool flag = false;
-		void* ptr = (void*)((byte*)a + 4);
+		void* ptr = (byte*)a + 4;
 		RelativePath* ptr2 = (RelativePath*)ptr;
 		try
 		{
@@ -911,7 +911,7 @@ internal partial class Module1
 
 	internal unsafe static void* AlignedStorage_Address(boost.optional_detail.yr* a)
 	{
-		return (void*)a;
+		return a;
 	}
 
 	internal unsafe static void NoOpIteratorAssign(std.asu* a, std.asu* b)

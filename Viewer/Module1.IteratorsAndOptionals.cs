@@ -11,7 +11,7 @@ internal partial class Module1
         // memmove allows overlapping ranges; the return value is the end of the copied data in the
         // destination.
         int count = (int)((nint)_Last - (nint)_First);
-        memmove((void*)_Dest, (void*)_First, (uint)count);
+        memmove(_Dest, _First, (uint)count);
         return (sbyte*)(count + (nint)_Dest);
     }
 
@@ -30,7 +30,7 @@ internal partial class Module1
         // Count in bytes: the pointer span is rounded down to whole 4-byte slots, for example a
         // 10-byte span copies 8 bytes.
         uint count = (uint)(((nint)_Last - (nint)_First) >> 2) * 4;
-        return (sbyte**)((nint)memmove((void*)_Dest, (void*)_First, (uint)count) + (int)count);
+        return (sbyte**)((nint)memmove(_Dest, _First, count) + (int)count);
     }
 
     internal static unsafe sbyte** ValueType_OfCharPointerIterator(sbyte** a)
@@ -49,7 +49,7 @@ internal partial class Module1
     internal static unsafe void ConstructNarrowCharAt(sbyte* _Ptr, sbyte* _Val)
     {
         sbyte* _Ptr2 = _Ptr;
-        void* ptr = (void*)_Ptr;
+        void* ptr = _Ptr;
         bool success = false;
         try
         {
@@ -101,7 +101,7 @@ internal partial class Module1
     internal static unsafe sbyte* CopyNarrowChars(sbyte* _First, sbyte* _Last, sbyte* _Dest, _Scalar_ptr_iterator_tag __unnamed003)
     {
         int count = (int)((nint)_Last - (nint)_First);
-        memmove((void*)_Dest, (void*)_First, (uint)count);
+        memmove(_Dest, _First, (uint)count);
         return (sbyte*)(count + (nint)_Dest);
     }
 
@@ -124,7 +124,7 @@ internal partial class Module1
         {
             do
             {
-                *(sbyte**)_Dest = *(sbyte**)_Val;
+                *_Dest = *_Val;
                 _Count = _Count - 1u;
                 _Dest = (sbyte**)((nint)_Dest + 4);
             }
@@ -273,7 +273,7 @@ internal partial class Module1
         uint _First2 = *(uint*)((nint)_First + 8);
         uint that = *(uint*)((nint)_Last + 8);
         uint count = that - _First2;
-        *(uint*)_Off = *(uint*)_Off + count;
+        *_Off = *_Off + count;
     }
 
     internal static unsafe void DestroyNarrowCharAt(sbyte* a)
@@ -1096,7 +1096,7 @@ internal partial class Module1
             StreamBuf_Gbump((zb*)a, -1);
             if (-1 != _Meta)
             {
-                *(sbyte*)StreamBuf_Gptr((zb*)a) = (sbyte)_Meta;
+                *StreamBuf_Gptr((zb*)a) = (sbyte)_Meta;
             }
             // A put-back of end-of-file reports 0 rather than -1, so callers can tell success from
             // the -1 failure result below.
@@ -1117,7 +1117,7 @@ internal partial class Module1
         {
             // The byte is widened through byte so that values 128 to 255 come out positive and are
             // never taken for -1.
-            return (byte)(*(sbyte*)StreamBuf_Gptr((zb*)a));
+            return (byte)(*StreamBuf_Gptr((zb*)a));
         }
         // When the get area is used up, it is extended only if bit 4 of the mode word is clear and
         // a put area exists whose pointer, or the high-water mark at offset 60, lies beyond the
@@ -1131,7 +1131,7 @@ internal partial class Module1
                 *(int*)((nint)a + 60) = (int)StreamBuf_Pptr((zb*)a);
             }
             StreamBuf_Setg((zb*)a, StreamBuf_Eback((zb*)a), StreamBuf_Gptr((zb*)a), (sbyte*)(*(int*)((nint)a + 60)));
-            return (byte)(*(sbyte*)StreamBuf_Gptr((zb*)a));
+            return (byte)(*StreamBuf_Gptr((zb*)a));
         }
         return -1;
     }

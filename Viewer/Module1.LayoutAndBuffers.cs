@@ -619,8 +619,8 @@ internal partial class Module1
 	/// </summary>
 	internal static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
 	{
-		Exception GroupMapIteratorBase = e.ExceptionObject as Exception;
-		handle_unhandled_exception((GroupMapIteratorBase != null) ? GroupMapIteratorBase : new Exception(e.ExceptionObject.ToString()));
+		Exception ex = e.ExceptionObject as Exception;
+		handle_unhandled_exception((ex != null) ? ex : new Exception(e.ExceptionObject.ToString()));
 	}
 
 	internal static unsafe void DisposeController(AppController* a) => Storage_Destroy((Storage*)a);

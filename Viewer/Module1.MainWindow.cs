@@ -44,11 +44,11 @@ internal partial class Module1
         load_registration((boost.OptionalRegInfo*)((byte*)self + 12));
         MainWindow* window = MainWindow_Construct((MainWindow*)@new(68), self);
         *(MainWindow**)((byte*)self + 8) = window;
-        Signal_Connect(window, (void*)(delegate*<void*, ReportPeriod*, void>)&ReportSlot_Call, (void*)(delegate*<AppController*, ReportPeriod*, void>)&AppController_Report, self);
+        Signal_Connect(window, (delegate*<void*, ReportPeriod*, void>)&ReportSlot_Call, (delegate*<AppController*, ReportPeriod*, void>)&AppController_Report, self);
         int binding;
         BindController((z.ControllerBinding*)&binding, self);
-        Signal_Connect((byte*)window + 16, (void*)(delegate*<z.ControllerBinding*, void>)&InvokeBound, (void*)binding, null);
-        Signal_Connect((byte*)window + 32, (void*)(delegate*<z.EmailSupportHandler*, void>)&OnEmailSupport, null, null);
+        Signal_Connect((byte*)window + 16, (delegate*<z.ControllerBinding*, void>)&InvokeBound, (void*)binding, null);
+        Signal_Connect((byte*)window + 32, (delegate*<z.EmailSupportHandler*, void>)&OnEmailSupport, null, null);
         ReportPeriod period;
         ReportPeriod_Construct(&period, DateTime.Today, DateTime.Today);
         try

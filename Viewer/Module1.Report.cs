@@ -170,13 +170,13 @@ internal partial class Module1
                     {
                         *(int*)a = reader.GetInt32(0);
                         TimeHandle_Assign((GCHandleCookie*)(a + 4), reader.GetDateTime(1));
-                        for (int WinEvents = 0; WinEvents < 4; WinEvents++)
+                        for (int i = 0; i < 4; i++)
                         {
-                            ResetOptional((boost.optional_detail.np*)(a + 8 + WinEvents * 8));
-                            if (!reader.IsDBNull(2 + WinEvents))
+                            ResetOptional((boost.optional_detail.np*)(a + 8 + i * 8));
+                            if (!reader.IsDBNull(2 + i))
                             {
-                                int id = reader.GetInt32(2 + WinEvents);
-                                AssignOptionalInt((boost.OptionalInt*)(a + 8 + WinEvents * 8), &id);
+                                int id = reader.GetInt32(2 + i);
+                                AssignOptionalInt((boost.OptionalInt*)(a + 8 + i * 8), &id);
                             }
                         }
                         AppendActivity(&read, &activity);
@@ -236,9 +236,9 @@ internal partial class Module1
         *(int*)p = session;
         TimeHandle_Construct((GCHandleCookie*)(p + 4), time);
         TimeHandle_Construct((GCHandleCookie*)(p + 8), time);
-        for (int WinEvents = 0; WinEvents < 32; WinEvents += 8)
+        for (int i = 0; i < 32; i += 8)
         {
-            OptionalUint_Construct((optional_uint*)(p + 12 + WinEvents), (optional_uint*)((byte*)ids + WinEvents));
+            OptionalUint_Construct((optional_uint*)(p + 12 + i), (optional_uint*)((byte*)ids + i));
         }
         if (status != statuses_end)
         {

@@ -33,7 +33,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsDialogAccepted(AboutDialog* a) {
-        return *(byte*)((byte*)a + 60) != 0;
+        return *((byte*)a + 60) != 0;
     }
 
     /// <summary>
@@ -76,7 +76,7 @@ internal partial class Module1 {
     /// allocation needs exactly one free. The handle value is kept in a 32-bit slot.
     /// </summary>
     internal static unsafe msclr.WindowRoot* AllocateWindowHandle(msclr.WindowRoot* a, System.Windows.Window _ptr) {
-        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)_ptr);
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr);
         *(int*)a = (int)handle.ToPointer();
         return a;
     }
@@ -162,14 +162,14 @@ internal partial class Module1 {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasWindowHandle(msclr.WindowRoot* a) {
-        return (object)GetWindowTarget((WindowHandle*)a) != null;
+        return GetWindowTarget((WindowHandle*)a) != null;
     }
 
     /// <summary>
     /// Same allocation rule as AllocateWindowHandle, for a dl slot.
     /// </summary>
     internal static unsafe WindowHandle* AllocateWindowHandleAt(WindowHandle* a, System.Windows.Window t) {
-        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(int*)a = (int)handle.ToPointer();
         return a;
     }
@@ -286,7 +286,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DeallocateBuffer(std.dr* a, boost.io.detail.CharFormatItem* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -369,15 +369,15 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* GetRawAddress(boost.optional_detail.eb* a) {
-        return (void*)a;
+        return a;
     }
 
     internal static unsafe boost.signals2.detail.ConnectionList* GetSlotPointer(boost.signals2.detail.VoidSignalImpl.invocation_state* a) {
         return (boost.signals2.detail.ConnectionList*)*(int*)a;
     }
 
-    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBody(boost.dv* CrtImplementationDetails) {
-        return (boost.signals2.detail.ConnectionBody*)*(int*)CrtImplementationDetails;
+    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBody(boost.dv* h) {
+        return (boost.signals2.detail.ConnectionBody*)*(int*)h;
     }
 
     /// <summary>
@@ -422,7 +422,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DeallocateUnsigned(std.ee* a, uint* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void NoOpRangeRelease(std.dn* a, uint* _First, uint* _Last) {
@@ -476,12 +476,12 @@ internal partial class Module1 {
         *(int*)a = *(int*)_Right;
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
-            if (*(byte*)((byte*)_Right + 4) != 0) {
+            if (*((byte*)_Right + 4) != 0) {
                 *(int*)((byte*)flag + 4) = *(int*)((byte*)_Right + 8);
             } else {
                 *(sbyte*)flag = 0;
             }
-        } else if (*(byte*)((byte*)_Right + 4) != 0) {
+        } else if (*((byte*)_Right + 4) != 0) {
             boost.ed* _Pval = (boost.ed*)((byte*)flag + 4);
             if (_Pval != null) {
                 *(int*)_Pval = *(int*)((byte*)_Right + 8);
@@ -672,7 +672,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* GetOptionalAddress(boost.optional_detail.ev* a) {
-        return (void*)a;
+        return a;
     }
 
     /// <summary>
@@ -747,7 +747,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DeallocateNode(std.GroupMapNodeAllocator* a, std.ep._Node* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.bv* InitIteratorNode(std.bv* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
@@ -948,7 +948,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DeallocateConnectionListNode(std.ConnectionBodyNodeAllocator* a, std.eo._Node* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.eo._Node* AllocateConnectionListNodes(std.ConnectionBodyNodeAllocator* a, uint _Count) {
@@ -980,7 +980,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* GetOptionalIntStorageAddress(boost.optional_detail.fe* a) {
-        return (void*)a;
+        return a;
     }
 
     internal static unsafe std.eo* InitConnectionListNodeBase(std.eo* a, std.ConnectionBodyAllocator* _Al) {
@@ -1004,7 +1004,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* GetOptionalIntStorageAddressAlt(boost.optional_detail.fe* a) {
-        return (void*)a;
+        return a;
     }
 
     /// <summary>
@@ -1016,7 +1016,7 @@ internal partial class Module1 {
         *(int*)a = *(int*)b;
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         *(sbyte*)flag = 0;
-        if (*(byte*)((byte*)b + 4) != 0) {
+        if (*((byte*)b + 4) != 0) {
             int* _Pval = (int*)((byte*)flag + 4);
             if (_Pval != null) {
                 *_Pval = *(int*)((byte*)b + 8);
@@ -1045,7 +1045,7 @@ internal partial class Module1 {
         *(int*)a = *(int*)_Right;
         boost.ed* flag = (boost.ed*)((byte*)a + 4);
         *(sbyte*)flag = 0;
-        if (*(byte*)((byte*)_Right + 4) != 0) {
+        if (*((byte*)_Right + 4) != 0) {
             int* _Pval = (int*)((byte*)flag + 4);
             if (_Pval != null) {
                 *_Pval = *(int*)((byte*)_Right + 8);
@@ -1074,7 +1074,7 @@ internal partial class Module1 {
                 if (*(byte*)flag != 0) {
                     *(sbyte*)flag = 0;
                 }
-                delete((void*)_Rootnode);
+                delete(_Rootnode);
                 _Rootnode = _Pnode;
             } while (*(sbyte*)((byte*)_Pnode + 29) == 0);
         }

@@ -111,7 +111,7 @@ internal partial class Module1
     {
         // The object holds two GCHandle slots: the target Dispatcher at offset 0 and the delegate
         // to invoke at offset 4.
-        DispatcherHandle_Get((DispatcherHandle*)self).Invoke(priority, (global::System.Delegate)DelegateHandle_Get((DelegateHandle*)((byte*)self + 4)), new DispatcherInfo(f));
+        DispatcherHandle_Get((DispatcherHandle*)self).Invoke(priority, DelegateHandle_Get((DelegateHandle*)((byte*)self + 4)), new DispatcherInfo(f));
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Dispatcher_BeginInvoke(Dispatcher* self, DispatcherPriority priority, std.tr1.VoidFunction* f)
     {
-        DispatcherHandle_Get((DispatcherHandle*)self).BeginInvoke(priority, (global::System.Delegate)DelegateHandle_Get((DelegateHandle*)((byte*)self + 4)), new DispatcherInfo(f));
+        DispatcherHandle_Get((DispatcherHandle*)self).BeginInvoke(priority, DelegateHandle_Get((DelegateHandle*)((byte*)self + 4)), new DispatcherInfo(f));
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ internal partial class Module1
     internal static unsafe void DispatcherHandle_Free(DispatcherHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         gch.Free();
         *(void**)self = null;
     }
@@ -153,7 +153,7 @@ internal partial class Module1
     internal static unsafe System.Windows.Threading.Dispatcher DispatcherHandle_Get(DispatcherHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         return (System.Windows.Threading.Dispatcher)gch.Target;
     }
 
@@ -173,7 +173,7 @@ internal partial class Module1
     internal static unsafe void DelegateHandle_Free(DelegateHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         gch.Free();
         *(void**)self = null;
     }
@@ -182,7 +182,7 @@ internal partial class Module1
     internal static unsafe global::System.Delegate DelegateHandle_Get(DelegateHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         return (global::System.Delegate)gch.Target;
     }
 
@@ -260,7 +260,7 @@ internal partial class Module1
     internal static unsafe void ClickHandlerHandle_Free(ClickHandlerHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         gch.Free();
         *(void**)self = null;
     }
@@ -269,7 +269,7 @@ internal partial class Module1
     internal static unsafe RoutedEventHandler ClickHandlerHandle_Get(ClickHandlerHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         return (RoutedEventHandler)gch.Target;
     }
 
@@ -293,7 +293,7 @@ internal partial class Module1
     internal static unsafe void HyperlinkHandle_Free(HyperlinkHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         gch.Free();
         *(void**)self = null;
     }
@@ -302,7 +302,7 @@ internal partial class Module1
     internal static unsafe Hyperlink HyperlinkHandle_Get(HyperlinkHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         return (Hyperlink)gch.Target;
     }
 
@@ -324,7 +324,7 @@ internal partial class Module1
     internal static unsafe void TextBlockHandle_Free(TextBlockHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         gch.Free();
         *(void**)self = null;
     }
@@ -333,7 +333,7 @@ internal partial class Module1
     internal static unsafe TextBlock TextBlockHandle_Get(TextBlockHandle* self)
     {
         IntPtr value = new global::System.IntPtr(*(void**)self);
-        GCHandle gch = (GCHandle)(IntPtr)value;
+        GCHandle gch = (GCHandle)value;
         return (TextBlock)gch.Target;
     }
 

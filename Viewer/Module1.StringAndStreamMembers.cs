@@ -53,7 +53,7 @@ internal partial class Module1
     static unsafe sbyte* DequeCharAt(void* deque, uint off)
     {
         uint block = (off / 16u) & (*(uint*)((nint)deque + 8) - 1u);
-        return *(sbyte**)((nint)(*(int*)((nint)deque + 4)) + (nint)(block * 4)) + (off & 15u);
+        return *(sbyte**)(*(int*)((nint)deque + 4) + (nint)(block * 4)) + (off & 15u);
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ internal partial class Module1
         {
             NarrowStringXlen();
         }
-        uint OptionalDocumentInfo = size - _N0 - _Off;
+        uint nm = size - _N0 - _Off;
         uint newsize = size + _Count - _N0;
         if (size < newsize)
         {
@@ -89,29 +89,29 @@ internal partial class Module1
         sbyte* p = NarrowStringPtr(a);
         if (a != _Right)
         {
-            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
+            memmove(p + _Off + _Count, p + _Off + _N0, nm);
             memmove(p + _Off, NarrowStringPtr(_Right) + _Roff, _Count);
         }
         else if (_Count <= _N0)
         {
             memmove(p + _Off, p + _Roff, _Count);
-            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
+            memmove(p + _Off + _Count, p + _Off + _N0, nm);
         }
         else if (_Roff <= _Off)
         {
-            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
+            memmove(p + _Off + _Count, p + _Off + _N0, nm);
             memmove(p + _Off, p + _Roff, _Count);
         }
         else if (_Off + _N0 <= _Roff)
         {
             // The tail move shifts the source up by _Count - _N0 first.
-            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
+            memmove(p + _Off + _Count, p + _Off + _N0, nm);
             memmove(p + _Off, p + (_Roff + _Count - _N0), _Count);
         }
         else
         {
             memmove(p + _Off, p + _Roff, _N0);
-            memmove(p + _Off + _Count, p + _Off + _N0, OptionalDocumentInfo);
+            memmove(p + _Off + _Count, p + _Off + _N0, nm);
             memmove(p + _Off + _N0, p + _Roff + _Count, _Count - _N0);
         }
         NarrowStringEos(a, newsize);
@@ -207,9 +207,9 @@ internal partial class Module1
         if (0u < _Count && NarrowStringGrow(a, num))
         {
             sbyte* p = NarrowStringPtr(a) + size;
-            for (uint WinEvents = 0u; WinEvents < _Count; WinEvents++)
+            for (uint i = 0u; i < _Count; i++)
             {
-                p[WinEvents] = _Ch;
+                p[i] = _Ch;
             }
             NarrowStringEos(a, num);
         }
@@ -403,14 +403,14 @@ internal partial class Module1
     internal static unsafe boost.date_time.YearMonthDay* GregorianCalendar_FromDayNumber(boost.date_time.YearMonthDay* b, uint dayNumber)
     {
         uint a = dayNumber + 32044u;
-        uint FalseTag = (4u * a + 3u) / 146097u;
-        uint c = a - 146097u * FalseTag / 4u;
+        uint bb = (4u * a + 3u) / 146097u;
+        uint c = a - 146097u * bb / 4u;
         uint d = (4u * c + 3u) / 1461u;
         uint e = c - 1461u * d / 4u;
         uint m = (5u * e + 2u) / 153u;
         ushort day = (ushort)(e - (153u * m + 2u) / 5u + 1u);
         ushort month = (ushort)(m + 3u - 12u * (m / 10u));
-        ushort year = (ushort)(100u * FalseTag + d - 4800u + m / 10u);
+        ushort year = (ushort)(100u * bb + d - 4800u + m / 10u);
         if (year < 1400 || 10000 < year)
         {
             throw new ArgumentOutOfRangeException(null, "Year is out of valid range: 1400..10000");

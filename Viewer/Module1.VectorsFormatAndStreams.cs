@@ -50,9 +50,9 @@ internal partial class Module1
     {
         *(int*)a = *(int*)b;
         TimeHandle_Construct((GCHandleCookie*)((nint)a + 4), TimeHandle_Get((GCHandleCookie*)((nint)b + 4)));
-        for (int WinEvents = 8; WinEvents < 40; WinEvents += 8)
+        for (int i = 8; i < 40; i += 8)
         {
-            OptionalUint_Construct((optional_uint*)((nint)a + WinEvents), (optional_uint*)((nint)b + WinEvents));
+            OptionalUint_Construct((optional_uint*)((nint)a + i), (optional_uint*)((nint)b + i));
         }
         return a;
     }
@@ -97,7 +97,7 @@ internal partial class Module1
         }
         catch
         {
-            delete((void*)ptr);
+            delete(ptr);
             throw;
         }
         uint used = GetUsedElements(a);
@@ -161,12 +161,12 @@ internal partial class Module1
             }
             ElementRecord** map = *(ElementRecord***)((nint)a + 4);
             uint mapsize = *(uint*)((nint)a + 8);
-            for (uint WinEvents = mapsize; 0u < WinEvents;)
+            for (uint i = mapsize; 0u < i;)
             {
-                --WinEvents;
-                if (map[WinEvents] != null)
+                --i;
+                if (map[i] != null)
                 {
-                    delete((void*)map[WinEvents]);
+                    delete(map[i]);
                 }
             }
             if (map != null)
@@ -178,9 +178,9 @@ internal partial class Module1
             return;
         }
         uint size = *(uint*)((nint)a + 16);
-        for (uint WinEvents = 0u; WinEvents < size && WinEvents < rightSize; WinEvents++)
+        for (uint i = 0u; i < size && i < rightSize; i++)
         {
-            WideString_Assign((WideString*)At(a, WinEvents), (WideString*)At(_Right, WinEvents), 0u, uint.MaxValue);
+            WideString_Assign((WideString*)At(a, i), (WideString*)At(_Right, i), 0u, uint.MaxValue);
         }
         while (rightSize < *(uint*)((nint)a + 16))
         {
@@ -188,9 +188,9 @@ internal partial class Module1
         }
         try
         {
-            for (uint WinEvents = size; WinEvents < rightSize; WinEvents++)
+            for (uint i = size; i < rightSize; i++)
             {
-                PushBack(a, At(_Right, WinEvents));
+                PushBack(a, At(_Right, i));
             }
         }
         catch
@@ -203,9 +203,9 @@ internal partial class Module1
         }
 
         // Element i sits in block _Myoff + i, counted round the map.
-        static ElementRecord* At(DequeLayout* d, uint WinEvents)
+        static ElementRecord* At(DequeLayout* d, uint i)
         {
-            uint block = *(uint*)((nint)d + 12) + WinEvents;
+            uint block = *(uint*)((nint)d + 12) + i;
             if (*(uint*)((nint)d + 8) <= block)
             {
                 block -= *(uint*)((nint)d + 8);
@@ -274,22 +274,22 @@ internal partial class Module1
             if (boff <= _Count)
             {
                 ptr = MoveBytes(map, map + boff, ptr, almap);
-                for (uint WinEvents = 0u; WinEvents < _Count - boff; WinEvents++)
+                for (uint i = 0u; i < _Count - boff; i++)
                 {
-                    ptr[WinEvents] = null;
+                    ptr[i] = null;
                 }
-                for (uint WinEvents = 0u; WinEvents < boff; WinEvents++)
+                for (uint i = 0u; i < boff; i++)
                 {
-                    newmap[WinEvents] = null;
+                    newmap[i] = null;
                 }
             }
             else
             {
                 MoveBytes(map, map + _Count, ptr, almap);
                 ptr = MoveBytes(map + _Count, map + boff, newmap, almap);
-                for (uint WinEvents = 0u; WinEvents < _Count; WinEvents++)
+                for (uint i = 0u; i < _Count; i++)
                 {
-                    ptr[WinEvents] = null;
+                    ptr[i] = null;
                 }
             }
             NoOpDeallocate(map + boff, map + mapsize, almap);
@@ -442,7 +442,7 @@ internal partial class Module1
                 sbyte* heap = *(sbyte**)s;
                 if (0u < size)
                 {
-                    memmove((void*)s, heap, size);
+                    memmove(s, heap, size);
                 }
                 delete(heap);
             }
@@ -793,9 +793,9 @@ internal partial class Module1
         *(int*)a = *(int*)b;
         TimeHandle_Construct((GCHandleCookie*)((nint)a + 4), TimeHandle_Get((GCHandleCookie*)((nint)b + 4)));
         TimeHandle_Construct((GCHandleCookie*)((nint)a + 8), TimeHandle_Get((GCHandleCookie*)((nint)b + 8)));
-        for (int WinEvents = 12; WinEvents < 44; WinEvents += 8)
+        for (int i = 12; i < 44; i += 8)
         {
-            OptionalUint_Construct((optional_uint*)((nint)a + WinEvents), (optional_uint*)((nint)b + WinEvents));
+            OptionalUint_Construct((optional_uint*)((nint)a + i), (optional_uint*)((nint)b + i));
         }
         return a;
     }
@@ -1057,7 +1057,7 @@ internal partial class Module1
                 try
                 {
                     void* buf = *(void**)(ios + 56);
-                    char fill = (char)*(byte*)(ios + 64);
+                    char fill = (char)*(ios + 64);
                     if ((*(int*)(ios + 16) & 448) != 64)
                     {
                         for (; 0 < pad; --pad)
@@ -1197,25 +1197,25 @@ internal partial class Module1
                         prefix = text[0] == '+' || text[0] == '-' ? 1 : 0;
                     }
                     void* buf = *(void**)(ios + 56);
-                    char fill = wide ? *(char*)(ios + 64) : (char)*(byte*)(ios + 64);
+                    char fill = wide ? *(char*)(ios + 64) : (char)*(ios + 64);
                     long width = *(long*)(ios + 32);
                     long pad = width <= 0 || width <= text.Length ? 0 : width - text.Length;
                     int adjust = flags & 448;
                     int at = adjust == 256 ? prefix : adjust == 64 ? text.Length : 0;
                     // Once a put fails, the rest of the output is dropped.
                     bool failed = false;
-                    for (int WinEvents = 0; WinEvents <= text.Length; WinEvents++)
+                    for (int i = 0; i <= text.Length; i++)
                     {
-                        if (WinEvents == at)
+                        if (i == at)
                         {
                             for (; 0 < pad && !failed; --pad)
                             {
                                 failed = !StreamPut(buf, fill, wide);
                             }
                         }
-                        if (WinEvents < text.Length && !failed)
+                        if (i < text.Length && !failed)
                         {
-                            failed = !StreamPut(buf, text[WinEvents], wide);
+                            failed = !StreamPut(buf, text[i], wide);
                         }
                     }
                     *(long*)(ios + 32) = 0;
@@ -1386,6 +1386,6 @@ partial class NativePointerHandle
             ((delegate*<void*, bool, void>)(*(void***)impl)[4])(impl, !Module1.Function_IsLocal(function));
             Module1.Function_SetImpl(function, null);
         }
-        Module1.delete((void*)m_ptr);
+        Module1.delete(m_ptr);
     }
 }

@@ -304,12 +304,12 @@ internal partial class Module1
 				*(int*)((byte*)ptr + 12) = 0;
 				// locale::all: collate, ctype, monetary, numeric, time and messages.
 				*(int*)((byte*)ptr + 16) = 63;
-				*(byte*)((byte*)ptr + 20) = 0;
+				*((byte*)ptr + 20) = 0;
 				byte* name = (byte*)@new(2);
 				name[0] = (byte)'C';
 				name[1] = 0;
 				*(byte**)((byte*)ptr + 24) = name;
-				*(byte*)((byte*)ptr + 28) = 0;
+				*((byte*)ptr + 28) = 0;
 				global_locale = ptr;
 				classic_locale = ptr;
 				// The classic locale keeps its own reference.
@@ -407,9 +407,9 @@ internal partial class Module1
 	{
 		char* chars = 8u <= *(uint*)((byte*)path + 20) ? *(char**)path : (char*)path;
 		uint size = *(uint*)((byte*)path + 16);
-		for (uint WinEvents = 0; WinEvents < size; WinEvents++)
+		for (uint i = 0; i < size; i++)
 		{
-			if (!char.IsWhiteSpace(chars[WinEvents]))
+			if (!char.IsWhiteSpace(chars[i]))
 			{
 				return false;
 			}
@@ -654,11 +654,11 @@ internal partial class Module1
 		}
 		char* chars = (8u <= *(uint*)((byte*)a + 20) ? *(char**)a : (char*)a) + _Off;
 		uint n = _N0 < _Count ? _N0 : _Count;
-		for (uint WinEvents = 0; WinEvents < n; WinEvents++)
+		for (uint i = 0; i < n; i++)
 		{
-			if (chars[WinEvents] != _Ptr[WinEvents])
+			if (chars[i] != _Ptr[i])
 			{
-				return chars[WinEvents] < _Ptr[WinEvents] ? -1 : 1;
+				return chars[i] < _Ptr[i] ? -1 : 1;
 			}
 		}
 		return _N0 < _Count ? -1 : _N0 == _Count ? 0 : 1;

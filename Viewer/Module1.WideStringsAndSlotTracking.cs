@@ -339,9 +339,9 @@ internal partial class Module1
 		}
 		if (rightSize <= size)
 		{
-			for (uint WinEvents = 0u; WinEvents < rightSize; WinEvents++)
+			for (uint i = 0u; i < rightSize; i++)
 			{
-				AssignTrackedVariant((boost.VoidWeakPtrVariant*)((nint)first + (nint)(WinEvents * 12u)), (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(WinEvents * 12u)));
+				AssignTrackedVariant((boost.VoidWeakPtrVariant*)((nint)first + (nint)(i * 12u)), (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(i * 12u)));
 			}
 			boost.VoidWeakPtrVariant* newLast = (boost.VoidWeakPtrVariant*)((nint)first + (nint)(rightSize * 12u));
 			DestroyTrackedObjectsRange(newLast, last, (std.es*)((nint)a + 12), category);
@@ -352,9 +352,9 @@ internal partial class Module1
 		boost.VoidWeakPtrVariant* from = rightFirst;
 		if (rightSize <= capacity)
 		{
-			for (uint WinEvents = 0u; WinEvents < size; WinEvents++)
+			for (uint i = 0u; i < size; i++)
 			{
-				AssignTrackedVariant((boost.VoidWeakPtrVariant*)((nint)first + (nint)(WinEvents * 12u)), (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(WinEvents * 12u)));
+				AssignTrackedVariant((boost.VoidWeakPtrVariant*)((nint)first + (nint)(i * 12u)), (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(i * 12u)));
 			}
 			from = (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(size * 12u));
 		}
@@ -581,7 +581,7 @@ internal partial class Module1
 		{
 			std.eo._Node* next = (std.eo._Node*)*(int*)node;
 			SharedCount_Destroy((boost.detail.shared_count*)((nint)node + 12));
-			delete((void*)node);
+			delete(node);
 			node = next;
 		}
 	}

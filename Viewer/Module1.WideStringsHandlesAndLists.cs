@@ -531,7 +531,7 @@ internal partial class Module1
 			// length 3 copies 8 bytes.
 			if ((uint)(*(int*)((nint)_Right + 20)) < 8)
 			{
-				memmove((void*)text, (void*)_Right, (uint)(*(int*)((nint)_Right + 16) * 2 + 2));
+				memmove(text, _Right, (uint)(*(int*)((nint)_Right + 16) * 2 + 2));
 			}
 			else
 			{
@@ -631,11 +631,11 @@ internal partial class Module1
 	{
 		// The count is in characters and shifted left by one to give bytes; memmove allows
 		// overlapping ranges.
-		return (char*)memmove((void*)_S1, (void*)_S2, _N << 1);
+		return (char*)memmove(_S1, _S2, _N << 1);
 	}
 	internal static unsafe char* MoveChars(char* _First1, char* _First2, uint _Count)
 	{
-		return (char*)memmove((void*)_First1, (void*)_First2, _Count << 1);
+		return (char*)memmove(_First1, _First2, _Count << 1);
 	}
 	internal static unsafe uint AllocatorMaxChars(std.WideStringAllocator* allocator)
 	{

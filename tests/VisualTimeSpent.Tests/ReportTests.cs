@@ -47,10 +47,10 @@ public unsafe class ReportTests : IDisposable
     {
         using (var command = new SqlCeCommand(text, Module1.GetConnectionFromHandle((ConnectionHandleSlot*)storage)))
         {
-            for (int WinEvents = 0; WinEvents < values.Length; WinEvents++)
+            for (int i = 0; i < values.Length; i++)
             {
-                var parameter = new SqlCeParameter("@p" + WinEvents, values[WinEvents] is DateTime ? SqlDbType.DateTime : SqlDbType.Int);
-                parameter.Value = values[WinEvents] ?? DBNull.Value;
+                var parameter = new SqlCeParameter("@p" + i, values[i] is DateTime ? SqlDbType.DateTime : SqlDbType.Int);
+                parameter.Value = values[i] ?? DBNull.Value;
                 command.Parameters.Add(parameter);
             }
             command.ExecuteNonQuery();

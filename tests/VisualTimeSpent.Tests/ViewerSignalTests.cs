@@ -16,10 +16,10 @@ public unsafe class ViewerSignalTests
         byte* signal = stackalloc byte[16];
         Module1.Signal_Construct((boost.signals2.VoidSignal*)signal);
         int impl = *(int*)(signal + 8);
-        for (int WinEvents = 0; WinEvents < 3; WinEvents++)
+        for (int i = 0; i < 3; i++)
         {
-            Module1.Signal_Connect(signal, (void*)(delegate*<void*, void>)&CountingSlot, (void*)WinEvents, null);
-            if (WinEvents == 0) Module1.VoidSignal_DisconnectAllSlots(impl);
+            Module1.Signal_Connect(signal, (void*)(delegate*<void*, void>)&CountingSlot, (void*)i, null);
+            if (i == 0) Module1.VoidSignal_DisconnectAllSlots(impl);
         }
         Module1.VoidSignal_Call(impl);
         Module1.Signal_Destroy((boost.signals2.VoidSignal*)signal);
