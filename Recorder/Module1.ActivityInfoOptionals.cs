@@ -151,7 +151,7 @@ internal unsafe partial class Module1
     {
         if ((GetDte((DteRoot*)(((byte*)window) + 4)) == null))
         {
-            SetDte((DteRoot*)(((byte*)window) + 4), ((DTE2)GetServiceProvider((nn*)window).GetService(typeof(SDTE))));
+            SetDte((DteRoot*)(((byte*)window) + 4), ((DTE2)GetServiceProvider((ServiceProviderRoot*)window).GetService(typeof(SDTE))));
         }
     }
 
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
     /// until FreeServiceProvider is called, and every read goes through that handle. The int cast
     /// assumes handles fit in 32 bits.
     /// </summary>
-    internal static nn* InitServiceProvider(nn* slot, System.IServiceProvider t)
+    internal static ServiceProviderRoot* InitServiceProvider(ServiceProviderRoot* slot, System.IServiceProvider t)
     {
         System.IntPtr ptr;
         ptr = (System.IntPtr)GCHandle.Alloc(t);
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough()]
-    internal static void FreeServiceProvider(nn* slot)
+    internal static void FreeServiceProvider(ServiceProviderRoot* slot)
     {
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)handlePtr;
@@ -245,7 +245,7 @@ internal unsafe partial class Module1
         *((int*)slot) = 0;
     }
 
-    internal static System.IServiceProvider GetServiceProvider(nn* slot)
+    internal static System.IServiceProvider GetServiceProvider(ServiceProviderRoot* slot)
     {
         System.IServiceProvider result;
         System.IntPtr handlePtr = new System.IntPtr(*((int*)slot));
@@ -846,7 +846,7 @@ internal unsafe partial class Module1
         return (equal != 0);
     }
 
-    internal static void SignalRelease(boost.signals2.ox* signal)
+    internal static void SignalRelease(boost.signals2.ActivitySignal* signal)
     {
         Signal_Destroy((boost.signals2.VoidSignal*)signal);
     }
@@ -899,7 +899,7 @@ internal unsafe partial class Module1
 
     internal static void InvokeSignal(boost.signals2.VoidSignal* signal)
     {
-        SignalImpl_Invoke(GetSignalImpl((boost.pe*)(((byte*)signal) + 8)));
+        SignalImpl_Invoke(GetSignalImpl((boost.SignalImplPtr*)(((byte*)signal) + 8)));
     }
 
     [DebuggerStepThrough()]
@@ -979,62 +979,62 @@ internal unsafe partial class Module1
     /// and the object goes away when the last owner releases it. The same layout holds for the
     /// other shared pointers here.
     /// </summary>
-    internal static void ReleaseSignalImplPtr(boost.pe* pointer)
+    internal static void ReleaseSignalImplPtr(boost.SignalImplPtr* pointer)
     {
         SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static void CleanupSignal(boost.signals2.VoidSignal* signal)
     {
-        SignalImpl_DisconnectAllSlots(GetSignalImpl((boost.pe*)(((byte*)signal) + 8)));
+        SignalImpl_DisconnectAllSlots(GetSignalImpl((boost.SignalImplPtr*)(((byte*)signal) + 8)));
     }
 
-    internal static boost.signals2.detail.VoidSignalImplAlt* GetSignalImpl(boost.pe* pointer)
+    internal static boost.signals2.detail.VoidSignalImplAlt* GetSignalImpl(boost.SignalImplPtr* pointer)
     {
         return *((boost.signals2.detail.VoidSignalImplAlt**)pointer);
     }
 
-    internal static void ReleaseInvocationStatePtr(boost.ph* pointer)
+    internal static void ReleaseInvocationStatePtr(boost.InvocationStatePtr* pointer)
     {
         SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
-    internal static std.oj.ol* ConnectionListBegin(boost.signals2.detail.ConnectionListAlt* list, std.oj.ol* result)
+    internal static std.ConnectionBodyListAlt.Iterator* ConnectionListBegin(boost.signals2.detail.ConnectionListAlt* list, std.ConnectionBodyListAlt.Iterator* result)
     {
-        ListBegin((std.oj*)list, result);
+        ListBegin((std.ConnectionBodyListAlt*)list, result);
         return result;
     }
 
-    internal static std.oj.ol* ConnectionListEnd(boost.signals2.detail.ConnectionListAlt* list, std.oj.ol* result)
+    internal static std.ConnectionBodyListAlt.Iterator* ConnectionListEnd(boost.signals2.detail.ConnectionListAlt* list, std.ConnectionBodyListAlt.Iterator* result)
     {
-        ListEnd((std.oj*)list, result);
+        ListEnd((std.ConnectionBodyListAlt*)list, result);
         return result;
     }
 
     /// <summary>
     /// Creates an empty shared pointer, with a null object and an empty count.
     /// </summary>
-    internal static boost.ph* InvocationStatePtrConstruct(boost.ph* pointer)
+    internal static boost.InvocationStatePtr* InvocationStatePtrConstruct(boost.InvocationStatePtr* pointer)
     {
         *((int*)pointer) = 0;
         SharedCount_Initialize(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
         return pointer;
     }
 
-    internal static boost.signals2.detail.VoidSignalImplAlt.invocation_state* GetInvocationState(boost.ph* pointer)
+    internal static boost.signals2.detail.VoidSignalImplAlt.invocation_state* GetInvocationState(boost.InvocationStatePtr* pointer)
     {
         return *((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)pointer);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsInvocationStateUnique(boost.ph* pointer)
+    internal static bool IsInvocationStateUnique(boost.InvocationStatePtr* pointer)
     {
         return SharedCount_Unique(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
-    internal static std.oj.ol* ListIteratorConstruct(std.oj.ol* iterator)
+    internal static std.ConnectionBodyListAlt.Iterator* ListIteratorConstruct(std.ConnectionBodyListAlt.Iterator* iterator)
     {
-        IteratorConstruct((std.oj.ok*)iterator);
+        IteratorConstruct((std.ConnectionBodyListAlt.ConstIterator*)iterator);
         return iterator;
     }
 
@@ -1043,19 +1043,19 @@ internal unsafe partial class Module1
         return invoker;
     }
 
-    internal static void SlotResultDestroy(boost.pm* optional)
+    internal static void SlotResultDestroy(boost.RecorderOptionalVoidResult* optional)
     {
-        OptionalBaseDestroy((boost.optional_detail.pq*)optional);
+        OptionalBaseDestroy((boost.optional_detail.RecorderOptionalVoidResultBase*)optional);
     }
 
     internal static boost.signals2.detail.ConnectionListAlt* GetConnectionBodies(boost.signals2.detail.VoidSignalImplAlt.invocation_state* state)
     {
-        return GetConnectionListPointer((boost.pr*)state);
+        return GetConnectionListPointer((boost.ConnectionListAltPtr*)state);
     }
 
     internal static boost.signals2.VoidResultCombinerAlt* GetCombiner(boost.signals2.detail.VoidSignalImplAlt.invocation_state* state)
     {
-        return GetCombinerPointer(((boost.ps*)(((byte*)state) + 8)));
+        return GetCombinerPointer(((boost.VoidResultCombinerAltPtr*)(((byte*)state) + 8)));
     }
 
     /// <summary>
@@ -1072,7 +1072,7 @@ internal unsafe partial class Module1
 
     internal static void MembersTypeDestroy(boost.signals2.detail.LockedObjectsBufferAlt.members_type* members)
     {
-        EmptyDestroy((boost.po*)members);
+        EmptyDestroy((boost.LockedObjectsStorageAlt*)members);
     }
 
     /// <summary>
@@ -1080,7 +1080,7 @@ internal unsafe partial class Module1
     /// released.
     /// </summary>
     [SpecialName()]
-    internal static boost.ph* InvocationStatePtrConstruct(boost.ph* pointer, boost.ph* other)
+    internal static boost.InvocationStatePtr* InvocationStatePtrConstruct(boost.InvocationStatePtr* pointer, boost.InvocationStatePtr* other)
     {
         *((int*)pointer) = *((int*)other);
         SharedCount_Initialize(((boost.detail.shared_count*)(((byte*)pointer) + 4)), ((boost.detail.shared_count*)(((byte*)other) + 4)));
@@ -1097,7 +1097,7 @@ internal unsafe partial class Module1
     /// capacity at 120. The elements are destroyed only when the count is non-zero, and the storage
     /// is released afterwards in every case.
     /// </summary>
-    internal static void DestroyTrackedBuffer(boost.signals2.detail.LockedObjectsBufferAlt* buffer, boost.gq* x)
+    internal static void DestroyTrackedBuffer(boost.signals2.detail.LockedObjectsBufferAlt* buffer, boost.FalseTypeAlt* x)
     {
         if (*((int*)(((byte*)buffer) + 128)) != 0)
         {
@@ -1106,11 +1106,11 @@ internal unsafe partial class Module1
         TrackedBuffer_Deallocate(buffer, *((int*)(((byte*)buffer) + 124)), ((uint)(*((int*)(((byte*)buffer) + 120)))));
     }
 
-    internal static void EmptyDestroy(boost.po* value)
+    internal static void EmptyDestroy(boost.LockedObjectsStorageAlt* value)
     {
     }
 
-    internal static std.oj.ol* ListBegin(std.oj* list, std.oj.ol* result)
+    internal static std.ConnectionBodyListAlt.Iterator* ListBegin(std.ConnectionBodyListAlt* list, std.ConnectionBodyListAlt.Iterator* result)
     {
         // The list's head sentinel is at offset 20. Begin is the sentinel's successor, and end is
         // the sentinel itself, so in an empty list begin equals end.
@@ -1118,13 +1118,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static std.oj.ol* ListEnd(std.oj* list, std.oj.ol* result)
+    internal static std.ConnectionBodyListAlt.Iterator* ListEnd(std.ConnectionBodyListAlt* list, std.ConnectionBodyListAlt.Iterator* result)
     {
         ConnectionListIterator_Construct(result, *((int*)(((byte*)list) + 20)), list);
         return result;
     }
 
-    internal static boost.signals2.detail.ov* ConstructGroupCompare(boost.signals2.detail.ov* compare, std.oz* group_compare)
+    internal static boost.signals2.detail.GroupKeyLessAlt* ConstructGroupCompare(boost.signals2.detail.GroupKeyLessAlt* compare, std.IntLessAlt* group_compare)
     {
         return compare;
     }
@@ -1133,20 +1133,20 @@ internal unsafe partial class Module1
     /// Swaps both the raw pointer and its count, so each pointer keeps its object paired with the
     /// right owner count.
     /// </summary>
-    internal static void SwapInvocationStatePtr(boost.ph* pointer, boost.ph* other)
+    internal static void SwapInvocationStatePtr(boost.InvocationStatePtr* pointer, boost.InvocationStatePtr* other)
     {
         SwapRawInvocationStates(((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)pointer), ((boost.signals2.detail.VoidSignalImplAlt.invocation_state**)other));
         SharedCount_Swap(((boost.detail.shared_count*)(((byte*)pointer) + 4)), ((boost.detail.shared_count*)(((byte*)other) + 4)));
     }
 
-    internal static boost.pp* DereferenceIterator(std.oj.ol* pos)
+    internal static boost.ConnectionBodyAltPtr* DereferenceIterator(std.ConnectionBodyListAlt.Iterator* pos)
     {
-        return ConnectionListIterator_Dereference((std.oj.ok*)pos);
+        return ConnectionListIterator_Dereference((std.ConnectionBodyListAlt.ConstIterator*)pos);
     }
 
-    internal static std.oj.ol* IncrementIterator(std.oj.ol* pos)
+    internal static std.ConnectionBodyListAlt.Iterator* IncrementIterator(std.ConnectionBodyListAlt.Iterator* pos)
     {
-        ConnectionListIterator_Increment((std.oj.ok*)pos);
+        ConnectionListIterator_Increment((std.ConnectionBodyListAlt.ConstIterator*)pos);
         return pos;
     }
 
@@ -1154,15 +1154,15 @@ internal unsafe partial class Module1
     /// The node pointer at offset 4 starts as null, so a freshly built iterator points at nothing
     /// until it is assigned.
     /// </summary>
-    internal static std.oj.ok* IteratorConstruct(std.oj.ok* iterator)
+    internal static std.ConnectionBodyListAlt.ConstIterator* IteratorConstruct(std.ConnectionBodyListAlt.ConstIterator* iterator)
     {
-        ListIteratorBaseConstruct((std.pw*)iterator);
+        ListIteratorBaseConstruct((std.ConnectionBodyListAltIteratorBase*)iterator);
         *((int*)(((byte*)iterator) + 4)) = 0;
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IteratorsEqual(std.oj.ok* iterator, std.oj.ok* _Right)
+    internal static bool IteratorsEqual(std.ConnectionBodyListAlt.ConstIterator* iterator, std.ConnectionBodyListAlt.ConstIterator* _Right)
     {
         // Iterators from different containers, or iterators with no container, are rejected
         // through the invalid-parameter handler before the node pointers at offset 4 are compared.
@@ -1183,7 +1183,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IteratorsNotEqual(std.oj.ok* iterator, std.oj.ok* _Right)
+    internal static bool IteratorsNotEqual(std.ConnectionBodyListAlt.ConstIterator* iterator, std.ConnectionBodyListAlt.ConstIterator* _Right)
     {
         int notEqual;
         if (!IteratorsEqual(iterator, _Right))
@@ -1197,28 +1197,28 @@ internal unsafe partial class Module1
         return (notEqual != 0);
     }
 
-    internal static boost.pm* SlotResultConstruct(boost.pm* optional)
+    internal static boost.RecorderOptionalVoidResult* SlotResultConstruct(boost.RecorderOptionalVoidResult* optional)
     {
-        OptionalSlotResultBase_Construct((boost.optional_detail.pq*)optional);
+        OptionalSlotResultBase_Construct((boost.optional_detail.RecorderOptionalVoidResultBase*)optional);
         return optional;
     }
 
-    internal static void OptionalBaseDestroy(boost.optional_detail.pq* optional)
+    internal static void OptionalBaseDestroy(boost.optional_detail.RecorderOptionalVoidResultBase* optional)
     {
         OptionalSlotResultBase_Destroy(optional);
     }
 
-    internal static boost.signals2.detail.ConnectionListAlt* GetConnectionListPointer(boost.pr* pointer)
+    internal static boost.signals2.detail.ConnectionListAlt* GetConnectionListPointer(boost.ConnectionListAltPtr* pointer)
     {
         return *((boost.signals2.detail.ConnectionListAlt**)pointer);
     }
 
-    internal static boost.signals2.VoidResultCombinerAlt* GetCombinerPointer(boost.ps* pointer)
+    internal static boost.signals2.VoidResultCombinerAlt* GetCombinerPointer(boost.VoidResultCombinerAltPtr* pointer)
     {
         return *((boost.signals2.VoidResultCombinerAlt**)pointer);
     }
 
-    internal static boost.signals2.detail.ConnectionBodyAlt* GetConnectionBody(boost.pp* pointer)
+    internal static boost.signals2.detail.ConnectionBodyAlt* GetConnectionBody(boost.ConnectionBodyAltPtr* pointer)
     {
         return *((boost.signals2.detail.ConnectionBodyAlt**)pointer);
     }
@@ -1233,25 +1233,25 @@ internal unsafe partial class Module1
         DestroyMapMiddle((std.qb*)map);
     }
 
-    internal static std.pw* ListIteratorBaseConstruct(std.pw* iterator)
+    internal static std.ConnectionBodyListAltIteratorBase* ListIteratorBaseConstruct(std.ConnectionBodyListAltIteratorBase* iterator)
     {
         IteratorBaseAuxConstruct((std.qc*)iterator);
         return iterator;
     }
 
-    internal static void ReleaseConnectionListPtr(boost.pr* pointer)
+    internal static void ReleaseConnectionListPtr(boost.ConnectionListAltPtr* pointer)
     {
         SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
-    internal static void ReleaseCombinerPtr(boost.ps* pointer)
+    internal static void ReleaseCombinerPtr(boost.VoidResultCombinerAltPtr* pointer)
     {
         SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static void DestroyPairSecond(std.pz* pair)
     {
-        OptionalInt_Destroy(((boost.ql*)(((byte*)pair) + 4)));
+        OptionalInt_Destroy(((boost.OptionalSlotGroupAlt*)(((byte*)pair) + 4)));
     }
 
     internal static void DestroyListMiddle(std.qa* list)

@@ -29,7 +29,7 @@ internal partial class Module1
 
     internal static unsafe ActiveWindow* ActiveWindow_Construct(ActiveWindow* window, System.IServiceProvider service_provider)
     {
-        InitServiceProvider((nn*)window, service_provider);
+        InitServiceProvider((ServiceProviderRoot*)window, service_provider);
         InitDte((DteRoot*)((byte*)window + 4));
         return window;
     }
@@ -37,7 +37,7 @@ internal partial class Module1
     internal static unsafe void ActiveWindow_Destroy(ActiveWindow* window)
     {
         FreeDte((DteRoot*)((byte*)window + 4));
-        FreeServiceProvider((nn*)window);
+        FreeServiceProvider((ServiceProviderRoot*)window);
     }
 
     internal static unsafe StorageController* StorageController_Construct(StorageController* controller, string file)
@@ -72,7 +72,7 @@ internal partial class Module1
         UnhookWinEvent(*(IntPtr*)((byte*)monitor + 36));
         FreeEventProc((EventProcRoot*)((byte*)monitor + 32));
         FreeLastFireTime((LastFireTimeRoot*)((byte*)monitor + 24));
-        SignalRelease((boost.signals2.ox*)monitor);
+        SignalRelease((boost.signals2.ActivitySignal*)monitor);
     }
 
     /// <summary>

@@ -92,15 +92,15 @@ internal partial class Module1
 
     static unsafe void SignalImpl_Dispose(void* impl)
     {
-        ReleaseInvocationStatePtr((boost.ph*)impl);
+        ReleaseInvocationStatePtr((boost.InvocationStatePtr*)impl);
         DestroyMutex((boost.signals2.mutex*)((byte*)impl + 16));
         delete(impl);
     }
 
     static unsafe void InvocationState_Dispose(void* state)
     {
-        ReleaseConnectionListPtr((boost.pr*)state);
-        ReleaseCombinerPtr((boost.ps*)((byte*)state + 8));
+        ReleaseConnectionListPtr((boost.ConnectionListAltPtr*)state);
+        ReleaseCombinerPtr((boost.VoidResultCombinerAltPtr*)((byte*)state + 8));
         delete(state);
     }
 

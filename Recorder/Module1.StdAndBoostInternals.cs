@@ -804,9 +804,9 @@ internal partial class Module1
         return (int*)_Pnode;
     }
 
-    internal static unsafe std.oj.ol* ConnectionListIterator_Construct(std.oj.ol* a, int _Pnode, std.oj* _Plist)
+    internal static unsafe std.ConnectionBodyListAlt.Iterator* ConnectionListIterator_Construct(std.ConnectionBodyListAlt.Iterator* a, int _Pnode, std.ConnectionBodyListAlt* _Plist)
     {
-        ListIteratorBaseConstruct((std.pw*)a);
+        ListIteratorBaseConstruct((std.ConnectionBodyListAltIteratorBase*)a);
         *(int*)((nint)a + 4) = _Pnode;
         IteratorBaseAux_SetContainer((std._Iterator_base_aux*)a, (std._Container_base_aux*)_Plist);
         return a;
@@ -816,7 +816,7 @@ internal partial class Module1
     /// operator*: an iterator with no list, or at the head node, goes to the invalid-parameter
     /// handler.
     /// </summary>
-    internal static unsafe boost.pp* ConnectionListIterator_Dereference(std.oj.ok* a)
+    internal static unsafe boost.ConnectionBodyAltPtr* ConnectionListIterator_Dereference(std.ConnectionBodyListAlt.ConstIterator* a)
     {
         if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
         {
@@ -826,10 +826,10 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        return (boost.pp*)(*(int*)((nint)a + 4) + 8);
+        return (boost.ConnectionBodyAltPtr*)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.oj.ok* ConnectionListIterator_Increment(std.oj.ok* a)
+    internal static unsafe std.ConnectionBodyListAlt.ConstIterator* ConnectionListIterator_Increment(std.ConnectionBodyListAlt.ConstIterator* a)
     {
         if (!IteratorBaseAux_HasContainer((std._Iterator_base_aux*)a))
         {
@@ -845,13 +845,13 @@ internal partial class Module1
 
     // ---- signals2 ----
 
-    internal static unsafe boost.optional_detail.pq* OptionalSlotResultBase_Construct(boost.optional_detail.pq* a)
+    internal static unsafe boost.optional_detail.RecorderOptionalVoidResultBase* OptionalSlotResultBase_Construct(boost.optional_detail.RecorderOptionalVoidResultBase* a)
     {
         *(bool*)a = false;
         return a;
     }
 
-    internal static unsafe void OptionalSlotResultBase_Destroy(boost.optional_detail.pq* a)
+    internal static unsafe void OptionalSlotResultBase_Destroy(boost.optional_detail.RecorderOptionalVoidResultBase* a)
     {
         if (*(byte*)a != 0)
         {
@@ -862,7 +862,7 @@ internal partial class Module1
     /// <summary>
     /// ~optional&lt;int&gt; (the group key's second half).
     /// </summary>
-    internal static unsafe void OptionalInt_Destroy(boost.ql* a)
+    internal static unsafe void OptionalInt_Destroy(boost.OptionalSlotGroupAlt* a)
     {
         if (*(byte*)a != 0)
         {
@@ -873,7 +873,7 @@ internal partial class Module1
     /// <summary>
     /// auto_buffer::destroy_back_n: destroys the last n tracked pointers, last first.
     /// </summary>
-    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBufferAlt* a, uint n, boost.gq* x)
+    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBufferAlt* a, uint n, boost.FalseTypeAlt* x)
     {
         byte* buffer = (byte*)(*(int*)((nint)a + 124) + (*(int*)((nint)a + 128) - 1) * 12);
         byte* new_end = buffer - n * 12;
@@ -910,12 +910,12 @@ internal partial class Module1
     /// shares the connection list: Signal_Connect links new bodies into that same list, so a slot
     /// connected during a walk may be reached by it.
     /// </summary>
-    internal static unsafe void InvocationStateCopy(void* sig, boost.ph* state)
+    internal static unsafe void InvocationStateCopy(void* sig, boost.InvocationStatePtr* state)
     {
         LockMutex((boost.signals2.mutex*)((nint)sig + 16));
         try
         {
-            InvocationStatePtrConstruct(state, (boost.ph*)sig);
+            InvocationStatePtrConstruct(state, (boost.InvocationStatePtr*)sig);
         }
         finally
         {
@@ -934,15 +934,15 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void SignalImpl_DisconnectAllSlots(boost.signals2.detail.VoidSignalImplAlt* sig)
     {
-        boost.ph local_state;
+        boost.InvocationStatePtr local_state;
         InvocationStateCopy(sig, &local_state);
         try
         {
             boost.signals2.detail.ConnectionListAlt* bodies = GetConnectionBodies(GetInvocationState(&local_state));
-            std.oj.ol it;
-            std.oj.ol end;
+            std.ConnectionBodyListAlt.Iterator it;
+            std.ConnectionBodyListAlt.Iterator end;
             ListIteratorConstruct(&it);
-            for (ConnectionListBegin(bodies, &it); IteratorsNotEqual((std.oj.ok*)&it, (std.oj.ok*)ConnectionListEnd(bodies, &end)); IncrementIterator(&it))
+            for (ConnectionListBegin(bodies, &it); IteratorsNotEqual((std.ConnectionBodyListAlt.ConstIterator*)&it, (std.ConnectionBodyListAlt.ConstIterator*)ConnectionListEnd(bodies, &end)); IncrementIterator(&it))
             {
                 boost.signals2.detail.ConnectionBodyAlt* body = GetConnectionBody(DereferenceIterator(&it));
                 ConnectionBodyLock(body);
@@ -968,6 +968,6 @@ internal partial class Module1
     internal static unsafe void Signal_Destroy(boost.signals2.VoidSignal* a)
     {
         CleanupSignal(a);
-        ReleaseSignalImplPtr((boost.pe*)((nint)a + 8));
+        ReleaseSignalImplPtr((boost.SignalImplPtr*)((nint)a + 8));
     }
 }

@@ -153,7 +153,7 @@ internal partial class Module1
 
 	internal static unsafe std.TrackedObjectIterator* TrackedObjectsIterator_Construct(std.TrackedObjectIterator* a, boost.VoidWeakPtrVariantAlt* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		CheckedIteratorBase_Construct((std.vr*)a);
+		CheckedIteratorBase_Construct((std.TrackedObjectIteratorBase*)a);
 		// The iterator is valid only when its pointer lies between the container's first and last
 		// pointers inclusive. Pointing at last, one past the end, is allowed.
 		if (_Pvector == (std._Container_base_aux*)0
@@ -167,7 +167,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe std.vr* CheckedIteratorBase_Construct(std.vr* a)
+	internal static unsafe std.TrackedObjectIteratorBase* CheckedIteratorBase_Construct(std.TrackedObjectIteratorBase* a)
 	{
 		CheckedIteratorBase_Construct((std.vs*)a);
 		return a;
@@ -379,9 +379,9 @@ internal partial class Module1
 		return CommandHandle_Get((ug*)a);
 	}
 
-	internal static unsafe std.jl* evu(boost.foreach_detail_.yf* a)
+	internal static unsafe std.WideStringVector* evu(boost.foreach_detail_.RecorderWideStringsRvalueProbe* a)
 	{
-		return (std.jl*)a;
+		return (std.WideStringVector*)a;
 	}
 
 	internal static unsafe DocumentInfo* DocumentOptionalDereference(boost.optional_detail.nq* a)
@@ -624,7 +624,7 @@ internal partial class Module1
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.tx* OptionalUIntConstruct(boost.tx* a, boost.tx* rhs)
+	internal static unsafe boost.OptionalUInt* OptionalUIntConstruct(boost.OptionalUInt* a, boost.OptionalUInt* rhs)
 	{
 		*(System.Boolean*)a = false;
 
@@ -711,63 +711,63 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe boost.ys* Foreach_IsArray(std.jl* a)
+	internal static unsafe boost.RecorderWideStringsIsArray* Foreach_IsArray(std.WideStringVector* a)
 	{
-		return (boost.ys*)0;
+		return (boost.RecorderWideStringsIsArray*)0;
 	}
 
-	internal static unsafe boost.mpl.yt* Foreach_Not(boost.ys* a)
+	internal static unsafe boost.mpl.RecorderWideStringsNotArray* Foreach_Not(boost.RecorderWideStringsIsArray* a)
 	{
-		return (boost.mpl.yt*)0;
+		return (boost.mpl.RecorderWideStringsNotArray*)0;
 	}
 
-	internal static unsafe boost.mpl.FalseTagAlt* Foreach_IsRvalue(std.jl* a, int b)
+	internal static unsafe boost.mpl.FalseTagAlt* Foreach_IsRvalue(std.WideStringVector* a, int b)
 	{
 		return (boost.mpl.FalseTagAlt*)0;
 	}
 
-	internal static unsafe boost.mpl.yu* Foreach_And(boost.mpl.yt* a, boost.mpl.FalseTagAlt* b)
+	internal static unsafe boost.mpl.RecorderWideStringsIsRvalue* Foreach_And(boost.mpl.RecorderWideStringsNotArray* a, boost.mpl.FalseTagAlt* b)
 	{
-		return (boost.mpl.yu*)0;
+		return (boost.mpl.RecorderWideStringsIsRvalue*)0;
 	}
 
-	internal static unsafe boost.@foreach.yv* Foreach_IsNoncopyable(std.jl** a, boost_foreach_argument_dependent_lookup_hack b)
+	internal static unsafe boost.@foreach.RecorderWideStringsIsNoncopyable* Foreach_IsNoncopyable(std.WideStringVector** a, boost_foreach_argument_dependent_lookup_hack b)
 	{
-		return (boost.@foreach.yv*)0;
+		return (boost.@foreach.RecorderWideStringsIsNoncopyable*)0;
 	}
 
-	internal static unsafe boost.mpl.yw* Foreach_Not(boost.@foreach.yv* a)
+	internal static unsafe boost.mpl.RecorderWideStringsNotNoncopyable* Foreach_Not(boost.@foreach.RecorderWideStringsIsNoncopyable* a)
 	{
-		return (boost.mpl.yw*)0;
+		return (boost.mpl.RecorderWideStringsNotNoncopyable*)0;
 	}
 
-	internal static unsafe boost.@foreach.yx* Foreach_IsLightweightProxy(std.jl** a, boost_foreach_argument_dependent_lookup_hack b)
+	internal static unsafe boost.@foreach.RecorderWideStringsIsLightweightProxy* Foreach_IsLightweightProxy(std.WideStringVector** a, boost_foreach_argument_dependent_lookup_hack b)
 	{
-		return (boost.@foreach.yx*)0;
+		return (boost.@foreach.RecorderWideStringsIsLightweightProxy*)0;
 	}
 
-	internal static unsafe boost.mpl.yy* Foreach_And(boost.mpl.yw* a, boost.@foreach.yx* b)
+	internal static unsafe boost.mpl.RecorderWideStringsCopyableProxy* Foreach_And(boost.mpl.RecorderWideStringsNotNoncopyable* a, boost.@foreach.RecorderWideStringsIsLightweightProxy* b)
 	{
-		return (boost.mpl.yy*)0;
+		return (boost.mpl.RecorderWideStringsCopyableProxy*)0;
 	}
 
-	internal static unsafe boost.mpl.yz* Foreach_Or(boost.mpl.yu* a, boost.mpl.yy* b)
+	internal static unsafe boost.mpl.RecorderWideStringsShouldCopy* Foreach_Or(boost.mpl.RecorderWideStringsIsRvalue* a, boost.mpl.RecorderWideStringsCopyableProxy* b)
 	{
-		return (boost.mpl.yz*)0;
+		return (boost.mpl.RecorderWideStringsShouldCopy*)0;
 	}
 
-	internal static unsafe boost.foreach_detail_.za* Foreach_Contain(boost.foreach_detail_.za* a, std.jl* t, boost.mpl.FalseTagAlt* __unnamed001)
+	internal static unsafe boost.foreach_detail_.RecorderWideStringsPointerAutoAny* Foreach_Contain(boost.foreach_detail_.RecorderWideStringsPointerAutoAny* a, std.WideStringVector* t, boost.mpl.FalseTagAlt* __unnamed001)
 	{
-		*(std.jl**)a = t;
+		*(std.WideStringVector**)a = t;
 		return a;
 	}
 
-	internal static unsafe boost.zb* Foreach_IsConst(std.jl* a)
+	internal static unsafe boost.RecorderWideStringsIsConst* Foreach_IsConst(std.WideStringVector* a)
 	{
-		return (boost.zb*)0;
+		return (boost.RecorderWideStringsIsConst*)0;
 	}
 
-	internal static unsafe boost.foreach_detail_.zc* Foreach_EncodeType(std.jl* a, boost.mpl.FalseTagAlt* b)
+	internal static unsafe boost.foreach_detail_.zc* Foreach_EncodeType(std.WideStringVector* a, boost.mpl.FalseTagAlt* b)
 	{
 		return (boost.foreach_detail_.zc*)0;
 	}
@@ -893,7 +893,7 @@ internal partial class Module1
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe boost.assign_detail.xy* StringGenericList_CopyConstruct(boost.assign_detail.xy* a, boost.assign_detail.xy* b)
+	internal static unsafe boost.assign_detail.RecorderWideStringGenericList* StringGenericList_CopyConstruct(boost.assign_detail.RecorderWideStringGenericList* a, boost.assign_detail.RecorderWideStringGenericList* b)
 	{
 		StringDeque_CopyConstruct((std.WideStringDeque*)a, (std.WideStringDeque*)b);
 		return a;
@@ -909,9 +909,9 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe boost.foreach_detail_.za* ForeachAutoAny_Construct(boost.foreach_detail_.za* a, std.jl** t)
+	internal static unsafe boost.foreach_detail_.RecorderWideStringsPointerAutoAny* ForeachAutoAny_Construct(boost.foreach_detail_.RecorderWideStringsPointerAutoAny* a, std.WideStringVector** t)
 	{
-		*(boost.foreach_detail_.za**)a = *(boost.foreach_detail_.za**)t;
+		*(boost.foreach_detail_.RecorderWideStringsPointerAutoAny**)a = *(boost.foreach_detail_.RecorderWideStringsPointerAutoAny**)t;
 		return a;
 	}
 
@@ -937,7 +937,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe std.xw* StringDeque_Begin(std.WideStringDeque* a, std.xw* b)
+	internal static unsafe std.WideStringDequeIterator* StringDeque_Begin(std.WideStringDeque* a, std.WideStringDequeIterator* b)
 	{
 		uint position = (uint)(*(int*)((nint)a + 24));
 		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
@@ -952,7 +952,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.xv* StringDeque_Begin(std.WideStringDeque* a, std.xv* b)
+	internal static unsafe std.WideStringDequeIteratorAlt* StringDeque_Begin(std.WideStringDeque* a, std.WideStringDequeIteratorAlt* b)
 	{
 		uint position = (uint)(*(int*)((nint)a + 24));
 		IteratorBaseAux_Construct((std._Iterator_base_aux*)b);
@@ -964,7 +964,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.xv* StringDeque_End(std.WideStringDeque* a, std.xv* b)
+	internal static unsafe std.WideStringDequeIteratorAlt* StringDeque_End(std.WideStringDeque* a, std.WideStringDequeIteratorAlt* b)
 	{
 		// The end position is the first offset plus the size, one past the final element.
 		uint position = (uint)(*(int*)((nint)a + 24) + *(int*)((nint)a + 28));
@@ -977,7 +977,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.xw* StringDequeIterator_Construct(std.xw* a, uint _Off, std._Container_base_aux* _Pdeque)
+	internal static unsafe std.WideStringDequeIterator* StringDequeIterator_Construct(std.WideStringDequeIterator* a, uint _Off, std._Container_base_aux* _Pdeque)
 	{
 		IteratorBaseAux_Construct((std._Iterator_base_aux*)a);
 		bool valid = false;

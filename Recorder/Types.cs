@@ -8,4 +8,4 @@ internal struct UserActivity { }
 internal struct DteRoot { }
 internal struct LastFireTimeRoot { }
 internal struct EventProcRoot { }
-internal struct nn { }
+internal struct ServiceProviderRoot { }

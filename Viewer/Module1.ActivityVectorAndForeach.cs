@@ -48,7 +48,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ForwardEquals(boost.awa* lhs, boost.awa* rhs)
+    internal static unsafe bool ForwardEquals(boost.ParseStateFacade* lhs, boost.ParseStateFacade* rhs)
     {
         return AreStatesEqual((ParseState*)lhs, (ParseState*)rhs);
     }
@@ -91,7 +91,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsEmptyHandle(boost.algorithm.detail.avp* self)
+    internal static unsafe bool IsEmptyHandle(boost.algorithm.detail.FindIteratorBase* self)
     {
         return *(int*)self == 0;
     }
@@ -169,22 +169,22 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ProjectInfo* GetProjectInfoPointer(boost.ask* self)
+    internal static unsafe ProjectInfo* GetProjectInfoPointer(boost.OptionalProjectInfoAlt* self)
     {
         return (ProjectInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe DocumentInfo* GetDocumentInfoPointer(boost.asg* self)
+    internal static unsafe DocumentInfo* GetDocumentInfoPointer(boost.OptionalDocumentInfoAlt* self)
     {
         return (DocumentInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe SolutionInfo* GetSolutionInfoPointer(boost.asc* self)
+    internal static unsafe SolutionInfo* GetSolutionInfoPointer(boost.OptionalSolutionInfoAlt* self)
     {
         return (SolutionInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe WindowInfo* GetWindowInfoPointer(boost.asd* self)
+    internal static unsafe WindowInfo* GetWindowInfoPointer(boost.OptionalWindowInfoAlt* self)
     {
         return (WindowInfo*)((void*)((byte*)self + 4));
     }
@@ -222,7 +222,7 @@ internal partial class Module1
         return CommandHandleRef_Get((CommandHandleRef*)self);
     }
 
-    internal static unsafe IteratorCarrier* CastToIterator(boost.foreach_detail_.ayb* self)
+    internal static unsafe IteratorCarrier* CastToIterator(boost.foreach_detail_.WideStringsRvalueProbe* self)
     {
         return (IteratorCarrier*)((void*)((byte*)self));
     }
@@ -400,7 +400,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.oa* InitAllocator(std.oa* self, NativeSwapHelperF* _Al)
+    internal static unsafe std.ActivityIdsVectorValue* InitAllocator(std.ActivityIdsVectorValue* self, NativeSwapHelperF* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -658,12 +658,12 @@ internal partial class Module1
         return AllocateWideStringDequeMap(_Count, 0);
     }
 
-    internal static unsafe boost.ayg* GetNullBoostHandle(IteratorCarrier* range)
+    internal static unsafe boost.WideStringsIsArray* GetNullBoostHandle(IteratorCarrier* range)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.ayh* GetNullMplHandle(boost.ayg* value)
+    internal static unsafe boost.mpl.WideStringsNotArray* GetNullMplHandle(boost.WideStringsIsArray* value)
     {
         return null;
     }
@@ -673,64 +673,64 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe boost.mpl.ayi* CombineNullMpl(boost.mpl.ayh* first, boost.mpl.FalseTag* second)
+    internal static unsafe boost.mpl.WideStringsIsRvalue* CombineNullMpl(boost.mpl.WideStringsNotArray* first, boost.mpl.FalseTag* second)
     {
         return null;
     }
 
-    internal static unsafe boost.@foreach.ayj* ForeachIsNoncopyable(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
+    internal static unsafe boost.@foreach.WideStringsIsNoncopyable* ForeachIsNoncopyable(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.ayk* ForeachNotNoncopyable(boost.@foreach.ayj* value)
+    internal static unsafe boost.mpl.WideStringsNotNoncopyable* ForeachNotNoncopyable(boost.@foreach.WideStringsIsNoncopyable* value)
     {
         return null;
     }
 
-    internal static unsafe boost.@foreach.ayl* ForeachIsLightweightProxy(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
+    internal static unsafe boost.@foreach.WideStringsIsLightweightProxy* ForeachIsLightweightProxy(IteratorCarrier** range, boost_foreach_argument_dependent_lookup_hack hack)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.aym* ForeachAndLightweightProxy(boost.mpl.ayk* first, boost.@foreach.ayl* second)
+    internal static unsafe boost.mpl.WideStringsCopyableProxy* ForeachAndLightweightProxy(boost.mpl.WideStringsNotNoncopyable* first, boost.@foreach.WideStringsIsLightweightProxy* second)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.ayn* ForeachOrShouldCopy(boost.mpl.ayi* first, boost.mpl.aym* second)
+    internal static unsafe boost.mpl.WideStringsShouldCopy* ForeachOrShouldCopy(boost.mpl.WideStringsIsRvalue* first, boost.mpl.WideStringsCopyableProxy* second)
     {
         return null;
     }
 
-    internal static unsafe boost.foreach_detail_.ayo* InitForeachState(boost.foreach_detail_.ayo* self, IteratorCarrier* t, boost.mpl.FalseTag* tag)
+    internal static unsafe boost.foreach_detail_.WideStringsPointerAutoAny* InitForeachState(boost.foreach_detail_.WideStringsPointerAutoAny* self, IteratorCarrier* t, boost.mpl.FalseTag* tag)
     {
         *(int*)self = (int)t;
         return self;
     }
 
-    internal static unsafe boost.ayp* ForeachIsConst(IteratorCarrier* range)
+    internal static unsafe boost.WideStringsIsConst* ForeachIsConst(IteratorCarrier* range)
     {
         return null;
     }
 
-    internal static unsafe boost.foreach_detail_.ayq* ForeachEncodeType(IteratorCarrier* range, boost.mpl.FalseTag* tag)
+    internal static unsafe boost.foreach_detail_.WideStringsType2Type* ForeachEncodeType(IteratorCarrier* range, boost.mpl.FalseTag* tag)
     {
         return null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ForeachAtEnd(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.auto_any_base* end, boost.foreach_detail_.ayq* tag)
+    internal static unsafe bool ForeachAtEnd(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.auto_any_base* end, boost.foreach_detail_.WideStringsType2Type* tag)
     {
         return *(int*)cur == *(int*)end;
     }
 
-    internal static unsafe void ForeachAdvance(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.ayq* tag)
+    internal static unsafe void ForeachAdvance(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.WideStringsType2Type* tag)
     {
         *(int*)cur += 28;
     }
 
-    internal static unsafe ElementRecord* ForeachCurrent(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.ayq* tag)
+    internal static unsafe ElementRecord* ForeachCurrent(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.WideStringsType2Type* tag)
     {
         return (ElementRecord*)*(int*)cur;
     }
@@ -895,7 +895,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe boost.assign_detail.axv* StringGenericList_Assign(boost.assign_detail.axv* self, boost.assign_detail.axv* other)
+    internal static unsafe boost.assign_detail.WideStringGenericList* StringGenericList_Assign(boost.assign_detail.WideStringGenericList* self, boost.assign_detail.WideStringGenericList* other)
     {
         WideStringDeque_Assign((DequeLayout*)self, (DequeLayout*)other);
         return self;
@@ -933,7 +933,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe boost.foreach_detail_.ayo* AssignIteratorPointer(boost.foreach_detail_.ayo* self, IteratorCarrier** t)
+    internal static unsafe boost.foreach_detail_.WideStringsPointerAutoAny* AssignIteratorPointer(boost.foreach_detail_.WideStringsPointerAutoAny* self, IteratorCarrier** t)
     {
         *(int*)self = *(int*)t;
         return self;

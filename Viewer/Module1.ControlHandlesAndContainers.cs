@@ -206,7 +206,7 @@ internal partial class Module1
   /// <summary>
   /// Both words start at zero, giving an empty pair.
   /// </summary>
-  unsafe internal static boost.oj* PointerPair_Construct(boost.oj* self)
+  unsafe internal static boost.ReportPeriodInvocationStatePtr* PointerPair_Construct(boost.ReportPeriodInvocationStatePtr* self)
   {
     *(int*)self = 0;
     *(int*)((nint)self + 4) = 0;
@@ -231,7 +231,7 @@ internal partial class Module1
   /// The three pointers are stored in the order cache, signal, connection bodies at offsets 0, 4
   /// and 8.
   /// </summary>
-  unsafe internal static boost.signals2.detail.ReportPeriodSignalImpl.invocation_janitor* InvocationJanitor_Construct(boost.signals2.detail.ReportPeriodSignalImpl.invocation_janitor* self, boost.signals2.detail.vt* cache, boost.signals2.detail.ReportPeriodSignalImpl* sig, boost.signals2.detail.om* connection_bodies)
+  unsafe internal static boost.signals2.detail.ReportPeriodSignalImpl.invocation_janitor* InvocationJanitor_Construct(boost.signals2.detail.ReportPeriodSignalImpl.invocation_janitor* self, boost.signals2.detail.ReportPeriodSlotCallIteratorCache* cache, boost.signals2.detail.ReportPeriodSignalImpl* sig, boost.signals2.detail.ReportPeriodConnectionList* connection_bodies)
   {
     *(int*)self = (int)cache;
     *(int*)((nint)self + 4) = (int)sig;
@@ -249,7 +249,7 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static void Combiner_Invoke(boost.signals2.detail.un* self, boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.ReportPeriodSlotCallIterator first, boost.signals2.detail.ReportPeriodSlotCallIterator last)
+  unsafe internal static void Combiner_Invoke(boost.signals2.detail.CombinerInvoker* self, boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.ReportPeriodSlotCallIterator first, boost.signals2.detail.ReportPeriodSlotCallIterator last)
   {
     Module1.CombineReportPeriodSlots(combiner, first, last);
   }
@@ -264,7 +264,7 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static boost.signals2.detail.void_type* BoundFunction_Call(boost.vu* self)
+  unsafe internal static boost.signals2.detail.void_type* BoundFunction_Call(boost.ReportPeriodSlotCallIteratorFacade* self)
   {
     return Module1.ReportPeriodSlotCallIterator_Dereference((boost.signals2.detail.ReportPeriodSlotCallIterator*)self);
   }
@@ -274,12 +274,12 @@ internal partial class Module1
     return null;
   }
 
-  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctor(boost.vu* self)
+  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctor(boost.ReportPeriodSlotCallIteratorFacade* self)
   {
     return (boost.signals2.detail.ReportPeriodSlotCallIterator*)self;
   }
 
-  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctorConst(boost.vu* self)
+  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctorConst(boost.ReportPeriodSlotCallIteratorFacade* self)
   {
     return (boost.signals2.detail.ReportPeriodSlotCallIterator*)self;
   }
@@ -287,7 +287,7 @@ internal partial class Module1
   /// <summary>
   /// Two bound functions compare unequal when their first words differ. No other field is compared.
   /// </summary>
-  unsafe internal static bool BoundFunction_NotEqual(boost.vu* lhs, boost.vu* rhs)
+  unsafe internal static bool BoundFunction_NotEqual(boost.ReportPeriodSlotCallIteratorFacade* lhs, boost.ReportPeriodSlotCallIteratorFacade* rhs)
   {
     return *(int*)lhs != *(int*)rhs;
   }
@@ -297,7 +297,7 @@ internal partial class Module1
     return Module1.ReportPeriodSlotCallIterator_Dereference(f);
   }
 
-  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_Call(boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ok* connectionBody)
+  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_Call(boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ReportPeriodConnectionBodyPtr* connectionBody)
   {
     // The slot's callable lives at offset 40 inside the connection body. It is called with the
     // stored report period.
@@ -308,15 +308,15 @@ internal partial class Module1
   /// <summary>
   /// The previous result is ignored, because each slot returns void.
   /// </summary>
-  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_CallWithResult(boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ok* connectionBody, boost.signals2.detail.void_type* previous)
+  unsafe internal static boost.signals2.detail.void_type* SlotInvoker_CallWithResult(boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* result, boost.ReportPeriodConnectionBodyPtr* connectionBody, boost.signals2.detail.void_type* previous)
   {
     Module1.ReportPeriodFunction_Call((int*)((nint)(*(int*)connectionBody) + 40), *(int*)self);
     return result;
   }
 
-  unsafe internal static boost.mm* SignalBase_GetState(boost.signals2.ml* self)
+  unsafe internal static boost.ReportPeriodSlotFunction* SignalBase_GetState(boost.signals2.ReportPeriodSignalSlot* self)
   {
-    return (boost.mm*)((nint)self + 24);
+    return (boost.ReportPeriodSlotFunction*)((nint)self + 24);
   }
 
   unsafe internal static bool Functors_Equal(boost.signals2.detail.ReportPeriodSlotCallIterator* f1, boost.signals2.detail.ReportPeriodSlotCallIterator* f2, boost.mpl.TrueTag tag)
@@ -680,14 +680,14 @@ internal partial class Module1
   /// The end pointer scans to the terminating zero, so the range excludes the terminator. For
   /// example, "ab" gives begin+2, and an empty string gives begin equal to end.
   /// </summary>
-  unsafe internal static boost.CharRange* CharRange_FromArray(boost.CharRange* self, k.aw* arr)
+  unsafe internal static boost.CharRange* CharRange_FromArray(boost.CharRange* self, k.CharArray* arr)
   {
-    k.aw* end = arr;
+    k.CharArray* end = arr;
     if (*(sbyte*)arr != 0)
     {
       do
       {
-        end = (k.aw*)((nint)end + 1);
+        end = (k.CharArray*)((nint)end + 1);
       } while (*(sbyte*)end != 0);
     }
     int length = (int)((nint)end - (nint)arr);
@@ -696,7 +696,7 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static boost.algorithm.detail.ww* FirstFinder_Construct(boost.algorithm.detail.ww* self, boost.CharRange* Search, boost.algorithm.is_equal Comp)
+  unsafe internal static boost.algorithm.detail.CharFirstFinder* FirstFinder_Construct(boost.algorithm.detail.CharFirstFinder* self, boost.CharRange* Search, boost.algorithm.is_equal Comp)
   {
     *(int*)self = *(int*)Search;
     *(int*)((nint)self + 4) = *(int*)((nint)Search + 4);
@@ -735,12 +735,12 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static sbyte* FindResult_Begin(boost.algorithm.detail.xa* r)
+  unsafe internal static sbyte* FindResult_Begin(boost.algorithm.detail.EmptyCharContainer* r)
   {
     return null;
   }
 
-  unsafe internal static sbyte* FindResult_End(boost.algorithm.detail.xa* r)
+  unsafe internal static sbyte* FindResult_End(boost.algorithm.detail.EmptyCharContainer* r)
   {
     return null;
   }
@@ -828,17 +828,17 @@ internal partial class Module1
     return *Arg1 == *Arg2;
   }
 
-  unsafe internal static boost.algorithm.detail.xa* Formatter_Invoke(boost.algorithm.detail.wv* self, boost.algorithm.detail.xa* result, boost.wy* input)
+  unsafe internal static boost.algorithm.detail.EmptyCharContainer* Formatter_Invoke(boost.algorithm.detail.EmptyCharFormatter* self, boost.algorithm.detail.EmptyCharContainer* result, boost.wy* input)
   {
     return result;
   }
 
-  unsafe internal static sbyte* FormatResult_Begin(boost.algorithm.detail.xa* c)
+  unsafe internal static sbyte* FormatResult_Begin(boost.algorithm.detail.EmptyCharContainer* c)
   {
     return null;
   }
 
-  unsafe internal static sbyte* FormatResult_End(boost.algorithm.detail.xa* c)
+  unsafe internal static sbyte* FormatResult_End(boost.algorithm.detail.EmptyCharContainer* c)
   {
     return null;
   }
@@ -856,19 +856,19 @@ internal partial class Module1
     return *(int*)self == *(int*)((nint)self + 4);
   }
 
-  unsafe internal static sbyte* FormatStore_Begin(boost.algorithm.detail.xa* self)
+  unsafe internal static sbyte* FormatStore_Begin(boost.algorithm.detail.EmptyCharContainer* self)
   {
     return null;
   }
 
-  unsafe internal static sbyte* FormatStore_End(boost.algorithm.detail.xa* self)
+  unsafe internal static sbyte* FormatStore_End(boost.algorithm.detail.EmptyCharContainer* self)
   {
     return null;
   }
 
-  unsafe internal static boost.algorithm.detail.xa* FindFormatStore_GetResult(boost.algorithm.detail.xk* self)
+  unsafe internal static boost.algorithm.detail.EmptyCharContainer* FindFormatStore_GetResult(boost.algorithm.detail.CharFindFormatStore* self)
   {
-    return (boost.algorithm.detail.xa*)((nint)self + 8);
+    return (boost.algorithm.detail.EmptyCharContainer*)((nint)self + 8);
   }
 
   /// <summary>

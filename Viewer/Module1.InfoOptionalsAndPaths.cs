@@ -20,13 +20,13 @@ internal partial class Module1
 		return !AreWorkItemIdsEqual(a, other);
 	}
 
-	internal unsafe static boost.asc* OptionalSolutionInfo_Construct(boost.asc* a)
+	internal unsafe static boost.OptionalSolutionInfoAlt* OptionalSolutionInfo_Construct(boost.OptionalSolutionInfoAlt* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void OptionalSolutionInfo_Destroy(boost.asc* a)
+	internal unsafe static void OptionalSolutionInfo_Destroy(boost.OptionalSolutionInfoAlt* a)
 	{
 		// Optional layout: a flag byte at offset 0 and the value at offset 4. The value is
 		// destroyed only when the flag is set, and clearing the flag makes a second call do
@@ -38,13 +38,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static boost.asd* OptionalWindowInfo_Construct(boost.asd* a)
+	internal unsafe static boost.OptionalWindowInfoAlt* OptionalWindowInfo_Construct(boost.OptionalWindowInfoAlt* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void OptionalWindowInfo_Destroy(boost.asd* a)
+	internal unsafe static void OptionalWindowInfo_Destroy(boost.OptionalWindowInfoAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -121,7 +121,7 @@ internal partial class Module1
 		*(sbyte*)a = 0;
 	}
 
-	internal unsafe static void OptionalDocumentInfo_Destroy(boost.asg* a)
+	internal unsafe static void OptionalDocumentInfo_Destroy(boost.OptionalDocumentInfoAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -199,7 +199,7 @@ internal partial class Module1
 		*(sbyte*)a = 0;
 	}
 
-	internal unsafe static void OptionalProjectInfo_Destroy(boost.ask* a)
+	internal unsafe static void OptionalProjectInfo_Destroy(boost.OptionalProjectInfoAlt* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -462,7 +462,7 @@ internal partial class Module1
 		return !AbsolutePath_Equal(a, rhs);
 	}
 
-	internal unsafe static std.ati* CopyIteratorFirst(std.yn* a, std.ati* b)
+	internal unsafe static std.FileNameIterator* CopyIteratorFirst(std.yn* a, std.FileNameIterator* b)
 	{
 		(*(IntPtr*)b) = (*(IntPtr*)a);
 		return b;
@@ -607,25 +607,25 @@ internal partial class Module1
 		return (uint)((*(int*)((byte*)a + 8) - *(int*)a) / 28);
 	}
 
-	internal unsafe static std.asu* FileNameVector_ConstBegin(std.yn* a, std.asu* b)
+	internal unsafe static std.FileNameConstIterator* FileNameVector_ConstBegin(std.yn* a, std.FileNameConstIterator* b)
 	{
 		(*(IntPtr*)b) = (*(IntPtr*)a);
 		return b;
 	}
 
-	internal unsafe static std.ati* CopyIteratorLast(std.yn* a, std.ati* b)
+	internal unsafe static std.FileNameIterator* CopyIteratorLast(std.yn* a, std.FileNameIterator* b)
 	{
 		(*(IntPtr*)b) = (*(IntPtr*)((byte*)a + 4));
 		return b;
 	}
 
-	internal unsafe static std.asu* FileNameVector_ConstEnd(std.yn* a, std.asu* b)
+	internal unsafe static std.FileNameConstIterator* FileNameVector_ConstEnd(std.yn* a, std.FileNameConstIterator* b)
 	{
 		(*(IntPtr*)b) = (*(IntPtr*)((byte*)a + 4));
 		return b;
 	}
 
-	internal unsafe static std.yo* InitVectorBase(std.yo* a, std.yp* _Al)
+	internal unsafe static std.FileNameVectorValue* InitVectorBase(std.FileNameVectorValue* a, std.yp* _Al)
 	{
 		*(IntPtr*)a = (IntPtr)0;
 		*(IntPtr*)((byte*)a + 4) = (IntPtr)0;
@@ -775,7 +775,7 @@ internal partial class Module1
 		return 0u;
 	}
 
-	internal unsafe static std.tr1.atl* InitRegexLocale(std.tr1.atl* a)
+	internal unsafe static std.tr1.RegexTraitsAlt* InitRegexLocale(std.tr1.RegexTraitsAlt* a)
 	{
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
@@ -784,25 +784,25 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.ati* InitIteratorFromPtr(std.ati* a, FileName* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.FileNameIterator* InitIteratorFromPtr(std.FileNameIterator* a, FileName* _Parg, std._Container_base0* _Pvector)
 	{
 		*(FileName**)a = _Parg;
 		return a;
 	}
 
-	internal unsafe static FileName* IteratorCurrent(std.ati* a)
+	internal unsafe static FileName* IteratorCurrent(std.FileNameIterator* a)
 	{
 		return *(FileName**)a;
 	}
 
-	internal unsafe static std.ati* AdvanceIterator(std.ati* a, int _Off)
+	internal unsafe static std.FileNameIterator* AdvanceIterator(std.FileNameIterator* a, int _Off)
 	{
 		*(byte**)a = *(byte**)a + _Off * 28;
 		return a;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsIteratorNotEqual(std.asu* a, std.asu* _Right)
+	internal unsafe static bool IsIteratorNotEqual(std.FileNameConstIterator* a, std.FileNameConstIterator* _Right)
 	{
 		return !((*(IntPtr*)a) == (*(IntPtr*)_Right));
 	}
@@ -870,31 +870,31 @@ internal partial class Module1
 		return p;
 	}
 
-	internal unsafe static std.ati* RetreatIterator(std.ati* a, int _Off)
+	internal unsafe static std.FileNameIterator* RetreatIterator(std.FileNameIterator* a, int _Off)
 	{
 		*(byte**)a = *(byte**)a + _Off * -28;
 		return a;
 	}
 
-	internal unsafe static std.asu* FileNameConstIterator_Construct(std.asu* a, FileName* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.FileNameConstIterator* FileNameConstIterator_Construct(std.FileNameConstIterator* a, FileName* _Parg, std._Container_base0* _Pvector)
 	{
 		*(FileName**)a = _Parg;
 		return a;
 	}
 
-	internal unsafe static FileName* FileNameConstIterator_Dereference(std.asu* a)
+	internal unsafe static FileName* FileNameConstIterator_Dereference(std.FileNameConstIterator* a)
 	{
 		return *(FileName**)a;
 	}
 
-	internal unsafe static std.asu* FileNameConstIterator_Advance(std.asu* a, int _Off)
+	internal unsafe static std.FileNameConstIterator* FileNameConstIterator_Advance(std.FileNameConstIterator* a, int _Off)
 	{
 		*(byte**)a = *(byte**)a + _Off * 28;
 		return a;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsIteratorEqual(std.asu* a, std.asu* _Right)
+	internal unsafe static bool IsIteratorEqual(std.FileNameConstIterator* a, std.FileNameConstIterator* _Right)
 	{
 		return (*(IntPtr*)a) == (*(IntPtr*)_Right);
 	}
@@ -914,7 +914,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void NoOpIteratorAssign(std.asu* a, std.asu* b)
+	internal unsafe static void NoOpIteratorAssign(std.FileNameConstIterator* a, std.FileNameConstIterator* b)
 	{
 	}
 
@@ -953,11 +953,11 @@ internal partial class Module1
 		return IsOptionalValueLessThan(x, y);
 	}
 
-	internal unsafe static FileName* CopyRangeToFileNames(std.yn* a, std.asu _First, std.asu _Last, FileName* _Ptr)
+	internal unsafe static FileName* CopyRangeToFileNames(std.yn* a, std.FileNameConstIterator _First, std.FileNameConstIterator _Last, FileName* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _ = default(std._Nonscalar_ptr_iterator_tag);
-		std.asu result = _Last;
-		std.asu result2 = _First;
+		std.FileNameConstIterator result = _Last;
+		std.FileNameConstIterator result2 = _First;
 		// The allocator is the vector member at offset 12.
 		return UninitializedCopyFileNames(result2, result, _Ptr, (std.yp*)((byte*)a + 12), _);
 	}
@@ -1084,7 +1084,7 @@ internal partial class Module1
 		return condition;
 	}
 
-	internal unsafe static FileName* CopyRangeWithAllocator(std.asu _First, std.asu _Last, FileName* _Dest, std.yp* _Al)
+	internal unsafe static FileName* CopyRangeWithAllocator(std.FileNameConstIterator _First, std.FileNameConstIterator _Last, FileName* _Dest, std.yp* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _ = default(std._Nonscalar_ptr_iterator_tag);
 		return UninitializedCopyFileNames(_First, _Last, _Dest, _Al, _);

@@ -864,7 +864,7 @@ internal partial class Module1
         *(int*)((nint)a + 8) = 0;
     }
 
-    internal static unsafe void FileNameVectorBase_Destroy(yo* a)
+    internal static unsafe void FileNameVectorBase_Destroy(FileNameVectorValue* a)
     {
     }
 
@@ -1027,7 +1027,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the day number that GregorianCalendar_DayNumber works out from the year, month and day.
     /// </summary>
-    internal static unsafe boost.date_time.yx* DateBase_Construct(boost.date_time.yx* a, boost.date_time.YearMonthDay* ymd)
+    internal static unsafe boost.date_time.GregorianDateBase* DateBase_Construct(boost.date_time.GregorianDateBase* a, boost.date_time.YearMonthDay* ymd)
     {
         *(int*)a = (int)GregorianCalendar_DayNumber(ymd);
         return a;
@@ -1043,18 +1043,18 @@ internal partial class Module1
     /// Compares against a special day value given by DayNumber_NotANumber, and DateBase_IsPosInfinity does the same with DayNumber_PosInfinity.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool DateBase_IsNotADate(boost.date_time.yx* a)
+    internal static unsafe bool DateBase_IsNotADate(boost.date_time.GregorianDateBase* a)
     {
         return *(int*)a == (int)DayNumber_NotANumber();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool DateBase_IsPosInfinity(boost.date_time.yx* a)
+    internal static unsafe bool DateBase_IsPosInfinity(boost.date_time.GregorianDateBase* a)
     {
         return *(int*)a == (int)DayNumber_PosInfinity();
     }
 
-    internal static unsafe boost.date_time.YearMonthDay* DateBase_YearMonthDay(boost.date_time.yx* a, boost.date_time.YearMonthDay* b)
+    internal static unsafe boost.date_time.YearMonthDay* DateBase_YearMonthDay(boost.date_time.GregorianDateBase* a, boost.date_time.YearMonthDay* b)
     {
         GregorianCalendar_FromDayNumber(b, *(uint*)a);
         return b;
@@ -1091,12 +1091,12 @@ internal partial class Module1
         // Puts back one character only when a get position exists and is past the buffer start,
         // and either the value is end-of-file (-1), it matches the previous byte, or bit 2 of the
         // mode word at offset 64 is clear; in that last case the buffer byte is overwritten.
-        if (StreamBuf_Gptr((zb*)a) != null && (nuint)(nint)StreamBuf_Gptr((zb*)a) > (nuint)(nint)StreamBuf_Eback((zb*)a) && (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)StreamBuf_Gptr((zb*)a) - 1) || (*(int*)((nint)a + 64) & 2) == 0))
+        if (StreamBuf_Gptr((NarrowStreamBuf*)a) != null && (nuint)(nint)StreamBuf_Gptr((NarrowStreamBuf*)a) > (nuint)(nint)StreamBuf_Eback((NarrowStreamBuf*)a) && (-1 == _Meta || (sbyte)_Meta == *(sbyte*)((nint)StreamBuf_Gptr((NarrowStreamBuf*)a) - 1) || (*(int*)((nint)a + 64) & 2) == 0))
         {
-            StreamBuf_Gbump((zb*)a, -1);
+            StreamBuf_Gbump((NarrowStreamBuf*)a, -1);
             if (-1 != _Meta)
             {
-                *StreamBuf_Gptr((zb*)a) = (sbyte)_Meta;
+                *StreamBuf_Gptr((NarrowStreamBuf*)a) = (sbyte)_Meta;
             }
             // A put-back of end-of-file reports 0 rather than -1, so callers can tell success from
             // the -1 failure result below.
@@ -1109,29 +1109,29 @@ internal partial class Module1
 
     internal static unsafe int StringBuf_Underflow(zc* a)
     {
-        if (StreamBuf_Gptr((zb*)a) == null)
+        if (StreamBuf_Gptr((NarrowStreamBuf*)a) == null)
         {
             return -1;
         }
-        if ((nuint)(nint)StreamBuf_Gptr((zb*)a) < (nuint)(nint)StreamBuf_Egptr((zb*)a))
+        if ((nuint)(nint)StreamBuf_Gptr((NarrowStreamBuf*)a) < (nuint)(nint)StreamBuf_Egptr((NarrowStreamBuf*)a))
         {
             // The byte is widened through byte so that values 128 to 255 come out positive and are
             // never taken for -1.
-            return (byte)(*StreamBuf_Gptr((zb*)a));
+            return (byte)(*StreamBuf_Gptr((NarrowStreamBuf*)a));
         }
         // When the get area is used up, it is extended only if bit 4 of the mode word is clear and
         // a put area exists whose pointer, or the high-water mark at offset 60, lies beyond the
         // current read position.
-        if ((*(int*)((nint)a + 64) & 4) == 0 && StreamBuf_Pptr((zb*)a) != null && ((nuint)(nint)StreamBuf_Pptr((zb*)a) > (nuint)(nint)StreamBuf_Gptr((zb*)a) || (*(uint*)((nint)a + 60) > (nuint)(nint)StreamBuf_Gptr((zb*)a))))
+        if ((*(int*)((nint)a + 64) & 4) == 0 && StreamBuf_Pptr((NarrowStreamBuf*)a) != null && ((nuint)(nint)StreamBuf_Pptr((NarrowStreamBuf*)a) > (nuint)(nint)StreamBuf_Gptr((NarrowStreamBuf*)a) || (*(uint*)((nint)a + 60) > (nuint)(nint)StreamBuf_Gptr((NarrowStreamBuf*)a))))
         {
             // Keeps the high-water mark at offset 60 at or past the put pointer, so bytes just
             // written stay readable.
-            if (*(uint*)((nint)a + 60) < (nuint)(nint)StreamBuf_Pptr((zb*)a))
+            if (*(uint*)((nint)a + 60) < (nuint)(nint)StreamBuf_Pptr((NarrowStreamBuf*)a))
             {
-                *(int*)((nint)a + 60) = (int)StreamBuf_Pptr((zb*)a);
+                *(int*)((nint)a + 60) = (int)StreamBuf_Pptr((NarrowStreamBuf*)a);
             }
-            StreamBuf_Setg((zb*)a, StreamBuf_Eback((zb*)a), StreamBuf_Gptr((zb*)a), (sbyte*)(*(int*)((nint)a + 60)));
-            return (byte)(*StreamBuf_Gptr((zb*)a));
+            StreamBuf_Setg((NarrowStreamBuf*)a, StreamBuf_Eback((NarrowStreamBuf*)a), StreamBuf_Gptr((NarrowStreamBuf*)a), (sbyte*)(*(int*)((nint)a + 60)));
+            return (byte)(*StreamBuf_Gptr((NarrowStreamBuf*)a));
         }
         return -1;
     }
@@ -1144,19 +1144,19 @@ internal partial class Module1
     {
         if ((*(int*)((nint)a + 64) & 1) != 0)
         {
-            if (StreamBuf_Pptr((zb*)a) != null)
+            if (StreamBuf_Pptr((NarrowStreamBuf*)a) != null)
             {
-                StreamBuf_Epptr((zb*)a);
+                StreamBuf_Epptr((NarrowStreamBuf*)a);
             }
             else
             {
-                StreamBuf_Egptr((zb*)a);
+                StreamBuf_Egptr((NarrowStreamBuf*)a);
             }
-            StreamBuf_Eback((zb*)a);
-            delete(StreamBuf_Eback((zb*)a));
+            StreamBuf_Eback((NarrowStreamBuf*)a);
+            delete(StreamBuf_Eback((NarrowStreamBuf*)a));
         }
-        StreamBuf_Setg((zb*)a, null, null, null);
-        StreamBuf_Setp((zb*)a, null, null);
+        StreamBuf_Setg((NarrowStreamBuf*)a, null, null, null);
+        StreamBuf_Setp((NarrowStreamBuf*)a, null, null);
         *(int*)((nint)a + 60) = 0;
         *(int*)((nint)a + 64) &= -2;
     }
@@ -1165,7 +1165,7 @@ internal partial class Module1
     {
         OStringStream* ptr = (OStringStream*)((nint)a + 80);
         OStringStream_Destroy(ptr);
-        BasicIos_Destroy((zl*)ptr);
+        BasicIos_Destroy((NarrowBasicIos*)ptr);
     }
 
     /// <summary>

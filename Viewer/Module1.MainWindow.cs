@@ -230,7 +230,7 @@ internal partial class Module1
     internal static unsafe void MainWindow_Destroy(MainWindow* self)
     {
         ReportPeriodSlot_Release((boost.signals2.ReportPeriodSignal*)self);
-        ReleaseSignalImplPtr((boost.pe*)((byte*)self + 8));
+        ReleaseSignalImplPtr((boost.SignalImplPtr*)((byte*)self + 8));
         Signal_Destroy((boost.signals2.VoidSignal*)((byte*)self + 16));
         Signal_Destroy((boost.signals2.VoidSignal*)((byte*)self + 32));
         FreeWindowHandle((WindowHandle*)((byte*)self + 48));

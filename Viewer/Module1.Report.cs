@@ -43,9 +43,9 @@ internal partial class Module1
     /// signal_impl::operator() of VoidSignal_Call and ReportSignal_Invoke, whose slot invoker the caller has built: the
     /// combiner gets the slot-call iterators (same layout in both) over the connection list.
     /// </summary>
-    static unsafe void CallSlots<TIterator>(int impl, boost.signals2.detail.SlotCallIteratorCache* cache, delegate*<boost.signals2.detail.un*, boost.signals2.VoidResultCombiner*, TIterator, TIterator, void> combine) where TIterator : unmanaged
+    static unsafe void CallSlots<TIterator>(int impl, boost.signals2.detail.SlotCallIteratorCache* cache, delegate*<boost.signals2.detail.CombinerInvoker*, boost.signals2.VoidResultCombiner*, TIterator, TIterator, void> combine) where TIterator : unmanaged
     {
-        boost.ph state;
+        boost.InvocationStatePtr state;
         InvocationStateCopy((void*)impl, &state);
         try
         {
@@ -60,7 +60,7 @@ internal partial class Module1
             {
                 boost.signals2.detail.VoidSignalImplAlt.invocation_state* invocation = GetInvocationState(&state);
                 // A list iterator keeps its node at 4.
-                std.oj.ol node;
+                std.ConnectionBodyListAlt.Iterator node;
                 int end = ((int*)ConnectionListEnd(GetConnectionBodies(invocation), &node))[1];
                 TIterator first, last;
                 int* f = (int*)&first;

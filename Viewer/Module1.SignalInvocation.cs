@@ -66,7 +66,7 @@ internal partial class Module1
         }
         void* right = (void*)((int*)_Right)[4];
         if (right != null)
-            Function_SetImpl(self, (std.tr1.to*)((delegate*<void*, void*, void*>)(void*)((int*)*(int*)right)[0])(right, self));
+            Function_SetImpl(self, (std.tr1.VoidFunctionCallable*)((delegate*<void*, void*, void*>)(void*)((int*)*(int*)right)[0])(right, self));
     }
 
     /// <summary>
@@ -93,7 +93,7 @@ internal partial class Module1
     /// <summary>
     /// auto_buffer::destroy_back_n, the recorder's TrackedBuffer_DestroyBackN.
     /// </summary>
-    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBuffer* self, uint n, boost.lm* x) => TrackedBuffer_DestroyBackN((boost.signals2.detail.LockedObjectsBufferAlt*)self, n, (boost.gq*)x);
+    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBuffer* self, uint n, boost.FalseType* x) => TrackedBuffer_DestroyBackN((boost.signals2.detail.LockedObjectsBufferAlt*)self, n, (boost.FalseTypeAlt*)x);
 
     /// <summary>
     /// auto_buffer::push_back (the back_inserter's target). A full buffer grows to
@@ -132,9 +132,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CombineVoidSlots(boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.VoidSlotCallIterator first, boost.signals2.detail.VoidSlotCallIterator last)
     {
-        while (BoundFunction_NotEqual((boost.up*)&first, (boost.up*)&last))
+        while (BoundFunction_NotEqual((boost.VoidSlotCallIteratorFacade*)&first, (boost.VoidSlotCallIteratorFacade*)&last))
         {
-            BoundFunction_Call((boost.up*)&first);
+            BoundFunction_Call((boost.VoidSlotCallIteratorFacade*)&first);
             SlotCallIteratorIncrement((int*)&first);
         }
     }
@@ -144,9 +144,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CombineReportPeriodSlots(boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.ReportPeriodSlotCallIterator first, boost.signals2.detail.ReportPeriodSlotCallIterator last)
     {
-        while (BoundFunction_NotEqual((boost.vu*)&first, (boost.vu*)&last))
+        while (BoundFunction_NotEqual((boost.ReportPeriodSlotCallIteratorFacade*)&first, (boost.ReportPeriodSlotCallIteratorFacade*)&last))
         {
-            BoundFunction_Call((boost.vu*)&first);
+            BoundFunction_Call((boost.ReportPeriodSlotCallIteratorFacade*)&first);
             SlotCallIteratorIncrement((int*)&first);
         }
     }
@@ -163,7 +163,7 @@ internal partial class Module1
         if (OptionalVoid_IsEmpty(result))
         {
             boost.signals2.detail.void_type value;
-            SlotInvoker_Call((boost.signals2.detail.VoidSignalImpl.slot_invoker*)(it[2] + 136), &value, (boost.dv*)(it[0] + 8));
+            SlotInvoker_Call((boost.signals2.detail.VoidSignalImpl.slot_invoker*)(it[2] + 136), &value, (boost.ConnectionBodyPtr*)(it[0] + 8));
             OptionalBase_Reset((boost.optional_detail.OptionalVoidResultBase*)result, &value);
         }
         return OptionalVoid_Get(result);
@@ -179,7 +179,7 @@ internal partial class Module1
         if (OptionalVoid_IsEmpty(result))
         {
             boost.signals2.detail.void_type value;
-            SlotInvoker_Call((boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker*)(it[2] + 136), &value, (boost.ok*)(it[0] + 8));
+            SlotInvoker_Call((boost.signals2.detail.ReportPeriodSignalImpl.slot_invoker*)(it[2] + 136), &value, (boost.ReportPeriodConnectionBodyPtr*)(it[0] + 8));
             OptionalBase_Reset((boost.optional_detail.OptionalVoidResultBase*)result, &value);
         }
         return OptionalVoid_Get(result);
@@ -330,7 +330,7 @@ internal partial class Module1
     /// <summary>
     /// Visitation step for alternative 1 (foreign_void_shared_ptr), direct or in a backup holder.
     /// </summary>
-    internal static unsafe int ConvertCopyInto_VisitForeign(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.signals2.detail.foreign_void_shared_ptr* t, boost.VoidSharedPtrVariant.has_fallback_type_ backup_flag, int depth) => (internal_which >= 0) ? ConvertCopyInto_Apply(visitor, (boost.signals2.detail.foreign_void_shared_ptr*)storage, 1) : ConvertCopyInto_Apply(visitor, (boost.detail.variant.ld*)storage, 1);
+    internal static unsafe int ConvertCopyInto_VisitForeign(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.signals2.detail.foreign_void_shared_ptr* t, boost.VoidSharedPtrVariant.has_fallback_type_ backup_flag, int depth) => (internal_which >= 0) ? ConvertCopyInto_Apply(visitor, (boost.signals2.detail.foreign_void_shared_ptr*)storage, 1) : ConvertCopyInto_Apply(visitor, (boost.detail.variant.ForeignVoidSharedPtrBackupHolder*)storage, 1);
 
     /// <summary>
     /// convert_copy_into: copy-constructs a shared_ptr&lt;void&gt; into the visitor's storage (the
@@ -344,7 +344,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.detail.variant.lb* operand, int unused) => ConvertCopyInto_Apply(visitor, BackupHolder_Get(operand), 1);
+    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.detail.variant.VoidSharedPtrBackupHolder* operand, int unused) => ConvertCopyInto_Apply(visitor, BackupHolder_Get(operand), 1);
 
     /// <summary>
     /// convert_copy_into for foreign_void_shared_ptr: the copy owns a clone (slot 1) of the impl;
@@ -359,7 +359,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.detail.variant.ld* operand, int unused) => ConvertCopyInto_Apply(visitor, BackupHolder_Get(operand), 1);
+    internal static unsafe int ConvertCopyInto_Apply(boost.VoidSharedPtrVariant.convert_copy_into* visitor, boost.detail.variant.ForeignVoidSharedPtrBackupHolder* operand, int unused) => ConvertCopyInto_Apply(visitor, BackupHolder_Get(operand), 1);
 
     /// <summary>
     /// _Uninitialized_copy0 for the tracked-pointer variants: each one is copy-constructed in place

@@ -8,7 +8,7 @@ internal partial class Module1 {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.ViewerTrackedObjectAllocator*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -39,11 +39,11 @@ internal partial class Module1 {
     /// <summary>
     /// Same release sequence as ReleaseSlotBuffer.
     /// </summary>
-    internal static unsafe void ReleaseContainerBuffer(std.ct* a) {
+    internal static unsafe void ReleaseContainerBuffer(std.ViewerTrackedObjectVector* a) {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.ViewerTrackedObjectAllocator*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -89,18 +89,18 @@ internal partial class Module1 {
         return GetWindowTarget((WindowHandle*)a);
     }
 
-    internal static unsafe void DestroyBufferList(std.dc* a) {
+    internal static unsafe void DestroyBufferList(std.CharFormatItemVector* a) {
         DestroyBufferRange(a);
     }
 
     /// <summary>
     /// Same release sequence as ReleaseSlotBuffer.
     /// </summary>
-    internal static unsafe void ReleaseIteratorBuffer(std.ct* a) {
+    internal static unsafe void ReleaseIteratorBuffer(std.ViewerTrackedObjectVector* a) {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.es*)((byte*)a + 12), iteratorTag);
+            DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.ViewerTrackedObjectAllocator*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -108,7 +108,7 @@ internal partial class Module1 {
         *(int*)((byte*)a + 8) = 0;
     }
 
-    internal static unsafe void ReleaseEmptyVector(std.dg* a) {
+    internal static unsafe void ReleaseEmptyVector(std.ViewerTrackedObjectVectorValue* a) {
     }
 
     /// <summary>
@@ -134,7 +134,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe boost.signals2.detail.VoidSignalImpl* GetSignalState(boost.df* _funcobj) {
+    internal static unsafe boost.signals2.detail.VoidSignalImpl* GetSignalState(boost.VoidSignalImplPtr* _funcobj) {
         return (boost.signals2.detail.VoidSignalImpl*)*(int*)_funcobj;
     }
 
@@ -203,7 +203,7 @@ internal partial class Module1 {
     /// With three elements the end word is start + 360. The loop stops only on exact equality, so
     /// end minus start must be a multiple of 120.
     /// </summary>
-    internal static unsafe void DestroyBufferRange(std.dc* a) {
+    internal static unsafe void DestroyBufferRange(std.CharFormatItemVector* a) {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             boost.io.detail.CharFormatItem* last = (boost.io.detail.CharFormatItem*)*(int*)((byte*)a + 4);
@@ -235,7 +235,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same release as ReleaseStorage.
     /// </summary>
-    internal static unsafe void ReleaseNodeStorage(std.dn* a) {
+    internal static unsafe void ReleaseNodeStorage(std.UIntVector* a) {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             delete((void*)*(int*)a);
@@ -249,8 +249,8 @@ internal partial class Module1 {
     /// Clears the lowest bit before the word is used as an address, since -2 has every bit set
     /// except bit 0. A stored 0x1005 yields 0x1004, and an even value passes through unchanged.
     /// </summary>
-    internal static unsafe boost.detail.function.dp* GetFunctionPointerMasked(boost.cy* a) {
-        return (boost.detail.function.dp*)(*(int*)a & -2);
+    internal static unsafe boost.detail.function.FunctionVtable* GetFunctionPointerMasked(boost.VoidSlotFunctionBase* a) {
+        return (boost.detail.function.FunctionVtable*)(*(int*)a & -2);
     }
 
     /// <summary>
@@ -275,7 +275,7 @@ internal partial class Module1 {
     /// Same 120-byte stride and exact-equality stop as DestroyBufferRange, but the storage is not
     /// freed. An empty range, with _First equal to _Last, touches nothing.
     /// </summary>
-    internal static unsafe void DestroyRange(std.dc* a, boost.io.detail.CharFormatItem* _First, boost.io.detail.CharFormatItem* _Last) {
+    internal static unsafe void DestroyRange(std.CharFormatItemVector* a, boost.io.detail.CharFormatItem* _First, boost.io.detail.CharFormatItem* _Last) {
         boost.io.detail.CharFormatItem* current = _First;
         if (_First != _Last) {
             do {
@@ -285,7 +285,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void DeallocateBuffer(std.dr* a, boost.io.detail.CharFormatItem* _Ptr, uint count) {
+    internal static unsafe void DeallocateBuffer(std.CharFormatItemAllocator* a, boost.io.detail.CharFormatItem* _Ptr, uint count) {
         delete(_Ptr);
     }
 
@@ -293,25 +293,25 @@ internal partial class Module1 {
     /// The mutex address is stored before the critical section is entered, so UnlockScopedMutex
     /// leaves the same one. Each lock needs exactly one matching unlock on the same thread.
     /// </summary>
-    internal static unsafe boost.signals2.detail.dt* LockScopedMutex(boost.signals2.detail.dt* a, boost.signals2.mutex* m) {
+    internal static unsafe boost.signals2.detail.UniqueLock* LockScopedMutex(boost.signals2.detail.UniqueLock* a, boost.signals2.mutex* m) {
         *(int*)a = (int)m;
         EnterCriticalSection((boost.signals2.critical_section*)m);
         return a;
     }
 
-    internal static unsafe void UnlockScopedMutex(boost.signals2.detail.dt* a) {
+    internal static unsafe void UnlockScopedMutex(boost.signals2.detail.UniqueLock* a) {
         LeaveCriticalSection((boost.signals2.critical_section*)*(int*)a);
     }
 
     internal static unsafe void ResetFlagValue(std.GroupKey* a) {
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
         }
     }
 
     internal static unsafe void ResetOptionalBool(std.dx* a) {
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
         }
@@ -320,7 +320,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same release as ReleaseStorage.
     /// </summary>
-    internal static unsafe void ReleaseNodeBuffer(std.dn* a) {
+    internal static unsafe void ReleaseNodeBuffer(std.UIntVector* a) {
         if (*(int*)a != 0) {
             ContainerBaseDestroy((std._Container_base0*)a);
             delete((void*)*(int*)a);
@@ -333,16 +333,16 @@ internal partial class Module1 {
     internal static unsafe void NoOpDestroyHolder(std.dy* a) {
     }
 
-    internal static unsafe std.ea* CopySlotState(boost.signals2.detail.ConnectionList* a, std.ea* b) {
+    internal static unsafe std.ConnectionBodyListIterator* CopySlotState(boost.signals2.detail.ConnectionList* a, std.ConnectionBodyListIterator* b) {
         *(int*)b = *(int*)a;
         return b;
     }
 
-    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_state* GetInvocationState(boost.du* a) {
+    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_state* GetInvocationState(boost.VoidInvocationStatePtr* a) {
         return (boost.signals2.detail.VoidSignalImpl.invocation_state*)*(int*)a;
     }
 
-    internal static unsafe std.ea* ClearIteratorPointer(std.ea* a) {
+    internal static unsafe std.ConnectionBodyListIterator* ClearIteratorPointer(std.ConnectionBodyListIterator* a) {
         *(int*)a = 0;
         return a;
     }
@@ -350,12 +350,12 @@ internal partial class Module1 {
     /// <summary>
     /// The stored value starts 8 bytes past the node address, after its two link words.
     /// </summary>
-    internal static unsafe boost.dv* GetIteratorNodePointer(std.ea* a) {
-        return (boost.dv*)(*(int*)a + 8);
+    internal static unsafe boost.ConnectionBodyPtr* GetIteratorNodePointer(std.ConnectionBodyListIterator* a) {
+        return (boost.ConnectionBodyPtr*)(*(int*)a + 8);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsIteratorNotEqual(std.bv* a, std.bv* _Right) {
+    internal static unsafe bool IsIteratorNotEqual(std.ConnectionBodyListConstIterator* a, std.ConnectionBodyListConstIterator* _Right) {
         return *(int*)a != *(int*)_Right;
     }
 
@@ -376,7 +376,7 @@ internal partial class Module1 {
         return (boost.signals2.detail.ConnectionList*)*(int*)a;
     }
 
-    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBody(boost.dv* h) {
+    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBody(boost.ConnectionBodyPtr* h) {
         return (boost.signals2.detail.ConnectionBody*)*(int*)h;
     }
 
@@ -406,12 +406,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.GroupKey* ClearKeyValue(std.GroupKey* a) {
         *(int*)a = 0;
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         *(sbyte*)flag = 0;
         return a;
     }
 
-    internal static unsafe void ClearBoolFlag(boost.ed* a) {
+    internal static unsafe void ClearBoolFlag(boost.OptionalSlotGroup* a) {
         if (*(byte*)a != 0) {
             *(sbyte*)a = 0;
         }
@@ -421,48 +421,48 @@ internal partial class Module1 {
         return (std.locale*)((byte*)a + 4);
     }
 
-    internal static unsafe void DeallocateUnsigned(std.ee* a, uint* _Ptr, uint count) {
+    internal static unsafe void DeallocateUnsigned(std.UIntAllocator* a, uint* _Ptr, uint count) {
         delete(_Ptr);
     }
 
-    internal static unsafe void NoOpRangeRelease(std.dn* a, uint* _First, uint* _Last) {
+    internal static unsafe void NoOpRangeRelease(std.UIntVector* a, uint* _First, uint* _Last) {
     }
 
-    internal static unsafe std.ea* CopyIteratorPointer(std.ConnectionBodyList* a, std.ea* b) {
+    internal static unsafe std.ConnectionBodyListIterator* CopyIteratorPointer(std.ConnectionBodyList* a, std.ConnectionBodyListIterator* b) {
         *(int*)b = *(int*)a;
         return b;
     }
 
-    internal static unsafe std.eg* GetTreeHeadNode(std.GroupMapTree* a, std.eg* b) {
+    internal static unsafe std.GroupMapIterator* GetTreeHeadNode(std.GroupMapTree* a, std.GroupMapIterator* b) {
         *(int*)b = *(int*)((byte*)a + 4);
         return b;
     }
 
-    internal static unsafe std.eg* FindKeyNode(std.GroupMapTree* a, std.eg* b, std.GroupKey* _Keyval) {
+    internal static unsafe std.GroupMapIterator* FindKeyNode(std.GroupMapTree* a, std.GroupMapIterator* b, std.GroupKey* _Keyval) {
         *(int*)b = (int)GroupMapTree_UpperBound(a, _Keyval);
         return b;
     }
 
-    internal static unsafe std.eg* LowerBoundNode(std.GroupMapTree* a, std.eg* b, std.GroupKey* _Keyval) {
+    internal static unsafe std.GroupMapIterator* LowerBoundNode(std.GroupMapTree* a, std.GroupMapIterator* b, std.GroupKey* _Keyval) {
         *(int*)b = (int)GroupMapTree_LowerBound(a, _Keyval);
         return b;
     }
 
-    internal static unsafe std.bv* ResetIteratorNull(std.bv* a) {
+    internal static unsafe std.ConnectionBodyListConstIterator* ResetIteratorNull(std.ConnectionBodyListConstIterator* a) {
         *(int*)a = 0;
         return a;
     }
 
-    internal static unsafe boost.dv* GetIteratorAddressPlus8(std.bv* a) {
-        return (boost.dv*)(*(int*)a + 8);
+    internal static unsafe boost.ConnectionBodyPtr* GetIteratorAddressPlus8(std.ConnectionBodyListConstIterator* a) {
+        return (boost.ConnectionBodyPtr*)(*(int*)a + 8);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsIteratorEqual(std.bv* a, std.bv* _Right) {
+    internal static unsafe bool IsIteratorEqual(std.ConnectionBodyListConstIterator* a, std.ConnectionBodyListConstIterator* _Right) {
         return *(int*)a == *(int*)_Right;
     }
 
-    internal static unsafe boost.signals2.detail.ConnectionList* GetSlotStateFromRef(boost.ej* r) {
+    internal static unsafe boost.signals2.detail.ConnectionList* GetSlotStateFromRef(boost.ConnectionListPtr* r) {
         return (boost.signals2.detail.ConnectionList*)*(int*)r;
     }
 
@@ -474,7 +474,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.GroupKey* CopyKeyValue(std.GroupKey* a, std.GroupKey* _Right) {
         *(int*)a = *(int*)_Right;
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             if (*((byte*)_Right + 4) != 0) {
                 *(int*)((byte*)flag + 4) = *(int*)((byte*)_Right + 8);
@@ -482,7 +482,7 @@ internal partial class Module1 {
                 *(sbyte*)flag = 0;
             }
         } else if (*((byte*)_Right + 4) != 0) {
-            boost.ed* _Pval = (boost.ed*)((byte*)flag + 4);
+            boost.OptionalSlotGroup* _Pval = (boost.OptionalSlotGroup*)((byte*)flag + 4);
             if (_Pval != null) {
                 *(int*)_Pval = *(int*)((byte*)_Right + 8);
             }
@@ -496,31 +496,31 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.dx* ClearOptionalKey(std.dx* a) {
         *(int*)a = 0;
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         *(sbyte*)flag = 0;
         return a;
     }
 
-    internal static unsafe void ResetOptionalIntBase(boost.optional_detail.ek* a) {
+    internal static unsafe void ResetOptionalIntBase(boost.optional_detail.OptionalIntBase* a) {
         if (*(byte*)a != 0) {
             *(sbyte*)a = 0;
         }
     }
 
-    internal static unsafe std.eg* ClearTreeNodePointer(std.eg* a) {
+    internal static unsafe std.GroupMapIterator* ClearTreeNodePointer(std.GroupMapIterator* a) {
         *(int*)a = 0;
         return a;
     }
 
     internal static unsafe void ResetLinkFlag(std.GroupMapValue* a) {
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
         }
     }
 
     internal static unsafe void ResetLinkFlagAlt(std.em* a) {
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
         }
@@ -528,7 +528,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe boost.signals2.slot_base* AssignSlotBase(boost.signals2.slot_base* a, boost.signals2.slot_base* b) {
-        TrackedObjectsVector_Assign((std.ct*)a, (std.ct*)b);
+        TrackedObjectsVector_Assign((std.ViewerTrackedObjectVector*)a, (std.ViewerTrackedObjectVector*)b);
         return a;
     }
 
@@ -545,9 +545,9 @@ internal partial class Module1 {
     /// word rather than leftover bytes.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.cq* AssignSignalBase(boost.cq* a, boost.cq* f) {
+    internal static unsafe boost.VoidSlotFunction* AssignSignalBase(boost.VoidSlotFunction* a, boost.VoidSlotFunction* f) {
         *(int*)a = 0;
-        Function_AssignToOwn((boost.cy*)a, (boost.cy*)f);
+        Function_AssignToOwn((boost.VoidSlotFunctionBase*)a, (boost.VoidSlotFunctionBase*)f);
         return a;
     }
 
@@ -582,29 +582,29 @@ internal partial class Module1 {
         return (std.eo._Node**)_Pnode;
     }
 
-    internal static unsafe boost.dv* GetNodeValuePointer(std.eo._Node* _Pnode) {
-        return (boost.dv*)((byte*)_Pnode + 8);
+    internal static unsafe boost.ConnectionBodyPtr* GetNodeValuePointer(std.eo._Node* _Pnode) {
+        return (boost.ConnectionBodyPtr*)((byte*)_Pnode + 8);
     }
 
-    internal static unsafe std.ep._Node** GetTreeRootLink(std.GroupMapTree* a) {
-        return (std.ep._Node**)*(int*)((byte*)a + 4);
+    internal static unsafe std.GroupMapTreeNodes._Node** GetTreeRootLink(std.GroupMapTree* a) {
+        return (std.GroupMapTreeNodes._Node**)*(int*)((byte*)a + 4);
     }
 
-    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_state* GetInvocationStateAlt(boost.du* a) {
+    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_state* GetInvocationStateAlt(boost.VoidInvocationStatePtr* a) {
         return (boost.signals2.detail.VoidSignalImpl.invocation_state*)*(int*)a;
     }
 
-    internal static unsafe std.ea* InitIteratorPointer(std.ea* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
+    internal static unsafe std.ConnectionBodyListIterator* InitIteratorPointer(std.ConnectionBodyListIterator* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.eq* ClearNodeLink(std.eq* a) {
+    internal static unsafe std.ConnectionBodyListIteratorBase* ClearNodeLink(std.ConnectionBodyListIteratorBase* a) {
         *(int*)a = 0;
         return a;
     }
 
-    internal static unsafe boost.ed* InitEmptyOptionalInt(boost.ed* a) {
+    internal static unsafe boost.OptionalSlotGroup* InitEmptyOptionalInt(boost.OptionalSlotGroup* a) {
         *(sbyte*)a = 0;
         return a;
     }
@@ -612,7 +612,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same four cases as CopyKeyValue, with the flag at offset 0 and the value at offset 4.
     /// </summary>
-    internal static unsafe boost.ed* AssignOptionalBool(boost.ed* a, boost.ed* rhs) {
+    internal static unsafe boost.OptionalSlotGroup* AssignOptionalBool(boost.OptionalSlotGroup* a, boost.OptionalSlotGroup* rhs) {
         if (*(byte*)a != 0) {
             if (*(byte*)rhs != 0) {
                 *(int*)((byte*)a + 4) = *(int*)((byte*)rhs + 4);
@@ -620,7 +620,7 @@ internal partial class Module1 {
                 *(sbyte*)a = 0;
             }
         } else if (*(byte*)rhs != 0) {
-            boost.ed* assign_slot_ = (boost.ed*)((byte*)a + 4);
+            boost.OptionalSlotGroup* assign_slot_ = (boost.OptionalSlotGroup*)((byte*)a + 4);
             if (assign_slot_ != null) {
                 *(int*)assign_slot_ = *(int*)((byte*)rhs + 4);
             }
@@ -629,37 +629,37 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void ClearOptionalIntBase(boost.optional_detail.ek* a) {
+    internal static unsafe void ClearOptionalIntBase(boost.optional_detail.OptionalIntBase* a) {
         if (*(byte*)a != 0) {
             *(sbyte*)a = 0;
         }
     }
 
-    internal static unsafe std.eg* InitTreeNodePointer(std.eg* a, std.ep._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
+    internal static unsafe std.GroupMapIterator* InitTreeNodePointer(std.GroupMapIterator* a, std.GroupMapTreeNodes._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.GroupMapValue* GetNodeKeyPointer(std.eg* a) {
+    internal static unsafe std.GroupMapValue* GetNodeKeyPointer(std.GroupMapIterator* a) {
         return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.bw* ClearGroupMapIterator(std.bw* a) {
+    internal static unsafe std.GroupMapConstIterator* ClearGroupMapIterator(std.GroupMapConstIterator* a) {
         *(int*)a = 0;
         return a;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsGroupMapIteratorEqual(std.bw* a, std.bw* _Right) {
+    internal static unsafe bool IsGroupMapIteratorEqual(std.GroupMapConstIterator* a, std.GroupMapConstIterator* _Right) {
         return *(int*)a == *(int*)_Right;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsGroupMapIteratorNotEqual(std.bw* a, std.bw* _Right) {
+    internal static unsafe bool IsGroupMapIteratorNotEqual(std.GroupMapConstIterator* a, std.GroupMapConstIterator* _Right) {
         return *(int*)a != *(int*)_Right;
     }
 
-    internal static unsafe std.dg* InitEmptyBuffer(std.dg* a, std.es* _Al) {
+    internal static unsafe std.ViewerTrackedObjectVectorValue* InitEmptyBuffer(std.ViewerTrackedObjectVectorValue* a, std.ViewerTrackedObjectAllocator* _Al) {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = 0;
         *(int*)((byte*)a + 8) = 0;
@@ -667,7 +667,7 @@ internal partial class Module1 {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.es* AssignAllocator(std.es* a, std.es* b) {
+    internal static unsafe std.ViewerTrackedObjectAllocator* AssignAllocator(std.ViewerTrackedObjectAllocator* a, std.ViewerTrackedObjectAllocator* b) {
         return a;
     }
 
@@ -679,52 +679,52 @@ internal partial class Module1 {
     /// Same zeroing before Function_AssignToOwn as AssignSignalBase.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.cy* AssignFunctionBase(boost.cy* a, boost.cy* f) {
+    internal static unsafe boost.VoidSlotFunctionBase* AssignFunctionBase(boost.VoidSlotFunctionBase* a, boost.VoidSlotFunctionBase* f) {
         *(int*)a = 0;
         Function_AssignToOwn(a, f);
         return a;
     }
 
-    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus8(std.GroupMapTree* a) {
-        return (std.ep._Node**)(*(int*)((byte*)a + 4) + 8);
+    internal static unsafe std.GroupMapTreeNodes._Node** GetTreeHeadLinkPlus8(std.GroupMapTree* a) {
+        return (std.GroupMapTreeNodes._Node**)(*(int*)((byte*)a + 4) + 8);
     }
 
-    internal static unsafe std.ep._Node** GetTreeHeadLinkPlus4(std.GroupMapTree* a) {
-        return (std.ep._Node**)(*(int*)((byte*)a + 4) + 4);
+    internal static unsafe std.GroupMapTreeNodes._Node** GetTreeHeadLinkPlus4(std.GroupMapTree* a) {
+        return (std.GroupMapTreeNodes._Node**)(*(int*)((byte*)a + 4) + 4);
     }
 
     /// <summary>
     /// Byte 28 of a tree node holds its color and byte 29 its nil marker, which DestroyTree tests
     /// to stop.
     /// </summary>
-    internal static unsafe sbyte* GetNodeColorFlag(std.ep._Node* _Pnode) {
+    internal static unsafe sbyte* GetNodeColorFlag(std.GroupMapTreeNodes._Node* _Pnode) {
         return (sbyte*)((byte*)_Pnode + 28);
     }
 
-    internal static unsafe sbyte* GetNodeIsNilFlag(std.ep._Node* _Pnode) {
+    internal static unsafe sbyte* GetNodeIsNilFlag(std.GroupMapTreeNodes._Node* _Pnode) {
         return (sbyte*)((byte*)_Pnode + 29);
     }
 
     /// <summary>
     /// A tree node's key starts at offset 12, after the three link words at 0, 4 and 8.
     /// </summary>
-    internal static unsafe std.GroupKey* GetNodeKeyFromNode(std.ep._Node* _Pnode) {
+    internal static unsafe std.GroupKey* GetNodeKeyFromNode(std.GroupMapTreeNodes._Node* _Pnode) {
         return (std.GroupKey*)((byte*)_Pnode + 12);
     }
 
-    internal static unsafe std.ep._Node** GetNodeLeftLink(std.ep._Node* _Pnode) {
-        return (std.ep._Node**)_Pnode;
+    internal static unsafe std.GroupMapTreeNodes._Node** GetNodeLeftLink(std.GroupMapTreeNodes._Node* _Pnode) {
+        return (std.GroupMapTreeNodes._Node**)_Pnode;
     }
 
-    internal static unsafe std.ep._Node** GetNodeRightLink(std.ep._Node* _Pnode) {
-        return (std.ep._Node**)((byte*)_Pnode + 4);
+    internal static unsafe std.GroupMapTreeNodes._Node** GetNodeRightLink(std.GroupMapTreeNodes._Node* _Pnode) {
+        return (std.GroupMapTreeNodes._Node**)((byte*)_Pnode + 4);
     }
 
-    internal static unsafe std.ep._Node** GetNodeParentLink(std.ep._Node* _Pnode) {
-        return (std.ep._Node**)((byte*)_Pnode + 8);
+    internal static unsafe std.GroupMapTreeNodes._Node** GetNodeParentLink(std.GroupMapTreeNodes._Node* _Pnode) {
+        return (std.GroupMapTreeNodes._Node**)((byte*)_Pnode + 8);
     }
 
-    internal static unsafe std.GroupMapValue* GetNodeValueLink(std.ep._Node* _Pnode) {
+    internal static unsafe std.GroupMapValue* GetNodeValueLink(std.GroupMapTreeNodes._Node* _Pnode) {
         return (std.GroupMapValue*)((byte*)_Pnode + 12);
     }
 
@@ -746,16 +746,16 @@ internal partial class Module1 {
         return *(int*)((byte*)key1 + 8) < *(int*)((byte*)key2 + 8);
     }
 
-    internal static unsafe void DeallocateNode(std.GroupMapNodeAllocator* a, std.ep._Node* _Ptr, uint count) {
+    internal static unsafe void DeallocateNode(std.GroupMapNodeAllocator* a, std.GroupMapTreeNodes._Node* _Ptr, uint count) {
         delete(_Ptr);
     }
 
-    internal static unsafe std.bv* InitIteratorNode(std.bv* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
+    internal static unsafe std.ConnectionBodyListConstIterator* InitIteratorNode(std.ConnectionBodyListConstIterator* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBodyPointer(boost.dv* _slot) {
+    internal static unsafe boost.signals2.detail.ConnectionBody* GetConnectionBodyPointer(boost.ConnectionBodyPtr* _slot) {
         return (boost.signals2.detail.ConnectionBody*)*(int*)_slot;
     }
 
@@ -779,7 +779,7 @@ internal partial class Module1 {
         return expired;
     }
 
-    internal static unsafe boost.optional_detail.ek* InitEmptyOptionalIntBase(boost.optional_detail.ek* a) {
+    internal static unsafe boost.optional_detail.OptionalIntBase* InitEmptyOptionalIntBase(boost.optional_detail.OptionalIntBase* a) {
         *(sbyte*)a = 0;
         return a;
     }
@@ -787,7 +787,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same four-case assignment as AssignOptionalBool.
     /// </summary>
-    internal static unsafe void AssignOptionalIntBase(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
+    internal static unsafe void AssignOptionalIntBase(boost.optional_detail.OptionalIntBase* a, boost.optional_detail.OptionalIntBase* rhs) {
         if (*(byte*)a != 0) {
             if (*(byte*)rhs != 0) {
                 *(int*)((byte*)a + 4) = *(int*)((byte*)rhs + 4);
@@ -795,7 +795,7 @@ internal partial class Module1 {
                 *(sbyte*)a = 0;
             }
         } else if (*(byte*)rhs != 0) {
-            boost.optional_detail.ek* assign_slot_ = (boost.optional_detail.ek*)((byte*)a + 4);
+            boost.optional_detail.OptionalIntBase* assign_slot_ = (boost.optional_detail.OptionalIntBase*)((byte*)a + 4);
             if (assign_slot_ != null) {
                 *(int*)assign_slot_ = *(int*)((byte*)rhs + 4);
             }
@@ -803,20 +803,20 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ResetOptionalIntBaseTagged(boost.optional_detail.ek* a, boost.mpl.FalseTag b) {
+    internal static unsafe void ResetOptionalIntBaseTagged(boost.optional_detail.OptionalIntBase* a, boost.mpl.FalseTag b) {
         *(sbyte*)a = 0;
     }
 
-    internal static unsafe std.GroupMapValue* GetGroupMapIteratorValue(std.eg* a) {
+    internal static unsafe std.GroupMapValue* GetGroupMapIteratorValue(std.GroupMapIterator* a) {
         return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.bw* InitGroupMapIterator(std.bw* a, std.ep._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
+    internal static unsafe std.GroupMapConstIterator* InitGroupMapIterator(std.GroupMapConstIterator* a, std.GroupMapTreeNodes._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.bw* ConstructGroupMapIterator(std.bw* a) {
+    internal static unsafe std.GroupMapConstIterator* ConstructGroupMapIterator(std.GroupMapConstIterator* a) {
         ConstructGroupMapIteratorBase((std.GroupMapIteratorBase*)a);
         return a;
     }
@@ -830,8 +830,8 @@ internal partial class Module1 {
         return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.ep._Node* GetGroupMapIteratorBaseNode(std.GroupMapIteratorBase* a) {
-        return (std.ep._Node*)*(int*)a;
+    internal static unsafe std.GroupMapTreeNodes._Node* GetGroupMapIteratorBaseNode(std.GroupMapIteratorBase* a) {
+        return (std.GroupMapTreeNodes._Node*)*(int*)a;
     }
 
     internal static unsafe void DestroyGroupMap(std.GroupMap* a) {
@@ -848,7 +848,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.bw* GetTreeHeadNode(std.GroupMapTree* a, std.bw* b) {
+    internal static unsafe std.GroupMapConstIterator* GetTreeHeadNode(std.GroupMapTree* a, std.GroupMapConstIterator* b) {
         *(int*)b = *(int*)((byte*)a + 4);
         return b;
     }
@@ -858,28 +858,28 @@ internal partial class Module1 {
         return *_Left < *_Right;
     }
 
-    internal static unsafe std.eq* InitNodeLink(std.eq* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
+    internal static unsafe std.ConnectionBodyListIteratorBase* InitNodeLink(std.ConnectionBodyListIteratorBase* a, std.eo._Node* _Pnode, std.ConnectionBodyListValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.eo._Node* GetConnectionListIteratorNode(std.eq* a) {
+    internal static unsafe std.eo._Node* GetConnectionListIteratorNode(std.ConnectionBodyListIteratorBase* a) {
         return (std.eo._Node*)*(int*)a;
     }
 
-    internal static unsafe int* GetOptionalIntValuePointer(boost.ed* a) {
+    internal static unsafe int* GetOptionalIntValuePointer(boost.OptionalSlotGroup* a) {
         return (int*)((byte*)a + 4);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasOptionalIntBaseValue(boost.optional_detail.ek* a) {
+    internal static unsafe bool HasOptionalIntBaseValue(boost.optional_detail.OptionalIntBase* a) {
         return *(byte*)a != 0;
     }
 
     /// <summary>
     /// The value is written before the flag is set.
     /// </summary>
-    internal static unsafe void SetOptionalIntBaseValue(boost.optional_detail.ek* a, int* val) {
+    internal static unsafe void SetOptionalIntBaseValue(boost.optional_detail.OptionalIntBase* a, int* val) {
         int* value = (int*)((byte*)a + 4);
         if (value != null) {
             *value = *val;
@@ -891,28 +891,28 @@ internal partial class Module1 {
     /// Writes the value only and leaves the flag at offset 0 as it was, so the caller must set the
     /// flag.
     /// </summary>
-    internal static unsafe void SetOptionalIntBaseValueTagged(boost.optional_detail.ek* a, int* val, boost.mpl.FalseTag tag) {
+    internal static unsafe void SetOptionalIntBaseValueTagged(boost.optional_detail.OptionalIntBase* a, int* val, boost.mpl.FalseTag tag) {
         *(int*)((byte*)a + 4) = *val;
     }
 
-    internal static unsafe int* GetOptionalIntBaseValuePointer(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointer(boost.optional_detail.OptionalIntBase* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* GetOptionalIntBaseValuePointerAlt(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerAlt(boost.optional_detail.OptionalIntBase* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe std.eg* ConstructGroupMapIterator(std.eg* a) {
+    internal static unsafe std.GroupMapIterator* ConstructGroupMapIterator(std.GroupMapIterator* a) {
         ConstructGroupMapIteratorBase((std.GroupMapIteratorBase*)a);
         return a;
     }
 
-    internal static unsafe std.GroupMapValue* GetGroupMapIteratorValue(std.bw* a) {
+    internal static unsafe std.GroupMapValue* GetGroupMapIteratorValue(std.GroupMapConstIterator* a) {
         return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.GroupMapIteratorBase* InitGroupMapIteratorBase(std.GroupMapIteratorBase* a, std.ep._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
+    internal static unsafe std.GroupMapIteratorBase* InitGroupMapIteratorBase(std.GroupMapIteratorBase* a, std.GroupMapTreeNodes._Node* _Pnode, std.GroupMapTreeValue* _Plist) {
         *(int*)a = (int)_Pnode;
         return a;
     }
@@ -921,7 +921,7 @@ internal partial class Module1 {
         return (std.GroupMapValue*)(*(int*)a + 12);
     }
 
-    internal static unsafe std.bv* CopyIteratorPointer(std.ConnectionBodyList* a, std.bv* b) {
+    internal static unsafe std.ConnectionBodyListConstIterator* CopyIteratorPointer(std.ConnectionBodyList* a, std.ConnectionBodyListConstIterator* b) {
         *(int*)b = *(int*)a;
         return b;
     }
@@ -959,23 +959,23 @@ internal partial class Module1 {
         delete((void*)*(int*)((byte*)a + 4));
     }
 
-    internal static unsafe int* GetOptionalIntBaseValuePointerM(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerM(boost.optional_detail.OptionalIntBase* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* GetOptionalIntBaseValuePointerB(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerB(boost.optional_detail.OptionalIntBase* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* GetOptionalIntBaseValuePointerD(boost.optional_detail.ek* a) {
+    internal static unsafe int* GetOptionalIntBaseValuePointerD(boost.optional_detail.OptionalIntBase* a) {
         return (int*)((byte*)a + 4);
     }
 
-    internal static unsafe int* ReturnOptionalIntPointer(boost.optional_detail.ek* a, int* p, boost.mpl.FalseTag tag) {
+    internal static unsafe int* ReturnOptionalIntPointer(boost.optional_detail.OptionalIntBase* a, int* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
-    internal static unsafe int* ReturnOptionalIntPointerAlt(boost.optional_detail.ek* a, int* p, boost.mpl.FalseTag tag) {
+    internal static unsafe int* ReturnOptionalIntPointerAlt(boost.optional_detail.OptionalIntBase* a, int* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
@@ -999,7 +999,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe int* ReturnOptionalIntPointerTagged(boost.optional_detail.ek* a, int* p, boost.mpl.FalseTag tag) {
+    internal static unsafe int* ReturnOptionalIntPointerTagged(boost.optional_detail.OptionalIntBase* a, int* p, boost.mpl.FalseTag tag) {
         return p;
     }
 
@@ -1014,7 +1014,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.GroupKey* InitKeyValueFrom(std.GroupKey* a, std.GroupKey* b) {
         *(int*)a = *(int*)b;
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         *(sbyte*)flag = 0;
         if (*((byte*)b + 4) != 0) {
             int* _Pval = (int*)((byte*)flag + 4);
@@ -1033,7 +1033,7 @@ internal partial class Module1 {
         return (uint)*(int*)((byte*)a + 8);
     }
 
-    internal static unsafe std.ep._Node* AllocateNodes(std.GroupMapNodeAllocator* a, uint _Count) {
+    internal static unsafe std.GroupMapTreeNodes._Node* AllocateNodes(std.GroupMapNodeAllocator* a, uint _Count) {
         return AllocateGroupMapNodeArray(_Count, 0);
     }
 
@@ -1043,7 +1043,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.dx* InitOptionalKeyFrom(std.dx* a, std.dx* _Right) {
         *(int*)a = *(int*)_Right;
-        boost.ed* flag = (boost.ed*)((byte*)a + 4);
+        boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         *(sbyte*)flag = 0;
         if (*((byte*)_Right + 4) != 0) {
             int* _Pval = (int*)((byte*)flag + 4);
@@ -1060,17 +1060,17 @@ internal partial class Module1 {
     /// nonzero. It recurses down the link at offset 8 and loops along the link at offset 0, so
     /// stack depth grows only with chains of offset-8 links.
     /// </summary>
-    internal static unsafe void DestroyTree(std.GroupMapTree* a, std.ep._Node* _Rootnode) {
-        std.ep._Node* _Pnode = _Rootnode;
+    internal static unsafe void DestroyTree(std.GroupMapTree* a, std.GroupMapTreeNodes._Node* _Rootnode) {
+        std.GroupMapTreeNodes._Node* _Pnode = _Rootnode;
         if (*(sbyte*)((byte*)_Rootnode + 29) == 0) {
             do {
-                DestroyTree(a, (std.ep._Node*)*(int*)((byte*)_Pnode + 8));
+                DestroyTree(a, (std.GroupMapTreeNodes._Node*)*(int*)((byte*)_Pnode + 8));
                 // The next node is read before the current one is deleted, because reading it
                 // afterwards would touch freed memory.
-                _Pnode = (std.ep._Node*)*(int*)_Pnode;
+                _Pnode = (std.GroupMapTreeNodes._Node*)*(int*)_Pnode;
                 // Clears the stored value's engaged flag before the node memory is released.
                 std.GroupMapValue* value = (std.GroupMapValue*)((byte*)_Rootnode + 12);
-                boost.ed* flag = (boost.ed*)((byte*)value + 4);
+                boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)value + 4);
                 if (*(byte*)flag != 0) {
                     *(sbyte*)flag = 0;
                 }
@@ -1085,7 +1085,7 @@ internal partial class Module1 {
     /// rhs.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.ed* CopyConstructOptionalInt(boost.ed* a, boost.ed* rhs) {
+    internal static unsafe boost.OptionalSlotGroup* CopyConstructOptionalInt(boost.OptionalSlotGroup* a, boost.OptionalSlotGroup* rhs) {
         *(sbyte*)a = 0;
         if (*(byte*)rhs != 0) {
             int* value = (int*)((byte*)a + 4);
@@ -1098,7 +1098,7 @@ internal partial class Module1 {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.optional_detail.ek* CopyConstructOptionalIntBase(boost.optional_detail.ek* a, boost.optional_detail.ek* rhs) {
+    internal static unsafe boost.optional_detail.OptionalIntBase* CopyConstructOptionalIntBase(boost.optional_detail.OptionalIntBase* a, boost.optional_detail.OptionalIntBase* rhs) {
         *(sbyte*)a = 0;
         if (*(byte*)rhs != 0) {
             int* value = (int*)((byte*)a + 4);

@@ -17,20 +17,20 @@ internal partial class Module1
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(UserActivitySummary.Window* first, UserActivitySummary.Window* last) { std._Nonscalar_ptr_iterator_tag category = new std._Nonscalar_ptr_iterator_tag(); return category; }
 
-    internal static unsafe boost._mfi.mf* AddressOf(boost._mfi.mf* v, int unused) => v;
+    internal static unsafe boost._mfi.ControllerMemberFunction* AddressOf(boost._mfi.ControllerMemberFunction* v, int unused) => v;
 
     /// <summary>
     /// Stores the member-function pointer in the first word of self; AddressRef_Get reads it back.
     /// </summary>
-    internal static unsafe boost.detail.ta* AddressRef_Construct(boost.detail.ta* self, boost._mfi.mf* v) { *(boost._mfi.mf**)self = v; return self; }
+    internal static unsafe boost.detail.ControllerMemberFunctionAddressRef* AddressRef_Construct(boost.detail.ControllerMemberFunctionAddressRef* self, boost._mfi.ControllerMemberFunction* v) { *(boost._mfi.ControllerMemberFunction**)self = v; return self; }
 
-    internal static unsafe boost._mfi.mf* AddressRef_Get(boost.detail.ta* self) => *(boost._mfi.mf**)self;
+    internal static unsafe boost._mfi.ControllerMemberFunction* AddressRef_Get(boost.detail.ControllerMemberFunctionAddressRef* self) => *(boost._mfi.ControllerMemberFunction**)self;
 
-    internal static unsafe void TrackedObjectsVisitor_VisitNotFunctionPointer(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf* t, boost.mpl.TrueTag* tag) { }
+    internal static unsafe void TrackedObjectsVisitor_VisitNotFunctionPointer(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.ControllerMemberFunction* t, boost.mpl.TrueTag* tag) { }
 
     internal static unsafe void TrackedObjectsVisitor_Visit(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t) { }
 
-    internal static unsafe void TrackedObjectsVisitor_VisitSignal(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf** t, boost.mpl.FalseTag* tag) { }
+    internal static unsafe void TrackedObjectsVisitor_VisitSignal(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.ControllerMemberFunction** t, boost.mpl.FalseTag* tag) { }
 
     internal static unsafe void gyo(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, boost.mpl.FalseTag* tag) { }
 
@@ -199,7 +199,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool Function_IsLocal(std.tr1.VoidFunctionImpl* self) => ((int*)self)[4] == (int)self;
 
-    internal static unsafe void Function_SetImpl(std.tr1.VoidFunctionImpl* self, std.tr1.to* _Ptr) { ((int*)self)[4] = (int)_Ptr; }
+    internal static unsafe void Function_SetImpl(std.tr1.VoidFunctionImpl* self, std.tr1.VoidFunctionCallable* _Ptr) { ((int*)self)[4] = (int)_Ptr; }
 
     /// <summary>
     /// The TextBlock handle of a Link is kept 20 bytes into the object.
@@ -340,7 +340,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes both words, leaving the object in its empty state.
     /// </summary>
-    internal static unsafe boost.du* InvocationStatePtr_Construct(boost.du* self)
+    internal static unsafe boost.VoidInvocationStatePtr* InvocationStatePtr_Construct(boost.VoidInvocationStatePtr* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -361,7 +361,7 @@ internal partial class Module1
     /// Records the cache, the signal and the connection list in this fixed order at offsets 0, 4
     /// and 8. Readers depend on these offsets.
     /// </summary>
-    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_janitor* InvocationJanitor_Construct(boost.signals2.detail.VoidSignalImpl.invocation_janitor* self, boost.signals2.detail.ue* cache, boost.signals2.detail.VoidSignalImpl* sig, boost.signals2.detail.ConnectionList* connection_bodies)
+    internal static unsafe boost.signals2.detail.VoidSignalImpl.invocation_janitor* InvocationJanitor_Construct(boost.signals2.detail.VoidSignalImpl.invocation_janitor* self, boost.signals2.detail.VoidSlotCallIteratorCache* cache, boost.signals2.detail.VoidSignalImpl* sig, boost.signals2.detail.ConnectionList* connection_bodies)
     {
         *(int*)self = (int)cache;
         *(int*)((byte*)self + 4) = (int)sig;
@@ -376,7 +376,7 @@ internal partial class Module1
     /// storage is deleted only when the capacity exceeds 10, because up to 10 elements live inline
     /// in the object itself.
     /// </summary>
-    internal static unsafe void AutoBuffer_Destroy(boost.signals2.detail.LockedObjectsBuffer* self, boost.lm* x)
+    internal static unsafe void AutoBuffer_Destroy(boost.signals2.detail.LockedObjectsBuffer* self, boost.FalseType* x)
     {
         uint size = ((uint*)self)[32];
         if (size != 0) TrackedBuffer_DestroyBackN(self, size, x);
@@ -397,7 +397,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void AlignedStorage_Destroy(boost.uh* self) { }
+    internal static unsafe void AlignedStorage_Destroy(boost.LockedObjectsStorage* self) { }
 
     internal static unsafe boost.signals2.detail.GroupKeyLess* GroupKeyLess_Construct(boost.signals2.detail.GroupKeyLess* self, std.IntLess* group_compare) => self;
 
@@ -405,7 +405,7 @@ internal partial class Module1
 
     internal static unsafe void OptionalBase_Destroy(boost.optional_detail.OptionalVoidResultBase* self) { if (*(byte*)self != 0) { *(sbyte*)self = 0; } }
 
-    internal static unsafe boost.signals2.VoidResultCombiner* CombinerPtr_Get(boost.eu* self) => (boost.signals2.VoidResultCombiner*)*(int*)self;
+    internal static unsafe boost.signals2.VoidResultCombiner* CombinerPtr_Get(boost.VoidResultCombinerPtr* self) => (boost.signals2.VoidResultCombiner*)*(int*)self;
 
     /// <summary>
     /// Mirrors the rule in AutoBuffer_Destroy: buffers of capacity 10 or less are inline and must never be passed
@@ -425,11 +425,11 @@ internal partial class Module1
 
     internal static unsafe void OptionalBase_DestroyValue(boost.optional_detail.OptionalVoidResultBase* self) { if (*(byte*)self != 0) { *(sbyte*)self = 0; } }
 
-    internal static unsafe std.uj* AutoBuffer_GetAllocator(boost.signals2.detail.LockedObjectsBuffer* self) => (std.uj*)self;
+    internal static unsafe std.LockedObjectsAllocator* AutoBuffer_GetAllocator(boost.signals2.detail.LockedObjectsBuffer* self) => (std.LockedObjectsAllocator*)self;
 
-    internal static unsafe boost.uh* AlignedStorage_Construct(boost.uh* self) => self;
+    internal static unsafe boost.LockedObjectsStorage* AlignedStorage_Construct(boost.LockedObjectsStorage* self) => self;
 
-    internal static unsafe void* AlignedStorage_Address(boost.uh* self) => self;
+    internal static unsafe void* AlignedStorage_Address(boost.LockedObjectsStorage* self) => self;
 
     internal static unsafe std.ConnectionBodyAllocator* esv(std.ConnectionBodyAllocator* self) => self;
 
@@ -453,23 +453,23 @@ internal partial class Module1
     /// Hands the whole range of slot iterators to the combiner, which decides how the slots are
     /// called.
     /// </summary>
-    internal static unsafe void Combiner_Invoke(boost.signals2.detail.un* self, boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.VoidSlotCallIterator first, boost.signals2.detail.VoidSlotCallIterator last) { CombineVoidSlots(combiner, first, last); }
+    internal static unsafe void Combiner_Invoke(boost.signals2.detail.CombinerInvoker* self, boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.VoidSlotCallIterator first, boost.signals2.detail.VoidSlotCallIterator last) { CombineVoidSlots(combiner, first, last); }
 
-    internal static unsafe std.tt* BackInserter_Construct(std.tt* self, boost.signals2.detail.LockedObjectsBuffer* _Cont)
+    internal static unsafe std.LockedObjectsBackInserter* BackInserter_Construct(std.LockedObjectsBackInserter* self, boost.signals2.detail.LockedObjectsBuffer* _Cont)
     {
         *(int*)self = (int)_Cont;
         return self;
     }
 
-    internal static unsafe std.tt* MakeBackInserter(std.tt* self, boost.signals2.detail.LockedObjectsBuffer* _Cont)
+    internal static unsafe std.LockedObjectsBackInserter* MakeBackInserter(std.LockedObjectsBackInserter* self, boost.signals2.detail.LockedObjectsBuffer* _Cont)
     {
         *(int*)self = (int)_Cont;
         return self;
     }
 
-    internal static unsafe std.tt* BackInserter_Assign(std.tt* self, boost.VoidSharedPtrVariant* _Val) { TrackedBuffer_PushBack(*(int*)self, _Val); return self; }
+    internal static unsafe std.LockedObjectsBackInserter* BackInserter_Assign(std.LockedObjectsBackInserter* self, boost.VoidSharedPtrVariant* _Val) { TrackedBuffer_PushBack(*(int*)self, _Val); return self; }
 
-    internal static unsafe std.tt* hcz(std.tt* self) => self;
+    internal static unsafe std.LockedObjectsBackInserter* hcz(std.LockedObjectsBackInserter* self) => self;
 
     /// <summary>
     /// Picks the storage for a requested capacity. For example, 8 uses the inline area, while 11
@@ -485,11 +485,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe boost.VoidSharedPtrVariant* AutoBuffer_End(boost.signals2.detail.LockedObjectsBuffer* self) => (boost.VoidSharedPtrVariant*)(((int*)self)[32] * 12 + ((int*)self)[31]);
 
-    internal static unsafe boost.detail.sp_any_pointer* AnyPointer_FromSignalPtr(boost.detail.sp_any_pointer* self, boost.df* b) => self;
+    internal static unsafe boost.detail.sp_any_pointer* AnyPointer_FromSignalPtr(boost.detail.sp_any_pointer* self, boost.VoidSignalImplPtr* b) => self;
 
     internal static unsafe boost.detail.sp_any_pointer* AnyPointer_FromSignal(boost.detail.sp_any_pointer* self, boost.signals2.detail.VoidSignalImpl* b) => self;
 
-    internal static unsafe boost.detail.sp_any_pointer* AnyPointer_FromCombinerPtr(boost.detail.sp_any_pointer* self, boost.eu* b) => self;
+    internal static unsafe boost.detail.sp_any_pointer* AnyPointer_FromCombinerPtr(boost.detail.sp_any_pointer* self, boost.VoidResultCombinerPtr* b) => self;
 
     internal static unsafe boost.detail.sp_any_pointer* AnyPointer_FromCombiner(boost.detail.sp_any_pointer* self, boost.signals2.VoidResultCombiner* b) => self;
 
@@ -500,7 +500,7 @@ internal partial class Module1
 
     internal static unsafe void AutoBuffer_CopyImpl(boost.VoidSharedPtrVariant* begin, boost.VoidSharedPtrVariant* end, boost.VoidSharedPtrVariant* @where) { std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag(); UninitializedCopyImpl(begin, end, @where, categ); }
 
-    internal static unsafe boost.signals2.detail.void_type* BoundFunction_Call(boost.up* self) => VoidSlotCallIterator_Dereference((boost.signals2.detail.VoidSlotCallIterator*)self);
+    internal static unsafe boost.signals2.detail.void_type* BoundFunction_Call(boost.VoidSlotCallIteratorFacade* self) => VoidSlotCallIterator_Dereference((boost.signals2.detail.VoidSlotCallIterator*)self);
 
     internal static unsafe void* GetDeleter(boost.detail.uq* self, type_info* b) => (void*)0;
 
@@ -508,15 +508,15 @@ internal partial class Module1
 
     internal static unsafe void* GetDeleter(boost.detail.ur* self, type_info* b) => (void*)0;
 
-    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* BoundFunction_GetFunctor(boost.up* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
+    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* BoundFunction_GetFunctor(boost.VoidSlotCallIteratorFacade* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
 
-    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* BoundFunction_GetFunctorConst(boost.up* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
+    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* BoundFunction_GetFunctorConst(boost.VoidSlotCallIteratorFacade* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
 
     /// <summary>
     /// Two iterators differ exactly when their first words (their current positions) differ.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool BoundFunction_NotEqual(boost.up* lhs, boost.up* rhs) => *((int*)lhs) != *((int*)rhs);
+    internal static unsafe bool BoundFunction_NotEqual(boost.VoidSlotCallIteratorFacade* lhs, boost.VoidSlotCallIteratorFacade* rhs) => *((int*)lhs) != *((int*)rhs);
 
     internal static unsafe void DeleteCombiner(boost.signals2.VoidResultCombiner* x) { delete(x); }
 
@@ -528,7 +528,7 @@ internal partial class Module1
     /// Invokes the slot through the connection body, which is reached 40 bytes past the body's
     /// stored pointer. The result buffer is returned unchanged because the return type is void.
     /// </summary>
-    internal static unsafe boost.signals2.detail.void_type* SlotInvoker_Call(boost.signals2.detail.VoidSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* b, boost.dv* connectionBody) { VoidFunction_Call(*(int*)connectionBody + 40); return b; }
+    internal static unsafe boost.signals2.detail.void_type* SlotInvoker_Call(boost.signals2.detail.VoidSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* b, boost.ConnectionBodyPtr* connectionBody) { VoidFunction_Call(*(int*)connectionBody + 40); return b; }
 
     internal static unsafe boost.signals2.detail.void_type* OptionalVoid_Get(boost.ug* self) => (boost.signals2.detail.void_type*)((byte*)self + 1);
 
@@ -543,7 +543,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void OptionalBase_Reset(boost.optional_detail.OptionalVoidResultBase* self, boost.signals2.detail.void_type* val) { if (*(byte*)self == 0) { *(sbyte*)self = 1; } }
 
-    internal static unsafe boost.signals2.detail.void_type* SlotInvoker_CallWithResult(boost.signals2.detail.VoidSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* b, boost.dv* connectionBody, boost.signals2.detail.void_type* unused) { VoidFunction_Call(*(int*)connectionBody + 40); return b; }
+    internal static unsafe boost.signals2.detail.void_type* SlotInvoker_CallWithResult(boost.signals2.detail.VoidSignalImpl.slot_invoker* self, boost.signals2.detail.void_type* b, boost.ConnectionBodyPtr* connectionBody, boost.signals2.detail.void_type* unused) { VoidFunction_Call(*(int*)connectionBody + 40); return b; }
 
     internal static unsafe void OptionalBase_Assign(boost.optional_detail.OptionalVoidResultBase* self, boost.signals2.detail.void_type* val) { if (*(byte*)self == 0) { *(sbyte*)self = 1; } }
 
@@ -558,12 +558,12 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.detail.void_type* OptionalBase_Dereference(boost.optional_detail.OptionalVoidResultBase* self, boost.signals2.detail.void_type* p, boost.mpl.FalseTag tag) => p;
 
-    internal static unsafe boost.cq* SignalBase_GetState(boost.signals2.cp* self) => (boost.cq*)((byte*)self + 24);
+    internal static unsafe boost.VoidSlotFunction* SignalBase_GetState(boost.signals2.VoidSignalSlot* self) => (boost.VoidSlotFunction*)((byte*)self + 24);
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool Functors_Equal(boost.signals2.detail.VoidSlotCallIterator* f1, boost.signals2.detail.VoidSlotCallIterator* f2, boost.mpl.TrueTag tag) => *((int*)f1) == *((int*)f2);
 
-    internal static unsafe void AutoBuffer_CopyRandomAccess(boost.VoidSharedPtrVariant* begin, boost.VoidSharedPtrVariant* end, boost.VoidSharedPtrVariant* @where, boost.lm* tag) { std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag(); UninitializedCopyImpl(begin, end, @where, categ); }
+    internal static unsafe void AutoBuffer_CopyRandomAccess(boost.VoidSharedPtrVariant* begin, boost.VoidSharedPtrVariant* end, boost.VoidSharedPtrVariant* @where, boost.FalseType* tag) { std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag(); UninitializedCopyImpl(begin, end, @where, categ); }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool Functor_Equals(boost.signals2.detail.VoidSlotCallIterator* self, boost.signals2.detail.VoidSlotCallIterator* other) => *((int*)self) == *((int*)other);
@@ -594,7 +594,7 @@ internal partial class Module1
     /// Dispatches on the logical alternative index. Only 0 and 1 are handled, and any other index
     /// falls through and returns 0.
     /// </summary>
-    internal static unsafe int VariantVisitationImpl(int internal_which, int logical_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.mpl.FalseTag tag, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.kb* types, boost.detail.variant.le* step)
+    internal static unsafe int VariantVisitationImpl(int internal_which, int logical_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.mpl.FalseTag tag, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.Int0* types, boost.detail.variant.VoidSharedPtrVariantVisitationStep* step)
     {
         switch (logical_which)
         {
@@ -610,20 +610,20 @@ internal partial class Module1
     /// A negative internal index means the value sits in backup holder storage, so it is visited
     /// through that holder type instead of directly.
     /// </summary>
-    internal static unsafe int VariantVisitationInvoke(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.VoidSharedPtr* t, boost.VoidSharedPtrVariant.has_fallback_type_ backup_flag, int depth) => (internal_which >= 0) ? ConvertCopyInto_Apply(visitor, (global::boost.VoidSharedPtr*)storage, 1) : ConvertCopyInto_Apply(visitor, (global::boost.detail.variant.lb*)storage, 1);
+    internal static unsafe int VariantVisitationInvoke(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.VoidSharedPtr* t, boost.VoidSharedPtrVariant.has_fallback_type_ backup_flag, int depth) => (internal_which >= 0) ? ConvertCopyInto_Apply(visitor, (global::boost.VoidSharedPtr*)storage, 1) : ConvertCopyInto_Apply(visitor, (global::boost.detail.variant.VoidSharedPtrBackupHolder*)storage, 1);
 
     internal static unsafe int VariantVisitationInvokeUnrolled(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, int depth) { return 0; }
 
-    internal static unsafe int VariantVisitationImpl(int internal_which, int logical_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.mpl.TrueTag tag, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.jz* types, boost.detail.variant.ka* step) { return 0; }
+    internal static unsafe int VariantVisitationImpl(int internal_which, int logical_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.mpl.TrueTag tag, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.Int20* types, boost.detail.variant.VisitationEndStep* step) { return 0; }
 
-    internal static unsafe int VariantVisitationInvokeImpl(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.VoidSharedPtr* t, boost.mpl.FalseTag tag) => (internal_which >= 0) ? ConvertCopyInto_Apply(visitor, (global::boost.VoidSharedPtr*)storage, 1) : ConvertCopyInto_Apply(visitor, (global::boost.detail.variant.lb*)storage, 1);
+    internal static unsafe int VariantVisitationInvokeImpl(int internal_which, boost.VoidSharedPtrVariant.convert_copy_into* visitor, void* storage, boost.VoidSharedPtr* t, boost.mpl.FalseTag tag) => (internal_which >= 0) ? ConvertCopyInto_Apply(visitor, (global::boost.VoidSharedPtr*)storage, 1) : ConvertCopyInto_Apply(visitor, (global::boost.detail.variant.VoidSharedPtrBackupHolder*)storage, 1);
 
-    internal static unsafe boost.signals2.detail.foreign_void_shared_ptr* BackupHolder_Get(boost.detail.variant.ld* self) => (boost.signals2.detail.foreign_void_shared_ptr*)*(int*)self;
+    internal static unsafe boost.signals2.detail.foreign_void_shared_ptr* BackupHolder_Get(boost.detail.variant.ForeignVoidSharedPtrBackupHolder* self) => (boost.signals2.detail.foreign_void_shared_ptr*)*(int*)self;
 
     /// <summary>
     /// The backup holder stores a pointer to the real value in its first word.
     /// </summary>
-    internal static unsafe boost.VoidSharedPtr* BackupHolder_Get(boost.detail.variant.lb* self) => (boost.VoidSharedPtr*)*(int*)self;
+    internal static unsafe boost.VoidSharedPtr* BackupHolder_Get(boost.detail.variant.VoidSharedPtrBackupHolder* self) => (boost.VoidSharedPtr*)*(int*)self;
 
     internal static int hgz() => 0;
 
@@ -642,29 +642,29 @@ internal partial class Module1
 
     internal static unsafe void ScopeGuard_Destroy(boost.multi_index.detail.scope_guard_impl_base* self) { }
 
-    internal static unsafe boost.VoidSharedPtrVariant* VariantAllocator_Allocate(std.uj* self, uint _Count) => AllocateTrackedVariants(_Count, 0);
+    internal static unsafe boost.VoidSharedPtrVariant* VariantAllocator_Allocate(std.LockedObjectsAllocator* self, uint _Count) => AllocateTrackedVariants(_Count, 0);
 
     internal static unsafe void ScopeGuard_Dismiss(boost.multi_index.detail.scope_guard_impl_base* self) { *(sbyte*)self = 1; }
 
     internal static unsafe boost.VoidSharedPtr* CastStorageToSharedPtr(void* storage) => (global::boost.VoidSharedPtr*)storage;
 
-    internal static unsafe boost.VoidSharedPtr* BackupHolder_GetConst(boost.detail.variant.lb* self) => (boost.VoidSharedPtr*)*(int*)self;
+    internal static unsafe boost.VoidSharedPtr* BackupHolder_GetConst(boost.detail.variant.VoidSharedPtrBackupHolder* self) => (boost.VoidSharedPtr*)*(int*)self;
 
-    internal static unsafe boost.detail.variant.lb* CastStorageToSharedPtrBackup(void* storage) => (global::boost.detail.variant.lb*)storage;
+    internal static unsafe boost.detail.variant.VoidSharedPtrBackupHolder* CastStorageToSharedPtrBackup(void* storage) => (global::boost.detail.variant.VoidSharedPtrBackupHolder*)storage;
 
     internal static unsafe boost.signals2.detail.foreign_void_shared_ptr* CastStorageToForeignPtr(void* storage) => (global::boost.signals2.detail.foreign_void_shared_ptr*)storage;
 
-    internal static unsafe boost.signals2.detail.foreign_void_shared_ptr* BackupHolder_GetConst(boost.detail.variant.ld* self) => (boost.signals2.detail.foreign_void_shared_ptr*)*(int*)self;
+    internal static unsafe boost.signals2.detail.foreign_void_shared_ptr* BackupHolder_GetConst(boost.detail.variant.ForeignVoidSharedPtrBackupHolder* self) => (boost.signals2.detail.foreign_void_shared_ptr*)*(int*)self;
 
-    internal static unsafe boost.detail.variant.ld* CastStorageToForeignPtrBackup(void* storage) => (global::boost.detail.variant.ld*)storage;
+    internal static unsafe boost.detail.variant.ForeignVoidSharedPtrBackupHolder* CastStorageToForeignPtrBackup(void* storage) => (global::boost.detail.variant.ForeignVoidSharedPtrBackupHolder*)storage;
 
     internal static unsafe void VariantVisitationInvokeUnrolled(int internal_which, boost.detail.variant.copy_into* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, int depth) { ForcedReturnVoid(); }
 
-    internal static unsafe void VariantVisitationImpl(int internal_which, int logical_which, boost.detail.variant.copy_into* visitor, void* storage, boost.mpl.TrueTag tag, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.jz* types, boost.detail.variant.ka* step) { ForcedReturnVoid(); }
+    internal static unsafe void VariantVisitationImpl(int internal_which, int logical_which, boost.detail.variant.copy_into* visitor, void* storage, boost.mpl.TrueTag tag, boost.VoidSharedPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.Int20* types, boost.detail.variant.VisitationEndStep* step) { ForcedReturnVoid(); }
 
-    internal static unsafe void VariantAllocator_Deallocate(std.uj* self, boost.VoidSharedPtrVariant* _Ptr, uint count) { delete(_Ptr); }
+    internal static unsafe void VariantAllocator_Deallocate(std.LockedObjectsAllocator* self, boost.VoidSharedPtrVariant* _Ptr, uint count) { delete(_Ptr); }
 
-    internal static unsafe std.uj* VariantAllocator_Construct(std.uj* self) => self;
+    internal static unsafe std.LockedObjectsAllocator* VariantAllocator_Construct(std.LockedObjectsAllocator* self) => self;
 
     /// <summary>
     /// A zero count pointer means no object is shared.

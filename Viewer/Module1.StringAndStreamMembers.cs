@@ -466,7 +466,7 @@ internal partial class Module1
     /// <summary>
     /// eback().
     /// </summary>
-    internal static unsafe sbyte* StreamBuf_Eback(zb* a)
+    internal static unsafe sbyte* StreamBuf_Eback(NarrowStreamBuf* a)
     {
         return **(sbyte***)((nint)a + 16);
     }
@@ -474,7 +474,7 @@ internal partial class Module1
     /// <summary>
     /// gptr().
     /// </summary>
-    internal static unsafe sbyte* StreamBuf_Gptr(zb* a)
+    internal static unsafe sbyte* StreamBuf_Gptr(NarrowStreamBuf* a)
     {
         return **(sbyte***)((nint)a + 32);
     }
@@ -482,7 +482,7 @@ internal partial class Module1
     /// <summary>
     /// egptr(): the next pointer plus the count left.
     /// </summary>
-    internal static unsafe sbyte* StreamBuf_Egptr(zb* a)
+    internal static unsafe sbyte* StreamBuf_Egptr(NarrowStreamBuf* a)
     {
         return **(sbyte***)((nint)a + 32) + **(int**)((nint)a + 48);
     }
@@ -490,20 +490,20 @@ internal partial class Module1
     /// <summary>
     /// pptr().
     /// </summary>
-    internal static unsafe sbyte* StreamBuf_Pptr(zb* a)
+    internal static unsafe sbyte* StreamBuf_Pptr(NarrowStreamBuf* a)
     {
         return **(sbyte***)((nint)a + 36);
     }
 
     internal static unsafe sbyte* StreamBuf_Pptr(streambuf* a)
     {
-        return StreamBuf_Pptr((zb*)a);
+        return StreamBuf_Pptr((NarrowStreamBuf*)a);
     }
 
     /// <summary>
     /// epptr().
     /// </summary>
-    internal static unsafe sbyte* StreamBuf_Epptr(zb* a)
+    internal static unsafe sbyte* StreamBuf_Epptr(NarrowStreamBuf* a)
     {
         return **(sbyte***)((nint)a + 36) + **(int**)((nint)a + 52);
     }
@@ -511,7 +511,7 @@ internal partial class Module1
     /// <summary>
     /// gbump(_Off): the next pointer moves, the count left shrinks by the same amount.
     /// </summary>
-    internal static unsafe void StreamBuf_Gbump(zb* a, int _Off)
+    internal static unsafe void StreamBuf_Gbump(NarrowStreamBuf* a, int _Off)
     {
         **(int**)((nint)a + 48) -= _Off;
         **(sbyte***)((nint)a + 32) += _Off;
@@ -520,7 +520,7 @@ internal partial class Module1
     /// <summary>
     /// setg(_First, _Next, _Last).
     /// </summary>
-    internal static unsafe void StreamBuf_Setg(zb* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    internal static unsafe void StreamBuf_Setg(NarrowStreamBuf* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
     {
         **(sbyte***)((nint)a + 16) = _First;
         **(sbyte***)((nint)a + 32) = _Next;
@@ -530,7 +530,7 @@ internal partial class Module1
     /// <summary>
     /// setp(_First, _Last): the put area starts empty.
     /// </summary>
-    internal static unsafe void StreamBuf_Setp(zb* a, sbyte* _First, sbyte* _Last)
+    internal static unsafe void StreamBuf_Setp(NarrowStreamBuf* a, sbyte* _First, sbyte* _Last)
     {
         **(sbyte***)((nint)a + 20) = _First;
         **(sbyte***)((nint)a + 36) = _First;
@@ -555,12 +555,12 @@ internal partial class Module1
     /// at 40, callback list at 44, locale at 48. _Stdstr (offset 4) is nonzero only for the
     /// runtime's own standard streams, which are never destroyed here.
     /// </summary>
-    internal static unsafe void BasicIos_Destroy(zl* a)
+    internal static unsafe void BasicIos_Destroy(NarrowBasicIos* a)
     {
         // Callback node: next at 0, index at 4, function at 8.
         for (void* node = *(void**)((nint)a + 44); node != null; node = *(void**)node)
         {
-            ((delegate*<int, zl*, int, void>)(*(nint*)((nint)node + 8)))(0, a, *(int*)((nint)node + 4));
+            ((delegate*<int, NarrowBasicIos*, int, void>)(*(nint*)((nint)node + 8)))(0, a, *(int*)((nint)node + 4));
         }
         void* next;
         for (void* node = *(void**)((nint)a + 40); node != null; node = next)

@@ -377,7 +377,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DocumentInfo_Destroy(DocumentInfo* a)
 	{
-		OptionalProjectInfo_Destroy((boost.ask*)((byte*)a + 28));
+		OptionalProjectInfo_Destroy((boost.OptionalProjectInfoAlt*)((byte*)a + 28));
 		DestroyWideString((std.WideString*)a);
 	}
 
@@ -452,7 +452,7 @@ internal partial class Module1
 		{
 			try
 			{
-				std.asu first, last;
+				std.FileNameConstIterator first, last;
 				FileNameVector_ConstBegin(b, &first);
 				FileNameVector_ConstEnd(b, &last);
 				*(FileName**)((byte*)a + 4) = CopyRangeToFileNames(a, first, last, *(FileName**)a);
@@ -518,7 +518,7 @@ internal partial class Module1
 		{
 			FileName* ptr = (FileName*)((byte*)rfirst + CountElements(a) * 28);
 			CopyFileNameRange(rfirst, ptr, *(FileName**)a);
-			std.asu first, last;
+			std.FileNameConstIterator first, last;
 			FileNameConstIterator_Construct(&first, ptr, (std._Container_base0*)b);
 			FileNameConstIterator_Construct(&last, rlast, (std._Container_base0*)b);
 			*(FileName**)((byte*)a + 4) = CopyRangeToFileNames(a, first, last, *(FileName**)((byte*)a + 4));
@@ -532,7 +532,7 @@ internal partial class Module1
 			}
 			if (BuyFileNames(a, rsize))
 			{
-				std.asu first, last;
+				std.FileNameConstIterator first, last;
 				FileNameConstIterator_Construct(&first, rfirst, (std._Container_base0*)b);
 				FileNameConstIterator_Construct(&last, rlast, (std._Container_base0*)b);
 				*(FileName**)((byte*)a + 4) = CopyRangeToFileNames(a, first, last, *(FileName**)a);
@@ -544,7 +544,7 @@ internal partial class Module1
 	/// Copy-constructs the names of [_First, _Last) into raw storage at _Dest; on a throw the ones
 	/// already built are destroyed.
 	/// </summary>
-	internal static unsafe FileName* UninitializedCopyFileNames(std.asu _First, std.asu _Last, FileName* _Dest, std.yp* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static unsafe FileName* UninitializedCopyFileNames(std.FileNameConstIterator _First, std.FileNameConstIterator _Last, FileName* _Dest, std.yp* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		FileName* next = _Dest;
 		try

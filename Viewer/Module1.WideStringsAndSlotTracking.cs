@@ -168,9 +168,9 @@ internal partial class Module1
 	/// <summary>
 	/// Tree nodes are 32 bytes: left, parent, right, the 16-byte key and iterator, color, nil flag.
 	/// </summary>
-	internal static unsafe std.ep._Node* AllocateGroupMapNodeArray(uint _Count, int unused)
+	internal static unsafe std.GroupMapTreeNodes._Node* AllocateGroupMapNodeArray(uint _Count, int unused)
 	{
-		return (std.ep._Node*)AllocateCount(_Count, 32);
+		return (std.GroupMapTreeNodes._Node*)AllocateCount(_Count, 32);
 	}
 
 	/// <summary>
@@ -260,7 +260,7 @@ internal partial class Module1
 	/// <summary>
 	/// _Destroy_range for the 12-byte tracked variants.
 	/// </summary>
-	internal static unsafe void DestroyTrackedObjectsRange(boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
+	internal static unsafe void DestroyTrackedObjectsRange(boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last, std.ViewerTrackedObjectAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
 	{
 		for (; (nint)_First != (nint)_Last; _First = (boost.VoidWeakPtrVariant*)((nint)_First + 12))
 		{
@@ -268,7 +268,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyTrackedObjectsRange(int _First, int _Last, std.es* _Al, std._Nonscalar_ptr_iterator_tag category)
+	internal static unsafe void DestroyTrackedObjectsRange(int _First, int _Last, std.ViewerTrackedObjectAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
 	{
 		DestroyTrackedObjectsRange((boost.VoidWeakPtrVariant*)_First, (boost.VoidWeakPtrVariant*)_Last, _Al, category);
 	}
@@ -278,7 +278,7 @@ internal partial class Module1
 	/// use count (+4) is zero.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool IsWeakPtrExpired(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, int step)
+	internal static unsafe bool IsWeakPtrExpired(int internal_which, boost.detail.variant.ExpiredWeakPtrInvokeVisitor* visitor, void* storage, int t, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, int step)
 	{
 		boost.detail.variant.jw* value = internal_which >= 0 ? CastToTracked(storage) : (boost.detail.variant.jw*)*(int*)CastToTrackedValue(storage);
 		int counted = *(int*)((nint)value + 4);
@@ -289,7 +289,7 @@ internal partial class Module1
 	/// expired_weak_ptr_visitor on foreign_void_weak_ptr: asks its implementation (virtual slot 2).
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool IsForeignWeakPtrExpired(int internal_which, boost.detail.variant.lj* visitor, void* storage, int t, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, int step)
+	internal static unsafe bool IsForeignWeakPtrExpired(int internal_which, boost.detail.variant.ExpiredWeakPtrInvokeVisitor* visitor, void* storage, int t, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, int step)
 	{
 		boost.signals2.detail.foreign_void_weak_ptr* value = internal_which >= 0 ? CastToForeignWeakPtr(storage) : (boost.signals2.detail.foreign_void_weak_ptr*)*(int*)storage;
 		void* impl = *(void**)value;
@@ -305,7 +305,7 @@ internal partial class Module1
 		boost.VoidWeakPtrVariant* end = (boost.VoidWeakPtrVariant*)*(int*)((nint)slot + 4);
 		for (boost.VoidWeakPtrVariant* it = (boost.VoidWeakPtrVariant*)*(int*)slot; (nint)it != (nint)end; it = (boost.VoidWeakPtrVariant*)((nint)it + 12))
 		{
-			boost.detail.variant.lj visitor = default;
+			boost.detail.variant.ExpiredWeakPtrInvokeVisitor visitor = default;
 			if (Visit(*(int*)it, Which(it), &visitor, (void*)((nint)it + 4), default(boost.mpl.FalseTag), default(boost.VoidWeakPtrVariant.has_fallback_type_), null, null))
 			{
 				return true;
@@ -317,7 +317,7 @@ internal partial class Module1
 	/// <summary>
 	/// vector&lt;tracked variant&gt;::operator=.
 	/// </summary>
-	internal static unsafe std.ct* TrackedObjectsVector_Assign(std.ct* a, std.ct* _Right)
+	internal static unsafe std.ViewerTrackedObjectVector* TrackedObjectsVector_Assign(std.ViewerTrackedObjectVector* a, std.ViewerTrackedObjectVector* _Right)
 	{
 		if ((nint)a == (nint)_Right)
 		{
@@ -333,7 +333,7 @@ internal partial class Module1
 		uint size = VectorSize(a);
 		if (rightSize == 0u)
 		{
-			DestroyTrackedObjectsRange(first, last, (std.es*)((nint)a + 12), category);
+			DestroyTrackedObjectsRange(first, last, (std.ViewerTrackedObjectAllocator*)((nint)a + 12), category);
 			*(int*)((nint)a + 4) = (int)first;
 			return a;
 		}
@@ -344,7 +344,7 @@ internal partial class Module1
 				AssignTrackedVariant((boost.VoidWeakPtrVariant*)((nint)first + (nint)(i * 12u)), (boost.VoidWeakPtrVariant*)((nint)rightFirst + (nint)(i * 12u)));
 			}
 			boost.VoidWeakPtrVariant* newLast = (boost.VoidWeakPtrVariant*)((nint)first + (nint)(rightSize * 12u));
-			DestroyTrackedObjectsRange(newLast, last, (std.es*)((nint)a + 12), category);
+			DestroyTrackedObjectsRange(newLast, last, (std.ViewerTrackedObjectAllocator*)((nint)a + 12), category);
 			*(int*)((nint)a + 4) = (int)newLast;
 			return a;
 		}
@@ -362,8 +362,8 @@ internal partial class Module1
 		{
 			if (first != null)
 			{
-				DestroyTrackedObjectsRange(first, last, (std.es*)((nint)a + 12), category);
-				DeallocateElements((std.es*)((nint)a + 12), first, capacity);
+				DestroyTrackedObjectsRange(first, last, (std.ViewerTrackedObjectAllocator*)((nint)a + 12), category);
+				DeallocateElements((std.ViewerTrackedObjectAllocator*)((nint)a + 12), first, capacity);
 			}
 			// _Buy: the vector is empty until the new buffer is in place.
 			*(int*)a = 0;
@@ -373,7 +373,7 @@ internal partial class Module1
 			{
 				throw new InvalidOperationException("vector<T> too long");
 			}
-			first = AllocateElements((std.es*)((nint)a + 12), rightSize);
+			first = AllocateElements((std.ViewerTrackedObjectAllocator*)((nint)a + 12), rightSize);
 			*(int*)a = (int)first;
 			*(int*)((nint)a + 4) = (int)first;
 			*(int*)((nint)a + 8) = (int)first + (int)(rightSize * 12u);
@@ -391,7 +391,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			DestroyTrackedObjectsRange(dest, next, (std.es*)((nint)a + 12), category);
+			DestroyTrackedObjectsRange(dest, next, (std.ViewerTrackedObjectAllocator*)((nint)a + 12), category);
 			throw;
 		}
 		*(int*)((nint)a + 4) = (int)next;
@@ -404,7 +404,7 @@ internal partial class Module1
 	/// assign_to_own: takes f's vtable; its 20-byte functor buffer at +4 is copied bitwise when bit 0
 	/// of the vtable word says so, else cloned by the manager (first vtable entry, clone_functor_tag 0).
 	/// </summary>
-	internal static unsafe void Function_AssignToOwn(boost.cy* a, boost.cy* f)
+	internal static unsafe void Function_AssignToOwn(boost.VoidSlotFunctionBase* a, boost.VoidSlotFunctionBase* f)
 	{
 		if (*(int*)f == 0)
 		{
@@ -417,7 +417,7 @@ internal partial class Module1
 		}
 		else
 		{
-			boost.detail.function.dp* vtable = GetFunctionPointerMasked(a);
+			boost.detail.function.FunctionVtable* vtable = GetFunctionPointerMasked(a);
 			((delegate*<void*, void*, int, void>)*(void**)vtable)((void*)((nint)f + 4), (void*)((nint)a + 4), 0);
 		}
 	}
@@ -428,21 +428,21 @@ internal partial class Module1
 	/// <summary>
 	/// _Ubound: the first node whose key orders after _Keyval, or the head.
 	/// </summary>
-	internal static unsafe std.ep._Node* GroupMapTree_UpperBound(std.GroupMapTree* a, std.GroupKey* _Keyval)
+	internal static unsafe std.GroupMapTreeNodes._Node* GroupMapTree_UpperBound(std.GroupMapTree* a, std.GroupKey* _Keyval)
 	{
-		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
-		std.ep._Node* node = (std.ep._Node*)*(int*)((nint)head + 4);
-		std.ep._Node* where = head;
+		std.GroupMapTreeNodes._Node* head = (std.GroupMapTreeNodes._Node*)*(int*)((nint)a + 4);
+		std.GroupMapTreeNodes._Node* node = (std.GroupMapTreeNodes._Node*)*(int*)((nint)head + 4);
+		std.GroupMapTreeNodes._Node* where = head;
 		while (*(sbyte*)((nint)node + 29) == 0)
 		{
 			if (CompareKeysLess((boost.signals2.detail.GroupKeyLess*)a, _Keyval, GetNodeKeyFromNode(node)))
 			{
 				where = node;
-				node = (std.ep._Node*)*(int*)node;
+				node = (std.GroupMapTreeNodes._Node*)*(int*)node;
 			}
 			else
 			{
-				node = (std.ep._Node*)*(int*)((nint)node + 8);
+				node = (std.GroupMapTreeNodes._Node*)*(int*)((nint)node + 8);
 			}
 		}
 		return where;
@@ -451,21 +451,21 @@ internal partial class Module1
 	/// <summary>
 	/// _Lbound: the first node whose key does not order before _Keyval, or the head.
 	/// </summary>
-	internal static unsafe std.ep._Node* GroupMapTree_LowerBound(std.GroupMapTree* a, std.GroupKey* _Keyval)
+	internal static unsafe std.GroupMapTreeNodes._Node* GroupMapTree_LowerBound(std.GroupMapTree* a, std.GroupKey* _Keyval)
 	{
-		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
-		std.ep._Node* node = (std.ep._Node*)*(int*)((nint)head + 4);
-		std.ep._Node* where = head;
+		std.GroupMapTreeNodes._Node* head = (std.GroupMapTreeNodes._Node*)*(int*)((nint)a + 4);
+		std.GroupMapTreeNodes._Node* node = (std.GroupMapTreeNodes._Node*)*(int*)((nint)head + 4);
+		std.GroupMapTreeNodes._Node* where = head;
 		while (*(sbyte*)((nint)node + 29) == 0)
 		{
 			if (CompareKeysLess((boost.signals2.detail.GroupKeyLess*)a, GetNodeKeyFromNode(node), _Keyval))
 			{
-				node = (std.ep._Node*)*(int*)((nint)node + 8);
+				node = (std.GroupMapTreeNodes._Node*)*(int*)((nint)node + 8);
 			}
 			else
 			{
 				where = node;
-				node = (std.ep._Node*)*(int*)node;
+				node = (std.GroupMapTreeNodes._Node*)*(int*)node;
 			}
 		}
 		return where;
@@ -476,8 +476,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ClearTree(std.GroupMapTree* a)
 	{
-		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
-		DestroyTree(a, (std.ep._Node*)*(int*)((nint)head + 4));
+		std.GroupMapTreeNodes._Node* head = (std.GroupMapTreeNodes._Node*)*(int*)((nint)a + 4);
+		DestroyTree(a, (std.GroupMapTreeNodes._Node*)*(int*)((nint)head + 4));
 		*(int*)((nint)head + 4) = (int)head;
 		*(int*)head = (int)head;
 		*(int*)((nint)head + 8) = (int)head;
@@ -504,23 +504,23 @@ internal partial class Module1
 			return a;
 		}
 		ClearTree(a);
-		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
-		std.ep._Node* rightHead = (std.ep._Node*)*(int*)((nint)_Right + 4);
-		std.ep._Node* root = CopySubtree(a, (std.ep._Node*)*(int*)((nint)rightHead + 4), head);
+		std.GroupMapTreeNodes._Node* head = (std.GroupMapTreeNodes._Node*)*(int*)((nint)a + 4);
+		std.GroupMapTreeNodes._Node* rightHead = (std.GroupMapTreeNodes._Node*)*(int*)((nint)_Right + 4);
+		std.GroupMapTreeNodes._Node* root = CopySubtree(a, (std.GroupMapTreeNodes._Node*)*(int*)((nint)rightHead + 4), head);
 		*(int*)((nint)head + 4) = (int)root;
 		*(int*)((nint)a + 8) = *(int*)((nint)_Right + 8);
 		if (*(sbyte*)((nint)root + 29) == 0)
 		{
-			std.ep._Node* node = root;
+			std.GroupMapTreeNodes._Node* node = root;
 			while (*(sbyte*)(*(int*)node + 29) == 0)
 			{
-				node = (std.ep._Node*)*(int*)node;
+				node = (std.GroupMapTreeNodes._Node*)*(int*)node;
 			}
 			*(int*)head = (int)node;
 			node = root;
 			while (*(sbyte*)(*(int*)((nint)node + 8) + 29) == 0)
 			{
-				node = (std.ep._Node*)*(int*)((nint)node + 8);
+				node = (std.GroupMapTreeNodes._Node*)*(int*)((nint)node + 8);
 			}
 			*(int*)((nint)head + 8) = (int)node;
 		}
@@ -536,14 +536,14 @@ internal partial class Module1
 	/// _Copy(_Rootnode, _Wherenode): copies a subtree under the new parent; a copy that throws frees
 	/// what it built.
 	/// </summary>
-	internal static unsafe std.ep._Node* CopySubtree(std.GroupMapTree* a, std.ep._Node* _Rootnode, std.ep._Node* _Wherenode)
+	internal static unsafe std.GroupMapTreeNodes._Node* CopySubtree(std.GroupMapTree* a, std.GroupMapTreeNodes._Node* _Rootnode, std.GroupMapTreeNodes._Node* _Wherenode)
 	{
-		std.ep._Node* head = (std.ep._Node*)*(int*)((nint)a + 4);
-		std.ep._Node* newRoot = head;
+		std.GroupMapTreeNodes._Node* head = (std.GroupMapTreeNodes._Node*)*(int*)((nint)a + 4);
+		std.GroupMapTreeNodes._Node* newRoot = head;
 		if (*(sbyte*)((nint)_Rootnode + 29) == 0)
 		{
 			// _Buynode: links to the head, the key and list iterator copied, color kept.
-			std.ep._Node* node = AllocateNodes((std.GroupMapNodeAllocator*)a, 1u);
+			std.GroupMapTreeNodes._Node* node = AllocateNodes((std.GroupMapNodeAllocator*)a, 1u);
 			*(int*)node = (int)head;
 			*(int*)((nint)node + 4) = (int)_Wherenode;
 			*(int*)((nint)node + 8) = (int)head;
@@ -554,8 +554,8 @@ internal partial class Module1
 			newRoot = node;
 			try
 			{
-				*(int*)node = (int)CopySubtree(a, (std.ep._Node*)*(int*)_Rootnode, node);
-				*(int*)((nint)node + 8) = (int)CopySubtree(a, (std.ep._Node*)*(int*)((nint)_Rootnode + 8), node);
+				*(int*)node = (int)CopySubtree(a, (std.GroupMapTreeNodes._Node*)*(int*)_Rootnode, node);
+				*(int*)((nint)node + 8) = (int)CopySubtree(a, (std.GroupMapTreeNodes._Node*)*(int*)((nint)_Rootnode + 8), node);
 			}
 			catch
 			{

@@ -10,12 +10,12 @@ using Forms = System.Windows.Forms;
 internal partial class Module1
 {
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool VisitEnd(int internalWhich, int logicalWhich, boost.detail.variant.lj* visitor, void* storage, boost.mpl.TrueTag step, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, boost.mpl.jz* nextState, boost.detail.variant.ka* nextStep)
+	internal static unsafe bool VisitEnd(int internalWhich, int logicalWhich, boost.detail.variant.ExpiredWeakPtrInvokeVisitor* visitor, void* storage, boost.mpl.TrueTag step, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, boost.mpl.Int20* nextState, boost.detail.variant.VisitationEndStep* nextStep)
 	{
 		return false;
 	}
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool Visit(int internal_which, int logical_which, boost.detail.variant.lj* visitor, void* storage, boost.mpl.FalseTag step, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.kb* nextState, boost.detail.variant.kc* nextStep)
+	internal static unsafe bool Visit(int internal_which, int logical_which, boost.detail.variant.ExpiredWeakPtrInvokeVisitor* visitor, void* storage, boost.mpl.FalseTag step, boost.VoidWeakPtrVariant.has_fallback_type_ no_backup_flag, boost.mpl.Int0* nextState, boost.detail.variant.VoidWeakPtrVariantVisitationStep* nextStep)
 	{
 		// Only indexes 0 and 1 dispatch to a handler; every other index yields false.
 		switch (logical_which) 
@@ -107,11 +107,11 @@ internal partial class Module1
 		}
 		return false;
 	}
-	internal static unsafe void* StorageAddress(boost.la* storage)
+	internal static unsafe void* StorageAddress(boost.VariantStorage* storage)
 	{
 		return storage;
 	}
-	internal static unsafe boost.VoidWeakPtrVariant* IteratorPointer(std.bx* iterator)
+	internal static unsafe boost.VoidWeakPtrVariant* IteratorPointer(std.ViewerTrackedObjectIterator* iterator)
 	{
 		return (boost.VoidWeakPtrVariant*)*(int*)iterator;
 	}
@@ -120,35 +120,35 @@ internal partial class Module1
 		*(int*)function = 0;
 		return function;
 	}
-	internal static unsafe boost.VoidWeakPtrVariant* AllocateElements(std.es* allocator, uint _Count)
+	internal static unsafe boost.VoidWeakPtrVariant* AllocateElements(std.ViewerTrackedObjectAllocator* allocator, uint _Count)
 	{
 		return AllocateTrackedVariantArray(_Count, 0);
 	}
-	internal static unsafe uint AllocatorMaxSize(std.es* allocator)
+	internal static unsafe uint AllocatorMaxSize(std.ViewerTrackedObjectAllocator* allocator)
 	{
 		// This bound equals the largest 32-bit value divided by the 12-byte element size.
 		return 357913941u;
 	}
-	internal static unsafe uint VectorMaxSize(std.ct* vector)
+	internal static unsafe uint VectorMaxSize(std.ViewerTrackedObjectVector* vector)
 	{
 		return 357913941u;
 	}
-	internal static unsafe std.bx* VectorBegin(std.ct* vector, std.bx* result)
+	internal static unsafe std.ViewerTrackedObjectIterator* VectorBegin(std.ViewerTrackedObjectVector* vector, std.ViewerTrackedObjectIterator* result)
 	{
 		*(int*)result = *(int*)vector;
 		return result;
 	}
-	internal static unsafe std.bx* ConstructVectorIterator(std.bx* iterator, boost.VoidWeakPtrVariant* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.ViewerTrackedObjectIterator* ConstructVectorIterator(std.ViewerTrackedObjectIterator* iterator, boost.VoidWeakPtrVariant* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
-	internal static unsafe std.bx* VectorEnd(std.ct* vector, std.bx* result)
+	internal static unsafe std.ViewerTrackedObjectIterator* VectorEnd(std.ViewerTrackedObjectVector* vector, std.ViewerTrackedObjectIterator* result)
 	{
 		*(int*)result = *(int*)((nint)vector + 4);
 		return result;
 	}
-	internal static unsafe uint VectorSize(std.ct* vector)
+	internal static unsafe uint VectorSize(std.ViewerTrackedObjectVector* vector)
 	{
 		// Each element is 12 bytes; e.g. begin and end 36 bytes apart give a size of 3.
 		return (uint)((*(int*)((nint)vector + 4) - *(int*)vector) / 12);
@@ -196,11 +196,11 @@ internal partial class Module1
 		// The lowest bit of the first word flags a function object that can be copied bitwise.
 		return (byte)(*(int*)function & 1) != 0;
 	}
-	internal static unsafe void DeallocateElements(std.es* allocator, boost.VoidWeakPtrVariant* _Ptr, uint count)
+	internal static unsafe void DeallocateElements(std.ViewerTrackedObjectAllocator* allocator, boost.VoidWeakPtrVariant* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
-	internal static unsafe void DestroyStorage(boost.la* storage)
+	internal static unsafe void DestroyStorage(boost.VariantStorage* storage)
 	{
 		return;
 	}
@@ -248,9 +248,9 @@ internal partial class Module1
 	{
 		return (boost.signals2.detail.foreign_void_weak_ptr*)storage;
 	}
-	internal static unsafe boost.detail.variant.jy* CastToTrackedValue(void* storage)
+	internal static unsafe boost.detail.variant.VoidWeakPtrBackupHolder* CastToTrackedValue(void* storage)
 	{
-		return (boost.detail.variant.jy*)storage;
+		return (boost.detail.variant.VoidWeakPtrBackupHolder*)storage;
 	}
 	internal static unsafe void VisitDestroyerUnrolled(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* tag, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, int step)
 	{
@@ -265,7 +265,7 @@ internal partial class Module1
 	{
 		return;
 	}
-	internal static unsafe void VisitDestroyerEnd(int internalWhich, int logicalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.TrueTag step, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, boost.mpl.jz* nextState, boost.detail.variant.ka* nextStep)
+	internal static unsafe void VisitDestroyerEnd(int internalWhich, int logicalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.TrueTag step, boost.VoidWeakPtrVariant.has_fallback_type_ noBackupFlag, boost.mpl.Int20* nextState, boost.detail.variant.VisitationEndStep* nextStep)
 	{
 		ForcedReturn();
 		return;
@@ -274,7 +274,7 @@ internal partial class Module1
 	{
 		return storage;
 	}
-	internal static unsafe void* StorageData(boost.la* storage)
+	internal static unsafe void* StorageData(boost.VariantStorage* storage)
 	{
 		return storage;
 	}
@@ -300,7 +300,7 @@ internal partial class Module1
 		std._Nonscalar_ptr_iterator_tag category;
 		return category;
 	}
-	internal static unsafe void DestroyRange(boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last, std.es* _Al)
+	internal static unsafe void DestroyRange(boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last, std.ViewerTrackedObjectAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category;
 		std._Nonscalar_ptr_iterator_tag unused;
@@ -308,15 +308,15 @@ internal partial class Module1
 		DestroyTrackedObjectsRange(_First, _Last, _Al, category);
 		return;
 	}
-	internal static unsafe void DestroyVectorRange(std.ct* vector, boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last)
+	internal static unsafe void DestroyVectorRange(std.ViewerTrackedObjectVector* vector, boost.VoidWeakPtrVariant* _First, boost.VoidWeakPtrVariant* _Last)
 	{
 		std._Nonscalar_ptr_iterator_tag category;
 		std._Nonscalar_ptr_iterator_tag unused;
 		category = unused;
-		DestroyTrackedObjectsRange(_First, _Last, (std.es*)((nint)vector + 12), category);
+		DestroyTrackedObjectsRange(_First, _Last, (std.ViewerTrackedObjectAllocator*)((nint)vector + 12), category);
 		return;
 	}
-	internal static unsafe char* StringIteratorPointer(std.ax* iterator)
+	internal static unsafe char* StringIteratorPointer(std.WideStringIteratorAlt* iterator)
 	{
 		return (char*)*(int*)iterator;
 	}
@@ -332,7 +332,7 @@ internal partial class Module1
 	{
 		return;
 	}
-	internal static unsafe std.ax* ConstructStringIterator(std.ax* iterator, char* _Parg, std._Container_base0* _Pstring)
+	internal static unsafe std.WideStringIteratorAlt* ConstructStringIterator(std.WideStringIteratorAlt* iterator, char* _Parg, std._Container_base0* _Pstring)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
@@ -944,15 +944,15 @@ internal partial class Module1
 	{
 		return (UserActivityIDs*)*(int*)iterator;
 	}
-	internal static unsafe std.SummaryWindowVector* AsRecordList(boost.foreach_detail_.nf* container)
+	internal static unsafe std.SummaryWindowVector* AsRecordList(boost.foreach_detail_.SummaryWindowVectorRvalueProbe* container)
 	{
 		return (std.SummaryWindowVector*)container;
 	}
-	internal static unsafe std.SummaryProjectVector* AsProjectList(boost.foreach_detail_.ng* container)
+	internal static unsafe std.SummaryProjectVector* AsProjectList(boost.foreach_detail_.SummaryProjectVectorRvalueProbe* container)
 	{
 		return (std.SummaryProjectVector*)container;
 	}
-	internal static unsafe std.SummaryDocumentVector* AsEntryList(boost.foreach_detail_.nh* container)
+	internal static unsafe std.SummaryDocumentVector* AsEntryList(boost.foreach_detail_.SummaryDocumentVectorRvalueProbe* container)
 	{
 		return (std.SummaryDocumentVector*)container;
 	}

@@ -12,8 +12,8 @@ namespace std
     internal struct input_iterator_tag { }
     internal struct streambuf { }
     internal struct vector_base { }
-    internal struct zb { }
-    internal struct zl { }
+    internal struct NarrowStreamBuf { }
+    internal struct NarrowBasicIos { }
     internal struct basic_string { }
     internal struct ctype { }
     internal struct ostream { }
@@ -41,28 +41,28 @@ namespace std
         public static unsafe implicit operator NarrowStringConstIterator(NarrowStringIterator it) { return *(NarrowStringConstIterator*)&it; }
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct asu { }
-    internal struct ati { }
-    internal struct ax { }
+    internal struct FileNameConstIterator { }
+    internal struct FileNameIterator { }
+    internal struct WideStringIteratorAlt { }
     internal struct WideStringIterator { }
-    internal struct bv { }
-    internal struct bw { }
-    internal struct bx { }
+    internal struct ConnectionBodyListConstIterator { }
+    internal struct GroupMapConstIterator { }
+    internal struct ViewerTrackedObjectIterator { }
     internal struct RecorderWideString { }
     internal struct WideString { }
-    internal struct ct { }
-    internal struct dc { }
-    internal struct dg { }
+    internal struct ViewerTrackedObjectVector { }
+    internal struct CharFormatItemVector { }
+    internal struct ViewerTrackedObjectVectorValue { }
     internal struct di { }
     internal struct dm { }
-    internal struct dn { }
-    internal struct dr { }
+    internal struct UIntVector { }
+    internal struct CharFormatItemAllocator { }
     internal struct GroupKey { }
     internal struct dx { }
     internal struct dy { }
-    internal struct ea { }
-    internal struct ee { }
-    internal struct eg { }
+    internal struct ConnectionBodyListIterator { }
+    internal struct UIntAllocator { }
+    internal struct GroupMapIterator { }
     internal struct ConnectionBodyList { }
     internal struct GroupMapTree { }
     internal struct GroupMapValue { }
@@ -72,13 +72,13 @@ namespace std
     {
         internal struct _Node { }
     }
-    internal struct ep
+    internal struct GroupMapTreeNodes
     {
         internal struct _Node { }
     }
-    internal struct eq { }
+    internal struct ConnectionBodyListIteratorBase { }
     internal struct GroupMapTreeValue { }
-    internal struct es { }
+    internal struct ViewerTrackedObjectAllocator { }
     internal struct GroupMapNodeAllocator { }
     internal struct GroupMapIteratorBase { }
     internal struct exception { }
@@ -89,7 +89,7 @@ namespace std
     internal struct ff { }
     internal struct NarrowString { }
     internal struct WideStringAllocator { }
-    internal struct jl { }
+    internal struct WideStringVector { }
     internal struct WideStringVectorIterator { }
     internal struct NarrowCharAllocator { }
     internal struct NarrowStringValue { }
@@ -120,24 +120,24 @@ namespace std
     internal struct nw { }
     internal struct nx { }
     internal struct ny { }
-    internal struct oa { }
+    internal struct ActivityIdsVectorValue { }
     internal struct SummarySolutionAllocator { }
     internal struct ActivityIdsAllocator { }
     internal struct oi { }
-    internal struct oj
+    internal struct ConnectionBodyListAlt
     {
-        internal struct ok { }
+        internal struct ConstIterator { }
         [StructLayout(LayoutKind.Sequential, Size = 8)]
-        internal struct ol { }
+        internal struct Iterator { }
     }
     internal struct oq { }
-    internal struct oz { }
+    internal struct IntLessAlt { }
     internal struct ph { }
     internal struct pl { }
     internal struct pn { }
     internal struct pu { }
     internal struct pv { }
-    internal struct pw { }
+    internal struct ConnectionBodyListAltIteratorBase { }
     internal struct pz { }
     internal struct qa { }
     internal struct qb { }
@@ -157,7 +157,7 @@ namespace std
         internal struct _Root_node { }
         internal struct RegexTraits { }
         internal struct BasicRegex { }
-        internal struct atl { }
+        internal struct RegexTraitsAlt { }
         internal struct atn { }
         namespace regex_constants
         {
@@ -167,14 +167,14 @@ namespace std
         }
         internal struct VoidFunction { }
         internal struct VoidFunctionImpl { }
-        internal struct to { }
+        internal struct VoidFunctionCallable { }
     }
-    internal struct tt { }
-    internal struct uj { }
+    internal struct LockedObjectsBackInserter { }
+    internal struct LockedObjectsAllocator { }
     internal struct TrackedObjectVector { }
     internal struct vn { }
     internal struct vq { }
-    internal struct vr { }
+    internal struct TrackedObjectIteratorBase { }
     internal struct vs { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct NarrowStringIterator { }
@@ -184,13 +184,13 @@ namespace std
     internal struct CharPointerAllocator { }
     internal struct ContainerProxyAllocator { }
     internal struct xu { }
-    internal struct xv { }
-    internal struct xw { }
+    internal struct WideStringDequeIteratorAlt { }
+    internal struct WideStringDequeIterator { }
     internal struct RecorderActivityIdsVector { }
     internal struct WideStringDeque { }
     internal struct RecorderActivityIdsAllocator { }
     internal struct yn { }
-    internal struct yo { }
+    internal struct FileNameVectorValue { }
     internal struct yp { }
     internal struct yq { }
     internal struct yr { }
@@ -199,33 +199,33 @@ namespace boost
 {
     namespace _mfi
     {
-        internal struct mf { }
+        internal struct ControllerMemberFunction { }
     }
     namespace algorithm
     {
         namespace detail
         {
-            internal struct avp { }
+            internal struct FindIteratorBase { }
             internal struct is_classifiedF { }
-            internal struct wv { }
-            internal struct ww { }
-            internal struct xa { }
-            internal struct xk { }
+            internal struct EmptyCharFormatter { }
+            internal struct CharFirstFinder { }
+            internal struct EmptyCharContainer { }
+            internal struct CharFindFormatStore { }
         }
         internal struct is_equal { }
     }
-    internal struct asc { }
-    internal struct asd { }
-    internal struct asg { }
-    internal struct ask { }
+    internal struct OptionalSolutionInfoAlt { }
+    internal struct OptionalWindowInfoAlt { }
+    internal struct OptionalDocumentInfoAlt { }
+    internal struct OptionalProjectInfoAlt { }
     namespace assign_detail
     {
-        internal struct axv { }
-        internal struct xy { }
+        internal struct WideStringGenericList { }
+        internal struct RecorderWideStringGenericList { }
     }
-    internal struct awa { }
-    internal struct ayg { }
-    internal struct ayp { }
+    internal struct ParseStateFacade { }
+    internal struct WideStringsIsArray { }
+    internal struct WideStringsIsConst { }
     internal struct bad_function_call { }
     internal struct VoidWeakPtrVariant
     {
@@ -236,16 +236,16 @@ namespace boost
         internal struct convert_copy_into { }
         internal struct has_fallback_type_ { }
     }
-    internal struct cq { }
+    internal struct VoidSlotFunction { }
     internal struct VoidSharedPtr { }
-    internal struct cy { }
+    internal struct VoidSlotFunctionBase { }
     [StructLayout(LayoutKind.Sequential, Size = 60)]
     internal struct OptionalRegInfo { }
     namespace date_time
     {
         internal struct YearMonthDay { }
         internal enum month_format_spec { month_as_short_string, month_as_long_string, month_as_integer }
-        internal struct yx { }
+        internal struct GregorianDateBase { }
     }
     namespace detail
     {
@@ -257,12 +257,12 @@ namespace boost
         }
         namespace function
         {
-            internal struct dp { }
+            internal struct FunctionVtable { }
         }
         internal struct shared_count { }
         internal struct sp_any_pointer { }
         internal struct sp_counted_base { }
-        internal struct ta { }
+        internal struct ControllerMemberFunctionAddressRef { }
         internal struct uq { }
         internal struct ur { }
         namespace variant
@@ -271,13 +271,13 @@ namespace boost
             internal struct copy_into { }
             internal struct destroyer { }
             internal struct jw { }
-            internal struct jy { }
-            internal struct ka { }
-            internal struct kc { }
-            internal struct lb { }
-            internal struct ld { }
-            internal struct le { }
-            internal struct lj { }
+            internal struct VoidWeakPtrBackupHolder { }
+            internal struct VisitationEndStep { }
+            internal struct VoidWeakPtrVariantVisitationStep { }
+            internal struct VoidSharedPtrBackupHolder { }
+            internal struct ForeignVoidSharedPtrBackupHolder { }
+            internal struct VoidSharedPtrVariantVisitationStep { }
+            internal struct ExpiredWeakPtrInvokeVisitor { }
             internal struct si { }
             internal struct sj { }
             internal struct su { }
@@ -287,34 +287,34 @@ namespace boost
         internal struct vz { }
         internal struct weak_count { }
     }
-    internal struct df { }
-    internal struct du { }
-    internal struct dv { }
-    internal struct ed { }
-    internal struct ej { }
-    internal struct eu { }
+    internal struct VoidSignalImplPtr { }
+    internal struct VoidInvocationStatePtr { }
+    internal struct ConnectionBodyPtr { }
+    internal struct OptionalSlotGroup { }
+    internal struct ConnectionListPtr { }
+    internal struct VoidResultCombinerPtr { }
     namespace @foreach
     {
-        internal struct ayj { }
-        internal struct ayl { }
-        internal struct yv { }
-        internal struct yx { }
+        internal struct WideStringsIsNoncopyable { }
+        internal struct WideStringsIsLightweightProxy { }
+        internal struct RecorderWideStringsIsNoncopyable { }
+        internal struct RecorderWideStringsIsLightweightProxy { }
     }
     namespace foreach_detail_
     {
         internal struct auto_any_base { }
-        internal struct ayb { }
-        internal struct ayo { }
-        internal struct ayq { }
-        internal struct nf { }
-        internal struct ng { }
-        internal struct nh { }
-        internal struct yf { }
-        internal struct za { }
+        internal struct WideStringsRvalueProbe { }
+        internal struct WideStringsPointerAutoAny { }
+        internal struct WideStringsType2Type { }
+        internal struct SummaryWindowVectorRvalueProbe { }
+        internal struct SummaryProjectVectorRvalueProbe { }
+        internal struct SummaryDocumentVectorRvalueProbe { }
+        internal struct RecorderWideStringsRvalueProbe { }
+        internal struct RecorderWideStringsPointerAutoAny { }
         internal struct zc { }
     }
     internal struct function_base { }
-    internal struct gq { }
+    internal struct FalseTypeAlt { }
     namespace gregorian
     {
         internal struct date { }
@@ -337,29 +337,29 @@ namespace boost
         internal struct format_error { }
     }
     internal struct jv { }
-    internal struct la { }
-    internal struct lm { }
+    internal struct VariantStorage { }
+    internal struct FalseType { }
     internal struct ln { }
     internal struct lv { }
-    internal struct mm { }
+    internal struct ReportPeriodSlotFunction { }
     internal struct OptionalInt { }
     namespace mpl
     {
-        internal struct ayh { }
-        internal struct ayi { }
-        internal struct ayk { }
-        internal struct aym { }
-        internal struct ayn { }
+        internal struct WideStringsNotArray { }
+        internal struct WideStringsIsRvalue { }
+        internal struct WideStringsNotNoncopyable { }
+        internal struct WideStringsCopyableProxy { }
+        internal struct WideStringsShouldCopy { }
         internal struct FalseTag { }
         internal struct FalseTagAlt { }
         internal struct TrueTag { }
-        internal struct jz { }
-        internal struct kb { }
-        internal struct yt { }
-        internal struct yu { }
-        internal struct yw { }
-        internal struct yy { }
-        internal struct yz { }
+        internal struct Int20 { }
+        internal struct Int0 { }
+        internal struct RecorderWideStringsNotArray { }
+        internal struct RecorderWideStringsIsRvalue { }
+        internal struct RecorderWideStringsNotNoncopyable { }
+        internal struct RecorderWideStringsCopyableProxy { }
+        internal struct RecorderWideStringsShouldCopy { }
     }
     namespace multi_index
     {
@@ -378,8 +378,8 @@ namespace boost
     {
         internal struct noncopyable { }
     }
-    internal struct oj { }
-    internal struct ok { }
+    internal struct ReportPeriodInvocationStatePtr { }
+    internal struct ReportPeriodConnectionBodyPtr { }
     namespace optional_detail
     {
         internal struct optional_base { }
@@ -394,7 +394,7 @@ namespace boost
         internal struct OptionalLocaleBase { }
         internal struct OptionalRegInfoBase { }
         internal struct eb { }
-        internal struct ek { }
+        internal struct OptionalIntBase { }
         internal struct ev { }
         internal struct fe { }
         internal struct np { }
@@ -407,7 +407,7 @@ namespace boost
         internal struct SolutionInfoStorage { }
         internal struct WindowInfoStorage { }
         internal struct EnvironmentInfoStorage { }
-        internal struct pq { }
+        internal struct RecorderOptionalVoidResultBase { }
         internal struct OptionalUIntBase { }
         internal struct OptionalVoidResultBase { }
         internal struct um { }
@@ -419,22 +419,22 @@ namespace boost
         internal struct yr { }
     }
     internal struct pb { }
-    internal struct pe { }
+    internal struct SignalImplPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ph { }
-    internal struct pm { }
-    internal struct po { }
-    internal struct pp { }
-    internal struct pr { }
-    internal struct ps { }
-    internal struct ql { }
+    internal struct InvocationStatePtr { }
+    internal struct RecorderOptionalVoidResult { }
+    internal struct LockedObjectsStorageAlt { }
+    internal struct ConnectionBodyAltPtr { }
+    internal struct ConnectionListAltPtr { }
+    internal struct VoidResultCombinerAltPtr { }
+    internal struct OptionalSlotGroupAlt { }
     namespace range_detail
     {
         internal struct xj { }
     }
     namespace signals2
     {
-        internal struct cp { }
+        internal struct VoidSignalSlot { }
         internal struct critical_section { }
         internal struct VoidSignalAlt { }
         namespace detail
@@ -447,7 +447,7 @@ namespace boost
                 internal struct invocation_state { }
                 internal struct slot_invoker { }
             }
-            internal struct dt { }
+            internal struct UniqueLock { }
             internal struct ConnectionList { }
             internal struct ConnectionBody { }
             internal struct foreign_void_shared_ptr { }
@@ -458,8 +458,8 @@ namespace boost
                 internal struct invocation_state { }
                 internal struct slot_invoker { }
             }
-            internal struct om { }
-            internal struct ov { }
+            internal struct ReportPeriodConnectionList { }
+            internal struct GroupKeyLessAlt { }
             internal struct VoidSignalImplAlt
             {
                 internal struct invocation_janitor { }
@@ -478,31 +478,31 @@ namespace boost
             // slot_call_iterator: current node, end node, cache, callable node.
             [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct VoidSlotCallIterator { }
-            internal struct ue { }
+            internal struct VoidSlotCallIteratorCache { }
             internal struct LockedObjectsBuffer
             {
                 internal struct members_type { }
             }
-            internal struct un { }
+            internal struct CombinerInvoker { }
             // slot_call_iterator: current node, end node, cache, callable node.
             [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct ReportPeriodSlotCallIterator { }
             internal struct void_type { }
-            internal struct vt { }
+            internal struct ReportPeriodSlotCallIteratorCache { }
         }
-        internal struct ml { }
+        internal struct ReportPeriodSignalSlot { }
         internal struct ReportPeriodSignal { }
         internal struct mutex { }
-        internal struct ox { }
+        internal struct ActivitySignal { }
         internal struct VoidResultCombinerAlt { }
         internal struct VoidSignal { }
         internal struct slot_base { }
         internal struct VoidResultCombiner { }
     }
-    internal struct tx { }
+    internal struct OptionalUInt { }
     internal struct ug { }
-    internal struct uh { }
-    internal struct up { }
+    internal struct LockedObjectsStorage { }
+    internal struct VoidSlotCallIteratorFacade { }
     internal struct uw { }
     internal struct vc { }
     internal struct vd { }
@@ -513,15 +513,15 @@ namespace boost
     internal struct vi { }
     internal struct vj { }
     internal struct vk { }
-    internal struct vu { }
+    internal struct ReportPeriodSlotCallIteratorFacade { }
     internal struct wy { }
     internal struct xf { }
     internal struct CharRange { }
     internal struct OptionalRelativePath { }
     internal struct OptionalWideString { }
     internal struct OptionalNarrowString { }
-    internal struct ys { }
-    internal struct zb { }
+    internal struct RecorderWideStringsIsArray { }
+    internal struct RecorderWideStringsIsConst { }
 }
 namespace msclr
 {
@@ -553,7 +553,7 @@ namespace CrtImplementationDetails
 }
 namespace k
 {
-    internal struct aw { }
+    internal struct CharArray { }
 }
 namespace aa
 {

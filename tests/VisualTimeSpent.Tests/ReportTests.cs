@@ -81,7 +81,7 @@ public unsafe class ReportTests : IDisposable
         Module1.ReportPeriodSlot_Invoke((boost.signals2.ReportPeriodSignal*)signal, &period);
         Module1.ReportPeriod_Destroy(&period);
         Module1.ReportPeriodSlot_Release((boost.signals2.ReportPeriodSignal*)signal);
-        Module1.ReleaseSignalImplPtr((boost.pe*)(signal + 8));
+        Module1.ReleaseSignalImplPtr((boost.SignalImplPtr*)(signal + 8));
         return reported.Select(node => node.Level + " " + node.Type + " " + node.Name + " (" + node.TimeSpent.ToString("g") + ")").ToArray();
     }
 
