@@ -116,7 +116,7 @@ internal partial class Module1
         {
             ReleaseLocaleImp(*(void**)a);
             *(int*)a = *(int*)_Right;
-            LocaleFacetRelease(*(std.locale.facet**)a);
+            LocaleFacetIncref(*(std.locale.facet**)a);
         }
         return a;
     }

@@ -587,7 +587,7 @@ internal partial class Module1
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
 		*(int*)((byte*)a + 8) = (int)LocaleGetClassic();
-		LocaleFacetRelease((std.locale.facet*)LocaleGetGlobal());
+		LocaleFacetIncref((std.locale.facet*)LocaleGetGlobal());
 		return a;
 	}
 
@@ -780,7 +780,7 @@ internal partial class Module1
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
 		*(int*)((byte*)a + 8) = (int)LocaleGetClassic();
-		LocaleFacetRelease((std.locale.facet*)LocaleGetGlobal());
+		LocaleFacetIncref((std.locale.facet*)LocaleGetGlobal());
 		return a;
 	}
 

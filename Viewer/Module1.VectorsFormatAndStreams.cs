@@ -380,7 +380,7 @@ internal partial class Module1
         else if (*(byte*)rhs != 0)
         {
             *value = other;
-            LocaleFacetRelease((locale.facet*)other);
+            LocaleFacetIncref((locale.facet*)other);
             *(sbyte*)a = 1;
         }
     }
@@ -499,7 +499,7 @@ internal partial class Module1
         if (*(byte*)((nint)b + 96) != 0)
         {
             *(int*)((nint)a + 100) = *(int*)((nint)b + 100);
-            LocaleFacetRelease((locale.facet*)*(int*)((nint)a + 100));
+            LocaleFacetIncref((locale.facet*)*(int*)((nint)a + 100));
             *(sbyte*)((nint)a + 96) = 1;
         }
         *(long*)((nint)a + 104) = *(long*)((nint)b + 104);

@@ -313,7 +313,7 @@ internal partial class Module1
 				global_locale = ptr;
 				classic_locale = ptr;
 				// The classic locale keeps its own reference.
-				LocaleFacetRelease((std.locale.facet*)ptr);
+				LocaleFacetIncref((std.locale.facet*)ptr);
 			}
 			return ptr;
 		}
@@ -329,12 +329,11 @@ internal partial class Module1
 	internal static unsafe std.locale._Locimp* LocaleGetGlobal() => global_locale;
 
 	/// <summary>
-	/// Despite its name, every caller copies a locale's implementation pointer and then calls
-	/// this (locale construction and copy), so it is facet::_Incref: under the locale lock the
-	/// count at offset 4 goes up, stopping at its largest value, which marks a facet that is never
-	/// freed.
+	/// facet::_Incref, called after a locale's implementation pointer is copied (locale
+	/// construction and copy): under the locale lock the count at offset 4 goes up, stopping at
+	/// its largest value, which marks a facet that is never freed.
 	/// </summary>
-	internal static unsafe void LocaleFacetRelease(std.locale.facet* a)
+	internal static unsafe void LocaleFacetIncref(std.locale.facet* a)
 	{
 		Lockit_Lock(0);
 		try
