@@ -410,7 +410,7 @@ internal partial class Module1
 
 	internal static unsafe uint ActivityIdsVector_Capacity(std.RecorderActivityIdsVector* a)
 	{
-		// A null first pointer means an empty vector, so the size is 0 without reading the other
+		// A null first pointer means an empty vector, so the capacity is 0 without reading the other
 		// pointers. Each UserActivityIDs entry takes 40 bytes.
 		return *(UserActivityIDs**)((nint)a + 12) != (UserActivityIDs*)0 ? (uint)((*(int*)((nint)a + 20) - *(int*)((nint)a + 12)) / 40) : 0;
 	}
@@ -456,7 +456,7 @@ internal partial class Module1
 
 	internal static unsafe uint ActivityIdsVector_Size(std.RecorderActivityIdsVector* a)
 	{
-		// Unlike the size read above, this does not check for null. Both pointers are zero after a
+		// Unlike the capacity read above, this does not check for null. Both pointers are zero after a
 		// reset, which gives 0.
 		return (uint)((*(int*)((nint)a + 16) - *(int*)((nint)a + 12)) / 40);
 	}

@@ -467,7 +467,7 @@ internal partial class Module1
     internal static unsafe void SessionSpans_Destroy(SessionSpans* spans) => SessionsManager_Destroy((SessionsManager*)spans);
 
     /// <summary>
-    /// basic_format::operator%(int): the report formats its times itself and feeds no format, and
+    /// basic_format feed(int), behind operator%: the report formats its times itself and feeds no format, and
     /// boost.format's argument distribution is not in the files, so this is not supported.
     /// </summary>
     internal static unsafe complex_control* Format_Feed(complex_control* format, int* x) => throw new NotSupportedException("boost::format argument feeding");
