@@ -57,7 +57,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Bit 1 of flag decides whether the node's memory is also freed; with the bit clear the node
+    /// The low bit of flag decides whether the node's memory is also freed; with the bit clear the node
     /// is only torn down and its address is still returned.
     /// </summary>
     internal static void* DestroyFacetNode(std._Fac_node* _Left, uint flag)
@@ -846,7 +846,7 @@ internal unsafe partial class Module1
         return (equal != 0);
     }
 
-    internal static void SignalRelease(boost.signals2.ActivitySignal* signal)
+    internal static void ActivitySignal_Destroy(boost.signals2.ActivitySignal* signal)
     {
         Signal_Destroy((boost.signals2.VoidSignal*)signal);
     }
@@ -984,7 +984,7 @@ internal unsafe partial class Module1
         SharedCount_Destroy(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
-    internal static void CleanupSignal(boost.signals2.VoidSignal* signal)
+    internal static void Signal_DisconnectAllSlots(boost.signals2.VoidSignal* signal)
     {
         SignalImpl_DisconnectAllSlots(GetSignalImpl((boost.SignalImplPtr*)(((byte*)signal) + 8)));
     }

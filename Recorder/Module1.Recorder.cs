@@ -72,7 +72,7 @@ internal partial class Module1
         UnhookWinEvent(*(IntPtr*)((byte*)monitor + 36));
         FreeEventProc((EventProcRoot*)((byte*)monitor + 32));
         FreeLastFireTime((LastFireTimeRoot*)((byte*)monitor + 24));
-        SignalRelease((boost.signals2.ActivitySignal*)monitor);
+        ActivitySignal_Destroy((boost.signals2.ActivitySignal*)monitor);
     }
 
     /// <summary>

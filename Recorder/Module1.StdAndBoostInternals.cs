@@ -428,7 +428,7 @@ internal partial class Module1
 
     // ---- managed handles ----
 
-    internal static unsafe SqlCeConnection ConnectionHandle_Get(boost.signals2.detail.LockedObjectsBuffer* a)
+    internal static unsafe SqlCeConnection ConnectionHandle_Get(boost.signals2.detail.uf* a)
     {
         System.IntPtr handlePtr = new System.IntPtr(*(int*)a);
         GCHandle handle = (GCHandle)handlePtr;
@@ -888,7 +888,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TrackedBuffer_Deallocate(boost.signals2.detail.LockedObjectsBufferAlt* a, int @where, uint capacity_arg)
     {
-        AutoBuffer_Deallocate((boost.signals2.detail.LockedObjectsBuffer*)a, (boost.VoidSharedPtrVariant*)@where, capacity_arg);
+        AutoBuffer_Deallocate((boost.signals2.detail.uf*)a, (boost.VoidSharedPtrVariant*)@where, capacity_arg);
     }
 
     // Connection body: vftable 0 (0 destructor, 1 connected, 2 lock, 3 unlock), connected flag 4,
@@ -967,7 +967,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Signal_Destroy(boost.signals2.VoidSignal* a)
     {
-        CleanupSignal(a);
+        Signal_DisconnectAllSlots(a);
         ReleaseSignalImplPtr((boost.SignalImplPtr*)((nint)a + 8));
     }
 }

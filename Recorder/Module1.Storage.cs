@@ -10,7 +10,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Storage_WriteActivity(Storage* storage, UserActivity* activity)
     {
-        SqlCeConnection connection = ConnectionHandle_Get((boost.signals2.detail.LockedObjectsBuffer*)storage);
+        SqlCeConnection connection = ConnectionHandle_Get((boost.signals2.detail.uf*)storage);
         byte* a = (byte*)activity;
         object solution = DBNull.Value;
         object project = DBNull.Value;
@@ -46,7 +46,7 @@ internal partial class Module1
 
     internal static unsafe uint Storage_GetEnvironmentId(Storage* storage, EnvironmentInfo* environment)
     {
-        return (uint)FindOrInsertRow(ConnectionHandle_Get((boost.signals2.detail.LockedObjectsBuffer*)storage), "Environment", "Name", RecorderWideString_ToString((std.RecorderWideString*)environment), null, null);
+        return (uint)FindOrInsertRow(ConnectionHandle_Get((boost.signals2.detail.uf*)storage), "Environment", "Name", RecorderWideString_ToString((std.RecorderWideString*)environment), null, null);
     }
 
     /// <summary>

@@ -349,7 +349,7 @@ internal partial class Module1
 
 	internal static unsafe msclr.tz* ConnectionAutoHandle_Construct(msclr.tz* a, SqlCeConnection _ptr)
 	{
-		// The connection is pinned in a GCHandle, and the handle is stored as an IntPtr so native
+		// The connection is held by a normal (not pinned) GCHandle, stored as an IntPtr so native
 		// memory can refer to the managed object. Every handle allocated this way needs its own
 		// Free.
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(_ptr));
@@ -359,12 +359,12 @@ internal partial class Module1
 
 	internal static unsafe SqlCeConnection ConnectionAutoHandle_Get(msclr.tz* a)
 	{
-		return ConnectionHandle_Get((LockedObjectsBuffer*)a);
+		return ConnectionHandle_Get((uf*)a);
 	}
 
 	internal static unsafe SqlCeConnection ConnectionAutoHandle_Access(msclr.tz* a)
 	{
-		return ConnectionHandle_Get((LockedObjectsBuffer*)a);
+		return ConnectionHandle_Get((uf*)a);
 	}
 
 	internal static unsafe msclr.ua* CommandAutoHandle_Construct(msclr.ua* a, SqlCeCommand _ptr)
@@ -394,7 +394,7 @@ internal partial class Module1
 		return WindowBaseGet(a);
 	}
 
-	internal static unsafe LockedObjectsBuffer* ConnectionHandle_Construct(LockedObjectsBuffer* a, SqlCeConnection t)
+	internal static unsafe uf* ConnectionHandle_Construct(uf* a, SqlCeConnection t)
 	{
 		IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(t));
 		*(IntPtr*)a = handle;

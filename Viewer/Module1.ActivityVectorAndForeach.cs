@@ -84,7 +84,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasActiveFlag(ParseState* self)
+    internal static unsafe bool IsStateAtEnd(ParseState* self)
     {
         // Uses the same unset test as AreStatesEqual, so the two must stay in step.
         return *(int*)self == 0 || *((byte*)self + 48) != 0;
@@ -245,8 +245,8 @@ internal partial class Module1
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
-        // Self has already been zeroed. Its old pointers go to ActivityIdsVector_Tidy before self takes over _Right's
-        // three pointers.
+        // Self has just been zeroed, so ActivityIdsVector_Tidy frees nothing; self then takes over
+        // _Right's three pointers and _Right is left empty.
         if (self != _Right)
         {
             ActivityIdsVector_Tidy(self);
@@ -396,11 +396,11 @@ internal partial class Module1
         return (uint)_Ptr < (uint)*(int*)((byte*)self + 4) && (uint)*(int*)self <= (uint)_Ptr;
     }
 
-    internal static unsafe void NoOpRelocate(DequeContainer* self, UserActivityIDs* first, UserActivityIDs* last)
+    internal static unsafe void ActivityIdsVector_OrphanRange(DequeContainer* self, UserActivityIDs* first, UserActivityIDs* last)
     {
     }
 
-    internal static unsafe std.ActivityIdsVectorValue* InitAllocator(std.ActivityIdsVectorValue* self, NativeSwapHelperF* _Al)
+    internal static unsafe std.ActivityIdsVectorValue* ActivityIdsVectorValue_Construct(std.ActivityIdsVectorValue* self, NativeSwapHelperF* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -432,7 +432,7 @@ internal partial class Module1
         return (ProjectInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe ProjectInfo* SetProjectInfo(boost.optional_detail.OptionalProjectInfoBaseAlt* self, ProjectInfo* p, boost.mpl.FalseTag tag)
+    internal static unsafe ProjectInfo* OptionalProjectInfoBase_CastPtrAlt(boost.optional_detail.OptionalProjectInfoBaseAlt* self, ProjectInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
@@ -448,7 +448,7 @@ internal partial class Module1
         return (DocumentInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe DocumentInfo* SetDocumentInfo(boost.optional_detail.OptionalDocumentInfoBaseAlt* self, DocumentInfo* p, boost.mpl.FalseTag tag)
+    internal static unsafe DocumentInfo* OptionalDocumentInfoBase_CastPtrAlt(boost.optional_detail.OptionalDocumentInfoBaseAlt* self, DocumentInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
@@ -464,7 +464,7 @@ internal partial class Module1
         return (SolutionInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe SolutionInfo* SetSolutionInfo(boost.optional_detail.OptionalSolutionInfoBaseAlt* self, SolutionInfo* p, boost.mpl.FalseTag tag)
+    internal static unsafe SolutionInfo* OptionalSolutionInfoBase_CastPtrAlt(boost.optional_detail.OptionalSolutionInfoBaseAlt* self, SolutionInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
@@ -480,7 +480,7 @@ internal partial class Module1
         return (WindowInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe WindowInfo* SetWindowInfo(boost.optional_detail.OptionalWindowInfoBaseAlt* self, WindowInfo* p, boost.mpl.FalseTag tag)
+    internal static unsafe WindowInfo* OptionalWindowInfoBase_CastPtrAlt(boost.optional_detail.OptionalWindowInfoBaseAlt* self, WindowInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
@@ -554,7 +554,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint GetSizeInElements(DequeContainer* self)
+    internal static unsafe uint GetCapacityInElements(DequeContainer* self)
     {
         // Capacity is measured to the allocated end (+8). GetUsedElements measures to the used end
         // (+4).
@@ -658,22 +658,22 @@ internal partial class Module1
         return AllocateWideStringDequeMap(_Count, 0);
     }
 
-    internal static unsafe boost.WideStringsIsArray* GetNullBoostHandle(IteratorCarrier* range)
+    internal static unsafe boost.WideStringsIsArray* ForeachIsArray(IteratorCarrier* range)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.WideStringsNotArray* GetNullMplHandle(boost.WideStringsIsArray* value)
+    internal static unsafe boost.mpl.WideStringsNotArray* ForeachNotArray(boost.WideStringsIsArray* value)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.FalseTag* GetNullMplBb(IteratorCarrier* range, int unused)
+    internal static unsafe boost.mpl.FalseTag* ForeachIsRvalue(IteratorCarrier* range, int unused)
     {
         return null;
     }
 
-    internal static unsafe boost.mpl.WideStringsIsRvalue* CombineNullMpl(boost.mpl.WideStringsNotArray* first, boost.mpl.FalseTag* second)
+    internal static unsafe boost.mpl.WideStringsIsRvalue* ForeachAndRvalue(boost.mpl.WideStringsNotArray* first, boost.mpl.FalseTag* second)
     {
         return null;
     }
@@ -884,7 +884,7 @@ internal partial class Module1
         return (ElementRecord**)((byte*)moved + byteCount);
     }
 
-    internal static unsafe void NoOpDeallocate(ElementRecord** _First, ElementRecord** _Last, PointerAllocator* _Al)
+    internal static unsafe void DestroyPointerRange(ElementRecord** _First, ElementRecord** _Last, PointerAllocator* _Al)
     {
     }
 

@@ -43,8 +43,8 @@ internal partial class Module1
   {
     try
     {
-      // The handle passed on is stored at offset 24 of the window, a different slot from the one
-      // at offset 40 used by the second action.
+      // The first action signal's implementation is at offset 24 of the window; the second
+      // action's is at offset 40.
       Module1.VoidSignal_Call(*(int*)((nint)self + 24));
     }
     catch (System.Exception exception)
@@ -65,10 +65,10 @@ internal partial class Module1
     }
   }
 
-  unsafe internal static void ReportPeriodSlot_Invoke(boost.signals2.ReportPeriodSignal* self, ReportPeriod* arg1)
+  unsafe internal static void ReportPeriodSignal_Invoke(boost.signals2.ReportPeriodSignal* self, ReportPeriod* arg1)
   {
-    // The slot forwards the report period to the target held at offset 8. This is the same slot
-    // that ReportPeriodSlot_Release frees.
+    // The report period goes to the signal's implementation, held at offset 8, whose slots are
+    // called in turn.
     Module1.ReportSignal_Invoke(*(int*)((nint)self + 8), arg1);
   }
 
@@ -126,7 +126,7 @@ internal partial class Module1
     return Module1.TreeViewHandle_Get((Module1.TreeViewHandle*)self);
   }
 
-  unsafe internal static void ReportPeriodSlot_Release(boost.signals2.ReportPeriodSignal* self)
+  unsafe internal static void ReportPeriodSignal_DisconnectAll(boost.signals2.ReportPeriodSignal* self)
   {
     Module1.ReportPeriodSignal_DisconnectAllSlots(*(int*)((nint)self + 8));
   }
@@ -264,7 +264,7 @@ internal partial class Module1
     return self;
   }
 
-  unsafe internal static boost.signals2.detail.void_type* BoundFunction_Call(boost.ReportPeriodSlotCallIteratorFacade* self)
+  unsafe internal static boost.signals2.detail.void_type* SlotCallIteratorFacade_Dereference(boost.ReportPeriodSlotCallIteratorFacade* self)
   {
     return Module1.ReportPeriodSlotCallIterator_Dereference((boost.signals2.detail.ReportPeriodSlotCallIterator*)self);
   }
@@ -274,25 +274,26 @@ internal partial class Module1
     return null;
   }
 
-  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctor(boost.ReportPeriodSlotCallIteratorFacade* self)
+  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* SlotCallIteratorFacade_Derived(boost.ReportPeriodSlotCallIteratorFacade* self)
   {
     return (boost.signals2.detail.ReportPeriodSlotCallIterator*)self;
   }
 
-  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* BoundFunction_GetFunctorConst(boost.ReportPeriodSlotCallIteratorFacade* self)
+  unsafe internal static boost.signals2.detail.ReportPeriodSlotCallIterator* SlotCallIteratorFacade_DerivedConst(boost.ReportPeriodSlotCallIteratorFacade* self)
   {
     return (boost.signals2.detail.ReportPeriodSlotCallIterator*)self;
   }
 
   /// <summary>
-  /// Two bound functions compare unequal when their first words differ. No other field is compared.
+  /// Two slot-call iterators compare unequal when their first words (current nodes) differ. No other
+  /// field is compared.
   /// </summary>
-  unsafe internal static bool BoundFunction_NotEqual(boost.ReportPeriodSlotCallIteratorFacade* lhs, boost.ReportPeriodSlotCallIteratorFacade* rhs)
+  unsafe internal static bool SlotCallIteratorFacade_NotEqual(boost.ReportPeriodSlotCallIteratorFacade* lhs, boost.ReportPeriodSlotCallIteratorFacade* rhs)
   {
     return *(int*)lhs != *(int*)rhs;
   }
 
-  unsafe internal static boost.signals2.detail.void_type* Functor_Invoke(boost.signals2.detail.ReportPeriodSlotCallIterator* f)
+  unsafe internal static boost.signals2.detail.void_type* IteratorCoreAccess_Dereference(boost.signals2.detail.ReportPeriodSlotCallIterator* f)
   {
     return Module1.ReportPeriodSlotCallIterator_Dereference(f);
   }
@@ -314,17 +315,17 @@ internal partial class Module1
     return result;
   }
 
-  unsafe internal static boost.ReportPeriodSlotFunction* SignalBase_GetState(boost.signals2.ReportPeriodSignalSlot* self)
+  unsafe internal static boost.ReportPeriodSlotFunction* SignalSlot_GetSlotFunction(boost.signals2.ReportPeriodSignalSlot* self)
   {
     return (boost.ReportPeriodSlotFunction*)((nint)self + 24);
   }
 
-  unsafe internal static bool Functors_Equal(boost.signals2.detail.ReportPeriodSlotCallIterator* f1, boost.signals2.detail.ReportPeriodSlotCallIterator* f2, boost.mpl.TrueTag tag)
+  unsafe internal static bool IteratorCoreAccess_Equal(boost.signals2.detail.ReportPeriodSlotCallIterator* f1, boost.signals2.detail.ReportPeriodSlotCallIterator* f2, boost.mpl.TrueTag tag)
   {
     return *(int*)f1 == *(int*)f2;
   }
 
-  unsafe internal static bool Functor_Equals(boost.signals2.detail.ReportPeriodSlotCallIterator* self, boost.signals2.detail.ReportPeriodSlotCallIterator* other)
+  unsafe internal static bool SlotCallIterator_Equal(boost.signals2.detail.ReportPeriodSlotCallIterator* self, boost.signals2.detail.ReportPeriodSlotCallIterator* other)
   {
     return *(int*)self == *(int*)other;
   }

@@ -284,7 +284,7 @@ internal partial class Module1
                 }
                 finally
                 {
-                    ResetOptionalFlag(&reg_info);
+                    OptionalRegInfo_Reset(&reg_info);
                 }
             }
         }

@@ -409,9 +409,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsAbsolutePathRooted(AbsolutePath* a)
+	internal unsafe static bool AbsolutePath_IsRootOnly(AbsolutePath* a)
 	{
-		// Returns true only when the byte at offset 28 is zero.
+		// The byte at offset 28 is the flag of the optional RelativePath: true when there is none.
 		return *(sbyte*)((byte*)a + 28) == 0;
 	}
 
@@ -600,7 +600,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static uint CountRangeElements(std.yn* a)
+	internal unsafe static uint FileNameVector_Capacity(std.yn* a)
 	{
 		// Measures up to the end of storage at offset 8, not to the last element, so the result
 		// counts the allocated slots.
@@ -1005,12 +1005,12 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static std.ElementRecord* AppendFileName(std.ElementRecord* a, uint _Off, std.ElementRecord* _Right)
+	internal unsafe static std.ElementRecord* WideString_Insert(std.ElementRecord* a, uint _Off, std.ElementRecord* _Right)
 	{
 		return WideString_Insert(a, _Off, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.ElementRecord* AppendString(std.ElementRecord* a, uint _Off, char* _Ptr)
+	internal unsafe static std.ElementRecord* WideString_Insert(std.ElementRecord* a, uint _Off, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		// Finds the terminator of _Ptr, which must not be null; the character count is passed on

@@ -23,7 +23,7 @@ internal partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ContainerBaseDestroy((_Container_base0*)a);
+			ContainerBase_OrphanAll((_Container_base0*)a);
 			delete((void*)*(int*)a);
 		}
 		*(int*)a = 0;
@@ -38,7 +38,7 @@ internal partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ContainerBaseDestroy((_Container_base0*)a);
+			ContainerBase_OrphanAll((_Container_base0*)a);
 			delete((void*)*(int*)a);
 		}
 		*(int*)a = 0;
@@ -64,7 +64,7 @@ internal partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ContainerBaseDestroy((_Container_base0*)a);
+			ContainerBase_OrphanAll((_Container_base0*)a);
 			delete((void*)*(int*)a);
 		}
 		*(int*)a = 0;
@@ -136,9 +136,9 @@ internal partial class Module1
 		return UninitializedCopyInts(_First, _Last, _Ptr, (BlockAllocator*)((byte*)a + 12), _Unchecked__Tag);
 	}
 
-	internal static unsafe void FreeHolderBuffer(HolderBase* a) => delete((void*)*(int*)((byte*)a + 12));
+	internal static unsafe void SpCountedImpl_Dispose(HolderBase* a) => delete((void*)*(int*)((byte*)a + 12));
 
-	internal static unsafe void* GetTypeHandle(HolderBase* a, type_info* b) => null;
+	internal static unsafe void* GetDeleter(HolderBase* a, type_info* b) => null;
 
 	internal static unsafe void FreePointer(int* x) => delete(x);
 
@@ -563,10 +563,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Counts chars up to the terminating zero. An empty string gives count 0 and the loop never
-	/// runs.
+	/// Appends _Ptr: counts chars up to the terminating zero. An empty string gives count 0 and the
+	/// loop never runs.
 	/// </summary>
-	internal static unsafe ElementRecord* InitFromWideString(ElementRecord* a, char* _Ptr)
+	internal static unsafe ElementRecord* WideString_AppendCString(ElementRecord* a, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		if (*(ushort*)_Ptr != 0)
@@ -580,7 +580,7 @@ internal partial class Module1
 		return WideString_Append(a, _Ptr, count);
 	}
 
-	internal static unsafe ElementRecord* InitFromWideCString(ElementRecord* a, char* _Ptr)
+	internal static unsafe ElementRecord* WideString_AppendCStringAlt(ElementRecord* a, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		if (*(ushort*)_Ptr != 0)
@@ -623,13 +623,13 @@ internal partial class Module1
 		handle_unhandled_exception((ex != null) ? ex : new Exception(e.ExceptionObject.ToString()));
 	}
 
-	internal static unsafe void DisposeController(AppController* a) => Storage_Destroy((Storage*)a);
+	internal static unsafe void AppController_DestroyStorage(AppController* a) => Storage_Destroy((Storage*)a);
 
 	internal static unsafe void ReleaseByteBuffer(ByteBuffer* a)
 	{
 		if (*(int*)a != 0)
 		{
-			ContainerBaseDestroy((_Container_base0*)a);
+			ContainerBase_OrphanAll((_Container_base0*)a);
 			delete((void*)*(int*)a);
 		}
 		*(int*)a = 0;
@@ -641,7 +641,7 @@ internal partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ContainerBaseDestroy((_Container_base0*)a);
+			ContainerBase_OrphanAll((_Container_base0*)a);
 			delete((void*)*(int*)a);
 		}
 		*(int*)a = 0;
@@ -653,7 +653,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void ReserveByteRange(ByteBuffer* a, byte* _First, byte* _Last)
+	internal static unsafe void ByteBuffer_DestroyRange(ByteBuffer* a, byte* _First, byte* _Last)
 	{
 	}
 
@@ -712,7 +712,7 @@ internal partial class Module1
 	/// reallocate, and the char is read again through the new base. Otherwise the stored pointer
 	/// would be left pointing into freed storage.
 	/// </summary>
-	internal static unsafe void InsertCharAt(WideBuffer* a, char* _Val)
+	internal static unsafe void WideBuffer_PushBack(WideBuffer* a, char* _Val)
 	{
 		uint last = (uint)*(int*)((byte*)a + 4);
 		bool cond = (uint)_Val < last && (uint)*(int*)a <= (uint)_Val;
@@ -780,7 +780,7 @@ internal partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ContainerBaseDestroy((_Container_base0*)a);
+			ContainerBase_OrphanAll((_Container_base0*)a);
 			delete((void*)*(int*)a);
 		}
 		*(int*)a = 0;
@@ -849,7 +849,7 @@ internal partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ContainerBaseDestroy((_Container_base0*)a);
+			ContainerBase_OrphanAll((_Container_base0*)a);
 			delete((void*)*(int*)a);
 		}
 		*(int*)a = 0;
@@ -857,7 +857,7 @@ internal partial class Module1
 		*(int*)((byte*)a + 8) = 0;
 	}
 
-	internal static unsafe void ReserveCharRange(WideBuffer* a, char* b, char* c)
+	internal static unsafe void WideBuffer_OrphanRange(WideBuffer* a, char* b, char* c)
 	{
 	}
 
@@ -1046,7 +1046,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe WideIterator* CopyWideIterator(WideBuffer* a, WideIterator* b)
+	internal static unsafe WideIterator* WideBuffer_Begin(WideBuffer* a, WideIterator* b)
 	{
 		*(int*)b = *(int*)a;
 		return b;

@@ -67,8 +67,8 @@ internal partial class Module1
         MainWindow* window = *(MainWindow**)((byte*)self + 8);
         MainWindow_Destroy(window);
         delete(window);
-        ResetOptionalFlag((boost.OptionalRegInfo*)((byte*)self + 12));
-        DisposeController(self);
+        OptionalRegInfo_Reset((boost.OptionalRegInfo*)((byte*)self + 12));
+        AppController_DestroyStorage(self);
     }
 
     /// <summary>
@@ -229,7 +229,7 @@ internal partial class Module1
 
     internal static unsafe void MainWindow_Destroy(MainWindow* self)
     {
-        ReportPeriodSlot_Release((boost.signals2.ReportPeriodSignal*)self);
+        ReportPeriodSignal_DisconnectAll((boost.signals2.ReportPeriodSignal*)self);
         ReleaseSignalImplPtr((boost.SignalImplPtr*)((byte*)self + 8));
         Signal_Destroy((boost.signals2.VoidSignal*)((byte*)self + 16));
         Signal_Destroy((boost.signals2.VoidSignal*)((byte*)self + 32));
@@ -251,7 +251,7 @@ internal partial class Module1
             ReportPeriod_Construct(&period, DatePickerHandle_Target((DatePickerHandle*)((byte*)self + 52)).SelectedDate, DatePickerHandle_Target((DatePickerHandle*)((byte*)self + 56)).SelectedDate);
             try
             {
-                ReportPeriodSlot_Invoke((boost.signals2.ReportPeriodSignal*)self, &period);
+                ReportPeriodSignal_Invoke((boost.signals2.ReportPeriodSignal*)self, &period);
             }
             finally
             {

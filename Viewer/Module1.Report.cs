@@ -53,7 +53,7 @@ internal partial class Module1
             // counts 140 and 144.
             byte* c = (byte*)cache;
             OptionalVoid_Construct((boost.ug*)c);
-            AutoBuffer_Construct((boost.signals2.detail.LockedObjectsBuffer*)(c + 4));
+            AutoBuffer_Construct((boost.signals2.detail.uf*)(c + 4));
             *(uint*)(c + 140) = 0;
             *(uint*)(c + 144) = 0;
             try
@@ -73,7 +73,7 @@ internal partial class Module1
             }
             finally
             {
-                AutoBuffer_Destroy((boost.signals2.detail.LockedObjectsBuffer*)(c + 4), null);
+                AutoBuffer_Destroy((boost.signals2.detail.uf*)(c + 4), null);
             }
         }
         finally

@@ -81,7 +81,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The signal's implementation call that CleanupSignal makes (disconnects every slot).
+    /// The signal's implementation call that Signal_DisconnectAllSlots makes (disconnects every slot).
     /// </summary>
     internal static unsafe void VoidSignal_DisconnectAllSlots(int impl) => SignalImpl_DisconnectAllSlots((boost.signals2.detail.VoidSignalImplAlt*)impl);
 
@@ -93,7 +93,7 @@ internal partial class Module1
     /// <summary>
     /// auto_buffer::destroy_back_n, the recorder's TrackedBuffer_DestroyBackN.
     /// </summary>
-    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBuffer* self, uint n, boost.FalseType* x) => TrackedBuffer_DestroyBackN((boost.signals2.detail.LockedObjectsBufferAlt*)self, n, (boost.FalseTypeAlt*)x);
+    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.uf* self, uint n, boost.FalseType* x) => TrackedBuffer_DestroyBackN((boost.signals2.detail.LockedObjectsBufferAlt*)self, n, (boost.FalseTypeAlt*)x);
 
     /// <summary>
     /// auto_buffer::push_back (the back_inserter's target). A full buffer grows to
@@ -102,7 +102,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TrackedBuffer_PushBack(int container, boost.VoidSharedPtrVariant* x)
     {
-        boost.signals2.detail.LockedObjectsBuffer* self = (boost.signals2.detail.LockedObjectsBuffer*)container;
+        boost.signals2.detail.uf* self = (boost.signals2.detail.uf*)container;
         uint size = (uint)((int*)self)[32];
         uint capacity = (uint)((int*)self)[30];
         if (size == capacity)
@@ -132,9 +132,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CombineVoidSlots(boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.VoidSlotCallIterator first, boost.signals2.detail.VoidSlotCallIterator last)
     {
-        while (BoundFunction_NotEqual((boost.VoidSlotCallIteratorFacade*)&first, (boost.VoidSlotCallIteratorFacade*)&last))
+        while (SlotCallIteratorFacade_NotEqual((boost.VoidSlotCallIteratorFacade*)&first, (boost.VoidSlotCallIteratorFacade*)&last))
         {
-            BoundFunction_Call((boost.VoidSlotCallIteratorFacade*)&first);
+            SlotCallIteratorFacade_Dereference((boost.VoidSlotCallIteratorFacade*)&first);
             SlotCallIteratorIncrement((int*)&first);
         }
     }
@@ -144,9 +144,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CombineReportPeriodSlots(boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.ReportPeriodSlotCallIterator first, boost.signals2.detail.ReportPeriodSlotCallIterator last)
     {
-        while (BoundFunction_NotEqual((boost.ReportPeriodSlotCallIteratorFacade*)&first, (boost.ReportPeriodSlotCallIteratorFacade*)&last))
+        while (SlotCallIteratorFacade_NotEqual((boost.ReportPeriodSlotCallIteratorFacade*)&first, (boost.ReportPeriodSlotCallIteratorFacade*)&last))
         {
-            BoundFunction_Call((boost.ReportPeriodSlotCallIteratorFacade*)&first);
+            SlotCallIteratorFacade_Dereference((boost.ReportPeriodSlotCallIteratorFacade*)&first);
             SlotCallIteratorIncrement((int*)&first);
         }
     }
@@ -205,7 +205,7 @@ internal partial class Module1
     {
         if (it[0] == it[3]) return;
         byte* cache = (byte*)it[2];
-        boost.signals2.detail.LockedObjectsBuffer* tracked = (boost.signals2.detail.LockedObjectsBuffer*)(cache + 4);
+        boost.signals2.detail.uf* tracked = (boost.signals2.detail.uf*)(cache + 4);
         for (; it[0] != it[1]; it[0] = *(int*)it[0])
         {
             boost.signals2.detail.ConnectionBody* body = (boost.signals2.detail.ConnectionBody*)*(int*)(it[0] + 8);
@@ -249,7 +249,7 @@ internal partial class Module1
     /// vector at offset 16, 12-byte elements) is locked and pushed into the buffer; the first one
     /// that has expired disconnects the slot instead.
     /// </summary>
-    static unsafe void GrabTrackedObjects(boost.signals2.detail.ConnectionBody* body, boost.signals2.detail.LockedObjectsBuffer* tracked)
+    static unsafe void GrabTrackedObjects(boost.signals2.detail.ConnectionBody* body, boost.signals2.detail.uf* tracked)
     {
         byte* end = (byte*)*(int*)((byte*)body + 20);
         int* locked = stackalloc int[3];

@@ -6,7 +6,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void ReleaseSlotBuffer(boost.signals2.slot_base* a) {
         if (*(int*)a != 0) {
-            ContainerBaseDestroy((std._Container_base0*)a);
+            ContainerBase_OrphanAll((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
             DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.ViewerTrackedObjectAllocator*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
@@ -41,7 +41,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void ReleaseContainerBuffer(std.ViewerTrackedObjectVector* a) {
         if (*(int*)a != 0) {
-            ContainerBaseDestroy((std._Container_base0*)a);
+            ContainerBase_OrphanAll((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
             DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.ViewerTrackedObjectAllocator*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
@@ -55,7 +55,7 @@ internal partial class Module1 {
     /// Destroys the value at offset 4 only when the flag is set, then clears the flag. A second
     /// call finds it empty and does nothing.
     /// </summary>
-    internal static unsafe void ResetOptionalFlag(boost.OptionalRegInfo* a) {
+    internal static unsafe void OptionalRegInfo_Reset(boost.OptionalRegInfo* a) {
         if (*(byte*)a != 0) {
             RegInfo_Destroy((RegInfo*)((byte*)a + 4));
             *(sbyte*)a = 0;
@@ -96,9 +96,9 @@ internal partial class Module1 {
     /// <summary>
     /// Same release sequence as ReleaseSlotBuffer.
     /// </summary>
-    internal static unsafe void ReleaseIteratorBuffer(std.ViewerTrackedObjectVector* a) {
+    internal static unsafe void ReleaseTrackedObjectsBuffer(std.ViewerTrackedObjectVector* a) {
         if (*(int*)a != 0) {
-            ContainerBaseDestroy((std._Container_base0*)a);
+            ContainerBase_OrphanAll((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
             DestroyTrackedObjectsRange(*(int*)a, *(int*)((byte*)a + 4), (std.ViewerTrackedObjectAllocator*)((byte*)a + 12), iteratorTag);
             delete((void*)*(int*)a);
@@ -117,7 +117,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void ReleaseStorage(std.di* a) {
         if (*(int*)a != 0) {
-            ContainerBaseDestroy((std._Container_base0*)a);
+            ContainerBase_OrphanAll((std._Container_base0*)a);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -139,7 +139,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same guarded reset as ResetOptionalFlag.
+    /// Same guarded reset as OptionalRegInfo_Reset.
     /// </summary>
     internal static unsafe void ResetOptionalStorage(boost.optional_detail.OptionalRegInfoBase* a) {
         if (*(byte*)a != 0) {
@@ -166,7 +166,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same allocation rule as AllocateWindowHandle, for a dl slot.
+    /// Same allocation rule as AllocateWindowHandle, for a WindowHandle slot.
     /// </summary>
     internal static unsafe WindowHandle* AllocateWindowHandleAt(WindowHandle* a, System.Windows.Window t) {
         System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
@@ -205,7 +205,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void DestroyBufferRange(std.CharFormatItemVector* a) {
         if (*(int*)a != 0) {
-            ContainerBaseDestroy((std._Container_base0*)a);
+            ContainerBase_OrphanAll((std._Container_base0*)a);
             boost.io.detail.CharFormatItem* last = (boost.io.detail.CharFormatItem*)*(int*)((byte*)a + 4);
             boost.io.detail.CharFormatItem* current = (boost.io.detail.CharFormatItem*)*(int*)a;
             if (current != last) {
@@ -235,9 +235,9 @@ internal partial class Module1 {
     /// <summary>
     /// Same release as ReleaseStorage.
     /// </summary>
-    internal static unsafe void ReleaseNodeStorage(std.UIntVector* a) {
+    internal static unsafe void ReleaseUIntVectorStorage(std.UIntVector* a) {
         if (*(int*)a != 0) {
-            ContainerBaseDestroy((std._Container_base0*)a);
+            ContainerBase_OrphanAll((std._Container_base0*)a);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -249,12 +249,12 @@ internal partial class Module1 {
     /// Clears the lowest bit before the word is used as an address, since -2 has every bit set
     /// except bit 0. A stored 0x1005 yields 0x1004, and an even value passes through unchanged.
     /// </summary>
-    internal static unsafe boost.detail.function.FunctionVtable* GetFunctionPointerMasked(boost.VoidSlotFunctionBase* a) {
+    internal static unsafe boost.detail.function.FunctionVtable* GetFunctionVtable(boost.VoidSlotFunctionBase* a) {
         return (boost.detail.function.FunctionVtable*)(*(int*)a & -2);
     }
 
     /// <summary>
-    /// Same guarded reset as ResetOptionalFlag.
+    /// Same guarded reset as OptionalRegInfo_Reset.
     /// </summary>
     internal static unsafe void ClearOptionalStorage(boost.optional_detail.OptionalRegInfoBase* a) {
         if (*(byte*)a != 0) {
@@ -310,7 +310,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void ResetOptionalBool(std.dx* a) {
+    internal static unsafe void ResetOptionalKey(std.dx* a) {
         boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
@@ -320,9 +320,9 @@ internal partial class Module1 {
     /// <summary>
     /// Same release as ReleaseStorage.
     /// </summary>
-    internal static unsafe void ReleaseNodeBuffer(std.UIntVector* a) {
+    internal static unsafe void ReleaseUIntVectorBuffer(std.UIntVector* a) {
         if (*(int*)a != 0) {
-            ContainerBaseDestroy((std._Container_base0*)a);
+            ContainerBase_OrphanAll((std._Container_base0*)a);
             delete((void*)*(int*)a);
         }
         *(int*)a = 0;
@@ -333,7 +333,7 @@ internal partial class Module1 {
     internal static unsafe void NoOpDestroyHolder(std.dy* a) {
     }
 
-    internal static unsafe std.ConnectionBodyListIterator* CopySlotState(boost.signals2.detail.ConnectionList* a, std.ConnectionBodyListIterator* b) {
+    internal static unsafe std.ConnectionBodyListIterator* ConnectionList_End(boost.signals2.detail.ConnectionList* a, std.ConnectionBodyListIterator* b) {
         *(int*)b = *(int*)a;
         return b;
     }
@@ -372,7 +372,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe boost.signals2.detail.ConnectionList* GetSlotPointer(boost.signals2.detail.VoidSignalImpl.invocation_state* a) {
+    internal static unsafe boost.signals2.detail.ConnectionList* InvocationState_GetConnectionBodies(boost.signals2.detail.VoidSignalImpl.invocation_state* a) {
         return (boost.signals2.detail.ConnectionList*)*(int*)a;
     }
 
@@ -438,7 +438,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe std.GroupMapIterator* FindKeyNode(std.GroupMapTree* a, std.GroupMapIterator* b, std.GroupKey* _Keyval) {
+    internal static unsafe std.GroupMapIterator* UpperBoundNode(std.GroupMapTree* a, std.GroupMapIterator* b, std.GroupKey* _Keyval) {
         *(int*)b = (int)GroupMapTree_UpperBound(a, _Keyval);
         return b;
     }
@@ -462,7 +462,7 @@ internal partial class Module1 {
         return *(int*)a == *(int*)_Right;
     }
 
-    internal static unsafe boost.signals2.detail.ConnectionList* GetSlotStateFromRef(boost.ConnectionListPtr* r) {
+    internal static unsafe boost.signals2.detail.ConnectionList* ConnectionListPtr_Get(boost.ConnectionListPtr* r) {
         return (boost.signals2.detail.ConnectionList*)*(int*)r;
     }
 
@@ -512,7 +512,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe void ResetLinkFlag(std.GroupMapValue* a) {
+    internal static unsafe void GroupMapValue_Destroy(std.GroupMapValue* a) {
         boost.OptionalSlotGroup* flag = (boost.OptionalSlotGroup*)((byte*)a + 4);
         if (*(byte*)flag != 0) {
             *(sbyte*)flag = 0;
@@ -545,7 +545,7 @@ internal partial class Module1 {
     /// word rather than leftover bytes.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.VoidSlotFunction* AssignSignalBase(boost.VoidSlotFunction* a, boost.VoidSlotFunction* f) {
+    internal static unsafe boost.VoidSlotFunction* SlotFunction_CopyConstruct(boost.VoidSlotFunction* a, boost.VoidSlotFunction* f) {
         *(int*)a = 0;
         Function_AssignToOwn((boost.VoidSlotFunctionBase*)a, (boost.VoidSlotFunctionBase*)f);
         return a;
@@ -586,7 +586,7 @@ internal partial class Module1 {
         return (boost.ConnectionBodyPtr*)((byte*)_Pnode + 8);
     }
 
-    internal static unsafe std.GroupMapTreeNodes._Node** GetTreeRootLink(std.GroupMapTree* a) {
+    internal static unsafe std.GroupMapTreeNodes._Node** GetTreeLeftmostLink(std.GroupMapTree* a) {
         return (std.GroupMapTreeNodes._Node**)*(int*)((byte*)a + 4);
     }
 
@@ -612,7 +612,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same four cases as CopyKeyValue, with the flag at offset 0 and the value at offset 4.
     /// </summary>
-    internal static unsafe boost.OptionalSlotGroup* AssignOptionalBool(boost.OptionalSlotGroup* a, boost.OptionalSlotGroup* rhs) {
+    internal static unsafe boost.OptionalSlotGroup* AssignOptionalSlotGroup(boost.OptionalSlotGroup* a, boost.OptionalSlotGroup* rhs) {
         if (*(byte*)a != 0) {
             if (*(byte*)rhs != 0) {
                 *(int*)((byte*)a + 4) = *(int*)((byte*)rhs + 4);
@@ -676,10 +676,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same zeroing before Function_AssignToOwn as AssignSignalBase.
+    /// Same zeroing before Function_AssignToOwn as SlotFunction_CopyConstruct.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.VoidSlotFunctionBase* AssignFunctionBase(boost.VoidSlotFunctionBase* a, boost.VoidSlotFunctionBase* f) {
+    internal static unsafe boost.VoidSlotFunctionBase* SlotFunctionBase_CopyConstruct(boost.VoidSlotFunctionBase* a, boost.VoidSlotFunctionBase* f) {
         *(int*)a = 0;
         Function_AssignToOwn(a, f);
         return a;
@@ -716,15 +716,15 @@ internal partial class Module1 {
         return (std.GroupMapTreeNodes._Node**)_Pnode;
     }
 
-    internal static unsafe std.GroupMapTreeNodes._Node** GetNodeRightLink(std.GroupMapTreeNodes._Node* _Pnode) {
+    internal static unsafe std.GroupMapTreeNodes._Node** GetTreeNodeParentLink(std.GroupMapTreeNodes._Node* _Pnode) {
         return (std.GroupMapTreeNodes._Node**)((byte*)_Pnode + 4);
     }
 
-    internal static unsafe std.GroupMapTreeNodes._Node** GetNodeParentLink(std.GroupMapTreeNodes._Node* _Pnode) {
+    internal static unsafe std.GroupMapTreeNodes._Node** GetTreeNodeRightLink(std.GroupMapTreeNodes._Node* _Pnode) {
         return (std.GroupMapTreeNodes._Node**)((byte*)_Pnode + 8);
     }
 
-    internal static unsafe std.GroupMapValue* GetNodeValueLink(std.GroupMapTreeNodes._Node* _Pnode) {
+    internal static unsafe std.GroupMapValue* GetTreeNodeValue(std.GroupMapTreeNodes._Node* _Pnode) {
         return (std.GroupMapValue*)((byte*)_Pnode + 12);
     }
 
@@ -785,7 +785,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same four-case assignment as AssignOptionalBool.
+    /// Same four-case assignment as AssignOptionalSlotGroup.
     /// </summary>
     internal static unsafe void AssignOptionalIntBase(boost.optional_detail.OptionalIntBase* a, boost.optional_detail.OptionalIntBase* rhs) {
         if (*(byte*)a != 0) {
@@ -838,7 +838,7 @@ internal partial class Module1 {
         GroupMapTree_Destroy((std.GroupMapTree*)a);
     }
 
-    internal static unsafe std.eo._Node** GetNodeRightPointer(std.eo._Node* _Pnode) {
+    internal static unsafe std.eo._Node** GetListNodePrevLink(std.eo._Node* _Pnode) {
         return (std.eo._Node**)((byte*)_Pnode + 4);
     }
 
@@ -1081,7 +1081,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Unlike AssignOptionalBool, this ignores the target's old state and always rebuilds it from
+    /// Unlike AssignOptionalSlotGroup, this ignores the target's old state and always rebuilds it from
     /// rhs.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]

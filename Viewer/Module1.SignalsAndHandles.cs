@@ -369,14 +369,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void AutoBufferMembers_Destroy(boost.signals2.detail.LockedObjectsBuffer.members_type* self) { }
+    internal static unsafe void AutoBufferMembers_Destroy(boost.signals2.detail.uf.members_type* self) { }
 
     /// <summary>
-    /// Tears down the slot buffer. Elements are destroyed only when the count is non-zero, and the
-    /// storage is deleted only when the capacity exceeds 10, because up to 10 elements live inline
-    /// in the object itself.
+    /// Tears down the buffer of locked tracked objects. Elements are destroyed only when the count
+    /// is non-zero, and the storage is deleted only when the capacity exceeds 10, because up to 10
+    /// elements live inline in the object itself.
     /// </summary>
-    internal static unsafe void AutoBuffer_Destroy(boost.signals2.detail.LockedObjectsBuffer* self, boost.FalseType* x)
+    internal static unsafe void AutoBuffer_Destroy(boost.signals2.detail.uf* self, boost.FalseType* x)
     {
         uint size = ((uint*)self)[32];
         if (size != 0) TrackedBuffer_DestroyBackN(self, size, x);
@@ -389,7 +389,7 @@ internal partial class Module1
     /// Initial state: capacity 10, the data pointer aimed at the object's own inline area, and size
     /// 0. No heap allocation happens until more than 10 elements are needed.
     /// </summary>
-    internal static unsafe boost.signals2.detail.LockedObjectsBuffer* AutoBuffer_Construct(boost.signals2.detail.LockedObjectsBuffer* self)
+    internal static unsafe boost.signals2.detail.uf* AutoBuffer_Construct(boost.signals2.detail.uf* self)
     {
         ((int*)self)[30] = 10;
         ((int*)self)[31] = (int)self;
@@ -411,21 +411,21 @@ internal partial class Module1
     /// Mirrors the rule in AutoBuffer_Destroy: buffers of capacity 10 or less are inline and must never be passed
     /// to delete.
     /// </summary>
-    internal static unsafe void AutoBuffer_Deallocate(boost.signals2.detail.LockedObjectsBuffer* self, boost.VoidSharedPtrVariant* @where, uint capacity_arg) { if (capacity_arg > 10) delete(@where); }
+    internal static unsafe void AutoBuffer_Deallocate(boost.signals2.detail.uf* self, boost.VoidSharedPtrVariant* @where, uint capacity_arg) { if (capacity_arg > 10) delete(@where); }
 
-    internal static unsafe boost.signals2.detail.LockedObjectsBuffer.members_type* AutoBufferMembers_Construct(boost.signals2.detail.LockedObjectsBuffer.members_type* self, uint capacity)
+    internal static unsafe boost.signals2.detail.uf.members_type* AutoBufferMembers_Construct(boost.signals2.detail.uf.members_type* self, uint capacity)
     {
         ((int*)self)[30] = (int)capacity;
         return self;
     }
 
-    internal static unsafe void* AutoBufferMembers_Address(boost.signals2.detail.LockedObjectsBuffer.members_type* self) => self;
+    internal static unsafe void* AutoBufferMembers_Address(boost.signals2.detail.uf.members_type* self) => self;
 
     internal static unsafe boost.optional_detail.OptionalVoidResultBase* OptionalBase_Construct(boost.optional_detail.OptionalVoidResultBase* self) { *(sbyte*)self = 0; return self; }
 
     internal static unsafe void OptionalBase_DestroyValue(boost.optional_detail.OptionalVoidResultBase* self) { if (*(byte*)self != 0) { *(sbyte*)self = 0; } }
 
-    internal static unsafe std.LockedObjectsAllocator* AutoBuffer_GetAllocator(boost.signals2.detail.LockedObjectsBuffer* self) => (std.LockedObjectsAllocator*)self;
+    internal static unsafe std.LockedObjectsAllocator* AutoBuffer_GetAllocator(boost.signals2.detail.uf* self) => (std.LockedObjectsAllocator*)self;
 
     internal static unsafe boost.LockedObjectsStorage* AlignedStorage_Construct(boost.LockedObjectsStorage* self) => self;
 
@@ -455,13 +455,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Combiner_Invoke(boost.signals2.detail.CombinerInvoker* self, boost.signals2.VoidResultCombiner* combiner, boost.signals2.detail.VoidSlotCallIterator first, boost.signals2.detail.VoidSlotCallIterator last) { CombineVoidSlots(combiner, first, last); }
 
-    internal static unsafe std.LockedObjectsBackInserter* BackInserter_Construct(std.LockedObjectsBackInserter* self, boost.signals2.detail.LockedObjectsBuffer* _Cont)
+    internal static unsafe std.LockedObjectsBackInserter* BackInserter_Construct(std.LockedObjectsBackInserter* self, boost.signals2.detail.uf* _Cont)
     {
         *(int*)self = (int)_Cont;
         return self;
     }
 
-    internal static unsafe std.LockedObjectsBackInserter* MakeBackInserter(std.LockedObjectsBackInserter* self, boost.signals2.detail.LockedObjectsBuffer* _Cont)
+    internal static unsafe std.LockedObjectsBackInserter* MakeBackInserter(std.LockedObjectsBackInserter* self, boost.signals2.detail.uf* _Cont)
     {
         *(int*)self = (int)_Cont;
         return self;
@@ -475,15 +475,15 @@ internal partial class Module1
     /// Picks the storage for a requested capacity. For example, 8 uses the inline area, while 11
     /// allocates from the heap.
     /// </summary>
-    internal static unsafe boost.VoidSharedPtrVariant* AutoBuffer_Allocate(boost.signals2.detail.LockedObjectsBuffer* self, uint capacity_arg) => (capacity_arg <= 10) ? (boost.VoidSharedPtrVariant*)self : AllocateTrackedVariants(capacity_arg, 0);
+    internal static unsafe boost.VoidSharedPtrVariant* AutoBuffer_Allocate(boost.signals2.detail.uf* self, uint capacity_arg) => (capacity_arg <= 10) ? (boost.VoidSharedPtrVariant*)self : AllocateTrackedVariants(capacity_arg, 0);
 
-    internal static unsafe boost.VoidSharedPtrVariant* AutoBuffer_Begin(boost.signals2.detail.LockedObjectsBuffer* self) => (boost.VoidSharedPtrVariant*)((int*)self)[31];
+    internal static unsafe boost.VoidSharedPtrVariant* AutoBuffer_Begin(boost.signals2.detail.uf* self) => (boost.VoidSharedPtrVariant*)((int*)self)[31];
 
     /// <summary>
     /// The end pointer is the data pointer plus size × 12 bytes per element. For example, size 3
     /// gives an address 36 bytes past the start.
     /// </summary>
-    internal static unsafe boost.VoidSharedPtrVariant* AutoBuffer_End(boost.signals2.detail.LockedObjectsBuffer* self) => (boost.VoidSharedPtrVariant*)(((int*)self)[32] * 12 + ((int*)self)[31]);
+    internal static unsafe boost.VoidSharedPtrVariant* AutoBuffer_End(boost.signals2.detail.uf* self) => (boost.VoidSharedPtrVariant*)(((int*)self)[32] * 12 + ((int*)self)[31]);
 
     internal static unsafe boost.detail.sp_any_pointer* AnyPointer_FromSignalPtr(boost.detail.sp_any_pointer* self, boost.VoidSignalImplPtr* b) => self;
 
@@ -500,7 +500,7 @@ internal partial class Module1
 
     internal static unsafe void AutoBuffer_CopyImpl(boost.VoidSharedPtrVariant* begin, boost.VoidSharedPtrVariant* end, boost.VoidSharedPtrVariant* @where) { std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag(); UninitializedCopyImpl(begin, end, @where, categ); }
 
-    internal static unsafe boost.signals2.detail.void_type* BoundFunction_Call(boost.VoidSlotCallIteratorFacade* self) => VoidSlotCallIterator_Dereference((boost.signals2.detail.VoidSlotCallIterator*)self);
+    internal static unsafe boost.signals2.detail.void_type* SlotCallIteratorFacade_Dereference(boost.VoidSlotCallIteratorFacade* self) => VoidSlotCallIterator_Dereference((boost.signals2.detail.VoidSlotCallIterator*)self);
 
     internal static unsafe void* GetDeleter(boost.detail.uq* self, type_info* b) => (void*)0;
 
@@ -508,21 +508,21 @@ internal partial class Module1
 
     internal static unsafe void* GetDeleter(boost.detail.ur* self, type_info* b) => (void*)0;
 
-    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* BoundFunction_GetFunctor(boost.VoidSlotCallIteratorFacade* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
+    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* SlotCallIteratorFacade_Derived(boost.VoidSlotCallIteratorFacade* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
 
-    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* BoundFunction_GetFunctorConst(boost.VoidSlotCallIteratorFacade* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
+    internal static unsafe boost.signals2.detail.VoidSlotCallIterator* SlotCallIteratorFacade_DerivedConst(boost.VoidSlotCallIteratorFacade* self) => (boost.signals2.detail.VoidSlotCallIterator*)self;
 
     /// <summary>
     /// Two iterators differ exactly when their first words (their current positions) differ.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool BoundFunction_NotEqual(boost.VoidSlotCallIteratorFacade* lhs, boost.VoidSlotCallIteratorFacade* rhs) => *((int*)lhs) != *((int*)rhs);
+    internal static unsafe bool SlotCallIteratorFacade_NotEqual(boost.VoidSlotCallIteratorFacade* lhs, boost.VoidSlotCallIteratorFacade* rhs) => *((int*)lhs) != *((int*)rhs);
 
     internal static unsafe void DeleteCombiner(boost.signals2.VoidResultCombiner* x) { delete(x); }
 
     internal static unsafe void AutoBuffer_CopyImpl(boost.VoidSharedPtrVariant* begin, boost.VoidSharedPtrVariant* end, boost.VoidSharedPtrVariant* @where, std.random_access_iterator_tag tag) { std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag(); UninitializedCopyImpl(begin, end, @where, categ); }
 
-    internal static unsafe boost.signals2.detail.void_type* Functor_Invoke(boost.signals2.detail.VoidSlotCallIterator* f) => VoidSlotCallIterator_Dereference(f);
+    internal static unsafe boost.signals2.detail.void_type* IteratorCoreAccess_Dereference(boost.signals2.detail.VoidSlotCallIterator* f) => VoidSlotCallIterator_Dereference(f);
 
     /// <summary>
     /// Invokes the slot through the connection body, which is reached 40 bytes past the body's
@@ -558,15 +558,15 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.detail.void_type* OptionalBase_Dereference(boost.optional_detail.OptionalVoidResultBase* self, boost.signals2.detail.void_type* p, boost.mpl.FalseTag tag) => p;
 
-    internal static unsafe boost.VoidSlotFunction* SignalBase_GetState(boost.signals2.VoidSignalSlot* self) => (boost.VoidSlotFunction*)((byte*)self + 24);
+    internal static unsafe boost.VoidSlotFunction* SignalSlot_GetSlotFunction(boost.signals2.VoidSignalSlot* self) => (boost.VoidSlotFunction*)((byte*)self + 24);
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Functors_Equal(boost.signals2.detail.VoidSlotCallIterator* f1, boost.signals2.detail.VoidSlotCallIterator* f2, boost.mpl.TrueTag tag) => *((int*)f1) == *((int*)f2);
+    internal static unsafe bool IteratorCoreAccess_Equal(boost.signals2.detail.VoidSlotCallIterator* f1, boost.signals2.detail.VoidSlotCallIterator* f2, boost.mpl.TrueTag tag) => *((int*)f1) == *((int*)f2);
 
     internal static unsafe void AutoBuffer_CopyRandomAccess(boost.VoidSharedPtrVariant* begin, boost.VoidSharedPtrVariant* end, boost.VoidSharedPtrVariant* @where, boost.FalseType* tag) { std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag(); UninitializedCopyImpl(begin, end, @where, categ); }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Functor_Equals(boost.signals2.detail.VoidSlotCallIterator* self, boost.signals2.detail.VoidSlotCallIterator* other) => *((int*)self) == *((int*)other);
+    internal static unsafe bool SlotCallIterator_Equal(boost.signals2.detail.VoidSlotCallIterator* self, boost.signals2.detail.VoidSlotCallIterator* other) => *((int*)self) == *((int*)other);
 
     internal static unsafe boost.VoidSharedPtrVariant* UninitializedCopy(boost.VoidSharedPtrVariant* _First, boost.VoidSharedPtrVariant* _Last, boost.VoidSharedPtrVariant* _Dest) { std._Nonscalar_ptr_iterator_tag categ = new std._Nonscalar_ptr_iterator_tag(); return UninitializedCopyImpl(_First, _Last, _Dest, categ); }
 

@@ -85,7 +85,7 @@ internal partial class Module1
         {
             throw new InvalidOperationException("vector<T> too long");
         }
-        if ((size += _Count) <= GetSizeInElements(a))
+        if ((size += _Count) <= GetCapacityInElements(a))
         {
             return;
         }
@@ -292,7 +292,7 @@ internal partial class Module1
                     ptr[i] = null;
                 }
             }
-            NoOpDeallocate(map + boff, map + mapsize, almap);
+            DestroyPointerRange(map + boff, map + mapsize, almap);
             if (map != null)
             {
                 DeallocatePointers(almap, map, mapsize);
@@ -354,8 +354,8 @@ internal partial class Module1
         return _Dest;
     }
 
-    // ---- VisualTimeSpent.Module1: boost.format items (120 bytes: argN 0, res_ 4, appendix_ 32,
-    // fmtstate_ 64 with its optional locale at 96, truncate_ 104, pad_scheme_ 112) ----
+    // ---- boost.format items (120 bytes: argN 0, res_ 4, appendix_ 32, fmtstate_ 64 with its
+    // optional locale at 96, truncate_ 104, pad_scheme_ 112) ----
 
     /// <summary>
     /// optional&lt;locale&gt;::assign(rhs): a held locale is assigned or destroyed, an empty one

@@ -35,7 +35,7 @@ internal partial class Module1
 	/// _Container_base0::_Orphan_all: without debug iterators a container keeps no iterator list,
 	/// so there is nothing to orphan.
 	/// </summary>
-	internal static unsafe void ContainerBaseDestroy(std._Container_base0* a)
+	internal static unsafe void ContainerBase_OrphanAll(std._Container_base0* a)
 	{
 	}
 
@@ -498,7 +498,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		ContainerBaseDestroy((std._Container_base0*)a);
+		ContainerBase_OrphanAll((std._Container_base0*)a);
 		FileName* rfirst = *(FileName**)b;
 		FileName* rlast = *(FileName**)((byte*)b + 4);
 		uint rsize = CountElements(b);
@@ -513,7 +513,7 @@ internal partial class Module1
 			FileNameVector_DestroyRange(a, ptr, *(FileName**)((byte*)a + 4));
 			*(FileName**)((byte*)a + 4) = (FileName*)((byte*)*(FileName**)a + rsize * 28);
 		}
-		else if (rsize <= CountRangeElements(a))
+		else if (rsize <= FileNameVector_Capacity(a))
 		{
 			FileName* ptr = (FileName*)((byte*)rfirst + CountElements(a) * 28);
 			CopyFileNameRange(rfirst, ptr, *(FileName**)a);
@@ -527,7 +527,7 @@ internal partial class Module1
 			if (*(int*)a != 0)
 			{
 				FileNameVector_DestroyRange(a, *(FileName**)a, *(FileName**)((byte*)a + 4));
-				FileNameAllocator_Deallocate((std.yp*)((byte*)a + 12), *(FileName**)a, CountRangeElements(a));
+				FileNameAllocator_Deallocate((std.yp*)((byte*)a + 12), *(FileName**)a, FileNameVector_Capacity(a));
 			}
 			if (BuyFileNames(a, rsize))
 			{

@@ -417,7 +417,7 @@ internal partial class Module1
 		}
 		else
 		{
-			boost.detail.function.FunctionVtable* vtable = GetFunctionPointerMasked(a);
+			boost.detail.function.FunctionVtable* vtable = GetFunctionVtable(a);
 			((delegate*<void*, void*, int, void>)*(void**)vtable)((void*)((nint)f + 4), (void*)((nint)a + 4), 0);
 		}
 	}

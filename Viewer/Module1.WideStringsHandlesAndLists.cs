@@ -639,7 +639,7 @@ internal partial class Module1
 	}
 	internal static unsafe uint AllocatorMaxChars(std.WideStringAllocator* allocator)
 	{
-		// Largest count of 2-byte characters whose byte size fits in a signed 32-bit length.
+		// Largest count of 2-byte characters whose byte size still fits in 32 bits.
 		return 2147483647u;
 	}
 	internal static unsafe uint WideStringMaxSize(std.WideString* text)
@@ -855,7 +855,7 @@ internal partial class Module1
 		*(int*)holder = 0;
 		return;
 	}
-	internal static unsafe void TidyActivityList(std.SummarySolutionVector* list)
+	internal static unsafe void TidySolutionList(std.SummarySolutionVector* list)
 	{
 		if (*(int*)list != 0)
 		{
@@ -1085,7 +1085,7 @@ internal partial class Module1
 	{
 		return (RegInfo*)((nint)optional + 4);
 	}
-	internal static unsafe void ClearActivityList(std.SummarySolutionVector* list)
+	internal static unsafe void ClearSolutionList(std.SummarySolutionVector* list)
 	{
 		if (*(int*)list != 0)
 		{

@@ -479,7 +479,7 @@ namespace boost
             [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct VoidSlotCallIterator { }
             internal struct VoidSlotCallIteratorCache { }
-            internal struct LockedObjectsBuffer
+            internal struct uf
             {
                 internal struct members_type { }
             }

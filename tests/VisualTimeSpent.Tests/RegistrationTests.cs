@@ -39,7 +39,7 @@ public unsafe class RegistrationTests : IDisposable
         byte* value = (byte*)Module1.GetOptionalValuePointer(&loaded);
         Assert.Equal("Jane Doe", Text(value));
         Assert.Equal("0123-4567-89AB-CDEF", Text(value + 28));
-        Module1.ResetOptionalFlag(&loaded);
+        Module1.OptionalRegInfo_Reset(&loaded);
     }
 
     [Fact]

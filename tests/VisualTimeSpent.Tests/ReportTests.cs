@@ -78,9 +78,9 @@ public unsafe class ReportTests : IDisposable
         ReportPeriod period;
         Module1.ReportPeriod_Construct(&period, DateTime.Parse(start), DateTime.Parse(end));
         reported = null;
-        Module1.ReportPeriodSlot_Invoke((boost.signals2.ReportPeriodSignal*)signal, &period);
+        Module1.ReportPeriodSignal_Invoke((boost.signals2.ReportPeriodSignal*)signal, &period);
         Module1.ReportPeriod_Destroy(&period);
-        Module1.ReportPeriodSlot_Release((boost.signals2.ReportPeriodSignal*)signal);
+        Module1.ReportPeriodSignal_DisconnectAll((boost.signals2.ReportPeriodSignal*)signal);
         Module1.ReleaseSignalImplPtr((boost.SignalImplPtr*)(signal + 8));
         return reported.Select(node => node.Level + " " + node.Type + " " + node.Name + " (" + node.TimeSpent.ToString("g") + ")").ToArray();
     }
