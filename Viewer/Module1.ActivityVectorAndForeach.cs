@@ -228,11 +228,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// DequeContainer layout: +0 is the first element, +4 is one past the last used element, and +8
+    /// UserActivityIdsVector layout: +0 is the first element, +4 is one past the last used element, and +8
     /// is one past the allocated storage. Each element is 40 bytes. All three zero means empty with
     /// no storage.
     /// </summary>
-    internal static unsafe DequeContainer* ResetContainer(DequeContainer* self)
+    internal static unsafe UserActivityIdsVector* ResetContainer(UserActivityIdsVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -240,7 +240,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe DequeContainer* MoveContainerFrom(DequeContainer* self, DequeContainer* _Right)
+    internal static unsafe UserActivityIdsVector* MoveContainerFrom(UserActivityIdsVector* self, UserActivityIdsVector* _Right)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -262,7 +262,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void EmplaceActivity(DequeContainer* self, UserActivityIDs* _Val)
+    internal static unsafe void EmplaceActivity(UserActivityIdsVector* self, UserActivityIDs* _Val)
     {
         // _Val may point into this container's own storage. If it does, growing the storage would
         // leave _Val pointing at released memory.
@@ -372,7 +372,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void MoveAssignContainer(DequeContainer* self, DequeContainer* _Right)
+    internal static unsafe void MoveAssignContainer(UserActivityIdsVector* self, UserActivityIdsVector* _Right)
     {
         // Assigning a container to itself leaves it unchanged.
         if (self != _Right)
@@ -389,14 +389,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsInRange(DequeContainer* self, UserActivityIDs* _Ptr)
+    internal static unsafe bool IsInRange(UserActivityIdsVector* self, UserActivityIDs* _Ptr)
     {
         // The range is half-open, first <= _Ptr < used end, so a pointer equal to the used end is
         // outside it.
         return (uint)_Ptr < (uint)*(int*)((byte*)self + 4) && (uint)*(int*)self <= (uint)_Ptr;
     }
 
-    internal static unsafe void ActivityIdsVector_OrphanRange(DequeContainer* self, UserActivityIDs* first, UserActivityIDs* last)
+    internal static unsafe void ActivityIdsVector_OrphanRange(UserActivityIdsVector* self, UserActivityIDs* first, UserActivityIDs* last)
     {
     }
 
@@ -497,7 +497,7 @@ internal partial class Module1
         delete(_Ptr);
     }
 
-    internal static unsafe void AppendActivity(DequeContainer* self, UserActivityIDs* _Val)
+    internal static unsafe void AppendActivity(UserActivityIdsVector* self, UserActivityIDs* _Val)
     {
         uint last = (uint)*(int*)((byte*)self + 4);
         // Uses the same aliasing guard as EmplaceActivity, because _Val may be an element of this
@@ -554,31 +554,31 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint GetCapacityInElements(DequeContainer* self)
+    internal static unsafe uint GetCapacityInElements(UserActivityIdsVector* self)
     {
         // Capacity is measured to the allocated end (+8). GetUsedElements measures to the used end
         // (+4).
         return (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 40);
     }
 
-    internal static unsafe uint GetUsedElements(DequeContainer* self)
+    internal static unsafe uint GetUsedElements(UserActivityIdsVector* self)
     {
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 40);
     }
 
-    internal static unsafe uint GetMaxElementCount(DequeContainer* self)
+    internal static unsafe uint GetMaxElementCount(UserActivityIdsVector* self)
     {
         // 107374182 is uint.MaxValue / 40, rounded down, so a full byte count of 40-byte elements
         // still fits in 32 bits.
         return 107374182u;
     }
 
-    internal static unsafe NativeSwapHelperF* PassThroughAllocator(DequeContainer* self, NativeSwapHelperF* allocator)
+    internal static unsafe NativeSwapHelperF* PassThroughAllocator(UserActivityIdsVector* self, NativeSwapHelperF* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe uint CalculateGrowth(DequeContainer* self, uint _Count)
+    internal static unsafe uint CalculateGrowth(UserActivityIdsVector* self, uint _Count)
     {
         // Growth is 1.5 times the capacity. For example, capacity 10 gives 10 + 5 = 15. A request
         // for 20 then gets 20, and capacity 0 gets exactly _Count.
@@ -765,7 +765,7 @@ internal partial class Module1
         return UninitializedCopyWideStrings(first, last, _Ptr, (DequeElementAllocator*)((byte*)self + 12), iteratorTag);
     }
 
-    internal static unsafe DequeContainer* PassThroughActivityIdsVector(DequeContainer* _Arg)
+    internal static unsafe UserActivityIdsVector* PassThroughActivityIdsVector(UserActivityIdsVector* _Arg)
     {
         return _Arg;
     }
@@ -867,7 +867,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe UserActivityIDs* UninitCopyActivities(DequeContainer* self, UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Ptr)
+    internal static unsafe UserActivityIDs* UninitCopyActivities(UserActivityIdsVector* self, UserActivityIDs* _First, UserActivityIDs* _Last, UserActivityIDs* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         // The allocator for the uninitialised copy sits at +12 in the container.

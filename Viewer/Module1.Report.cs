@@ -112,7 +112,7 @@ internal partial class Module1
         SummaryManager summary_manager;
         SummaryManager_Construct(&summary_manager, &summary);
         // Activity within an idle gap outside the period still ends or starts its spans.
-        DequeContainer activities;
+        UserActivityIdsVector activities;
         ReadActivity(&activities, connection, start - SessionIdleGap, end + SessionIdleGap);
         try
         {
@@ -151,9 +151,9 @@ internal partial class Module1
     /// <summary>
     /// The activity from start to end in time order, as vector&lt;UserActivityIDs&gt;.
     /// </summary>
-    static unsafe void ReadActivity(DequeContainer* activities, SqlCeConnection connection, DateTime start, DateTime end)
+    static unsafe void ReadActivity(UserActivityIdsVector* activities, SqlCeConnection connection, DateTime start, DateTime end)
     {
-        DequeContainer read;
+        UserActivityIdsVector read;
         ResetContainer(&read);
         UserActivityIDs activity;
         byte* a = (byte*)&activity;

@@ -12,7 +12,7 @@ using std;
 
 internal partial class Module1
 {
-    // ---- vector<UserActivityIDs> (DequeContainer), deque<wstring> (DequeLayout),
+    // ---- vector<UserActivityIDs> (UserActivityIdsVector), deque<wstring> (DequeLayout),
     // vector<wstring> copies, and the managed handles of the storage code ----
 
     /// <summary>
@@ -39,7 +39,7 @@ internal partial class Module1
     /// <summary>
     /// vector&lt;UserActivityIDs&gt;::_Tidy: the same vector as TidyActivityIdsList's.
     /// </summary>
-    internal static unsafe void ActivityIdsVector_Tidy(DequeContainer* a) => TidyActivityIdsList((std.ActivityIdsVector*)a);
+    internal static unsafe void ActivityIdsVector_Tidy(UserActivityIdsVector* a) => TidyActivityIdsList((std.ActivityIdsVector*)a);
 
     /// <summary>
     /// UserActivityIDs copy constructor. Laid out like UserActivitySpan (see SessionStatus in
@@ -78,7 +78,7 @@ internal partial class Module1
     /// vector&lt;UserActivityIDs&gt;::_Reserve(_Count): makes room for _Count more elements. When
     /// the capacity is short, reserve moves the elements into a block grown by CalculateGrowth.
     /// </summary>
-    internal static unsafe void ActivityIdsVector_Reserve(DequeContainer* a, uint _Count)
+    internal static unsafe void ActivityIdsVector_Reserve(UserActivityIdsVector* a, uint _Count)
     {
         uint size = GetUsedElements(a);
         if (GetMaxElementCount(a) - _Count < size)

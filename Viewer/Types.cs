@@ -23,7 +23,7 @@ internal struct ConnectionHandleSlot { }
 internal struct ConstIteratorHandle { }
 internal struct CredStorage { }
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct DequeContainer { }
+internal struct UserActivityIdsVector { }
 internal struct DequeElementAllocator { }
 internal struct DequeLayout { }
 internal struct DequeRange { }
