@@ -550,7 +550,7 @@ internal partial class Module1
 
 	internal static unsafe uint ActivityIdsVector_MaxSize(std.RecorderActivityIdsVector* a)
 	{
-		return (uint)107374182;
+		return 107374182;
 	}
 
 	internal static unsafe void ActivityIdsVector_DestroyRange(std.RecorderActivityIdsVector* a, UserActivityIDs* _First, UserActivityIDs* _Last)

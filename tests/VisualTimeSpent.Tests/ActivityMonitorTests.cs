@@ -18,8 +18,8 @@ public unsafe class ActivityMonitorTests : IDisposable
         calls = 0;
         during_slot = null;
         monitor = Module1.ActivityMonitor_Construct((ActivityMonitor*)Module1.@new(40));
-        Module1.Signal_Connect(monitor, (void*)(delegate*<void*, void>)&CountingSlot, null, null);
-        Module1.Signal_Connect(monitor, (void*)(delegate*<void*, void>)&CountingSlot, null, null);
+        Module1.Signal_Connect(monitor, (delegate*<void*, void>)&CountingSlot, null, null);
+        Module1.Signal_Connect(monitor, (delegate*<void*, void>)&CountingSlot, null, null);
     }
 
     public void Dispose()

@@ -74,7 +74,7 @@ public unsafe class ReportTests : IDisposable
     {
         byte* signal = stackalloc byte[16];
         Module1.Signal_Construct((boost.signals2.VoidSignal*)signal);
-        Module1.Signal_Connect(signal, (void*)(delegate*<void*, ReportPeriod*, void>)&Slot, storage, null);
+        Module1.Signal_Connect(signal, (delegate*<void*, ReportPeriod*, void>)&Slot, storage, null);
         ReportPeriod period;
         Module1.ReportPeriod_Construct(&period, DateTime.Parse(start), DateTime.Parse(end));
         reported = null;

@@ -18,7 +18,7 @@ public unsafe class ViewerSignalTests
         int impl = *(int*)(signal + 8);
         for (int i = 0; i < 3; i++)
         {
-            Module1.Signal_Connect(signal, (void*)(delegate*<void*, void>)&CountingSlot, (void*)i, null);
+            Module1.Signal_Connect(signal, (delegate*<void*, void>)&CountingSlot, (void*)i, null);
             if (i == 0) Module1.VoidSignal_DisconnectAllSlots(impl);
         }
         Module1.VoidSignal_Call(impl);
