@@ -1070,7 +1070,7 @@ internal unsafe partial class Module1
         return janitor;
     }
 
-    internal static void MembersTypeDestroy(boost.signals2.detail.LockedObjectsBufferAlt.members_type* members)
+    internal static void MembersTypeDestroy(boost.signals2.detail.LockedObjectsBuffer.members_type* members)
     {
         EmptyDestroy((boost.LockedObjectsStorageAlt*)members);
     }
@@ -1097,7 +1097,7 @@ internal unsafe partial class Module1
     /// capacity at 120. The elements are destroyed only when the count is non-zero, and the storage
     /// is released afterwards in every case.
     /// </summary>
-    internal static void DestroyTrackedBuffer(boost.signals2.detail.LockedObjectsBufferAlt* buffer, boost.FalseTypeAlt* x)
+    internal static void DestroyTrackedBuffer(boost.signals2.detail.LockedObjectsBuffer* buffer, boost.FalseTypeAlt* x)
     {
         if (*((int*)(((byte*)buffer) + 128)) != 0)
         {

@@ -873,7 +873,7 @@ internal partial class Module1
     /// <summary>
     /// auto_buffer::destroy_back_n: destroys the last n tracked pointers, last first.
     /// </summary>
-    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBufferAlt* a, uint n, boost.FalseTypeAlt* x)
+    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.LockedObjectsBuffer* a, uint n, boost.FalseTypeAlt* x)
     {
         byte* buffer = (byte*)(*(int*)((nint)a + 124) + (*(int*)((nint)a + 128) - 1) * 12);
         byte* new_end = buffer - n * 12;
@@ -886,7 +886,7 @@ internal partial class Module1
     /// <summary>
     /// auto_buffer::deallocate, the viewer's AutoBuffer_Deallocate.
     /// </summary>
-    internal static unsafe void TrackedBuffer_Deallocate(boost.signals2.detail.LockedObjectsBufferAlt* a, int @where, uint capacity_arg)
+    internal static unsafe void TrackedBuffer_Deallocate(boost.signals2.detail.LockedObjectsBuffer* a, int @where, uint capacity_arg)
     {
         AutoBuffer_Deallocate((boost.signals2.detail.uf*)a, (boost.VoidSharedPtrVariant*)@where, capacity_arg);
     }

@@ -93,7 +93,7 @@ internal partial class Module1
     /// <summary>
     /// auto_buffer::destroy_back_n, the recorder's TrackedBuffer_DestroyBackN.
     /// </summary>
-    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.uf* self, uint n, boost.FalseType* x) => TrackedBuffer_DestroyBackN((boost.signals2.detail.LockedObjectsBufferAlt*)self, n, (boost.FalseTypeAlt*)x);
+    internal static unsafe void TrackedBuffer_DestroyBackN(boost.signals2.detail.uf* self, uint n, boost.FalseType* x) => TrackedBuffer_DestroyBackN((boost.signals2.detail.LockedObjectsBuffer*)self, n, (boost.FalseTypeAlt*)x);
 
     /// <summary>
     /// auto_buffer::push_back (the back_inserter's target). A full buffer grows to

@@ -468,7 +468,7 @@ namespace boost
             }
             [StructLayout(LayoutKind.Sequential, Size = 148)]
             internal struct SlotCallIteratorCache { }
-            internal struct LockedObjectsBufferAlt
+            internal struct LockedObjectsBuffer
             {
                 internal struct members_type { }
             }
