@@ -184,7 +184,7 @@ internal partial class Module1
         return (SolutionInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe WindowInfo* GetWindowInfoPointer(boost.OptionalWindowInfoAlt* self)
+    internal static unsafe WindowInfo* GetWindowInfoPointer(boost.OptionalWindowInfo* self)
     {
         return (WindowInfo*)((void*)((byte*)self + 4));
     }
@@ -326,17 +326,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ProjectInfo* GetOptionalProjectInfoPointer(boost.optional_detail.OptionalProjectInfoBaseAlt* self)
+    internal static unsafe ProjectInfo* GetOptionalProjectInfoPointer(boost.optional_detail.OptionalProjectInfoBase* self)
     {
         return (ProjectInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe DocumentInfo* GetOptionalDocumentInfoPointer(boost.optional_detail.OptionalDocumentInfoBaseAlt* self)
+    internal static unsafe DocumentInfo* GetOptionalDocumentInfoPointer(boost.optional_detail.OptionalDocumentInfoBase* self)
     {
         return (DocumentInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe SolutionInfo* GetOptionalSolutionInfoPointer(boost.optional_detail.OptionalSolutionInfoBaseAlt* self)
+    internal static unsafe SolutionInfo* GetOptionalSolutionInfoPointer(boost.optional_detail.OptionalSolutionInfoBase* self)
     {
         return (SolutionInfo*)((void*)((byte*)self + 4));
     }
@@ -420,51 +420,51 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasProjectValue(boost.optional_detail.OptionalProjectInfoBaseAlt* self)
+    internal static unsafe bool HasProjectValue(boost.optional_detail.OptionalProjectInfoBase* self)
     {
-        // For boost.optional_detail.OptionalProjectInfoBaseAlt, byte 0 is the has-value flag and the payload starts at
+        // For boost.optional_detail.OptionalProjectInfoBase, byte 0 is the has-value flag and the payload starts at
         // +4. The other optional helpers here use the same layout.
         return *(byte*)self != 0;
     }
 
-    internal static unsafe ProjectInfo* GetProjectInfo(boost.optional_detail.OptionalProjectInfoBaseAlt* self)
+    internal static unsafe ProjectInfo* GetProjectInfo(boost.optional_detail.OptionalProjectInfoBase* self)
     {
         return (ProjectInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe ProjectInfo* OptionalProjectInfoBase_CastPtrAlt(boost.optional_detail.OptionalProjectInfoBaseAlt* self, ProjectInfo* p, boost.mpl.FalseTag tag)
+    internal static unsafe ProjectInfo* OptionalProjectInfoBase_CastPtrAlt(boost.optional_detail.OptionalProjectInfoBase* self, ProjectInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasDocumentValue(boost.optional_detail.OptionalDocumentInfoBaseAlt* self)
+    internal static unsafe bool HasDocumentValue(boost.optional_detail.OptionalDocumentInfoBase* self)
     {
         return *(byte*)self != 0;
     }
 
-    internal static unsafe DocumentInfo* GetDocumentInfo(boost.optional_detail.OptionalDocumentInfoBaseAlt* self)
+    internal static unsafe DocumentInfo* GetDocumentInfo(boost.optional_detail.OptionalDocumentInfoBase* self)
     {
         return (DocumentInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe DocumentInfo* OptionalDocumentInfoBase_CastPtrAlt(boost.optional_detail.OptionalDocumentInfoBaseAlt* self, DocumentInfo* p, boost.mpl.FalseTag tag)
+    internal static unsafe DocumentInfo* OptionalDocumentInfoBase_CastPtrAlt(boost.optional_detail.OptionalDocumentInfoBase* self, DocumentInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasSolutionValue(boost.optional_detail.OptionalSolutionInfoBaseAlt* self)
+    internal static unsafe bool HasSolutionValue(boost.optional_detail.OptionalSolutionInfoBase* self)
     {
         return *(byte*)self != 0;
     }
 
-    internal static unsafe SolutionInfo* GetSolutionInfo(boost.optional_detail.OptionalSolutionInfoBaseAlt* self)
+    internal static unsafe SolutionInfo* GetSolutionInfo(boost.optional_detail.OptionalSolutionInfoBase* self)
     {
         return (SolutionInfo*)((void*)((byte*)self + 4));
     }
 
-    internal static unsafe SolutionInfo* OptionalSolutionInfoBase_CastPtrAlt(boost.optional_detail.OptionalSolutionInfoBaseAlt* self, SolutionInfo* p, boost.mpl.FalseTag tag)
+    internal static unsafe SolutionInfo* OptionalSolutionInfoBase_CastPtrAlt(boost.optional_detail.OptionalSolutionInfoBase* self, SolutionInfo* p, boost.mpl.FalseTag tag)
     {
         return p;
     }

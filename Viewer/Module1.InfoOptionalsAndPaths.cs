@@ -38,13 +38,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static boost.OptionalWindowInfoAlt* OptionalWindowInfo_Construct(boost.OptionalWindowInfoAlt* a)
+	internal unsafe static boost.OptionalWindowInfo* OptionalWindowInfo_Construct(boost.OptionalWindowInfo* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void OptionalWindowInfo_Destroy(boost.OptionalWindowInfoAlt* a)
+	internal unsafe static void OptionalWindowInfo_Destroy(boost.OptionalWindowInfo* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -53,13 +53,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static boost.optional_detail.OptionalSolutionInfoBaseAlt* OptionalSolutionInfoBase_Construct(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
+	internal unsafe static boost.optional_detail.OptionalSolutionInfoBase* OptionalSolutionInfoBase_Construct(boost.optional_detail.OptionalSolutionInfoBase* a)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal unsafe static void OptionalSolutionInfoBase_Destroy(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
+	internal unsafe static void OptionalSolutionInfoBase_Destroy(boost.optional_detail.OptionalSolutionInfoBase* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -83,7 +83,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void OptionalSolutionInfoBase_Reset(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
+	internal unsafe static void OptionalSolutionInfoBase_Reset(boost.optional_detail.OptionalSolutionInfoBase* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -105,7 +105,7 @@ internal partial class Module1
 	/// Destroys the value without checking the flag. The caller must already know that a value is
 	/// present.
 	/// </summary>
-	internal unsafe static void OptionalSolutionInfoBase_DestroyValue(boost.optional_detail.OptionalSolutionInfoBaseAlt* a, boost.mpl.FalseTag b)
+	internal unsafe static void OptionalSolutionInfoBase_DestroyValue(boost.optional_detail.OptionalSolutionInfoBase* a, boost.mpl.FalseTag b)
 	{
 		SolutionInfo_Destroy((SolutionInfo*)((byte*)a + 4));
 		*(sbyte*)a = 0;
@@ -130,7 +130,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_Get(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
+	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_Get(boost.optional_detail.OptionalSolutionInfoBase* a)
 	{
 		return (SolutionInfo*)((byte*)a + 4);
 	}
@@ -140,7 +140,7 @@ internal partial class Module1
 		return (WindowInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static void OptionalDocumentInfoBase_Destroy(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
+	internal unsafe static void OptionalDocumentInfoBase_Destroy(boost.optional_detail.OptionalDocumentInfoBase* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -149,12 +149,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_GetPtr(boost.optional_detail.OptionalSolutionInfoBaseAlt* a)
+	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_GetPtr(boost.optional_detail.OptionalSolutionInfoBase* a)
 	{
 		return (SolutionInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_CastPtr(boost.optional_detail.OptionalSolutionInfoBaseAlt* a, SolutionInfo* p, boost.mpl.FalseTag __unnamed001)
+	internal unsafe static SolutionInfo* OptionalSolutionInfoBase_CastPtr(boost.optional_detail.OptionalSolutionInfoBase* a, SolutionInfo* p, boost.mpl.FalseTag __unnamed001)
 	{
 		// Returns p unchanged and ignores a.
 		return p;
@@ -170,7 +170,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal unsafe static void OptionalDocumentInfoBase_Reset(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
+	internal unsafe static void OptionalDocumentInfoBase_Reset(boost.optional_detail.OptionalDocumentInfoBase* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -193,7 +193,7 @@ internal partial class Module1
 	/// Destroys the value without checking the flag. The caller must already know that a value is
 	/// present.
 	/// </summary>
-	internal unsafe static void OptionalDocumentInfoBase_DestroyValue(boost.optional_detail.OptionalDocumentInfoBaseAlt* a, boost.mpl.FalseTag b)
+	internal unsafe static void OptionalDocumentInfoBase_DestroyValue(boost.optional_detail.OptionalDocumentInfoBase* a, boost.mpl.FalseTag b)
 	{
 		DocumentInfo_Destroy((DocumentInfo*)((byte*)a + 4));
 		*(sbyte*)a = 0;
@@ -208,12 +208,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_Get(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
+	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_Get(boost.optional_detail.OptionalDocumentInfoBase* a)
 	{
 		return (DocumentInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static void OptionalProjectInfoBase_Destroy(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	internal unsafe static void OptionalProjectInfoBase_Destroy(boost.optional_detail.OptionalProjectInfoBase* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -222,17 +222,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_GetPtr(boost.optional_detail.OptionalDocumentInfoBaseAlt* a)
+	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_GetPtr(boost.optional_detail.OptionalDocumentInfoBase* a)
 	{
 		return (DocumentInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_CastPtr(boost.optional_detail.OptionalDocumentInfoBaseAlt* a, DocumentInfo* p, boost.mpl.FalseTag __unnamed001)
+	internal unsafe static DocumentInfo* OptionalDocumentInfoBase_CastPtr(boost.optional_detail.OptionalDocumentInfoBase* a, DocumentInfo* p, boost.mpl.FalseTag __unnamed001)
 	{
 		return p;
 	}
 
-	internal unsafe static void OptionalProjectInfoBase_Reset(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	internal unsafe static void OptionalProjectInfoBase_Reset(boost.optional_detail.OptionalProjectInfoBase* a)
 	{
 		if (*(sbyte*)a != 0)
 		{
@@ -250,23 +250,23 @@ internal partial class Module1
 	/// Destroys the value without checking the flag. The caller must already know that a value is
 	/// present.
 	/// </summary>
-	internal unsafe static void OptionalProjectInfoBase_DestroyValue(boost.optional_detail.OptionalProjectInfoBaseAlt* a, boost.mpl.FalseTag b)
+	internal unsafe static void OptionalProjectInfoBase_DestroyValue(boost.optional_detail.OptionalProjectInfoBase* a, boost.mpl.FalseTag b)
 	{
 		ProjectInfo_Destroy((ProjectInfo*)((byte*)a + 4));
 		*(sbyte*)a = 0;
 	}
 
-	internal unsafe static ProjectInfo* OptionalProjectInfoBase_Get(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	internal unsafe static ProjectInfo* OptionalProjectInfoBase_Get(boost.optional_detail.OptionalProjectInfoBase* a)
 	{
 		return (ProjectInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static ProjectInfo* OptionalProjectInfoBase_GetPtr(boost.optional_detail.OptionalProjectInfoBaseAlt* a)
+	internal unsafe static ProjectInfo* OptionalProjectInfoBase_GetPtr(boost.optional_detail.OptionalProjectInfoBase* a)
 	{
 		return (ProjectInfo*)((byte*)a + 4);
 	}
 
-	internal unsafe static ProjectInfo* OptionalProjectInfoBase_CastPtr(boost.optional_detail.OptionalProjectInfoBaseAlt* a, ProjectInfo* p, boost.mpl.FalseTag __unnamed001)
+	internal unsafe static ProjectInfo* OptionalProjectInfoBase_CastPtr(boost.optional_detail.OptionalProjectInfoBase* a, ProjectInfo* p, boost.mpl.FalseTag __unnamed001)
 	{
 		return p;
 	}

@@ -215,7 +215,7 @@ namespace boost
         internal struct is_equal { }
     }
     internal struct OptionalSolutionInfoAlt { }
-    internal struct OptionalWindowInfoAlt { }
+    internal struct OptionalWindowInfo { }
     internal struct OptionalDocumentInfoAlt { }
     internal struct OptionalProjectInfoAlt { }
     namespace assign_detail
@@ -383,12 +383,12 @@ namespace boost
     namespace optional_detail
     {
         internal struct optional_base { }
-        internal struct OptionalSolutionInfoBaseAlt { }
+        internal struct OptionalSolutionInfoBase { }
         internal struct OptionalWindowInfoBaseAlt { }
-        internal struct OptionalDocumentInfoBaseAlt { }
+        internal struct OptionalDocumentInfoBase { }
         internal struct asi { }
         internal struct asj { }
-        internal struct OptionalProjectInfoBaseAlt { }
+        internal struct OptionalProjectInfoBase { }
         internal struct asm { }
         internal struct asn { }
         internal struct OptionalLocaleBase { }
